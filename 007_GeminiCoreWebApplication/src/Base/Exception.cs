@@ -1,0 +1,11 @@
+using System;
+
+using Gemini.Utility;
+
+namespace Gemini.Core.WebApplication.Base
+{
+    public class Exception : Gemini.Core.BL.Base.Exception
+    {
+        public Exception(String message) : base(message) { }
+    }
+}

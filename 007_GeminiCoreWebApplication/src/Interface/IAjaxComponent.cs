@@ -1,0 +1,26 @@
+using System.Xml;
+using System.Xml.Xsl;
+
+namespace Gemini.Core.WebApplication.Interface
+{
+    #region - Interfaces - 
+
+    public interface IAjaxComponent : Interface.IBaseComponent
+    {
+        System.Xml.XmlNode AjaxRequestParams { get; }
+    }
+
+    #endregion
+
+    #region - Params - 
+
+    public interface IAjaxComponentParam : Interface.IBaseComponentParam
+    {
+        System.Xml.XmlNode AjaxRequestParams { get; }
+    }
+
+    #endregion
+
+    #region - Descriptions - 
+    #endregion
+}

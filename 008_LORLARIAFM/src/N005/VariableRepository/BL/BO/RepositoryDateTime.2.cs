@@ -1,0 +1,27 @@
+using System;
+using System.Linq;
+using Gemini.Core.BL.Base;
+using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.BO;
+
+
+namespace LORLARIA.FM.N005.VariableRepository.BL.BO
+{
+	/// <summary>
+	/// Business object for RepositoryDateTime.
+	/// </summary>
+	public class RepositoryDateTime : RepositoryBase<DateTime?>
+	{
+
+    #region ctor
+        /// <summary>
+        /// Constructor for ORM calls.
+        /// </summary>
+        /// <param name="DBDBase">ORM from system - type based on database descriptor.</param>
+        public RepositoryDateTime(IDBDBase DBDBase)
+            : base(DBDBase)
+        {
+        }
+    #endregion
+	}
+}

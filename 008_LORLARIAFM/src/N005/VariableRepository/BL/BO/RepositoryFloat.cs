@@ -1,0 +1,26 @@
+using System.Linq;
+using Gemini.Core.BL.Base;
+using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.BO;
+
+
+namespace LORLARIA.FM.N005.VariableRepository.BL.BO
+{
+	/// <summary>
+	/// Business object for RepositoryFloat.
+	/// </summary>
+	public class RepositoryFloat : RepositoryBase<float?>
+	{
+
+    #region ctor
+        /// <summary>
+        /// Constructor for ORM calls.
+        /// </summary>
+        /// <param name="DBDBase">ORM from system - type based on database descriptor.</param>
+        public RepositoryFloat(IDBDBase DBDBase)
+            : base(DBDBase)
+        {
+        }
+    #endregion
+	}
+}

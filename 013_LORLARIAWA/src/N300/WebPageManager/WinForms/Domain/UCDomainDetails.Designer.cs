@@ -1,0 +1,25 @@
+namespace LORLARIA.WA.N300.WebPageManager.WinForms.Domain
+{
+    partial class UCDomainDetails
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "UCDomainDetails";
+            this.ResumeLayout(false);
+        }
+    }
+}

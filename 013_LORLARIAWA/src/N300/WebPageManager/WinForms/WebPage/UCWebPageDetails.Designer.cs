@@ -1,0 +1,29 @@
+namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
+{
+  partial class UCWebPageDetails
+  {
+    private System.ComponentModel.IContainer components = null;
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    #region Component Designer generated code
+
+    private void InitializeComponent()
+    {
+      this.SuspendLayout();
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.Name = "UCWebPageDetails";
+      this.ResumeLayout(false);
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,14 @@
+namespace Gemini.Core.BL.Types
+{
+    /// <summary>
+    /// Sort orders for page listings; the numeric codes are fixed.
+    /// </summary>
+    public enum WebPageOrderByType
+    {
+        DateASC = 1,
+        DateDESC = 2,
+        WeightASC = 3,
+        WeightDESC = 4,
+        TitleASC = 5
+    }
+}

@@ -1,0 +1,12 @@
+namespace Gemini.Core.BL.Types
+{
+    /// <summary>
+    /// Which pages to list: folders, articles or both.
+    /// </summary>
+    public enum WebPageType
+    {
+        FolderOnly = 1,
+        ArticleOnly = 2,
+        ForldeAndArticle = 3
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+using LORLARIA.CM.N202.VariableRepository.BL.DAL;
+using Gemini.Core.BL.Interface.DBD;
+using LORLARIA.FM.N000.Base.BL.BO;
+using Gemini.Core.BL.Base;
+using Gemini.Core.Dict;
+
+namespace LORLARIA.CM.N202.VariableRepository.BL.BO
+{
+  /// <summary>
+  /// Business object for a nullable decimal setting.
+  /// </summary>
+  public class RepositoryDecimal : RepositoryBase<Decimal?>
+  {
+    public RepositoryDecimal( IDBDBase DBDBase ) : base( DBDBase ) { }
+  }    
+}

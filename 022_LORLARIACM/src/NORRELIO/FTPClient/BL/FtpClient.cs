@@ -1,0 +1,6 @@
+namespace LORLARIA.CM.NORRELIO.FTPClient.BL
+{
+    public class FtpClient
+    {
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Diagnostics;
+
+using Gemini.Core.WebApplication.Interface;
+using Gemini.Core.WebApplication.Base;
+using Gemini.Core.BL.Interface;
+using Gemini.Core.BL.Base;
+using Gemini.Core.BL.BO;
+
+using LORLARIA.FM.N002.Photo.BL;
+using LORLARIA.FM.N002.Photo.BL.BO;
+using LORLARIA.GM.N612.Forum.BL.BO;
+using LORLARIA.GM.N612.Forum.BL;
+
+namespace LORLARIA.GM.N612.Forum.WebApplication
+{
+    /// <summary>
+    /// Page widget that writes the most-commented forum topics as a ForumList element, one Forum
+    /// child per topic.
+    /// </summary>
+    public class PopularThreads : WebPageComponent
+    {
+        private const string ADD_READ_ON_AJAX_ATTRIBUTE = "ReadOnAjax";
+
+        private LORLARIA.GM.N612.Forum.BL.Forum _blForum;
+        public PopularThreads(IWebPageComponentParam WebPageComponentParam)
+            : base(WebPageComponentParam)
+        {
+        }
+
+        protected LORLARIA.GM.N612.Forum.BL.Forum BLForum
+        {
+            get
+            {
+                // The business object is created on first use and then reused for author lookups
+                // and ClientID.
+                if (_blForum == null)
+                {
+                    _blForum = new LORLARIA.GM.N612.Forum.BL.Forum(Environment);
+                }
+                return _blForum;
+            }
+        }
+
+        public override long ClientID
+        {
+            get
+            {
+                return BLForum.ClientID;
+            }
+        }
+
+        public override bool Save()
+        {
+            return true;
+        }
+
+        public override void Load()
+        {
+            try
+            {
+                LORLARIA.GM.N612.Forum.BL.Forum forumBL = new LORLARIA.GM.N612.Forum.BL.Forum(Environment);
+                List<LORLARIA.GM.N612.Forum.BL.BO.Forum> ForumList = null;
+
+                int numberOfTopics = 10;
+                // Without a NumberOfTopics config param ten topics are listed; a non-numeric value
+                // makes int.Parse throw, which the catch reports and rethrows.
+                if (Environment.WebPageComponentConfig[ComponentName].Params.Contains("NumberOfTopics"))
+                {
+                    numberOfTopics = int.Parse(Environment.WebPageComponentConfig[ComponentName].Params["NumberOfTopics"].Value);
+                }
+                // The order of the result is kept as returned, so the output follows the query's
+                // ranking.
+                ForumList = forumBL.GetMostCommentedForumTopics(numberOfTopics);
+
+                // ForumList is always opened, so no topics still gives an empty element.
+                XML.Element.Start("ForumList");
+                foreach (LORLARIA.GM.N612.Forum.BL.BO.Forum oForum in ForumList)
+                {
+                    XML.Element.Start("Forum");
+                    // One author lookup runs per topic, so the cost grows with numberOfTopics.
+                    XML.Element.Attribute("author", BLForum.GetAuthorName(oForum.AuthorID));
+                    XML.Element.Attribute("name", oForum.Name);
+                    XML.Element.Attribute("createDate", oForum.Extension.CreateDate);
+                    XML.Element.Attribute("ID", oForum.ID);
+
+                    XML.Element.End();
+                }
+                XML.Element.End();
+            }
+            catch (Exception ex)
+            {
+                // The error is mailed with the project name and page address, then rethrown, which
+                // resets the stack trace here.
+                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, Environment.Domain + Environment.URL);
+                throw ex;
+            }
+        }
+
+        public override bool IsParamKey(long ParamKey)
+        {
+            return false;
+        }
+
+        public override object GetParamKey(long ParamKey, params object[] Params)
+        {
+            return null;
+        }
+
+        public override bool IsValid
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+    }
+}

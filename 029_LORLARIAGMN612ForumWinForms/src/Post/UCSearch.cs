@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Interface;
+using LORLARIA.GM.N612.Forum.BL.BO.Post;
+
+namespace LORLARIA.GM.N612.Forum.WinForms.Post
+{
+    public partial class UCSearch : UserControl, LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl
+    {
+
+        public UCSearch()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// The status filter is used only when the box is ticked and a non-empty item is chosen.
+        /// Otherwise Default is written.
+        /// </summary>
+        public void Search<T>(T Criteria) where T : BL.BO.Post.Search
+        {
+            if (_chbPostStatus.Checked && _cmbPostStatus.SelectedItem != null && !string.IsNullOrEmpty(_cmbPostStatus.SelectedItem.ToString()))
+            {
+                // The combo items are the enum names added in Initialize, so Parse maps them back.
+                Criteria.StatusType = (StatusType)System.Enum.Parse(typeof(StatusType), _cmbPostStatus.SelectedItem.ToString());
+            }
+            else
+            {
+                Criteria.StatusType =  StatusType.Default;
+            }
+        }
+
+        public void Setup<T>(T Criteria)where T : BL.BO.Post.Search
+        {
+
+            if (Criteria == null) return;
+
+            if (Criteria.StatusType != StatusType.Default)
+            {
+                _chbPostStatus.Checked = true;
+                _cmbPostStatus.SelectedItem = Criteria.StatusType.ToString();
+            }
+        }
+
+        void LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl.Initialize(IControl OwnerControl)
+        {
+            foreach (var item in System.Enum.GetNames(typeof(StatusType))) {
+                _cmbPostStatus.Items.Add(item);
+            }
+        }
+
+        void LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl.Search<T>(T Criteria)
+        {
+            Search<Search>(Criteria as Search);
+        }
+
+        void LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl.Setup<T>(T Criteria)
+        {
+            // Criteria that are not a Search arrive as null, which Setup ignores.
+            Setup<Search>(Criteria as Search);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+using Gemini.Core.BL.Interface;
+using LORLARIA.WA.N310.StaticPage.BL;
+
+namespace LORLARIA.IS.N1000.BaseCMS.BL
+{
+    public abstract class BaseCMS : LORLARIA.WA.N310.StaticPage.BL.StaticPage
+    {
+        public BaseCMS(IEnvironment Environment) : base(Environment) { }
+    }
+
+    /// <summary>
+    /// Podstrona BaseCMS
+    /// </summary>
+    public class StaticPage : BaseCMS
+    {
+        public StaticPage(IEnvironment Environment) : base(Environment) { }
+        public override string Name { get { return Dictionary.PLUGIN_NAME; } }
+        public override long ClientID { get { return Dictionary.Clients.StaticPage_PlugIn; } }
+    }
+
+    /// <summary>
+    /// Folder BaseCMS
+    /// </summary>
+    public class Folder : BaseCMS
+    {
+        public Folder(IEnvironment Environment) : base(Environment) { }
+        public override string Name { get { return Dictionary.PLUGIN_NAME; } }
+        public override long ClientID { get { return Dictionary.Clients.Folder_PlugIn; } }
+
+    }
+}

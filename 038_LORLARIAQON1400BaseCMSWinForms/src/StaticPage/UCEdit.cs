@@ -1,0 +1,15 @@
+using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using LORLARIA.WA.N310.StaticPage.WinForms;
+
+namespace LORLARIA.QO.N1400.BaseCMS.WinForms.StaticPage
+{
+    /// <summary>
+    /// Static page editing screen; all behaviour comes from the generic base.
+    /// </summary>
+    public class UCEdit : UCStaticPageEdit<UCStaticPageDetails>
+    {
+        public UCEdit()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+using LORLARIA.WA.N310.StaticPage.BL;
+
+using Gemini.Core.BL.Interface;
+
+namespace LORLARIA.TL.N1502.CydaDor.BL
+{
+    public  abstract class BaseCMS : LORLARIA.WA.N310.StaticPage.BL.StaticPage
+    {
+        public BaseCMS(IEnvironment Environment) : base(Environment) { }
+    }
+
+    public class StaticPage : BaseCMS
+    {    
+        public StaticPage(IEnvironment Environment) : base(Environment) { }
+
+        public override string Name
+        {
+            get { return Dictionary.PLUGIN_NAME; }
+        }
+    }  
+}

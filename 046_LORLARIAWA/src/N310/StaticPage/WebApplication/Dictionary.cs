@@ -1,0 +1,33 @@
+using System.Web;
+using LORLARIA.WA.N300.WebPageManager.BL.DAL;
+using LORLARIA.WA.N300.WebPageManager.BL.BLL;
+using LORLARIA.WA.N300.WebPageManager.BL.BO;
+using LORLARIA.WA.N310.CustomClients.BL.DAL;
+using LORLARIA.WA.N310.CustomClients.BL.BL;
+using LORLARIA.WA.N310.CustomClients.BL.BO;
+using LORLARIA.WA.N320.CustomForm.BL.DAL;
+using LORLARIA.FM.N320.CareerManager.BL.DAL;
+using LORLARIA.WA.N510.DateManager.BL.DAL;
+using LORLARIA.WA.N510.DateManager.BL.BLL;
+using LORLARIA.WA.N510.DateManager.BL.BO;
+
+namespace LORLARIA.WA.N310.StaticPage.WebApplication
+{
+    /// <summary>
+    /// Shared setting names.
+    /// </summary>
+    public static class Dictionary
+    {
+        /// <summary>
+        /// Each constant's value is the key text itself, so renaming a value changes the key that
+        /// stored settings are looked up by.
+        /// </summary>
+        public static class Param
+        {
+            public const string DescriptionImg = "DescriptionImg";
+            public const string ContentImg = "ContentImg";
+            public const string AvatarImg = "AvatarImg";
+            public const string MeaningTypes = "MeaningTypes";
+        }
+    }
+}

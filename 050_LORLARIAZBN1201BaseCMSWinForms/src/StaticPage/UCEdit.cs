@@ -1,0 +1,34 @@
+namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.StaticPage
+{
+  using System;
+  using LORLARIA.ZB.N1201.BaseCMS.BL.Dictionary;
+  using Gemini.Core.BL.Interface;
+  using Gemini.Core.BL.Base;
+  using Gemini.Core.WinForms.Interface;
+  using Gemini.Core.WinForms.Base;
+  using LORLARIA.WA.N310.StaticPage.WinForms;
+
+  /// <summary>
+  /// Edit panel for static pages that reuses the shared edit form with this module's business
+  /// object.
+  /// </summary>
+  public class UCEdit : LORLARIA.WA.N310.StaticPage.WinForms.UCEdit
+  {
+    #region constructor
+
+    public UCEdit()
+    {
+    }
+    #endregion
+
+    #region override methods
+
+    protected override LORLARIA.WA.N310.StaticPage.BL.StaticPage CreateBL()
+    {
+      // Uses the panel's Environment, so the object shares the host's settings.
+      return new BL.StaticPage(this.Environment);
+    }
+
+    #endregion
+  }
+}

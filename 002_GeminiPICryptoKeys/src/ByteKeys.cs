@@ -1,8 +1,8 @@
 namespace Gemini.PI.Crypto.Keys
 {
-    public class ByteKeys
+    public class B
     {
-        public byte[] KeyBytes
+        public byte[] b
         {
             // Builds a new 8-byte array per read, so one caller's edits never reach another.
             get { return new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 }; }

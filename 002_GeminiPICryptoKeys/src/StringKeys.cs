@@ -1,8 +1,8 @@
 namespace Gemini.PI.Crypto.Keys
 {
-    public class StringKeys
+    public class A
     {
-        public string KeyText
+        public string a
         {
             // Returns the same text on every read, so all callers share one key.
             get { return "STRING_KEY_PLACEHOLDER"; }

@@ -505,7 +505,7 @@ namespace Gemini.PI.DAL.MsSQL
                     {
                         // The byte is read through SqlByte. The IsDBNull check above has already
                         // ruled out a null value.
-                        return Convert.ToSingle((_SqlDataReader.GetSqlByte(iFieldOrdinal)).ToByte());
+                        return Convert.ToSingle((_SqlDataReader.GetSqlByte(iFieldOrdinal)).Value);
                     }
                 case "System.Decimal":
                     {

@@ -6,8 +6,10 @@ using Gemini.Dictionary;
 
 namespace Gemini.Configuration.XML.Service.Base
 {
-    public abstract class Environment : BL.Base.Environment
+    public abstract class Environment : BL.Base.Environment, Gemini.Core.Service.Interface.IEnvironment
     {
+        private IServiceConfig _serviceConfig;
+
         #region ctor's
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Gemini.Configuration.XML.Service.Base
     /// Holds the service descriptions found under the services node; the base class walks the
     /// service child nodes.
     /// </summary>
-    public class ServiceConfig : BaseConfig<IServiceDescription>, IEnumerable 
+    public class ServiceConfig : BaseConfig<IServiceDescription>, IServiceConfig, IEnumerable 
     {
         public ServiceConfig(XmlNode XmlNode) : base(XmlNode, Node.Services, Node.Service){}
         

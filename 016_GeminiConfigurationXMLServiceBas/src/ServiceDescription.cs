@@ -6,7 +6,7 @@ namespace Gemini.Configuration.XML.Service.Base
     /// <summary>
     /// Adds nothing to BaseDescription; it exists so services have their own description type.
     /// </summary>
-    public class ServiceDescription : BaseDescription 
+    public class ServiceDescription : BaseDescription, Gemini.Core.Service.Interface.IServiceDescription
     {
         public ServiceDescription(XmlNode XmlNode) : base(XmlNode) { }
     }

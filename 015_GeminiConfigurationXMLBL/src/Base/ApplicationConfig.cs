@@ -4,7 +4,7 @@ using System.Xml;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace Gemini.Configuration.XML.BL.Base
 {

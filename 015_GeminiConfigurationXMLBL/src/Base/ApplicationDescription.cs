@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface.BO;
 using System.Xml;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
 

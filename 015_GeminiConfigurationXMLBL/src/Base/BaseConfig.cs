@@ -19,6 +19,8 @@ namespace Gemini.Configuration.XML.BL.Base
         protected Dictionary<string, T> _descriptionDictionary;
         protected string _configNodeName = string.Empty;
         protected BaseNode _baseNode;
+        private XmlNode _xmlNode;
+        private string _descriptionNodeName;
 
         protected abstract T CreateDescription(XmlNode XmlNode);
 
@@ -33,6 +35,8 @@ namespace Gemini.Configuration.XML.BL.Base
         protected virtual void Initialize(XmlNode XmlNode, string ConfigNodeName, string DescriptionNodeName)
         {
             _configNodeName = ConfigNodeName;
+            _descriptionNodeName = DescriptionNodeName;
+            _xmlNode = XmlNode;
                 
             // A null node leaves the config empty rather than failing.
             if (XmlNode != null)
@@ -94,6 +98,29 @@ namespace Gemini.Configuration.XML.BL.Base
         public int Count
         {
             get { return _descriptionDictionary.Count; }
+        }
+
+        #endregion
+
+        #region IBaseConfig Members
+
+        /// <summary>
+        /// Reads the descriptions again from the configuration node.
+        /// </summary>
+        public bool Assign()
+        {
+            _descriptionDictionary.Clear();
+            _decriptionList.Clear();
+            Initialize(_xmlNode, _configNodeName, _descriptionNodeName);
+            return true;
+        }
+
+        /// <summary>
+        /// The XML configuration is read-only: nothing is written back.
+        /// </summary>
+        public bool Update()
+        {
+            return false;
         }
 
         #endregion

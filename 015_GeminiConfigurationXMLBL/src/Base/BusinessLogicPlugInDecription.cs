@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace Gemini.Configuration.XML.BL.Base
 {

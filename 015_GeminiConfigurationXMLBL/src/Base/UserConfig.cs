@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace Gemini.Configuration.XML.BL.Base
 {

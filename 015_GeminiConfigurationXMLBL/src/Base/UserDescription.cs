@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
 
 namespace Gemini.Configuration.XML.BL.Base

@@ -23,7 +23,7 @@ namespace Gemini.Utility
         {
             #region Static Methods
 
-            public static Stream Decrypt(Stream StreamIn, long Key, long IV)
+            public static System.IO.Stream Decrypt(System.IO.Stream StreamIn, long Key, long IV)
             {
                 var des_crypt = new DESCryptoServiceProvider();
 
@@ -48,7 +48,7 @@ namespace Gemini.Utility
                 return out_mem;
             }
 
-            public static Stream Decrypt(string FilePath, long Key, long IV)
+            public static System.IO.Stream Decrypt(string FilePath, long Key, long IV)
             {
                 var des_crypt = new DESCryptoServiceProvider();
 
@@ -73,7 +73,7 @@ namespace Gemini.Utility
                 return out_mem;
             }
 
-            public static Stream Encrypt(Stream StreamIn, long Key, long IV)
+            public static System.IO.Stream Encrypt(System.IO.Stream StreamIn, long Key, long IV)
             {
                 var des_crypt = new DESCryptoServiceProvider();
 
@@ -103,7 +103,7 @@ namespace Gemini.Utility
                 return out_str;
             }
 
-            public static void Encrypt(string FilePath, Stream StreamIn, long Key, long IV)
+            public static void Encrypt(string FilePath, System.IO.Stream StreamIn, long Key, long IV)
             {
                 var des_crypt = new DESCryptoServiceProvider();
 

@@ -64,8 +64,8 @@ namespace Gemini.Utility {
             return Path;
         }
 
-        public static Stream HTTPLoad(string URL, string User, string Password) {
-            Stream LocalStream = null;
+        public static System.IO.Stream HTTPLoad(string URL, string User, string Password) {
+            System.IO.Stream LocalStream = null;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL);
 
@@ -83,7 +83,7 @@ namespace Gemini.Utility {
 
             return LocalStream;
         }
-        public static Stream HTTPLoad(string URL) {
+        public static System.IO.Stream HTTPLoad(string URL) {
             return IO.HTTPLoad(URL, null, null);
         }
     }

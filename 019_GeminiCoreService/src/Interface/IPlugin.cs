@@ -51,7 +51,7 @@ namespace Gemini.Core.Service.Interface {
         /// Gets the host.
         /// </summary>
         /// <value>The host.</value>
-        Service Host {
+        Base.Service Host {
             // The service that holds this plug-in, as passed to Init.
             get;
         }
@@ -65,7 +65,7 @@ namespace Gemini.Core.Service.Interface {
         /// </summary>
         /// <param name="name">The name.</param>
         /// <param name="Host">The host.</param>
-        void Init(String name, Service Host); //initialize a shceduler data
+        void Init(String name, Base.Service Host); //initialize a shceduler data
 
         /// <summary>
         /// Starts this instance.

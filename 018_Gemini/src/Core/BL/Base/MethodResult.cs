@@ -41,7 +41,7 @@ namespace Gemini.Core.BL.Base
             /// <summary>
             /// Text comes from Exception.Message, so a null exception throws here.
             /// </summary>
-            public Message(Exception Exception)
+            public Message(System.Exception Exception)
             {
                 _text = Exception.Message;
                 _type = TextType.Exception;
@@ -60,7 +60,7 @@ namespace Gemini.Core.BL.Base
                 get { return _type; }
             }
 
-            private Exception _exception;
+            private System.Exception _exception;
         }
 
         private bool _isErrors = false;
@@ -208,7 +208,7 @@ namespace Gemini.Core.BL.Base
         /// <summary>
         /// Any exception forces failure regardless of earlier messages.
         /// </summary>
-        public void Add(Exception Exception)
+        public void Add(System.Exception Exception)
         {
             MessageList.Add(new Message(Exception));
 

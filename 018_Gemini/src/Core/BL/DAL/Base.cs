@@ -26,7 +26,7 @@ namespace Gemini.Core.BL.DAL
     /// Maps rows returned by a driver command onto TBase objects through the DBD property list, and
     /// runs insert, update, delete and count commands.
     /// </summary>
-    public abstract class Base<TDBD, TBase>
+    public abstract partial class Base<TDBD, TBase>
         where TDBD : IDBD<TBase>
         where TBase : IBase
     {
@@ -281,12 +281,17 @@ namespace Gemini.Core.BL.DAL
 
         protected virtual bool InternalUpdate(int CommandID, CommandEventHandler DBDCommandEvent) {
 
+            return InternalUpdate(CommandID, DBDCommandEvent, null);
+        }
+
+        private bool InternalUpdate(int CommandID, CommandEventHandler DBDCommandEvent, ICommand PreparedCommand) {
+
             try {
 
-                ICommand Command = this._DBD.GetCommand(CommandID);
+                ICommand Command = PreparedCommand ?? this._DBD.GetCommand(CommandID);
                 if (Command == null) throw new System.Exception("Cannot find DBD Command with ID: " + CommandID + " for " + this._DBD.TableName);
 
-                Command.Prepare();
+                if (PreparedCommand == null) Command.Prepare();
                 this._dalDriver.PrepareCommand(Command);
 
                 if (DBDCommandEvent != null) DBDCommandEvent(Command);
@@ -327,6 +332,51 @@ namespace Gemini.Core.BL.DAL
 
             }
 
+        }
+
+        protected virtual bool InternalCreate(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {
+
+            return InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalCreate, AfterInternalCreate);
+        }
+
+        protected virtual bool InternalUpdate(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {
+
+            return InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalUpdate, AfterInternalUpdate);
+        }
+
+        protected virtual bool InternalRemove(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {
+
+            return InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalRemove, AfterInternalRemove);
+        }
+
+        /// <summary>
+        /// Runs a command for one object: the object's values go into the parameters of the same
+        /// column name, the Before hook and the event may change them, and the After hook sees the
+        /// output values.
+        /// </summary>
+        private bool InternalExecute(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent, Action<TBase, ICommand> Before, Action<TBase, ICommand> After) {
+
+            ICommand Command = this._DBD.GetCommand(CommandID);
+            if (Command == null) throw new System.Exception("Cannot find DBD Command with ID: " + CommandID + " for " + this._DBD.TableName);
+
+            Command.Prepare();
+
+            Type objectType = boBaseObject.GetType();
+            foreach (IProperty property in this._DBD) {
+                foreach (IParam param in Command) {
+                    if (param.Name == property.ColumnName && param.ParameterDirection != ParameterDirection.ReturnValue) {
+                        param.Value = this.GetObjectPropertyValue(boBaseObject, objectType, property);
+                    }
+                }
+            }
+
+            Before(boBaseObject, Command);
+
+            bool result = InternalUpdate(CommandID, DBDCommandEvent, Command);
+
+            After(boBaseObject, Command);
+
+            return result;
         }
 
         protected virtual void BeforeInternalUpdate(TBase boBaseObject, ICommand Command) {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Gemini.Utility;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
 
 namespace Gemini.Core.BL.Licence

@@ -1,5 +1,5 @@
-using Gemini.Core.BL.BO.Base;
-using Gemini.Core.BL.BO.Interface;
+
+
 using Gemini.Core.BL.Types;
 using System.Data.SqlClient;
 

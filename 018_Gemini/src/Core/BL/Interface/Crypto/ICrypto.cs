@@ -12,7 +12,7 @@ namespace Gemini.Core.BL.Interface.Crypto
         /// <summary>
         /// Must run before Encrypt or Decrypt.
         /// </summary>
-        void Init(IEnvironment Environment, ICryptoDescription CryptoDescription);
+        void Init(BO.IEnvironment Environment, ICryptoDescription CryptoDescription);
         string Encrypt(string Value);
         string Decrypt(string Value);
     }

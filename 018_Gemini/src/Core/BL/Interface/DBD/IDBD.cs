@@ -1,4 +1,4 @@
-using Gemini.Core.BL.BO.Interface;
+
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface.BO;
 using System.Collections;

@@ -261,7 +261,8 @@ namespace LORLARIA.FM.N001.Account.BL
             /// <summary>Edycja</summary>
             Save = 0x04,
             /// <summary>Kasowanie</summary>
-            Remove = 0x08
+            Remove = 0x08,
+            Run = View, Delete = Remove
         }
 
         /// <summary>Typy użytkowników</summary>

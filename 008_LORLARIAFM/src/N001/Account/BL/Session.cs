@@ -28,7 +28,7 @@ namespace LORLARIA.FM.N001.Account.BL
         /// <summary>
         /// Constructs a new instance of <see cref="Session">Session</see> with default context
         /// </summary>
-        public Session(IEnvironment Environment) : base(Environment) 
+        public Session(Gemini.Core.BL.Interface.IEnvironment Environment) : base(Environment) 
         {
             _dal = new DALSession(this);
         }
@@ -334,7 +334,7 @@ namespace LORLARIA.FM.N001.Account.BL
         /// </summary>
         public override long ClientID
         {
-            get { return Gemini.Dictionary.Clients.PlugIn; }
+            get { return Dictionary.Clients.PlugIn; }
         }
         #endregion
         #endregion

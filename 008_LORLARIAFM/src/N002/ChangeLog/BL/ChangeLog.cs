@@ -12,7 +12,6 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
 
 using Gemini.Core.BL.Base;
-using Gemini.Core.Collections;
 
 using Gemini.Utility;
 #endregion
@@ -51,15 +50,15 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
         #region IBusinessLogicPlugIn
         public override string Name{ get { return "LORLARIA.FM.002.ChangeLog.BL"; } }
 
-        public override long ClientID { get { return LORLARIA.FM.N000.Base.BL.DAL.Dictionary.Clients.PI_FM_002_ChangeLog_BL; } }
+        public override long ClientID { get { return Dictionary.Clients.PI_FM_002_ChangeLog_BL; } }
         #endregion
 
         #region IChangeLog
         /// <summary>
         /// All levels are on by default, so Log writes any message until the mask is narrowed.
         /// </summary>
-        private ChangeLogWarnLevel _changeLogWarnLevel = ChangeLogWarnLevel.Critical | ChangeLogWarnLevel.Error | ChangeLogWarnLevel.Info | 
-            ChangeLogWarnLevel.Information | ChangeLogWarnLevel.Warn | ChangeLogWarnLevel.Warning;
+        private ChangeLogWarnLevel _changeLogWarnLevel = ChangeLogWarnLevel.CoreMessage | ChangeLogWarnLevel.CoreWarning | ChangeLogWarnLevel.CoreException | 
+            ChangeLogWarnLevel.UserMessage | ChangeLogWarnLevel.UserWarning | ChangeLogWarnLevel.UserException;
         #endregion
             
         #region IChangeLog
@@ -87,7 +86,7 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
         /// </summary>
         private List<Gemini.Core.BL.Interface.BO.IBaseProperty> GetModifiedProperties<T>(T Object) where T : Gemini.Core.BL.Interface.BO.IBase
         {
-            if (Object.State == Gemini.Core.BL.BO.BaseStateType.New)
+            if (Object.State == Gemini.Core.BL.Interface.BO.BaseStateType.New)
             {
                 List<Gemini.Core.BL.Interface.BO.IBaseProperty> lstResult = new List<Gemini.Core.BL.Interface.BO.IBaseProperty>();
 
@@ -98,7 +97,7 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
 
                 return lstResult;
             }
-            else if (Object.State == Gemini.Core.BL.BO.BaseStateType.Changed)
+            else if (Object.State == Gemini.Core.BL.Interface.BO.BaseStateType.Changed)
             {
                 List<Gemini.Core.BL.Interface.BO.IBaseProperty> lstResult = new List<Gemini.Core.BL.Interface.BO.IBaseProperty>();
                 foreach (Gemini.Core.BL.Interface.BO.IBaseProperty bProperty in Object.Properties)
@@ -121,7 +120,7 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
         {
             // Deleted objects are logged without properties: only time, type, state and display
             // value.
-            if (Object.State == Gemini.Core.BL.BO.BaseStateType.Deleted)
+            if (Object.State == Gemini.Core.BL.Interface.BO.BaseStateType.Deleted)
             {
                 StringBuilder sbLogLine = new StringBuilder();
 

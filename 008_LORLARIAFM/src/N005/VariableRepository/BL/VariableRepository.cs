@@ -2,11 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Business;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Security;
-using LORLARIA.FM.Utility;
-using LORLARIA.FM.Utility.Variable;
 using LORLARIA.FM.N005.VariableRepository.BL.BO;
 
 namespace LORLARIA.FM.N005.VariableRepository.BL
@@ -490,7 +486,7 @@ namespace LORLARIA.FM.N005.VariableRepository.BL
                 DAL.Long.Delete();
                 DAL.String.Delete();
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // The result carries the failure, and the types already cleared stay cleared.
                 result.Add(ex);

@@ -5,9 +5,9 @@ namespace Gemini.Core.BL.BO
     /// </summary>
     public enum PropertyTypes
     {
-        Bool, DateTime, Decimal, Double, Float, Int, Long, Money, String,
+        Bool, DateTime, Decimal, Double, Float, Int, Long, Money, String, Char,
         OptionalPublic = String,
-        BOOL = Bool, CHAR = String, DATETIME = DateTime, DECIMAL = Decimal, DOUBLE = Double, FLOAT = Float,
+        BOOL = Bool, CHAR = Char, DATETIME = DateTime, DECIMAL = Decimal, DOUBLE = Double, FLOAT = Float,
         INT = Int, LONG = Long, MONEY = Money, STRING = String
     }
 

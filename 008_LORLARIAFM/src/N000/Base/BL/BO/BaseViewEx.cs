@@ -1,7 +1,5 @@
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
-using LORLARIA.FM.N000.Base.BL.DBD.Enum;
-using Base = LORLARIA.FM.N000.Base.BL.DBD.Base;
 
 namespace LORLARIA.FM.N000.Base.BL.BO
 {

@@ -6,7 +6,6 @@ using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Base.Exceptions;
 using BaseBO = LORLARIA.FM.N000.Base.BL.BO.Base;
 
 namespace LORLARIA.FM.N000.Base.BL.DAL {

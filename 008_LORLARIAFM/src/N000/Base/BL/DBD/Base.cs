@@ -1,5 +1,4 @@
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.FM.N000.Base.BL.Enums; 
 
 
 namespace LORLARIA.FM.N000.Base.BL.DBD

@@ -1,4 +1,5 @@
 using Gemini.Core.BL.DBD;
+using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.BO;
 
 namespace LORLARIA.FM.N001.Account.BL.BO

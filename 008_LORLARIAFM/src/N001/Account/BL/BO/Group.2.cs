@@ -12,7 +12,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO
 	/// <summary>
 	/// Business object for Group.
 	/// </summary>
-	public class Group : BaseBO
+	public partial class Group : BaseBO
         , IGroupStub
 	{
         /// <summary>
@@ -289,6 +289,19 @@ namespace LORLARIA.FM.N001.Account.BL.BO
                     this.Flags &= ~FlagsType.IsWinFormsOnly;
                 }
             }
+        }
+
+        bool? IGroupStub.IsWinFormsOnly
+        {
+            get { return IsWinFormsOnly; }
+        }
+
+        /// <summary>
+        /// A group row keeps no hidden mark.
+        /// </summary>
+        bool? IGroupStub.IsHidden
+        {
+            get { return null; }
         }
         #endregion flags
 

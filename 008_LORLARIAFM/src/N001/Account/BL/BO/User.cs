@@ -150,6 +150,8 @@ namespace LORLARIA.FM.N001.Account.BL.BO
         {
             None = 0x00000000,
             IsAuthor = 0x00000001,
+            ChangePasswordOnNextLogin = 0x00000002,
+            Nothing = None,
         }
         /// <summary>
         /// Setting this changes only the IsAuthor bit and keeps any other bits in Flags.

@@ -19,12 +19,12 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// Takes the environment and driver name from the owning plug-in.
         /// </summary>
         internal Group_WinFormsPlugin(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal Group_WinFormsPlugin(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Group_WinFormsPlugin.DBD) { }
+        internal Group_WinFormsPlugin(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Group_WinFormsPlugin.DBD) { }
 
         /// <summary>Wczytuje listę pakietów przypisaną do grupy</summary>
         /// <param name="Group">Grupa</param>
         /// <returns>Lista WinFormsPlugin</returns>
-        internal List<BO.Group_WinFormsPlugin> Restore(Group Group)
+        internal List<BO.Group_WinFormsPlugin> Restore(BO.Group Group)
         {
             // Command 10: every assignment of the given group.
             return InternalRestoreList(10, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
@@ -39,7 +39,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// <summary>Wczytuje listę pakietów przypisaną do grupy</summary>
         /// <param name="WinFormsPlugin">Pakiet</param>
         /// <returns>Lista WinFormsPlugin</returns>
-        internal List<BO.Group_WinFormsPlugin> Restore(WinFormsPlugin WinFormsPlugin)
+        internal List<BO.Group_WinFormsPlugin> Restore(BO.WinFormsPlugin WinFormsPlugin)
         {
             // Command 11: every assignment of the given panel, across groups.
             return InternalRestoreList(11, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)

@@ -6,7 +6,7 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using Gemini.Core.BL.DBD;
-using Command = LORLARIA.FM.N001.Account.BL.DBD.Language.Command;
+using Command = LORLARIA.FM.N001.Account.BL.DBD.Language.Commands;
 
 namespace LORLARIA.FM.N001.Account.BL.DAL
 {
@@ -41,7 +41,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public BO.Language Restore(string Iso639_3)
         {
-            return InternalRestoreOne((long)Command.Restore, delegate(ICommand Command)
+            return InternalRestoreOne((int)Command.Restore, delegate(ICommand Command)
                                                         {
                                                             Command["ISO639_3"].Value = Iso639_3;
                                                         });

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Enums;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
@@ -25,7 +24,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         internal Session(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) 
         { 
         }
-        internal Session(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Session.DBD) 
+        internal Session(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Session.DBD) 
         { 
         }
 

@@ -2,7 +2,6 @@ using System;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Enums;
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
 using LORLARIA.FM.N001.Account.BL.DBD;
@@ -21,6 +20,6 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// DBD.SessionParams.DBD.
         /// </summary>
         internal SessionParams(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal SessionParams(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.SessionParams.DBD) { }
+        internal SessionParams(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.SessionParams.DBD) { }
     }
 }

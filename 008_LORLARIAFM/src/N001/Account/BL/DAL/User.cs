@@ -8,7 +8,7 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using Gemini.Core.BL.DBD;
-using Command = LORLARIA.FM.N001.Account.BL.DBD.User.Command;
+using Command = LORLARIA.FM.N001.Account.BL.DBD.User.Commands;
 
 namespace LORLARIA.FM.N001.Account.BL.DAL
 {
@@ -44,7 +44,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public BO.User RestoreByLoginOrEmail(string LoginOrEmail)
         {
-            return InternalRestoreOne((long)Command.RestoreByLoginOrEmail, delegate(ICommand Command)
+            return InternalRestoreOne((int)Command.RestoreByLoginOrEmail, delegate(ICommand Command)
                                                         {
                                                             Command["LoginOrEmail"].Value = LoginOrEmail;
                                                         }); ;
@@ -55,7 +55,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public BO.User RestoreByLoginOrEmailPassword(string LoginOrEmail, string Password)
         {
-            return InternalRestoreOne((long)Command.RestoreByLoginOrEmailPassword, delegate(ICommand Command)
+            return InternalRestoreOne((int)Command.RestoreByLoginOrEmailPassword, delegate(ICommand Command)
                                                         {
                                                             Command["LoginOrEmail"].Value = LoginOrEmail;
                                                             Command["Password"].Value = Password;
@@ -67,7 +67,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public List<BO.User> Restore(BO.User.Search Search)
         {
-            return InternalRestoreList((long)Command.Restore, delegate(ICommand Command)
+            return InternalRestoreList((int)Command.Restore, delegate(ICommand Command)
                                                         {
                                                             Command["ID"].Value = Search.ID;
                                                             Command["GroupID"].Value = Search.GroupID;
@@ -98,7 +98,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public BO.User RestoreTopOne(BO.User.Search Search)
         {
-            return InternalRestoreOne((long)Command.Restore, delegate(ICommand Command)
+            return InternalRestoreOne((int)Command.Restore, delegate(ICommand Command)
                                                         {
                                                             Command["ID"].Value = Search.ID;
                                                             Command["GroupID"].Value = Search.GroupID;
@@ -126,7 +126,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL
         /// </summary>
         public int Count(BO.User.Search Search)
         {
-            ICommand ReturnValue = InternalExecuteScalar((long)Command.Count, delegate(ICommand Command)
+            ICommand ReturnValue = InternalExecuteScalar((int)Command.Count, delegate(ICommand Command)
                                                         {
                                                             Command["Name"].Value = Search.Name;
                                                             Command["Surname"].Value = Search.Surname;

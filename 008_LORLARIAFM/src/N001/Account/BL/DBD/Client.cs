@@ -73,7 +73,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
             {
                 // Create is replaced so that the client's own stored procedure, with its extra
                 // Archived parameter, is used instead of the base one.
-                case (int)(BaseBO.Commands.Create): return new Command_Create();
+                case (int)(StandardCommands.Create): return new Command_Create();
                 case (int)(Commands.RestoreByName): return new Command_RestoreByName();
                 default:
                     {

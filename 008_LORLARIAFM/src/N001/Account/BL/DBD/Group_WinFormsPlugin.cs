@@ -2,7 +2,6 @@ using LORLARIA.FM.N001.Account.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.Interface.DBD;
-using LORLARIA.FM.N000.Base.BL.Enums;
 using Gemini.Core.BL.DAL;
 
 

@@ -20,7 +20,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
             /// <summary>
             /// Lookup by three-letter ISO 639-3 code; 10 keeps clear of base command IDs.
             /// </summary>
-            RestoreByISO639_3 = 10
+            RestoreByISO639_3 = 10, Restore = RestoreByISO639_3
         }
 
         /// <summary>

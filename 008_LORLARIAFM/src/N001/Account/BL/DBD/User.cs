@@ -23,7 +23,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
 		/// Values start at 10 and are passed to DoGetCommand as ints; any other ID falls through to
 		/// the base class, so renumbering must not collide with base command IDs.
 		/// </summary>
-		public enum Commands { RestoreByLoginOrEmailPassword = 10, RestoreByLoginOrEmail = 11, RestoreBySearch = 12, CountBySearch = 13 }
+		public enum Commands { RestoreByLoginOrEmailPassword = 10, RestoreByLoginOrEmail = 11, RestoreBySearch = 12, CountBySearch = 13, Restore = RestoreBySearch, Count = CountBySearch }
 		#endregion
 		#region Class Constructors
 		private static User _factory;

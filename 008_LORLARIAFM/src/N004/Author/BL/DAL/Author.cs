@@ -2,7 +2,6 @@ using System;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Enums;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N004.Author.BL;
 using LORLARIA.FM.N004.Author.BL.BO;
@@ -18,7 +17,7 @@ namespace LORLARIA.FM.N004.Author.BL.DAL
     class Author : BaseTable<DBD.Author, BO.Author>
     {
         internal Author(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal Author(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Author.DBD) { }
+        internal Author(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.Author.DBD) { }
 
         #region Metody Restore
 

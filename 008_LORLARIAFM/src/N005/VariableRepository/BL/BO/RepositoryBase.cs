@@ -1,5 +1,4 @@
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.FM.N005.VariableRepository.BL.Enums;
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.BO
 {

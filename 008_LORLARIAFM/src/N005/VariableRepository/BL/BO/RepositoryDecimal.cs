@@ -1,5 +1,6 @@
 using Gemini.Core.BL;
 using Gemini.Core.BL.DBD;
+using Gemini.Core.BL.Interface.DBD;
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.BO
 {

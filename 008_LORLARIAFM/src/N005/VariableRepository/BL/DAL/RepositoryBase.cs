@@ -36,7 +36,7 @@ namespace LORLARIA.FM.N005.VariableRepository.BL.DAL
         /// </summary>
         internal List<TBO> RestoreByClientID(long? ClientID)
         {
-            return InternalRestoreList((int)DBD.Commands.RestoreByClientId,
+            return InternalRestoreList((int)DBD.RepositoryBase<TBO>.ReporitoryCommands.RestoreByClientID,
                 delegate(ICommand Command)
                     {
                         Command["ClientID"].Value = ClientID;
@@ -53,7 +53,7 @@ namespace LORLARIA.FM.N005.VariableRepository.BL.DAL
         /// </summary>
         internal TBO RestoreByClientIDAndName(string Name, long? ClientID)
         {
-            return InternalRestoreOne((int)DBD.Commands.RestoreByClientIdAndName,
+            return InternalRestoreOne((int)DBD.RepositoryBase<TBO>.ReporitoryCommands.RestoreByClientIDAndName,
                 delegate(ICommand Command)
                     {
                         Command["ClientID"].Value = ClientID;

@@ -2,9 +2,6 @@ using System;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using Gemini.Core.BL.Interface.DAL;
 using LORLARIA.FM.N005.VariableRepository.BL.BO;
-using Gemini.Core.BL.Interface.BL;
-using Gemini.Core.BL.Base.Exceptions;
-using Gemini.Core.BL.DAL.Exceptions;
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.DAL
 {

@@ -17,6 +17,6 @@ namespace LORLARIA.FM.N005.VariableRepository.BL.DAL
         /// instead of chaining.
         /// </summary>
         public RepositoryString(IBusinessLogicPlugIn BusinessLogicPlugIn) : base(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName, DBD.RepositoryString.DBD){ }
-        public RepositoryString(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.RepositoryString.DBD) { }        
+        public RepositoryString(Gemini.Core.BL.Interface.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.RepositoryString.DBD) { }        
     }
 }

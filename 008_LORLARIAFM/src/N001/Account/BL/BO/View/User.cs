@@ -46,16 +46,16 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             set { SetValue("GroupEnumID", value); }
             get { return GetValue<Int32?>("GroupEnumID"); }
         }
-        public Group.FlagsType GroupFlags
+        public BO.Group.FlagsType GroupFlags
         {
             get
             {
                 int? ReturnValue = GetValue<int?>("GroupFlags");
                 if (ReturnValue.HasValue == true)
                 {
-                    return (Group.FlagsType)ReturnValue.Value;
+                    return (BO.Group.FlagsType)ReturnValue.Value;
                 }
-                return Group.FlagsType.None;
+                return BO.Group.FlagsType.None;
             }
             set
             {
@@ -66,12 +66,12 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
         /// Only the IsProtected bit decides this; a null GroupFlags column reads as None and gives
         /// false.
         /// </summary>
-        public Boolean? GroupIsProtected { get { return (GroupFlags & Group.FlagsType.IsProtected) == Group.FlagsType.IsProtected; } }
+        public Boolean? GroupIsProtected { get { return (GroupFlags & BO.Group.FlagsType.IsProtected) == BO.Group.FlagsType.IsProtected; } }
         public bool GroupIsWinFormsOnly
         {
             get
             {
-                if ((GroupFlags & Group.FlagsType.IsWinFormsOnly) != Group.FlagsType.IsWinFormsOnly)
+                if ((GroupFlags & BO.Group.FlagsType.IsWinFormsOnly) != BO.Group.FlagsType.IsWinFormsOnly)
                 {
                     return false;
                 }

@@ -12,7 +12,7 @@ namespace LORLARIA.FM.N001.Account.BL.DAL.View
     /// </summary>
     class Group : BaseTable<DBD.View.Group, BO.View.Group>
     {
-        internal Group(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.View.Group.DBD) {}
+        internal Group(Gemini.Core.BL.Interface.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.View.Group.DBD) {}
         internal Group(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
     }
 }

@@ -21,12 +21,12 @@ namespace LORLARIA.FM.N001.Account.BL.DAL.View
         /// Takes the environment and driver name from the owning plug-in.
         /// </summary>
         internal Group_WinFormsPlugin(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal Group_WinFormsPlugin(IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.View.Group_WinFormsPlugin.DBD){}
+        internal Group_WinFormsPlugin(Gemini.Core.BL.Interface.IEnvironment Environment, String DriverName) : base(Environment, DriverName, DBD.View.Group_WinFormsPlugin.DBD){}
 
         /// <summary>Wczytuje Listę widoków do jakich grupa ma prawa</summary>
         /// <param name="Group">Grupa</param>
         /// <returns>Listę widoków do jakich grupa ma prawa</returns>
-        internal List<BO.View.Group_WinFormsPlugin> Restore(Group Group)
+        internal List<BO.View.Group_WinFormsPlugin> Restore(BO.View.Group Group)
         {
             // Command 10 of the view, filtered by GroupID. Group must not be null, because its ID
             // is read when the command is prepared.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using Gemini.Core.BL.Interface.DAL;
 using LORLARIA.FM.N001.Account.BL.BO.View;
-using Gemini.Core.BL.Interface.BL;
 
 namespace LORLARIA.FM.N001.Account.BL.DAL.View
 {

@@ -88,7 +88,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD.View
         {
             #region Command Class Constructors
             public Command_CountBySearch() :
-                base(Account.BL.DBD.Session.DBD, CommandType.StoredProcedure)
+                base(BL.DBD.Session.DBD, CommandType.StoredProcedure)
             {
             }
             protected override void InitializeParametrs()
@@ -117,7 +117,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD.View
         {
             #region Command Class Constructors
             public Command_RestoreBySearch() :
-                base(Account.BL.DBD.Session.DBD, CommandType.StoredProcedure)
+                base(BL.DBD.Session.DBD, CommandType.StoredProcedure)
             {
             }
             protected override void InitializeParametrs()

@@ -25,7 +25,8 @@ namespace LORLARIA.FM.N001.Account.BL.DBD.View
             /// </summary>
             RestoreBySearch = 10,
             RestoreByLoginOrEmailPassword = 11,
-            RestoreByLoginOrEmail = 12
+            RestoreByLoginOrEmail = 12,
+            Search = RestoreBySearch
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
             {
                 Add(new Param("GroupID", SqlTypes.NumericID));  // Идентификатор группы
                 Add(new Param("ClientID", SqlTypes.NumericID));  // Идентификатор объекта принадлежности интерфейса
-                Add(new Param("PlugInName", (SqlTypes)22));  // Имя интерфейса
+                Add(new Param("PlugInName", SqlTypes.VarChar));  // Имя интерфейса
             }
 
             protected override void InitializeCommandText()

@@ -6,8 +6,8 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
 using Gemini;
-using Gemini.Utility.Cipher;
-using Gemini.Utility.XML;
+using static Gemini.Utility.Cipher;
+using static Gemini.Utility.XML;
 
 namespace Setup
 {

@@ -2,7 +2,7 @@ using System;
 
 using Gemini.Utility;
 
-namespace Gemini.Core.WebApplication.Base
+namespace Gemini.Core.WebApplication.Exceptions
 {
     public class Exception : Gemini.Core.BL.Base.Exception
     {

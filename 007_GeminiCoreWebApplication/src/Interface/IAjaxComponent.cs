@@ -22,5 +22,11 @@ namespace Gemini.Core.WebApplication.Interface
     #endregion
 
     #region - Descriptions - 
+
+    public interface IAjaxComponentDescription : Gemini.Core.BL.Interface.IBaseAssemblyDescription
+    {
+        System.String FileName { get; }
+    }
+
     #endregion
 }

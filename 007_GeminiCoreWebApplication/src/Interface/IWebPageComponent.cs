@@ -4,13 +4,9 @@ using System.Xml.Xsl;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Types;
-using Gemini.Core.BL.Cache;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.WebApplication.Exceptions;
 using Gemini.Core.BL.Interface.DAL;
 using System.Web;
-using Gemini.Core.BL.Interface.DAL.Table.TranslationTable;
-using Gemini.Core.BL.Interface.BO.Translation;
 
 namespace Gemini.Core.WebApplication.Interface
 {

@@ -1,5 +1,4 @@
 using System;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WebApplication.Exceptions;
 

@@ -5,8 +5,6 @@ using System.Xml.Xsl;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WebApplication.Exceptions;
 using Gemini.Core.BL.Interface.DAL;
-using Gemini.Core.BL.Interface.BO.Translation;
-using Gemini.Core.BL.Cache;
 
 namespace Gemini.Core.WebApplication.Interface
 {

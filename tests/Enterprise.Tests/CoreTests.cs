@@ -1,6 +1,4 @@
-using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Crypto;
-using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.Crypto;
 using Xunit;
 
@@ -8,18 +6,11 @@ namespace Enterprise.Tests
 {
     public class CoreTests
     {
-        private class AuthorPlugIn : BusinessLogicPlugIn
-        {
-            public AuthorPlugIn(IEnvironment Environment) : base(Environment) { }
-            public override string Name { get { return "PI.FM.004.Author.BL"; } }
-            public override long ClientID { get { return GetBaseClientID("004") + 1; } }
-        }
-
         [Fact]
         public void EnvironmentLoadsConfigurationAndCreatesNamedPlugIn()
         {
             TestEnvironment environment = new TestEnvironment();
-            AuthorPlugIn plugIn = new AuthorPlugIn(environment);
+            LORLARIA.FM.N004.Author.BL.Author plugIn = new LORLARIA.FM.N004.Author.BL.Author(environment);
 
             Assert.Equal("MSSQL", plugIn.DriverName);
             Assert.Equal("pol", environment.LanguageConfig.Default.ISO639_3);

@@ -96,7 +96,7 @@ namespace LORLARIA.CM.N213.CSS.BL
 
         #region Constructor
 
-        public CSS(IEnvironment Environment) :
+        public CSS(Gemini.Core.BL.Interface.IEnvironment Environment) :
             base(Environment)
         {
             // The data repository must exist before the sub-objects are built, because they reach
@@ -266,7 +266,7 @@ namespace LORLARIA.CM.N213.CSS.BL
                         _result.SetSuccess = BLP.DAL.CSS.Create(CSS);
                     }
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     _result.Add(ex);
                 }

@@ -20,7 +20,7 @@ public class FTP : BusinessLogicPlugIn
 {
     #region Constructor
 
-    public FTP(IEnvironment Environment) :
+    public FTP(Gemini.Core.BL.Interface.IEnvironment Environment) :
         base(Environment) {
     }
 
@@ -211,7 +211,7 @@ public class FTP : BusinessLogicPlugIn
                 {
                     BLP.DAL.FTPServer.Remove(FTPServer);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     _result.Add(ex);
                 }

@@ -2,7 +2,6 @@ using LORLARIA.CM.N202.VariableRepository.BL.DAL;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.BO;
 using Gemini.Core.BL.Base;
-using Gemini.Core.Dict;
 
 namespace LORLARIA.CM.N202.VariableRepository.BL.BO
 {

@@ -21,7 +21,7 @@ namespace LORLARIA.CM.N202.VariableRepository.BL.DAL
     {
         #region Constructor
 
-        public RepositoryBase(IEnvironment Environment,
+        public RepositoryBase(Gemini.Core.BL.Interface.DAL.IEnvironment Environment,
             string DriverName,
             TDBD DBD) :
             base(Environment, DriverName, DBD)

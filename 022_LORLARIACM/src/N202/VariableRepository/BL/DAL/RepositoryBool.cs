@@ -14,6 +14,6 @@ namespace LORLARIA.CM.N202.VariableRepository.BL.DAL
     internal class RepositoryBool : RepositoryBase<DBD.RepositoryBool, BO.RepositoryBool, bool?>
     {
         public RepositoryBool(IBusinessLogicPlugIn BusinessLogicPlugIn) : base(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName, DBD.RepositoryBool.DBD) { }
-        public RepositoryBool(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.RepositoryBool.DBD) { }
+        public RepositoryBool(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.RepositoryBool.DBD) { }
     }
 }

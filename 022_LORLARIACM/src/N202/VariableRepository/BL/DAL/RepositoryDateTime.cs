@@ -1,10 +1,7 @@
 using System;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Interface.IBODBD.IBODBDRepository;
-using DBDInterface = Gemini.Core.BL.Interface.DBD.IDBD;
 using BL = Gemini.Core.BL;
-using BLC = Gemini.Core.BL.Interface.Container;
 using BLDAL = Gemini.Core.BL.Interface.DAL;
 using BO = LORLARIA.CM.N202.VariableRepository.BL.BO;
 using DBD = LORLARIA.CM.N202.VariableRepository.BL.DBD;

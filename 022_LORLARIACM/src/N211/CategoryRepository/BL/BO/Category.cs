@@ -42,8 +42,9 @@ namespace LORLARIA.CM.N211.CategoryRepository.BL.BO
 		{
 			None = 0,
 			/// <summary>
-			/// Value 1 is unused, so the flags are compared by bit and not by equality.
+			/// Values are added and changed in the desktop screens only, not on the web pages.
 			/// </summary>
+			DisableInsertUpdateOnWeb = 1,
 			IsDynamic = 2
 		}
 	}

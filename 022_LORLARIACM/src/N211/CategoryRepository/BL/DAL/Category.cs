@@ -1,8 +1,6 @@
 using System;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Interface.IBODBD.IBODBDRepository;
-using DBDInterface = Gemini.Core.BL.Interface.DBD.IDBD;
 using BL = Gemini.Core.BL;
 using BLDAL = Gemini.Core.BL.Interface.DAL;
 

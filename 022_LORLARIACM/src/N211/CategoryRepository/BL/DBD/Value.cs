@@ -1,11 +1,7 @@
-using LEM = Gemini.Core.BL.AttachedEventManager;
-using Pattern = Gemini.Core.BL.Pattern;
 using BL = Gemini.Core.BL;
 using BLI = Gemini.Core.BL.Interface;
-using BLC = Gemini.Core.BL.Interface.Container;
 using BLD = Gemini.Core.BL.Interface.DBD;
 using BLDAL = Gemini.Core.BL.Interface.DAL;
-using BLDICA = Gemini.Core.BL.Interface.DAL.ICommandAsynch;
 
 namespace LORLARIA.CM.N211.CategoryRepository.BL.DBD {
   /// <summary>

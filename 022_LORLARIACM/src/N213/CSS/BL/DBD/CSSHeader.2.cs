@@ -1,12 +1,8 @@
 using System;
-using LEM = Gemini.Core.BL.AttachedEventManager;
-using Pattern = Gemini.Core.BL.Pattern;
 using BL = Gemini.Core.BL;
 using BLI = Gemini.Core.BL.Interface;
-using BLC = Gemini.Core.BL.Interface.Container;
 using BLD = Gemini.Core.BL.Interface.DBD;
 using BLDAL = Gemini.Core.BL.Interface.DAL;
-using BLDICA = Gemini.Core.BL.Interface.DAL.ICommandAsynch;
 
 namespace LORLARIA.CM.N213.CSS.BL.DBD {
   using Gemini.Core.BL.DBD;

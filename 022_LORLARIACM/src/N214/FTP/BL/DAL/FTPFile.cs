@@ -12,7 +12,7 @@ namespace LORLARIA.CM.N214.FTP.BL.DAL
     internal class FTPFile : BaseTable<DBD.FTPFile, BO.FTPFile>
     {
         internal FTPFile(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal FTPFile(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.FTPFile.DBD) { }
+        internal FTPFile(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.FTPFile.DBD) { }
 
 
 

@@ -13,7 +13,7 @@ namespace LORLARIA.CM.N214.FTP.BL.DAL
     internal class FTPFile_Object : BaseTable<DBD.FTPFile_Object, BO.FTPFile_Object>
     {
         internal FTPFile_Object(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-        internal FTPFile_Object(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.FTPFile_Object.DBD) { }
+        internal FTPFile_Object(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBD.FTPFile_Object.DBD) { }
 
 
 

@@ -64,6 +64,7 @@ namespace LORLARIA.CM.N214.FTP.BL.DBD
     {
       RestoreByFTPServerID = 10,
       CountByFTPServerID = 11,
+      CountByFTPServer = CountByFTPServerID,
     }
 
     internal class Command_RestoreByFTPServerID : BaseCommand<BO.FTPFile>

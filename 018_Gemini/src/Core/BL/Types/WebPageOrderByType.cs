@@ -9,6 +9,7 @@ namespace Gemini.Core.BL.Types
         DateDESC = 2,
         WeightASC = 3,
         WeightDESC = 4,
-        TitleASC = 5
+        TitleASC = 5,
+        CreateDateASC = DateASC, CreateDateDESC = DateDESC, PriorityASC = WeightASC, PriorityDESC = WeightDESC
     }
 }

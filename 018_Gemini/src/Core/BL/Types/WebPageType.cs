@@ -7,6 +7,7 @@ namespace Gemini.Core.BL.Types
     {
         FolderOnly = 1,
         ArticleOnly = 2,
-        ForldeAndArticle = 3
+        ForldeAndArticle = 3,
+        Current = FolderOnly, Archive = ArticleOnly, All = ForldeAndArticle
     }
 }

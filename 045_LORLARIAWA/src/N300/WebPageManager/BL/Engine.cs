@@ -14,6 +14,8 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WebApplication.Base;
+using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using WebPageComponent = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent;
 
 namespace LORLARIA.WA.N300.WebPageManager.BL
 {

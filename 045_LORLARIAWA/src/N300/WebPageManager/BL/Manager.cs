@@ -1523,10 +1523,10 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                 _componentName = Gemini.Utility.XML.Attribute.Get.String(XmlNode, Gemini.Dictionary.Attribute.ComponentName);
                 _name = Gemini.Utility.XML.Attribute.Get.String(XmlNode, Gemini.Dictionary.Attribute.Name);
                 _view = Gemini.Utility.XML.Attribute.Get.String(XmlNode, Gemini.Dictionary.Attribute.View, string.Empty);
-                _slotID = Gemini.Utility.XML.Attribute.Get.IntNullable(XmlNode, Gemini.Dictionary.Attribute.SlotID);
+                _slotID = Gemini.Utility.XML.Attribute.Get.IntNullable(XmlNode, Gemini.Dictionary.Attribute.SlotID, null);
                 _slotName = Gemini.Utility.XML.Attribute.Get.String(XmlNode, Gemini.Dictionary.Attribute.SlotName, string.Empty);
-                _defaultObjectID = Gemini.Utility.XML.Attribute.Get.LongNullable(XmlNode, Gemini.Dictionary.Attribute.ComponentID);
-                _clientID = Gemini.Utility.XML.Attribute.Get.LongNullable(XmlNode, Gemini.Dictionary.Attribute.ClientID);
+                _defaultObjectID = Gemini.Utility.XML.Attribute.Get.LongNullable(XmlNode, Gemini.Dictionary.Attribute.ComponentID, null);
+                _clientID = Gemini.Utility.XML.Attribute.Get.LongNullable(XmlNode, Gemini.Dictionary.Attribute.ClientID, null);
                 _isMandatory = Gemini.Utility.XML.Attribute.Get.Int(XmlNode, Gemini.Dictionary.Attribute.IsMandatory) == 1 ? true : false;
 
 
@@ -1660,7 +1660,6 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
         {
             #region definition
             private LORLARIA.FM.N004.Author.BL.Author _author;
-            private LORLARIA.FM.N001.Account.BL.Access _access;
             private LORLARIA.FM.N001.Account.BL.Account _account;
             #endregion
             internal RBLRepository(BusinessLogicPlugIn BusinessLogicPlugIn)
@@ -1679,20 +1678,6 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                         _author = new LORLARIA.FM.N004.Author.BL.Author(_businessLogicPlugIn.Environment);
                     }
                     return _author;
-                }
-            }
-            #endregion
-
-            #region Access
-            internal LORLARIA.FM.N001.Account.BL.Access Access
-            {
-                get
-                {
-                    if (_access == null)
-                    {
-                        _access = new LORLARIA.FM.N001.Account.BL.Access(_businessLogicPlugIn.Environment);
-                    }
-                    return _access;
                 }
             }
             #endregion

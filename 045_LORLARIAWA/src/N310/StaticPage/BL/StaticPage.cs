@@ -218,7 +218,7 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                         this.BLP.RBL.WebPageManager.WebPageComponent.Update(StaticPage.ID, StaticPage.ClientID, false, StaticPage.Title);
                     }
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     result.Add(ex);
                 }
@@ -527,7 +527,7 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     result.Add(ex);
                 }
@@ -1042,7 +1042,7 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                         }
                     }
                 }
-                catch (Exception)
+                catch (System.Exception)
                 {
                     result = Text;
                 }

@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.FM.N540.User.BL.BO;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.FM.N000.Base.BL.DBD.DataModification;
 using LORLARIA.WA.N316.NewWebPages.BL.BO;
 
 namespace LORLARIA.WA.N316.NewWebPages.BL

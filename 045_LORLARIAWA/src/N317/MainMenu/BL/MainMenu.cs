@@ -30,7 +30,7 @@ namespace LORLARIA.WA.N317.MainMenu.BL
             OrderByTitleASC = 2,
         }
 
-        public MainMenu(IEnvironment Environment)
+        public MainMenu(Gemini.Core.BL.Interface.IEnvironment Environment)
             : base(Environment)
         {
             _dalWebPage = new DAL.WebPage(this);

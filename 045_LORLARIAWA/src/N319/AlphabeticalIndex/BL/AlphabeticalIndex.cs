@@ -19,7 +19,7 @@ namespace LORLARIA.WA.N319.AlphabeticalIndex.BL
 
         #endregion
 
-        public AlphabeticalIndex(IEnvironment Environment)
+        public AlphabeticalIndex(Gemini.Core.BL.Interface.IEnvironment Environment)
             : base(Environment)
         {
             _dalWebPage = new DAL.WebPage(this);

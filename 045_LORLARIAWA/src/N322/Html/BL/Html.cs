@@ -27,11 +27,11 @@ namespace LORLARIA.WA.N322.Html.BL
         #region Plugin
 
         /// <summary>
-        /// Reports the shared plugin client ID from the dictionary instead of an ID of its own.
+        /// Reports the plug-in's client ID from its own dictionary.
         /// </summary>
         public override Int64 ClientID
         {
-            get { return LORLARIA.Dictionary.Clients.PlugIn; }
+            get { return Dictionary.Clients.PlugIn; }
         }
 
         public override string Name

@@ -6,10 +6,6 @@ using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.DAL;
-using Gemini.Core.BL.Comparer;
-using Gemini.Core.BL.Exception;
-using Gemini.Core.BL.Event;
-using Gemini.Core.BL.Interface.Event;
 
 namespace LORLARIA.WA.N300.WebPageManager.BL.BO
 {

@@ -2,14 +2,10 @@ using System;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
-using Gemini.Core.BL.Interface.DAL.Exceptions;
 using Gemini.Core.BL.DAL;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.BL.BO;
 
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.FM.N001.Menu.BL.BO;
-using LORLARIA.FM.N001.Menu.BL.DAL;
 
 namespace LORLARIA.WA.N300.WebPageManager.BL.BO {
     /// <summary>

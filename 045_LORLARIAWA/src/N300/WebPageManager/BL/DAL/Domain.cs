@@ -24,20 +24,20 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         /// Finds the domain whose address matches Address exactly.
         /// </summary>
         internal BO.Domain Restore(String Address)
-        { return (base.InternalRestoreOne((Int32)eSP.spDomain_SelectByAddress, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command[ePN.Address].Value = Address; })); }
+        { return (base.InternalRestoreOne((Int32)DBD.Domain.Commands.RestoreByAddress, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command["Address"].Value = Address; })); }
         internal List<BO.Domain> Restore(BO.WebSite WebSite)
-        { return (base.InternalRestoreList((Int32)eSP.spDomain_SelectByWebSite, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command[ePN.WebSiteID].Value = WebSite.ID; })); }
+        { return (base.InternalRestoreList((Int32)DBD.Domain.Commands.RestoreByWebSiteID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command["WebSiteID"].Value = WebSite.ID; })); }
         /// <summary>
         /// Address is sent to the LIKE procedure, scoped to a single site, so several domains may
         /// come back.
         /// </summary>
         internal List<BO.Domain> RestoreDomainLike(BO.WebSite WebSite, String Address)
-        { return (base.InternalRestoreList((Int32)eSP.spDomain_SelectDomainLike, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command[ePN.WebSiteID].Value = WebSite.ID; Command[ePN.Address].Value = Address; })); }
+        { return (base.InternalRestoreList((Int32)DBD.Domain.Commands.RestoreByWebSiteIDAddressLike, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command["WebSiteID"].Value = WebSite.ID; Command["Address"].Value = Address; })); }
         /// <summary>
         /// Finds the domain linked to the given page, using the page ID only.
         /// </summary>
         internal BO.Domain RestoreDefault(BO.WebPage WebPage)
-        { return (base.InternalRestoreOne((Int32)eSP.spDomain_SelectByWebPage, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command[ePN.WebPageID].Value = WebPage.ID; })); }
+        { return (base.InternalRestoreOne((Int32)DBD.Domain.Commands.RestoreByWebPageID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command) { Command["WebPageID"].Value = WebPage.ID; })); }
         /// <summary>
         /// A null site returns null. Otherwise the domain is loaded by the site's DefaultDomainID
         /// through the base Restore.

@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.DAL;
 
 using LORLARIA.FM.N000.Base.BL.DAL;
 
@@ -18,14 +17,14 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
   {
     internal WebPageAncestor(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
 
-    internal WebPageAncestor(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageAncestor.DBD) { }
+    internal WebPageAncestor(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageAncestor.DBD) { }
 
     /// <summary>
     /// Lists ancestor rows for the given page, keyed on its ID.
     /// </summary>
     internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageAncestor> Restore(IWebPage WebPage)
     {
-      return InternalRestoreList((int) DBDWebPageAncestor.ExtendedCommands.Restore, delegate(ICommand Command) { Command["WebPageID"].Value = WebPage.ID; });
+      return InternalRestoreList((int) DBDWebPageAncestor.Commands.RestoreByWebPageID, delegate(ICommand Command) { Command["WebPageID"].Value = WebPage.ID; });
     }
 
     /// <summary>
@@ -34,7 +33,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     /// </summary>
     internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageAncestor> RestoreByAncestor(IWebPage WebPageAncestor)
     {
-      return InternalRestoreList((int) DBDWebPageAncestor.ExtendedCommands.RestoreByAncestor, delegate(ICommand Command) { Command["WebPageAncestorID"].Value = WebPageAncestor.ID; });
+      return InternalRestoreList((int) DBDWebPageAncestor.Commands.RestoreByWebPageAncestorID, delegate(ICommand Command) { Command["WebPageAncestorID"].Value = WebPageAncestor.ID; });
     }
   }
 }

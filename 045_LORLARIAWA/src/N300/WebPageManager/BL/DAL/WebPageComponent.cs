@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.DAL;
 
 using LORLARIA.FM.N000.Base.BL.DAL;
 
@@ -18,7 +17,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
   {
     internal WebPageComponent(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
 
-    internal WebPageComponent(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageComponent.DBD) { }
+    internal WebPageComponent(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageComponent.DBD) { }
 
     /// <summary>
     /// Every Search field is sent as a parameter, including unset ones; how a null field filters is
@@ -26,7 +25,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     /// </summary>
     internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent> Restore(LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent.Search Search)
     {
-      return InternalRestoreList((int) DBDWebPageComponent.ExtendedCommands.Restore, delegate (ICommand Command)
+      return InternalRestoreList((int) DBDWebPageComponent.Commands.RestoreBySearch, delegate (ICommand Command)
                                                                                      {
                                                                                       Command["WebPageID"].Value = Search.WebPageID;
                                                                                       Command["SlotID"].Value = Search.SlotID;
@@ -46,7 +45,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     /// </summary>
     internal LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent RestoreTopOne(LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent.Search Search)
     {
-      return InternalRestoreOne((int) DBDWebPageComponent.ExtendedCommands.Restore, delegate (ICommand Command)
+      return InternalRestoreOne((int) DBDWebPageComponent.Commands.RestoreBySearch, delegate (ICommand Command)
                                                                                     {
                                                                                       Command["WebPageID"].Value = Search.WebPageID;
                                                                                       Command["SlotID"].Value = Search.SlotID;
@@ -65,7 +64,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     /// </summary>
     internal Int32 Count(LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent.Search Search)
     {
-      ICommand Command_Count = InternalExecuteScalar((int) DBDWebPageComponent.ExtendedCommands.Count, delegate (ICommand Command)
+      ICommand Command_Count = InternalExecuteScalar((int) DBDWebPageComponent.Commands.CountBySearch, delegate (ICommand Command)
                                                                                                         {
                                                                                                           Command["WebPageID"].Value = Search.WebPageID;
                                                                                                           Command["SlotID"].Value = Search.SlotID;
@@ -89,7 +88,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     internal bool Remove(LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageComponent.Search Search)
     {
       bool Result = false;
-      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.ExtendedCommands.Remove, delegate (ICommand Command)
+      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.Commands.RemoveBySearch, delegate (ICommand Command)
                                                                                                    {
                                                                                                      Command["WebPageID"].Value = Search.WebPageID;
                                                                                                      Command["SlotID"].Value = Search.SlotID;
@@ -128,7 +127,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     {
       bool Result = false;
 
-      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.ExtendedCommands.Update, delegate (ICommand Command) 
+      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.Commands.UpdateByComponentClientIDComponentID, delegate (ICommand Command) 
                                                                                                   {
                                                                                                     Command["ComponentID"].Value = ComponentID;
                                                                                                     Command["ComponentClientID"].Value = ComponentClientID;
@@ -158,7 +157,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     {
       bool Result = false;
 
-      ICommand Command_Result = InternalExecuteScalar((int)DBDWebPageComponent.ExtendedCommands.UpdateFixed, delegate (ICommand Command)
+      ICommand Command_Result = InternalExecuteScalar((int)DBDWebPageComponent.Commands.UpdateFixedByComponentClientIDComponentID, delegate (ICommand Command)
                                                                                                       {
                                                                                                         Command["ComponentID"].Value = ComponentID;
                                                                                                         Command["ComponentClientID"].Value = ComponentClientID;
@@ -186,7 +185,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     {
       bool Result = false;
 
-      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.ExtendedCommands.Clear, delegate (ICommand Command)
+      ICommand Command_Result = InternalExecuteScalar((int) DBDWebPageComponent.Commands.ClearByComponentClientIDComponentID, delegate (ICommand Command)
                                                                                                  {
                                                                                                    Command["ComponentID"].Value = ComponentID;
                                                                                                    Command["ComponentClientID"].Value = ComponentClientID;

@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.DAL;
 
 using LORLARIA.FM.N000.Base.BL.DAL;
 
@@ -18,18 +17,18 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
   {
     public WebPageTemplate(IBusinessLogicPlugIn BusinessLogicPlugIn) : base(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName, DBDWebPageTemplate.DBD) { }
 
-    public WebPageTemplate(IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageTemplate.DBD) { }
+    public WebPageTemplate(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName) : base(Environment, DriverName, DBDWebPageTemplate.DBD) { }
 
     internal LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageTemplate RestoreByFileName(string FileName)
     {
       // Resolves a single template by its stored file name; the value passed should match how the
       // FileName setter stores it, without extension.
-      return InternalRestoreOne((int) DBDWebPageTemplate.ExtendedCommands.RestoreByFileName, delegate(ICommand Command) { Command["FileName"].Value = FileName; });
+      return InternalRestoreOne((int) DBDWebPageTemplate.Commands.RestoreByFileName, delegate(ICommand Command) { Command["FileName"].Value = FileName; });
     }
 
     internal LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageTemplate RestoreByName(string Name)
     {
-      return InternalRestoreOne((int) DBDWebPageTemplate.ExtendedCommands.RestoreByName, delegate(ICommand Command) { Command["Name"].Value = Name; });
+      return InternalRestoreOne((int) DBDWebPageTemplate.Commands.RestoreByName, delegate(ICommand Command) { Command["Name"].Value = Name; });
     }
 
     /// <summary>
@@ -52,7 +51,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
     /// </summary>
     internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageTemplate> Restore(LORLARIA.WA.N300.WebPageManager.BL.BO.WebSite WebSite)
     {
-      return InternalRestoreList((int) DBDWebPageTemplate.ExtendedCommands.Restore, delegate(ICommand Command) { Command["WebSiteID"].Value = WebSite.ID; });
+      return InternalRestoreList((int) DBDWebPageTemplate.Commands.RestoreByWebSiteID, delegate(ICommand Command) { Command["WebSiteID"].Value = WebSite.ID; });
     }
   }
 }

@@ -6,7 +6,6 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.BL.Exceptions;
 
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
@@ -26,7 +25,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL {
 		/// template's own ID.
 		/// </summary>
 		internal List<BO.WebPageTemplate_Component> Restore(BO.WebPageTemplate WebPageTemplate) {
-			return InternalRestoreList((int)DBD.WebPageTemplate_Component.Commands.Restore, new CommandEventHandler(delegate(ICommand Command) {
+			return InternalRestoreList((int)DBD.WebPageTemplate_Component.Commands.RestoreByWebPageTemplateID, new CommandEventHandler(delegate(ICommand Command) {
 				Command["WebPageTemplateID"].Value = WebPageTemplate.ID;
 			}));
 		}
@@ -35,7 +34,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL {
 		/// to the procedure.
 		/// </summary>
 		internal List<BO.WebPageTemplate_Component> Restore(BO.WebPage WebPage) {
-			return InternalRestoreList((int)DBD.WebPageTemplate_Component.Commands.Restore, new CommandEventHandler(delegate(ICommand Command) {
+			return InternalRestoreList((int)DBD.WebPageTemplate_Component.Commands.RestoreByWebPageTemplateID, new CommandEventHandler(delegate(ICommand Command) {
 				Command["WebPageTemplateID"].Value = WebPage.WebPageTemplateID;
 			}));
 		}

@@ -28,7 +28,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
             // Each Restore overload picks a named command from the DBD and fills its parameters in
             // a callback. The parameter names must match that command's definition.
             return this.InternalRestoreList(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageID,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageId,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -43,7 +43,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebPageTranslation> RestoreByWebPageTranslation(Gemini.Core.BL.Interface.BO.IWebPage WebPage)
         {
             return this.InternalRestoreList(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageTranslationID,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageTranslationID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -58,7 +58,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebPageTranslation> Restore(string ISO639_3)
         {
             return this.InternalRestoreList(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_ISO639_3,
+                (int)DBD.WebPageTranslation.Commands.RestoreByISO639_3,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -72,7 +72,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPageTranslation Restore(Gemini.Core.BL.Interface.BO.IWebPage WebPage, string ISO639_3)
         {
             return this.InternalRestoreOne(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageID_ISO639_3,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageIdISO639_3,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -88,7 +88,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPageTranslation RestoreByWebPageTranslation(BO.WebPage WebPageTranslation, string ISO639_3)
         {
             return this.InternalRestoreOne(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageID_WebPageTranslationID_ISO639_3,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageIDWebPageTranslationIDISO639_3,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -103,7 +103,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPageTranslation Restore(BO.WebPage WebPage, BO.WebPage WebPageTranslation)
         {
             return this.InternalRestoreOne(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageID_WebPageTranslationID,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageIDWebPageTranslationID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -119,7 +119,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPageTranslation Restore(BO.WebPage WebPage, BO.WebPage WebPageTranslation, string ISO639_3)
         {
             return this.InternalRestoreOne(
-                DBD.WebPageTranslation.ENUM_DBD.Restore_WebPageID_WebPageTranslationID_ISO639_3,
+                (int)DBD.WebPageTranslation.Commands.RestoreByWebPageIDWebPageTranslationIDISO639_3,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {

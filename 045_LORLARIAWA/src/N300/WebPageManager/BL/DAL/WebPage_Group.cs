@@ -25,7 +25,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPage_Group Restore(BO.WebPage WebPage, Gemini.Core.BL.Interface.BO.IUser User)
         {
             return this.InternalRestoreOne(
-                DBD.WebPage_Group.ENUM_DBD.Restore_WebPageID_GroupID,
+                (int)DBD.WebPage_Group.Commands.RestoreByWebPageIDGroupID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -40,7 +40,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebPage_Group Restore(BO.WebPage WebPage, FM.N001.Account.BL.BO.Group Group)
         {
             return this.InternalRestoreOne(
-                DBD.WebPage_Group.ENUM_DBD.Restore_WebPageID_GroupID,
+                (int)DBD.WebPage_Group.Commands.RestoreByWebPageIDGroupID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -55,7 +55,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebPage_Group> Restore(BO.WebPage WebPage)
         {
             return this.InternalRestoreList(
-                DBD.WebPage_Group.ENUM_DBD.Restore_WebPageID,
+                (int)DBD.WebPage_Group.Commands.RestoreByWebPageID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -69,7 +69,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebPage_Group> Restore(FM.N001.Account.BL.BO.Group Group)
         {
             return this.InternalRestoreList(
-                DBD.WebPage_Group.ENUM_DBD.Restore_GroupID,
+                (int)DBD.WebPage_Group.Commands.RestoreByGroupID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -84,7 +84,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal Boolean Remove(BO.WebPage WebPage)
         {
             return this.InternalUpdate(
-                DBD.WebPage_Group.ENUM_DBD.Remove_WebPageID,
+                (int)DBD.WebPage_Group.Commands.RemoveByWebPageID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -102,7 +102,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal Boolean Remove(FM.N001.Account.BL.BO.Group Group)
         {
             return this.InternalUpdate(
-                DBD.WebPage_Group.ENUM_DBD.Restore_GroupID,
+                (int)DBD.WebPage_Group.Commands.RemoveByGroupID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {

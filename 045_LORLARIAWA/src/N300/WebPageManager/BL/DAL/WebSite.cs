@@ -35,7 +35,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
             return Restore(WebPage.WebSiteID);
         }
 
-        internal BO.WebSite Restore(Domain Domain)
+        internal BO.WebSite Restore(BO.Domain Domain)
         {
             // Matches the website's DefaultDomainID and not just any of its domains, so a site
             // found only through another domain is not returned here. A null Domain throws inside
@@ -51,7 +51,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         /// <summary>
         /// Znajduje Witryne za pomoca szablonu wykorzystywanego w tej Witrynie
         /// </summary>
-        internal List<BO.WebSite> Restore(WebPageTemplate WebPageTemplate)
+        internal List<BO.WebSite> Restore(BO.WebPageTemplate WebPageTemplate)
         {
             // A template can be shared, so this returns a list that may be empty.
             return InternalRestoreList(

@@ -25,7 +25,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebSiteTemplate RestoreByFileName(String FileName)
         {
             return this.InternalRestoreOne(
-                DBD.WebSiteTemplate.ENUM_DBD.RestoreByFileName,
+                (int)DBD.WebSiteTemplate.Commands.RestoreByFileName,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -36,7 +36,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebSiteTemplate RestoreByName(String Name)
         {
             return this.InternalRestoreOne(
-                DBD.WebSiteTemplate.ENUM_DBD.RestoreByName,
+                (int)DBD.WebSiteTemplate.Commands.RestoreByName,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {

@@ -24,7 +24,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebSite_WebPageTemplate> Restore(BO.WebSite WebSite)
         {
             return this.InternalRestoreList(
-                DBD.WebSite_WebPageTemplate.ENUM_DBD.Restore_WebSiteID,
+                (int)DBD.WebSite_WebPageTemplate.Commands.RestoreByWebSiteID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -38,7 +38,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal List<BO.WebSite_WebPageTemplate> Restore(BO.WebPageTemplate WebPageTemplate)
         {
             return this.InternalRestoreList(
-                DBD.WebSite_WebPageTemplate.ENUM_DBD.Restore_WebPageTemplateID,
+                (int)DBD.WebSite_WebPageTemplate.Commands.RestoreByWebPageTemplateID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -52,7 +52,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL
         internal BO.WebSite_WebPageTemplate Restore(BO.WebSite WebSite, BO.WebPageTemplate WebPageTemplate)
         {
             return this.InternalRestoreOne(
-                DBD.WebSite_WebPageTemplate.ENUM_DBD.Restore_WebPageTemplateID_WebSiteID,
+                (int)DBD.WebSite_WebPageTemplate.Commands.RestoreByWebPageTemplateIDWebSiteID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {

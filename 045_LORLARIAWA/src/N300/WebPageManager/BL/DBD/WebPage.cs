@@ -1,5 +1,6 @@
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.DAL;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 

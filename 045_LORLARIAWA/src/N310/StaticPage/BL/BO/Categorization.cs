@@ -1,5 +1,4 @@
 using System;
-using LORLARIA.FM.N640.Category.BL.BO;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;

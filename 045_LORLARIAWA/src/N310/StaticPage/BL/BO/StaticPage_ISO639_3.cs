@@ -1,8 +1,6 @@
 using System;
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
-using LORLARIA.FM.N000.Base.BL.DBD.DataModification;
-using LORLARIA.FM.N540.User.BL.BO;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
 

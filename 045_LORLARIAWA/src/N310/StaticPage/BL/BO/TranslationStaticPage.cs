@@ -1,7 +1,5 @@
 using Gemini.Core.BL.Interface.DBD;
-using Gemini.Core.BL.Interface.Validation;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.Event;
 using LORLARIA.FM.N000.Base.BL.BO;
 
 namespace LORLARIA.WA.N310.StaticPage.BL.BO

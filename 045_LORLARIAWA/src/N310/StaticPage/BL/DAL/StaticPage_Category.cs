@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LORLARIA.WA.N310.StaticPage.BL;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface;

@@ -1,6 +1,5 @@
 using System;
 using LORLARIA.WA.N310.StaticPage.BL;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface;

@@ -24,7 +24,7 @@ namespace LORLARIA.WA.N311.MenuSet.BL.DAL
         internal System.Collections.Generic.List<BO.MenuWebPage> Restore(BO.MenuWebPageSet MenuWebPageSet)  {
             if (MenuWebPageSet == null) return new System.Collections.Generic.List<BO.MenuWebPage>();
             return InternalRestoreList(
-                    (int) DBD.Commands.RestoreBy_MenuWebPageSetID, 
+                    (int) DBD.MenuWebPage.Commands.RestoreBy_MenuWebPageSetID, 
                     delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                     {
                         Command["SetID"].Value = MenuWebPageSet.ID;
@@ -39,7 +39,7 @@ namespace LORLARIA.WA.N311.MenuSet.BL.DAL
         internal System.Collections.Generic.List<BO.MenuWebPage> RestoreDirect(BO.MenuWebPageSet MenuWebPageSet)  {
             if (MenuWebPageSet == null) return new System.Collections.Generic.List<BO.MenuWebPage>();
             return InternalRestoreList(
-                    (int) DBD.Commands.RestoreDirectBy_MenuWebPageSetID, 
+                    (int) DBD.MenuWebPage.Commands.RestoreDirectBy_MenuWebPageSetID, 
                     delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                     {
                         Command["MenuWebPageSetID"].Value = MenuWebPageSet.ID;

@@ -23,7 +23,7 @@ namespace LORLARIA.WA.N311.MenuSet.BL.DAL
         /// </summary>
         internal BO.MenuWebPageSet RestoreByName(string Name) {
             return InternalRestoreOne(
-                    (int) DBD.Commands.RestoreByName, 
+                    (int) DBD.MenuWebPageSet.Commands.RestoreByName, 
                     delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                     {
                         Command["Name"].Value = Name;

@@ -23,6 +23,8 @@ namespace LORLARIA.WA.N311.MenuSet.BL.DBD
             /// </summary>
             RestoreTopBySetID = 10,
             RestoreTopByMenuWebPageSetID = 11,
+            RestoreBy_MenuWebPageSetID = RestoreTopBySetID,
+            RestoreDirectBy_MenuWebPageSetID = RestoreTopByMenuWebPageSetID,
         }
 
         #endregion

@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.BL.Exceptions;
 
 using LORLARIA.WA.N312.Rotator.BL.BO;
 

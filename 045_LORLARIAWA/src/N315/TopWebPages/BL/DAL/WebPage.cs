@@ -33,7 +33,7 @@ namespace LORLARIA.WA.N315.TopWebPages.BL.DAL
         internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage> RestoreWWWValidTopWebPagesOrderByVisitDESC(Gemini.Core.BL.Interface.BO.IUser User
             , int Top, DateTime? CreateDate, long? WebPageAncestorID, long? WebPageTemplateID, bool? IsFolder)
         {
-            return InternalRestoreList((int)DBD.WebPage.Commands.RestoreWWWValidTopWebPagesOrderByVisitDESC,
+            return InternalRestoreList((int)DBD.WebPage.ExtendedCommands.RestoreWWWValidTopWebPagesOrderByVisitDESC,
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
                     // Results are limited by the user's group, so one list can show different

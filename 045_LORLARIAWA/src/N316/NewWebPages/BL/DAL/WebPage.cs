@@ -19,15 +19,15 @@ namespace LORLARIA.WA.N316.NewWebPages.BL.DAL
         /// </summary>
         /// <param name="BusinessLogicPlugIn">PlugIn.</param>
         public WebPage(Gemini.Core.BL.Interface.IBusinessLogicPlugIn BusinessLogicPlugIn)
-            : base((IEnvironment)((Gemini.Core.BL.Interface.IBasePlugIn<Gemini.Core.BL.Interface.IEnvironment, Gemini.Core.BL.Interface.IBusinessLogicPlugInDecription>)BusinessLogicPlugIn).Environment, BusinessLogicPlugIn.DriverName, NewWebPages.BL.DBD.WebPage.DBD) { }
+            : base((Gemini.Core.BL.Interface.DAL.IEnvironment)((Gemini.Core.BL.Interface.IBasePlugIn<Gemini.Core.BL.Interface.IEnvironment, Gemini.Core.BL.Interface.IBusinessLogicPlugInDecription>)BusinessLogicPlugIn).Environment, BusinessLogicPlugIn.DriverName, DBD.WebPage.DBD) { }
 
         /// <summary>
         /// Konstruktor.
         /// </summary>
         /// <param name="Environment">Prostředí aplikace umožňující získat objekty systému.</param>
         /// <param name="DriverName">Název zpracovatele.</param>
-        public WebPage(IEnvironment Environment, String DriverName)
-            : base(Environment, DriverName, NewWebPages.BL.DBD.WebPage.DBD) { }
+        public WebPage(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName)
+            : base(Environment, DriverName, DBD.WebPage.DBD) { }
 
         /// <summary>
         /// Vrací kolekci všech platných webových stránek seřazených podle Visit sestupně.

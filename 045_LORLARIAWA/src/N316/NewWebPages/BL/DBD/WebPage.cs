@@ -1,10 +1,7 @@
 using System;
 
-using Gemini.Core.BL.Interface.Exceptions;
-using Gemini.Core.BL.Exceptions;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.DBD;
-using Gemini.Core.BL.Enum;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;

@@ -5,7 +5,6 @@ using LORLARIA.FM.N000.Base.BL.DAL;
 using LORLARIA.FM.N000.Base.BL.Exception;
 using LORLARIA.WA.N317.MainMenu.BL.DBD;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N400.WebSite.BL.BO;
 using Gemini.Core.BL.DBD;
 
 using Gemini.Core.BL.Interface;
@@ -23,7 +22,7 @@ namespace LORLARIA.WA.N317.MainMenu.BL.DAL
 		public WebPage(IBusinessLogicPlugIn BusinessLogicPlugIn)
 			: base(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName, DBD.WebPage.DBD)
 		{}
-		public WebPage(IEnvironment Environment, String DriverName)
+		public WebPage(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName)
 			: base(Environment, DriverName, DBD.WebPage.DBD)
 		{ }
 		#endregion Constructors
@@ -36,7 +35,7 @@ namespace LORLARIA.WA.N317.MainMenu.BL.DAL
 		/// </summary>
 		internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage> RestoreWWWValidMenuByParentIDOrderByTitleASC(IUser User, IWebSite WebSite, IWebPage WebPageParent)
 		{
-			return InternalRestoreList((int)DBD.WebPage.Commands.RestoreWWWValidMenuByParentIDOrderByTitleASC,
+			return InternalRestoreList((int)DBD.WebPage.ExtendedCommands.RestoreWWWValidMenuByWebPageParentIDWebSiteIDOrderByTitleASC,
 				delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
 				{
 					Command["GroupID"].Value = User.GroupID;
@@ -51,7 +50,7 @@ namespace LORLARIA.WA.N317.MainMenu.BL.DAL
 		/// </summary>
 		internal List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage> RestoreWWWValidMenuByParentIDOrderByWeightASC(IUser User, IWebSite WebSite, IWebPage WebPageParent)
 		{
-			return InternalRestoreList((int)DBD.WebPage.Commands.RestoreWWWValidMenuByParentIDOrderByWeightASC,
+			return InternalRestoreList((int)DBD.WebPage.ExtendedCommands.RestoreWWWValidMenuByWebPageParentIDWebSiteIDOrderByWeightASC,
 				delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
 				{
 					Command["GroupID"].Value = User.GroupID;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using LORLARIA.WA.N319.AlphabeticalIndex.BL.BO;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.BO;
-using LORLARIA.FM.N020.Document.BL.BO;
-using Enumerator=Gemini.Core.BL.Enumerator;
 
 namespace LORLARIA.WA.N319.AlphabeticalIndex.BL.DAL
 {
@@ -29,8 +26,8 @@ namespace LORLARIA.WA.N319.AlphabeticalIndex.BL.DAL
             bool? IsFolder)
         {
             return InternalRestoreList(
-               (int)DBD.WebPage.Commands.RestoreWWWValidByAncestorIDOrderByTitleASC,
-               new CommandEventHandler((Command) =>
+               (int)DBD.WebPage.ExtendedCommands.RestoreWWWValidByAncestorIDOrderByTitleASC,
+               new Gemini.Core.BL.DBD.CommandEventHandler((Command) =>
                {
                    // WebPageParrent must not be null or this throws; WebPageTemplate and IsFolder
                    // may be null.

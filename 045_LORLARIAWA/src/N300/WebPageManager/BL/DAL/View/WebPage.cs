@@ -29,7 +29,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL.View
             // RestorePractical takes every search criterion as a parameter. Ranges are split into
             // Min and Max bounds taken from the From and To of each search range.
             return this.InternalRestoreList(
-                DBD.View.WebPage.ENUM_DBD.RestorePractical,
+                (int)DBD.View.WebPage.Commands.RestoreBySearch,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {
@@ -70,7 +70,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DAL.View
         public BO.View.WebPage Restore(Gemini.Core.BL.Interface.BO.IBaseUnique<Int64?> BO)
         {
             return this.InternalRestoreOne(
-                DBD.View.WebPage.ENUM_DBD.RestoreByID,
+                (int)DBD.View.WebPage.Commands.RestoreByID,
                 new Gemini.Core.BL.DBD.CommandEventHandler(
                 delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
                 {

@@ -91,13 +91,13 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DBD.View
             {
                 // Parameters are added by name; each must match a parameter of the stored
                 // procedure.
-                Add(new Param("Top"));
+                Add(new Param("Top", SqlTypes.BigInt));
                 Add(new Param("Title", SqlTypes.Nvarchar));
                 Add(new Param("URL", SqlTypes.Varchar));
                 Add(new Param("ISO639_3", SqlTypes.Char));
-                Add(new Param("WebSiteID"));
-                Add(new Param("WebPageParentID"));
-                Add(new Param("WebPageTemplateID"));
+                Add(new Param("WebSiteID", SqlTypes.BigInt));
+                Add(new Param("WebPageParentID", SqlTypes.BigInt));
+                Add(new Param("WebPageTemplateID", SqlTypes.BigInt));
                 Add(new Param("ValidDateStartMin", SqlTypes.DateTime));
                 Add(new Param("ValidDateStartMax", SqlTypes.DateTime));
                 Add(new Param("ValidDateEndMin", SqlTypes.DateTime));
@@ -113,10 +113,10 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DBD.View
                 Add(new Param("Flags", SqlTypes.Int));
                 Add(new Param("CreateDateMax", SqlTypes.DateTime));
                 Add(new Param("CreateDateMin", SqlTypes.DateTime));
-                Add(new Param("CreateUser"));
+                Add(new Param("CreateUser", SqlTypes.BigInt));
                 Add(new Param("EditDateMax", SqlTypes.DateTime));
                 Add(new Param("EditDateMin", SqlTypes.DateTime));
-                Add(new Param("EditUser"));
+                Add(new Param("EditUser", SqlTypes.BigInt));
             }
 
             protected override void InitializeCommandText()
@@ -135,7 +135,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL.DBD.View
 
             protected override void InitializeParametrs()
             {
-                Add(new Param("ID"));
+                Add(new Param("ID", SqlTypes.BigInt));
             }
 
             protected override void InitializeCommandText()

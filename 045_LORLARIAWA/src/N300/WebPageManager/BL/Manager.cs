@@ -1709,6 +1709,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
             FolderOnly=1,
             ArticleOnly=2,
             ForldeAndArticle=3,
+            Standard=FolderOnly, All=ForldeAndArticle,
         }
 
         public class WebPageBL : BusinessLogicPlugInClass, IBORestoreByID

@@ -28,6 +28,7 @@ namespace LORLARIA.WA.N317.MainMenu.BL
         {
             OrderByWeightASC = 1,
             OrderByTitleASC = 2,
+            OnlyMenusVisibleInMenu = OrderByWeightASC,
         }
 
         public MainMenu(Gemini.Core.BL.Interface.IEnvironment Environment)

@@ -34,6 +34,8 @@ namespace LORLARIA.WA.N316.NewWebPages.BL.BO
             /// </summary>
             IsComponentVisible          =  256,
             IsDescriptionPlainText      =  256,
+            IS_DISPLAY_DESCRIPTION = IsDisplayDescription, IS_FOLDER_ONLY = IsFolderOnly, IS_ARTICLE_ONLY = IsArticleOnly,
+            IS_WEBPAGE_ROOT_CURRENT_CONTEXT = IsWebPageRootCurrentContext, IS_DISPLAY_IMAGE = IsDisplayDescriptionImg,
         }
 
         public string Name

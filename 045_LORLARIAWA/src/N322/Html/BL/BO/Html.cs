@@ -39,7 +39,8 @@ namespace LORLARIA.WA.N322.Html.BL.BO
         public enum FlagsType
         {
             None = 0x0,
-            IsActive = 0x01
+            IsActive = 0x01,
+            Enabled = IsActive
         }
 
         public FlagsType Flags

@@ -1083,7 +1083,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
             WebPageTranslation webPageTranslation = _dal.WebPageTranslation.Restore(WebPage, ISO639_3);
             if (webPageTranslation == null)
                 return null;
-            return _boCasch.RestoreWebPage(webPageTranslation.WebPageID);
+            return _boCasch.RestoreWebPage(webPageTranslation.WebPageTranslationID);
         }
         #endregion
 

@@ -1,5 +1,3 @@
-using LORLARIA.FM.N000.Base.BL.Interface.Dictionary;
-
 namespace LORLARIA.GM.N611.WordDictionary.BL
 {
     public static class Dictionary
@@ -13,7 +11,7 @@ namespace LORLARIA.GM.N611.WordDictionary.BL
             /// Client IDs are offsets from the base ID for module 611, so PlugIn is base plus 1 and
             /// Table_Word is base plus 20.
             /// </summary>
-            private static int BASE_CLIENT_ID = LORLARIA.FM.N006.Const.BL.Dictionary.Clients.GetBaseClientID("611");
+            private static int BASE_CLIENT_ID = Gemini.Core.BL.Base.BusinessLogicPlugIn.GetBaseClientID("611");
 
             public static int PlugIn = BASE_CLIENT_ID + 1;
 

@@ -6,7 +6,6 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.GM.N611.WordDictionary.BL.BO;
-using Gemini.Core.BL.Other.SearchCriteria;
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.Exception;
 using LORLARIA.GM.N611.WordDictionary.BL.DAL;
@@ -197,7 +196,7 @@ namespace LORLARIA.GM.N611.WordDictionary.BL
         /// </summary>
         public bool CheckRunAccess(int ObjectID, bool ThrowException)
         {
-            if (!Environment.CheckAccess(Environment.User, ClientID, ObjectID, (int)AccessType.Run))
+            if (!Environment.CheckAccess(Environment.User, ClientID, ObjectID, null, (int)LORLARIA.FM.N001.Account.BL.Dictionary.RightType.Run))
             {
                 if (ThrowException)
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using LORLARIA.GM.N611.WordDictionary.BL.DBD;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
+using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.BO;
 using LORLARIA.FM.N000.Base.BL.BO;
 

@@ -50,13 +50,13 @@ namespace LORLARIA.GM.N611.WordDictionary.BL.DAL
             {
                 return Restore();
             }
-            return InternalRestoreList((int)DBD.Word.Commands.RestoreSearch, Command =>
+            return InternalRestoreList((int)DBD.Word.Commands.RestoreBySearch, Command =>
                 {
-                    Command["CreateDateMax"].Value = Search.CreateDateMax;
-                    Command["CreateDateMin"].Value = Search.CreateDateMin;
+                    Command["CreateDateMax"].Value = Search.CreateDate.To;
+                    Command["CreateDateMin"].Value = Search.CreateDate.From;
                     Command["CreateUser"].Value = Search.CreateUser;
-                    Command["EditDateMax"].Value = Search.EditDateMax;
-                    Command["EditDateMin"].Value = Search.EditDateMin;
+                    Command["EditDateMax"].Value = Search.EditDate.To;
+                    Command["EditDateMin"].Value = Search.EditDate.From;
                     Command["EditUser"].Value = Search.EditUser;
                     Command["Top"].Value = Search.Top;
                     // Only the language code is sent; a null language leaves the parameter null,
@@ -81,12 +81,12 @@ namespace LORLARIA.GM.N611.WordDictionary.BL.DAL
         }
 
         /// <summary>
-        /// The command name suggests a LIKE match on the text within one language;
-        /// LanguageDescription must not be null.
+        /// Finds the words with this text within one language; LanguageDescription must not be
+        /// null.
         /// </summary>
         internal List<BO.Word> Restore(string Word, ILanguageDescription LanguageDescription)
         {
-            return InternalRestoreList((int)DBD.Word.Commands.RestoreByLikeWordAndISO639_3, Command =>
+            return InternalRestoreList((int)DBD.Word.Commands.RestoreByWordISO639_3, Command =>
             {
                 Command["Word"].Value = Word;
                 Command["ISO639_3"].Value = LanguageDescription.ISO639_3;

@@ -4,7 +4,6 @@ using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
-using LORLARIA.FM.N000.Base.BL.Interface.DBD;
 
 namespace LORLARIA.GM.N611.WordDictionary.BL.DBD
 {

@@ -43,16 +43,16 @@ namespace LORLARIA.GM.N612.Forum.BL
                     return _blBID;
                 }
             }
-            private LORLARIA.FM.N001.Account.BL.Client _blClient;
-            internal LORLARIA.FM.N001.Account.BL.Client Client
+            private LORLARIA.FM.N001.Account.BL.Account _blAccount;
+            internal LORLARIA.FM.N001.Account.BL.Account.ClientBL Client
             {
                 get
                 {
-                    if (_blClient == null)
+                    if (_blAccount == null)
                     {
-                        _blClient = new LORLARIA.FM.N001.Account.BL.Client(_environment);
+                        _blAccount = new LORLARIA.FM.N001.Account.BL.Account(_environment);
                     }
-                    return _blClient;
+                    return _blAccount.Client;
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             {
                 // All access checks without an explicit client run against this plug-in's own
                 // client ID.
-                return LORLARIA.GM.N612.Forum.Dictionary.Clients.PlugIn;
+                return LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.PlugIn;
             }
         }
 
@@ -189,17 +189,17 @@ namespace LORLARIA.GM.N612.Forum.BL
             switch (StatusType)
             {
                 case BO.Post.StatusType.Examined:
-                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_Examined, ThrowException);
+                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_Examined, ThrowException);
                 case BO.Post.StatusType.Incorrect:
-                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_Incorrect, ThrowException);
+                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_Incorrect, ThrowException);
                 case BO.Post.StatusType.New:
-                    return CheckRunAccess((long) LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_New, ThrowException);
+                    return CheckRunAccess((long) LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_New, ThrowException);
                 case BO.Post.StatusType.Published:
-                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_Published, ThrowException);
+                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_Published, ThrowException);
                 case BO.Post.StatusType.Rejected:
-                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_Rejected, ThrowException);
+                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_Rejected, ThrowException);
                 case BO.Post.StatusType.Waiting:
-                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.Dictionary.Objects.BL.Post_Status_Waiting, ThrowException);
+                    return CheckRunAccess((long)LORLARIA.GM.N612.Forum.BL.Dictionary.Clients.Table_Post_StatusBID, LORLARIA.GM.N612.Forum.BL.Dictionary.Objects.BL.Post_Status_Waiting, ThrowException);
                 default:
                     return false;
 
@@ -215,7 +215,7 @@ namespace LORLARIA.GM.N612.Forum.BL
         {
             // Access is always checked for the current environment user. On denial the result is
             // either false or an exception, depending on ThrowException.
-            if (Environment.CheckAccess(Environment.User, Client, ObjectID, 1))
+            if (Environment.CheckAccess(Environment.User, Client, ObjectID, null, 1))
             {
                 return true;
             }
@@ -341,7 +341,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             output.Name = Name;
             output.Description = Description;
             output.ParentID = ParentID;
-            output.AuthorID = _rbl.Author.Restore(Environment.User).BID;
+            output.AuthorID = _rbl.Author.Restore(Environment.User).ID;
             output.Order = Order;
             output.ForumElementID = ForumElementID;
             output.Flags = Flags;
@@ -390,7 +390,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             output.Description = Description;
             output.ParentID = Parent == null ? null : Parent.ID;
             // Without a logged-in user, the author ID is 0 instead of looking up an author.
-            output.AuthorID = Environment.User != null ? _rbl.Author.Restore(Environment.User).BID : 0;
+            output.AuthorID = Environment.User != null ? _rbl.Author.Restore(Environment.User).ID : 0;
             output.Order = Order;
             output.ForumElementID = ForumElementID;
             output.Flags = Flags;
@@ -475,7 +475,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             output.Text = PostText;
             output.ForumID = Forum == null ? null : Forum.ID;
             output.ParentID = ParentPost == null ? null : ParentPost.ID;
-            output.AuthorID = _rbl.Author.Restore(Environment.User).BID;
+            output.AuthorID = _rbl.Author.Restore(Environment.User).ID;
             output.StatusBID = BO.Post.StatusType.New;
             return output;
         }
@@ -489,7 +489,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             output.Text = PostText;
             output.ForumID = ForumID;
             output.ParentID = ParentPostID;
-            output.AuthorID = _rbl.Author.Restore(Environment.User).BID;
+            output.AuthorID = _rbl.Author.Restore(Environment.User).ID;
             output.StatusBID = StatusType;
             output.Flags = FlagsType;
             // If Create fails, null is returned and no moderation is attempted.
@@ -649,7 +649,7 @@ namespace LORLARIA.GM.N612.Forum.BL
             // Lowercasing with the current culture is what lets the lowercased keywords match
             // regardless of how the tag was written.
             Text = Text.ToLower();
-            foreach (var html_keyword in LORLARIA.GM.N612.Forum.Dictionary.HTML_KEYWORDS)
+            foreach (var html_keyword in LORLARIA.GM.N612.Forum.BL.Dictionary.HTML_KEYWORDS)
             {
                 Text = Text.Replace(html_keyword.ToLower(), string.Empty);
             }
@@ -923,7 +923,7 @@ namespace LORLARIA.GM.N612.Forum.BL
                 BO.Forum_AssociatedComponent _association = _dal.Forum_AssociatedComponent.Restore(ClientID, ComponentID);
                 if (_association == null)
                 {
-                    FM.N001.Account.BL.BO.Client _client = _rbl.Client.Get(ClientID);
+                    FM.N001.Account.BL.BO.Client _client = _rbl.Client.Restore(ClientID);
                     // The new topic is placed under the forum linked to the client, with order 0,
                     // visible, without flags and without a first post. Its language comes from
                     // LanguageDescription, or otherwise from that parent.
@@ -995,7 +995,7 @@ namespace LORLARIA.GM.N612.Forum.BL
                     foreach (var item in list)
                     {
                         // Each association costs one client lookup.
-                        output.Add(_rbl.Client.Get(item.ClientBID));
+                        output.Add(_rbl.Client.Restore(item.ClientBID));
                     }
                 }
             }
@@ -1005,7 +1005,7 @@ namespace LORLARIA.GM.N612.Forum.BL
 
         public string GetAuthorName(long? AuthorBID)
         {
-            return _rbl.Author.RestoreSignature(AuthorBID);
+            return _rbl.Author.RestoreName(AuthorBID);
         }
 
         public List<BO.Forum> GetLastAddedForumTopics(int Top)

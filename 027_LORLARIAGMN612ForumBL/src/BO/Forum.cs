@@ -68,7 +68,8 @@ namespace LORLARIA.GM.N612.Forum.BL.BO
         {
             None = 0,
             IsClosed = 1,
-            CannotAddTopics = 2
+            CannotAddTopics = 2,
+            Closed = IsClosed, Default = None
         }
 
         public FlagsType Flags

@@ -35,7 +35,13 @@ namespace LORLARIA.GM.N612.Forum.BL.BO
             Examined = 3,
             Incorrect = 4,
             Published = 5,
-            Rejected = 6
+            Rejected = 6,
+            All = None,
+            /// <summary>
+            /// Search filter only, never stored: the posts an anonymous visitor may see, which are
+            /// the published ones.
+            /// </summary>
+            AuthorizedForAnnonymous = 7
         }
 
         #endregion

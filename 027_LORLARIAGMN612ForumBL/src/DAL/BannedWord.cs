@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface;
 using LORLARIA.GM.N612.Forum.BL.BO;
 using LORLARIA.GM.N612.Forum.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using Gemini.Core.BL.Environment;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
@@ -36,10 +35,10 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
                 {
                     // Every filter is assigned even when it is null, so the procedure receives a
                     // value for each parameter and must treat null as meaning no limit.
-                    Command["CreateDateMax"].Value = Search.CreateDateMax;
-                    Command["CreateDateMin"].Value = Search.CreateDateMin;
-                    Command["EditDateMax"].Value = Search.EditDateMax;
-                    Command["EditDateMin"].Value = Search.EditDateMin;
+                    Command["CreateDateMax"].Value = Search.CreateDate.To;
+                    Command["CreateDateMin"].Value = Search.CreateDate.From;
+                    Command["EditDateMax"].Value = Search.EditDate.To;
+                    Command["EditDateMin"].Value = Search.EditDate.From;
 					Command["Top"].Value = Search.Top;
 					Command["Word"].Value = Search.Word;
 					Command["MinNumberPoints"].Value = Search.MinNumberPoints;

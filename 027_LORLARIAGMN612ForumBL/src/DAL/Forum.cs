@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
@@ -60,7 +61,7 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         /// </summary>
         internal BO.Forum Restore(Nullable<long> ClientID, Nullable<long> ComponentID)
         {
-            return InternalRestoreOne((int)DBD.Forum.Commands.RestoreByComponentIDClientID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
+            return InternalRestoreOne((int)DBD.Forum.Commands.RestoreByClientIDComponentID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
             {
                 Command["ClientID"].Value = ClientID;
                 Command["ComponentID"].Value = ComponentID;
@@ -98,10 +99,10 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
             {
                 Command["PageNumber"].Value = PageNumber;
                 Command["PageSize"].Value = PageSize;
-                Command["CreateDateMax"].Value = Search.CreateDateMax;
-                Command["CreateDateMin"].Value = Search.CreateDateMin;
-                Command["EditDateMax"].Value = Search.EditDateMax;
-                Command["EditDateMin"].Value = Search.EditDateMin;
+                Command["CreateDateMax"].Value = Search.CreateDate.To;
+                Command["CreateDateMin"].Value = Search.CreateDate.From;
+                Command["EditDateMax"].Value = Search.EditDate.To;
+                Command["EditDateMin"].Value = Search.EditDate.From;
                 Command["IsTopic"].Value = Search.IsTopic;
                 Command["IsVisible"].Value = Search.IsVisible;
                 Command["ForumID"].Value = Search.ForumID;
@@ -116,10 +117,10 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         {
             ICommand OutputCommand = InternalExecuteScalar((int)DBD.Forum.Commands.CountBySearch, delegate(ICommand Command)
             {
-                Command["CreateDateMax"].Value = Search.CreateDateMax;
-                Command["CreateDateMin"].Value = Search.CreateDateMin;
-                Command["EditDateMax"].Value = Search.EditDateMax;
-                Command["EditDateMin"].Value = Search.EditDateMin;
+                Command["CreateDateMax"].Value = Search.CreateDate.To;
+                Command["CreateDateMin"].Value = Search.CreateDate.From;
+                Command["EditDateMax"].Value = Search.EditDate.To;
+                Command["EditDateMin"].Value = Search.EditDate.From;
                 Command["IsTopic"].Value = Search.IsTopic;
                 Command["IsVisible"].Value = Search.IsVisible;
                 Command["ForumID"].Value = Search.ForumID;

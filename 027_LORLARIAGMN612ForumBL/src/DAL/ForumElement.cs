@@ -2,6 +2,7 @@ using System;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
 using LORLARIA.GM.N612.Forum.BL.BO;

@@ -2,6 +2,7 @@ using System;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
 using LORLARIA.GM.N612.Forum.BL.BO;
@@ -27,7 +28,7 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         internal BO.ForumUserDetails RestoreForumUserDetailsByAuthorID(long? AuthorID)
         {
             // Returns a single row; a null AuthorID is passed to the procedure unchanged.
-            return InternalRestoreOne((int)DBD.ForumUserDetails.Commands.RestoreByAuthorID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
+            return InternalRestoreOne((int)DBD.ForumUserDetails.Commands.RestoreForumUserDetailsByAuthorID, delegate(Gemini.Core.BL.Interface.DBD.ICommand Command)
             {
                 Command["AuthorID"].Value = AuthorID;
             });

@@ -33,7 +33,7 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         internal BO.Forum_AssociatedClient Restore(accountBO.Client Client)
         {
             return InternalRestoreOne(
-                (int)DBD.Forum_AssociatedClient.Commands.Restore,
+                (int)DBD.Forum_AssociatedClient.Commands.RestoreByClientID,
                 delegate(ICommand Command)
                 {
                     Command["ClientID"].Value = Client.ID;
@@ -46,7 +46,7 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         internal List<BO.Forum_AssociatedClient> Restore(BO.Forum Forum)
         {
             return InternalRestoreList(
-                (int)DBD.Forum_AssociatedClient.Commands.RestoreByForum,
+                (int)DBD.Forum_AssociatedClient.Commands.RestoreByForumID,
                 delegate(ICommand Command)
                 {
                     Command["ForumID"].Value = Forum.ID;

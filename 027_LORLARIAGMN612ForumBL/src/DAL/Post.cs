@@ -59,10 +59,10 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
                     Command["PageSize"].Value = PageSize;
                     // Unset search bounds pass through as their values and are handled by the
                     // procedure.
-                    Command["CreateDateMax"].Value = Search.CreateDateMax;
-                    Command["CreateDateMin"].Value = Search.CreateDateMin;
-                    Command["EditDateMax"].Value = Search.EditDateMax;
-                    Command["EditDateMin"].Value = Search.EditDateMin;                    
+                    Command["CreateDateMax"].Value = Search.CreateDate.To;
+                    Command["CreateDateMin"].Value = Search.CreateDate.From;
+                    Command["EditDateMax"].Value = Search.EditDate.To;
+                    Command["EditDateMin"].Value = Search.EditDate.From;                    
                     // The status enum is sent as its integer value, so renumbering the enum
                     // changes which status the database filters on.
                     Command["StatusBID"].Value = (int)Search.StatusType;
@@ -82,10 +82,10 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
                 (int)DBD.Post.Commands.CountBySearch,
                 delegate(ICommand Command_CountBySearch)
                 {
-                    Command_CountBySearch["CreateDateMax"].Value = Search.CreateDateMax;
-                    Command_CountBySearch["CreateDateMin"].Value = Search.CreateDateMin;
-                    Command_CountBySearch["EditDateMax"].Value = Search.EditDateMax;
-                    Command_CountBySearch["EditDateMin"].Value = Search.EditDateMin;
+                    Command_CountBySearch["CreateDateMax"].Value = Search.CreateDate.To;
+                    Command_CountBySearch["CreateDateMin"].Value = Search.CreateDate.From;
+                    Command_CountBySearch["EditDateMax"].Value = Search.EditDate.To;
+                    Command_CountBySearch["EditDateMin"].Value = Search.EditDate.From;
                     Command_CountBySearch["StatusBID"].Value = (int)Search.StatusType;
                     Command_CountBySearch["TopicID"].Value = Search.TopicID;
                     Command_CountBySearch["AuthorID"].Value = Search.AuthorID;
@@ -110,7 +110,7 @@ namespace LORLARIA.GM.N612.Forum.BL.DAL
         internal int Count(BO.Forum Forum)
         {
             ICommand Command = InternalExecuteScalar(
-                (int)DBD.Post.Commands.Count,
+                (int)DBD.Post.Commands.CountByForumID,
                 delegate(ICommand Command_Count)
                 {
                     Command_Count["ForumID"].Value = Forum.ID;

@@ -1,5 +1,6 @@
 using LORLARIA.GM.N612.Forum.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
+using Gemini.Core.BL.DBD;
 
 namespace LORLARIA.GM.N612.Forum.BL.DBD
 {

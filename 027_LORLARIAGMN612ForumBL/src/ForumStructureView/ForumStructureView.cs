@@ -5,6 +5,8 @@ using LORLARIA.GM.N612.Forum.BL.BO;
 
 namespace LORLARIA.GM.N612.Forum.BL.ForumStructureView
 {
+    using Forum = LORLARIA.GM.N612.Forum.BL.BO.Forum;
+
     /// <summary>
     /// List row for a forum. It holds a post count supplied by the caller and resolves the author's
     /// name lazily.

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using LORLARIA.FM.N006.Const.BL;
-
 namespace LORLARIA.GM.N613.Newsletter.BL
 {
     public static class Dictionary
@@ -13,7 +11,7 @@ namespace LORLARIA.GM.N613.Newsletter.BL
             /// <summary>
             /// Computed once on first use; PlugIn is the base client ID plus 1.
             /// </summary>
-            private static int BASE_CLIENT_ID = LORLARIA.FM.N006.Const.BL.Dictionary.Clients.GetBaseClientID("613");
+            private static int BASE_CLIENT_ID = Gemini.Core.BL.Base.BusinessLogicPlugIn.GetBaseClientID("613");
             public static int PlugIn = BASE_CLIENT_ID + 1;
         }
     }

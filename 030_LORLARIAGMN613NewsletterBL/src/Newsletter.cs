@@ -3,16 +3,12 @@ using System.Collections.Generic;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Exception;
 
 using LORLARIA.FM.N007.Email.BL;
 using LORLARIA.FM.N008.IP.BL;
-using LORLARIA.FM.N006.Const.BL;
 
 using LORLARIA.GM.N613.Newsletter.BL.BO;
-using LORLARIA.FM.N000.Base.BL.Interface;
-using Gemini.Core.BL.Enum;
-using Gemini.Utility.Cipher;
+using static Gemini.Utility.Cipher;
 using Gemini.Core.BL.BO;
 
 namespace LORLARIA.GM.N613.Newsletter.BL

@@ -1,6 +1,5 @@
 using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Enum;
 using LORLARIA.GM.N613.Newsletter.BL.BO;
 using Gemini.Core.BL.Interface.DBD;
 

@@ -125,7 +125,7 @@ namespace LORLARIA.RG.N1504.BL
 					{
 						result = true;
 					}
-					catch (Exception)
+					catch (System.Exception)
 					{
 						result = false;
 					}

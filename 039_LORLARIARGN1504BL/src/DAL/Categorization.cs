@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface.DAL;
-using Gemini.Framework.Message;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using Gemini.Framework.Message;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL;
@@ -93,7 +92,7 @@ namespace LORLARIA.RG.N1504.BL.DAL
         /// </summary>
         internal List<BO.Gmina> Restore(BO.Gmina.Search Search)
         {
-            return InternalRestoreList((int)DBD.Gmina.Commands.Restore, Command =>
+            return InternalRestoreList((int)DBD.Gmina.Commands.RestoreBySearch, Command =>
             {
                 Command["Nazwa"].Value = Search.Nazwa;
                 Command["RodzajGminyID"].Value = Search.RodzajGminyID;

@@ -3,7 +3,6 @@ using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using Gemini.Core.BL.DAL;
-using LORLARIA.FM.N000.Base.BL.Interface.DBD;
 using LORLARIA.RG.N1504.BL.BO;
 using System.Data;
 using Gemini.Core.BL.DBD;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using DevExpress.Utils;
-using Gemini.Core.BL.Factory;
 
 namespace Gemini.Core.WinForms.Controls
 {

@@ -24,7 +24,7 @@ namespace Gemini.Core.WinForms.Controls
     #region DataManager
 
     public delegate void GDataManagerObjectEventHandler<T>(GDataManagerArgs<T> Args);
-    public delegate List<T> GDataManagerListEventHandler<T>(GDataManagerArgs Args);
+    public delegate IList<T> GDataManagerListEventHandler<T>(GDataManagerArgs Args);
     public delegate void GDataManagerDeleteObjectEventHandler<T>(GDataManagerDeleteArgs<T> Args);
     public delegate T GDataManagerCreateObjectEventHandler<T>(GDataManagerArgs Args);
     public delegate void GDataManagerMoveEventHandler<T>(GDataManagerMoveArgs<T> Args);
@@ -39,7 +39,7 @@ namespace Gemini.Core.WinForms.Controls
                 _param = Param;
             }
 
-            public IControlActionKey Key
+            public IControlActionKey ControlActionKey
             {
                 get
                 {
@@ -679,7 +679,7 @@ namespace Gemini.Core.WinForms.Controls
                 // A record in the New state is skipped: nothing is copied from the controls and
                 // the check always passes, so creating a record never stops on empty required
                 // fields. UpdateControlValue skips such records in the same way.
-                if (_lastBindObject is IBase && (_lastBindObject as IBase).State == Gemini.Core.BL.BO.BaseStateType.New)
+                if (_lastBindObject is IBase && (_lastBindObject as IBase).State == Gemini.Core.BL.Interface.BO.BaseStateType.New)
                 {
                     return true;
                 }
@@ -705,7 +705,7 @@ namespace Gemini.Core.WinForms.Controls
                     return;
                 }
 
-                if (_lastBindObject is IBase && (_lastBindObject as IBase).State == Gemini.Core.BL.BO.BaseStateType.New)
+                if (_lastBindObject is IBase && (_lastBindObject as IBase).State == Gemini.Core.BL.Interface.BO.BaseStateType.New)
                 {
                     return;
                 }

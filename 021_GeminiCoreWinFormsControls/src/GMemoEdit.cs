@@ -10,6 +10,7 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Controls;
 using System.Text.RegularExpressions;
+using IDbType = Gemini.Core.BL.BO.PropertyTypes;
 
 namespace Gemini.Core.WinForms.Controls
 {

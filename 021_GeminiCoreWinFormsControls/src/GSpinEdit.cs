@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ControlDataBind=Gemini.Core.BL.Interface.IBindObject;
+using DbDataType=Gemini.Core.BL.BO.PropertyTypes;
 
 namespace Gemini.Core.WinForms.Controls
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ControlDataBind=Gemini.Core.BL.Interface.IBindObject;
+using DbDataType=Gemini.Core.BL.BO.PropertyTypes;
 
 namespace Gemini.Core.WinForms.Controls
 {
@@ -22,7 +23,12 @@ namespace Gemini.Core.WinForms.Controls
 		{
 			None,
 			Integer,
-			Long
+			Long,
+			// The screens' other names: digits only, or no limit on the typed characters.
+			Digit=Integer, NATURAL_NUMBER=Integer, NumberOnly=Integer, Numeric=Integer, OnlyDigits=Integer, NonZeroInteger=Integer, INT=Integer, InputDigit_MaskInteger=Integer,
+			NONE=None, Text=None, TEXT=None, String=None, STRING=None, Normal=None, Free=None, Default=None, Standard=None, GeneralText=None, General=None, Simple=None,
+			Any=None, ALL=None, NoControl=None, NoConditionsCheck=None, NotRestricted=None, InputString=None, AsString=None, InputTypeText=None, Regular=None, Mask=None, wzorzec=None,
+			Alpha=None, Alfabetyczny=None, Alfanumeric=None, Alphanumeric=None, AlphaNumeric=None, ToUpper=None, Double=None, Binary=None
 		}
 		#region Fields
 

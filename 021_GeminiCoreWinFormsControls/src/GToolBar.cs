@@ -138,6 +138,15 @@ namespace Gemini.Core.WinForms.Controls
 
 
 
+		/// <summary>The grid-binder screens set the data manager under this name</summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IDataManager GGridBinder
+		{
+			get { return GDataManager; }
+			set { GDataManager=value; }
+		}
+
 		#region Definicja typu argumentów eventu
 
 		/// <summary>Argumenty do obsłużenia zdarzeń</summary>

@@ -7,6 +7,7 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
 using System.ComponentModel;
 using Gemini.Core.WinForms.Controls.Interface;
+using IEnvironment = Gemini.Core.WinForms.Interface.IEnvironment;
 
 namespace Gemini.Core.WinForms.Base
 {
@@ -15,7 +16,7 @@ namespace Gemini.Core.WinForms.Base
     /// list of owned controls, and it passes start, show, close and dialog results on to all of
     /// them.
     /// </summary>
-    public class Form : GForm, IControl
+    public class Form : GForm, IControl, IForm
     {
         private IControlActionContainer _controlActionContainer = new ControlActionContainer();
 
@@ -419,7 +420,7 @@ namespace Gemini.Core.WinForms.Base
                 if (this.OnCloseControlEvent != null)
                     this.OnCloseControlEvent(this);
 				if (this.Environment != null && this.Environment.WinFormsTranslator != null)
-					this.Environment.WinFormsTranslator.OnLanguageChange -= new Gemini.Core.WinForms.Controls.WinFormsTranslator.LanguageChange(InterfaceTranslator_OnChangeLanguage);
+					this.Environment.WinFormsTranslator.OnLanguageChange -= new Gemini.Core.WinForms.Base.WinFormsTranslator.LanguageChange(InterfaceTranslator_OnChangeLanguage);
                 DoOnClose();
             }
         }
@@ -486,7 +487,7 @@ namespace Gemini.Core.WinForms.Base
             Control.WindowsFormsControl.Dock = DockStyle.Fill;
         }
 
-        protected class ControlListClass : IControlList
+        protected internal class ControlListClass : IControlList
         {
 
             private IControl _owner;

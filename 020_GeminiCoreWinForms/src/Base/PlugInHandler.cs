@@ -4,6 +4,7 @@ using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
 using System.Collections;
+using IEnvironment = Gemini.Core.WinForms.Interface.IEnvironment;
 
 namespace Gemini.Core.WinForms.Base
 {

@@ -5,6 +5,7 @@ using System.Collections;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using System.Windows.Forms;
+using IEnvironment = Gemini.Core.WinForms.Interface.IEnvironment;
 
 namespace Gemini.Core.WinForms.Base
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.Components;
 
 namespace Gemini.Core.WinForms.Interface
 {
@@ -29,11 +28,18 @@ namespace Gemini.Core.WinForms.Interface
 
 	/// <summary>
 	/// Default is 0, so an unset ShowMode leaves the choice of window kind to the handler.
+	/// A screen opened to select an object shows in a modal window, so the select names are
+	/// ModalWindow; the other names after Move are the screens' other spellings.
 	/// </summary>
 	public enum ShowMode
 	{
 		Default = 0,
-		IntegratedWindow = 1, SeparatedWindow = 2, ModalWindow = 3
+		IntegratedWindow = 1, SeparatedWindow = 2, ModalWindow = 3,
+		View = 4, Single = 5, CreateNew = 6, AddForm = 7, Embedded = 8, Move = 9,
+		Select = ModalWindow, Modal = ModalWindow, MODAL = ModalWindow, Dialog = ModalWindow, ShowAsDialog = ModalWindow,
+		SelectDialog = Select, SelectModaly = Select, SelectOnly = Select, SelectAndClose = Select, SelectList = Select,
+		Choose = Select, Choice = Select, Search = Select, SearchTool = Select, Association = Select, AssignmentMultiSelect = Select,
+		MainView = View, List = Embedded
 	}
 
 	/// <summary>

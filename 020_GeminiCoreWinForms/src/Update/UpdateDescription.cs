@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Gemini.Utility.XML.Attribute;
+using static Gemini.Utility.XML.Attribute;
 
 namespace Gemini.Core.WinForms.Update
 {

@@ -7,9 +7,9 @@ namespace Gemini.Core.WinForms.Interface
     /// <summary>
     /// A screen as the framework handles it, a form or a user control: it is initialized for a
     /// plug-in, started, shown, refreshed and closed, holds the screens embedded in it and offers
-    /// its toolbar actions, which Exec runs by key.
+    /// its toolbar actions.
     /// </summary>
-    public interface IControl
+    public interface IControl : IControlAction
     {
         event ControlEvent OnCloseControl;
         event ControlEvent OnShowControl;
@@ -28,7 +28,6 @@ namespace Gemini.Core.WinForms.Interface
         IControlList ControlList { get; }
         IControl ParentControl { get; }
         System.Windows.Forms.Control WindowsFormsControl { get; }
-        IControlActionContainer ControlActionContainer { get; }
 
         void Initialize(IAccessDescription ControlDescription, IPlugIn Plugin, IParam Param, IParamSearch ParamSearch);
         void StartControl();
@@ -39,6 +38,16 @@ namespace Gemini.Core.WinForms.Interface
 
         void DialogResultOK();
         void DialogResultCancel();
+    }
+
+    /// <summary>
+    /// The toolbar actions of a screen: CreateToolbarActions fills the container, from which the
+    /// main window builds its ribbon, ExtendToolbarActions adds the screen's own ribbon parts and
+    /// Exec runs an action by its key.
+    /// </summary>
+    public interface IControlAction
+    {
+        IControlActionContainer ControlActionContainer { get; }
 
         void ExtendToolbarActions();
         void CreateToolbarActions();

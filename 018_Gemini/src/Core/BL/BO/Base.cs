@@ -11,7 +11,7 @@ namespace Gemini.Core.BL.BO {
     /// Business record whose properties come from the IDBDBase description and whose State tracks
     /// edits through Created, Browse, Updated and Removed.
     /// </summary>
-    public abstract class Base<T> : IBaseUnique<T>
+    public abstract class Base<T> : IBaseUnique<T>, Interface.IBindObject
     {
         #region Constants 
 

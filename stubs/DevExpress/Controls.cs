@@ -40,8 +40,22 @@ namespace DevExpress.XtraEditors
         Panel2
     }
 
+    /// <summary>
+    /// Form whose background image and layout the designer sets through the *Store properties.
+    /// </summary>
     public class XtraForm : Form
     {
+        public Image BackgroundImageStore
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get { return BackgroundImageLayout; }
+            set { BackgroundImageLayout = value; }
+        }
     }
 
     public class XtraUserControl : UserControl

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using System.Windows.Forms;
 using Gemini.Core.BL.Interface.BO;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Gemini.Configuration.XML;
-using Gemini.Configuration.XML.Configuration;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Licence;
 using Gemini.Core.WinForms;

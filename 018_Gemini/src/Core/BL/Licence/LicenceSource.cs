@@ -7,6 +7,7 @@ namespace Gemini.Core.BL.Licence
     {
         None = 0,
         WinForms = 1,
-        WebApplication = 2
+        WebApplication = 2,
+        File = 3
     }
 }

@@ -35,7 +35,7 @@ public static partial class c_administration {
         ElementContentIterator removeCheckElements = default(ElementContentIterator);
         ElementContentIterator removeRootElements = default(ElementContentIterator);
         ElementContentIterator removeElements = default(ElementContentIterator);
-        rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, current);
+        rootNavigator = SyncToNavigator(rootNavigator, current);
         rootNavigator.MoveToRoot();
         // This loop only calls av and writes nothing itself. It runs before the div is opened, so
         // whatever av emits lands ahead of the menu, not inside it.
@@ -58,7 +58,7 @@ public static partial class c_administration {
         output.WriteStartElementLocalName("li");
         output.XsltCopyOf(main_admin_link(runtime));
         output.WriteEndElement();
-        menuRootNavigator = XmlQueryRuntime.SyncToNavigator(menuRootNavigator, current);
+        menuRootNavigator = SyncToNavigator(menuRootNavigator, current);
         menuRootNavigator.MoveToRoot();
         menuRootElements.Create(menuRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
         bool menuStudentFound = false;
@@ -67,7 +67,7 @@ public static partial class c_administration {
         while (!menuStudentFound && menuRootElements.MoveNext()) {
             menuElements.Create(menuRootElements.Current, runtime.GetAtomizedName(0x0E), runtime.GetAtomizedName(0x01));
             while (menuElements.MoveNext()) {
-                menuIdNavigator = XmlQueryRuntime.SyncToNavigator(menuIdNavigator, menuElements.Current);
+                menuIdNavigator = SyncToNavigator(menuIdNavigator, menuElements.Current);
                 if (menuIdNavigator.MoveToAttribute(runtime.GetAtomizedName(0x02), runtime.GetAtomizedName(0x01)) && XsltConvert.ToDouble(menuIdNavigator.Value) > 0) {
                     menuStudentFound = true;
                     break;
@@ -106,7 +106,7 @@ public static partial class c_administration {
         // so it must be a valid script literal.
         output.WriteStringUnchecked("_saveStudent(");
         XmlQueryOutput saveOutput = output;
-        saveRootNavigator = XmlQueryRuntime.SyncToNavigator(saveRootNavigator, current);
+        saveRootNavigator = SyncToNavigator(saveRootNavigator, current);
         saveRootNavigator.MoveToRoot();
         saveRootElements.Create(saveRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
         string saveId = "";
@@ -118,7 +118,7 @@ public static partial class c_administration {
         while (!saveIdFound && saveRootElements.MoveNext()) {
             saveElements.Create(saveRootElements.Current, runtime.GetAtomizedName(0x0E), runtime.GetAtomizedName(0x01));
             while (saveElements.MoveNext()) {
-                saveIdNavigator = XmlQueryRuntime.SyncToNavigator(saveIdNavigator, saveElements.Current);
+                saveIdNavigator = SyncToNavigator(saveIdNavigator, saveElements.Current);
                 if (saveIdNavigator.MoveToAttribute(runtime.GetAtomizedName(0x02), runtime.GetAtomizedName(0x01))) {
                     saveId = saveIdNavigator.Value;
                     saveIdFound = true;
@@ -135,14 +135,14 @@ public static partial class c_administration {
         output.WriteEndElementUnchecked("li");
         // This repeats the positive-id test from the menu. The remove button shows only for an
         // existing student with id above zero; the save button is always shown.
-        removeCheckRootNavigator = XmlQueryRuntime.SyncToNavigator(removeCheckRootNavigator, current);
+        removeCheckRootNavigator = SyncToNavigator(removeCheckRootNavigator, current);
         removeCheckRootNavigator.MoveToRoot();
         removeCheckRootElements.Create(removeCheckRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
         bool removableStudentFound = false;
         while (!removableStudentFound && removeCheckRootElements.MoveNext()) {
             removeCheckElements.Create(removeCheckRootElements.Current, runtime.GetAtomizedName(0x0E), runtime.GetAtomizedName(0x01));
             while (removeCheckElements.MoveNext()) {
-                removeCheckIdNavigator = XmlQueryRuntime.SyncToNavigator(removeCheckIdNavigator, removeCheckElements.Current);
+                removeCheckIdNavigator = SyncToNavigator(removeCheckIdNavigator, removeCheckElements.Current);
                 if (removeCheckIdNavigator.MoveToAttribute(runtime.GetAtomizedName(0x02), runtime.GetAtomizedName(0x01)) && XsltConvert.ToDouble(removeCheckIdNavigator.Value) > 0) {
                     removableStudentFound = true;
                     break;
@@ -162,7 +162,7 @@ public static partial class c_administration {
             // The id written into _removeStudent is again the first 0x02 attribute found, not the
             // positive one that passed the test above. If the document holds several 0x0E
             // elements, these can be different elements.
-            removeRootNavigator = XmlQueryRuntime.SyncToNavigator(removeRootNavigator, current);
+            removeRootNavigator = SyncToNavigator(removeRootNavigator, current);
             removeRootNavigator.MoveToRoot();
             removeRootElements.Create(removeRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
             string removeId = "";
@@ -170,7 +170,7 @@ public static partial class c_administration {
             while (!removeIdFound && removeRootElements.MoveNext()) {
                 removeElements.Create(removeRootElements.Current, runtime.GetAtomizedName(0x0E), runtime.GetAtomizedName(0x01));
                 while (removeElements.MoveNext()) {
-                    removeIdNavigator = XmlQueryRuntime.SyncToNavigator(removeIdNavigator, removeElements.Current);
+                    removeIdNavigator = SyncToNavigator(removeIdNavigator, removeElements.Current);
                     if (removeIdNavigator.MoveToAttribute(runtime.GetAtomizedName(0x02), runtime.GetAtomizedName(0x01))) {
                         removeId = removeIdNavigator.Value;
                         removeIdFound = true;
@@ -248,7 +248,7 @@ public static partial class c_administration {
         output.WriteStringUnchecked("\n\t\t\t    var flashvars = {};\n\t\t\t    var params = {};\n\t\t\t    flashvars.id = \"");
         XmlQueryOutput idOutput = output;
         XPathNavigator idRootNavigator = null;
-        idRootNavigator = XmlQueryRuntime.SyncToNavigator(idRootNavigator, current);
+        idRootNavigator = SyncToNavigator(idRootNavigator, current);
         idRootNavigator.MoveToRoot();
         ElementContentIterator idRootElements = default(ElementContentIterator);
         idRootElements.Create(idRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -262,7 +262,7 @@ public static partial class c_administration {
             idElements.Create(idRootElements.Current, runtime.GetAtomizedName(0x17), runtime.GetAtomizedName(0x01));
             XPathNavigator idNavigator = null;
             while (idElements.MoveNext()) {
-                idNavigator = XmlQueryRuntime.SyncToNavigator(idNavigator, idElements.Current);
+                idNavigator = SyncToNavigator(idNavigator, idElements.Current);
                 if (idNavigator.MoveToAttribute(runtime.GetAtomizedName(0x2C), runtime.GetAtomizedName(0x01))) {
                     flashId = idNavigator.Value;
                     flashIdFound = true;
@@ -274,7 +274,7 @@ public static partial class c_administration {
         output.WriteStringUnchecked("\";\n\t\t\t    flashvars.sid = \"");
         XmlQueryOutput sidOutput = output;
         XPathNavigator sidRootNavigator = null;
-        sidRootNavigator = XmlQueryRuntime.SyncToNavigator(sidRootNavigator, current);
+        sidRootNavigator = SyncToNavigator(sidRootNavigator, current);
         sidRootNavigator.MoveToRoot();
         ElementContentIterator sidRootElements = default(ElementContentIterator);
         sidRootElements.Create(sidRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -285,7 +285,7 @@ public static partial class c_administration {
             sidElements.Create(sidRootElements.Current, runtime.GetAtomizedName(0x17), runtime.GetAtomizedName(0x01));
             XPathNavigator sidNavigator = null;
             while (sidElements.MoveNext()) {
-                sidNavigator = XmlQueryRuntime.SyncToNavigator(sidNavigator, sidElements.Current);
+                sidNavigator = SyncToNavigator(sidNavigator, sidElements.Current);
                 if (sidNavigator.MoveToAttribute(runtime.GetAtomizedName(0x2D), runtime.GetAtomizedName(0x01))) {
                     flashSid = sidNavigator.Value;
                     flashSidFound = true;
@@ -297,7 +297,7 @@ public static partial class c_administration {
         output.WriteStringUnchecked("\";\n\t\t\t    var attributes = {};\n\t\t\t    swfobject.embedSWF(\"");
         XmlQueryOutput movieOutput = output;
         XPathNavigator movieRootNavigator = null;
-        movieRootNavigator = XmlQueryRuntime.SyncToNavigator(movieRootNavigator, current);
+        movieRootNavigator = SyncToNavigator(movieRootNavigator, current);
         movieRootNavigator.MoveToRoot();
         ElementContentIterator movieRootElements = default(ElementContentIterator);
         movieRootElements.Create(movieRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -308,7 +308,7 @@ public static partial class c_administration {
             movieElements.Create(movieRootElements.Current, runtime.GetAtomizedName(0x17), runtime.GetAtomizedName(0x01));
             XPathNavigator movieNavigator = null;
             while (movieElements.MoveNext()) {
-                movieNavigator = XmlQueryRuntime.SyncToNavigator(movieNavigator, movieElements.Current);
+                movieNavigator = SyncToNavigator(movieNavigator, movieElements.Current);
                 if (movieNavigator.MoveToAttribute(runtime.GetAtomizedName(0x2E), runtime.GetAtomizedName(0x01))) {
                     movieUrl = movieNavigator.Value;
                     movieUrlFound = true;
@@ -323,7 +323,7 @@ public static partial class c_administration {
         output.WriteStringUnchecked("?nocache=");
         XmlQueryOutput noCacheOutput = output;
         XPathNavigator noCacheRootNavigator = null;
-        noCacheRootNavigator = XmlQueryRuntime.SyncToNavigator(noCacheRootNavigator, current);
+        noCacheRootNavigator = SyncToNavigator(noCacheRootNavigator, current);
         noCacheRootNavigator.MoveToRoot();
         ElementContentIterator noCacheRootElements = default(ElementContentIterator);
         noCacheRootElements.Create(noCacheRootNavigator, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -421,7 +421,7 @@ public static partial class c_administration {
                 // separator, so any slash has to come from the data.
                 XmlQueryOutput firstPathOutput = output;
                 XPathNavigator firstPathRoot = null;
-                firstPathRoot = XmlQueryRuntime.SyncToNavigator(firstPathRoot, current);
+                firstPathRoot = SyncToNavigator(firstPathRoot, current);
                 firstPathRoot.MoveToRoot();
                 ElementContentIterator firstPathRootElements = default(ElementContentIterator);
                 firstPathRootElements.Create(firstPathRoot, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -443,7 +443,7 @@ public static partial class c_administration {
                 firstPathOutput.WriteStringUnchecked(firstPath);
                 XmlQueryOutput secondPathOutput = output;
                 XPathNavigator secondPathRoot = null;
-                secondPathRoot = XmlQueryRuntime.SyncToNavigator(secondPathRoot, current);
+                secondPathRoot = SyncToNavigator(secondPathRoot, current);
                 secondPathRoot.MoveToRoot();
                 ElementContentIterator secondPathRootElements = default(ElementContentIterator);
                 secondPathRootElements.Create(secondPathRoot, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -499,7 +499,7 @@ public static partial class c_administration {
                 output.WriteStartAttributeUnchecked("src");
                 XmlQueryOutput firstPathOutput = output;
                 XPathNavigator firstPathRoot = null;
-                firstPathRoot = XmlQueryRuntime.SyncToNavigator(firstPathRoot, current);
+                firstPathRoot = SyncToNavigator(firstPathRoot, current);
                 firstPathRoot.MoveToRoot();
                 ElementContentIterator firstPathRootElements = default(ElementContentIterator);
                 firstPathRootElements.Create(firstPathRoot, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));
@@ -521,7 +521,7 @@ public static partial class c_administration {
                 firstPathOutput.WriteStringUnchecked(firstPath);
                 XmlQueryOutput secondPathOutput = output;
                 XPathNavigator secondPathRoot = null;
-                secondPathRoot = XmlQueryRuntime.SyncToNavigator(secondPathRoot, current);
+                secondPathRoot = SyncToNavigator(secondPathRoot, current);
                 secondPathRoot.MoveToRoot();
                 ElementContentIterator secondPathRootElements = default(ElementContentIterator);
                 secondPathRootElements.Create(secondPathRoot, runtime.GetAtomizedName(0x0C), runtime.GetAtomizedName(0x01));

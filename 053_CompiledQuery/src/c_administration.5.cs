@@ -25,7 +25,7 @@ public static partial class c_administration {
         System.Xml.XPath.XPathNavigator cur5_n = default(System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator cur6_n = default(System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator cur7_n = default(System.Xml.XPath.XPathNavigator);
-        cur0_n = XmlQueryRuntime.SyncToNavigator(cur0_n, current);
+        cur0_n = SyncToNavigator(cur0_n, current);
         cur0_n.MoveToRoot();
         iters0_d.Create(cur0_n, runtime.GetNameFilter(3), false);
         if (!iters0_d.MoveNext()) {
@@ -46,7 +46,7 @@ public static partial class c_administration {
         output.WriteEndElementUnchecked("tr");
         // The document is searched again from the root for the rows; the first search only decided
         // whether the table is written.
-        cur1_n = XmlQueryRuntime.SyncToNavigator(cur1_n, current);
+        cur1_n = SyncToNavigator(cur1_n, current);
         cur1_n.MoveToRoot();
         iters1_d.Create(cur1_n, runtime.GetNameFilter(3), false);
         while (iters1_d.MoveNext()) {
@@ -63,7 +63,7 @@ public static partial class c_administration {
             output.WriteEndAttributeUnchecked();
             seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence nameSequence = seq0;
-            cur2_n = XmlQueryRuntime.SyncToNavigator(cur2_n, iters1_d.Current);
+            cur2_n = SyncToNavigator(cur2_n, iters1_d.Current);
             if (cur2_n.MoveToAttribute(runtime.GetAtomizedName(29), runtime.GetAtomizedName(1))) {
                 nameSequence.AddClone(cur2_n);
             }
@@ -71,7 +71,7 @@ public static partial class c_administration {
             output.WriteStartElementLocalName("img");
             output.WriteStartAttributeUnchecked("src");
             System.Xml.Xsl.Runtime.XmlQueryOutput srcOutput = output;
-            cur3_n = XmlQueryRuntime.SyncToNavigator(cur3_n, iters1_d.Current);
+            cur3_n = SyncToNavigator(cur3_n, iters1_d.Current);
             cur3_n.MoveToRoot();
             iters4_d.Create(cur3_n, runtime.GetAtomizedName(12), runtime.GetAtomizedName(1));
             // The image src is two values taken from the first matching grandchild found under the
@@ -94,7 +94,7 @@ public static partial class c_administration {
             }
             srcOutput.WriteStringUnchecked(srcPart0);
             System.Xml.Xsl.Runtime.XmlQueryOutput srcOutput2 = output;
-            cur4_n = XmlQueryRuntime.SyncToNavigator(cur4_n, iters1_d.Current);
+            cur4_n = SyncToNavigator(cur4_n, iters1_d.Current);
             cur4_n.MoveToRoot();
             iters8_d.Create(cur4_n, runtime.GetAtomizedName(12), runtime.GetAtomizedName(1));
             string srcPart1 = "";
@@ -119,19 +119,19 @@ public static partial class c_administration {
             // string.
             output.WriteStringUnchecked("_goto('");
             System.Xml.Xsl.Runtime.XmlQueryOutput idOutput = output;
-            cur5_n = XmlQueryRuntime.SyncToNavigator(cur5_n, iters1_d.Current);
+            cur5_n = SyncToNavigator(cur5_n, iters1_d.Current);
             idOutput.WriteStringUnchecked(cur5_n.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(1)) ? cur5_n.Value : "");
             output.WriteStringUnchecked("');");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("alt");
             System.Xml.Xsl.Runtime.XmlQueryOutput altOutput = output;
-            cur6_n = XmlQueryRuntime.SyncToNavigator(cur6_n, iters1_d.Current);
+            cur6_n = SyncToNavigator(cur6_n, iters1_d.Current);
             // alt and title both repeat the certificate name attribute, empty when it is absent.
             altOutput.WriteStringUnchecked(cur6_n.MoveToAttribute(runtime.GetAtomizedName(29), runtime.GetAtomizedName(1)) ? cur6_n.Value : "");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("title");
             System.Xml.Xsl.Runtime.XmlQueryOutput titleOutput = output;
-            cur7_n = XmlQueryRuntime.SyncToNavigator(cur7_n, iters1_d.Current);
+            cur7_n = SyncToNavigator(cur7_n, iters1_d.Current);
             titleOutput.WriteStringUnchecked(cur7_n.MoveToAttribute(runtime.GetAtomizedName(29), runtime.GetAtomizedName(1)) ? cur7_n.Value : "");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("border");
@@ -231,7 +231,7 @@ public static partial class c_administration {
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/CommonTemplates.xsl", out output);
         output.WriteStringUnchecked("\n      UnitSquer");
         int number0 = 0;
-        cur0_n = XmlQueryRuntime.SyncToNavigator(cur0_n, current);
+        cur0_n = SyncToNavigator(cur0_n, current);
         cur0_n.MoveToRoot();
         iters0_d.Create(cur0_n, runtime.GetAtomizedName(12), runtime.GetAtomizedName(1));
         while (iters0_d.MoveNext()) {
@@ -246,7 +246,7 @@ public static partial class c_administration {
                     bool minReached = false;
                     for (int pos4 = 0; pos4 < percentPoints.Count; pos4++) {
                         System.Xml.XPath.XPathNavigator point = percentPoints[pos4];
-                        cur1_n = XmlQueryRuntime.SyncToNavigator(cur1_n, iters2_d.Current);
+                        cur1_n = SyncToNavigator(cur1_n, iters2_d.Current);
                         // A range qualifies when some percentage is at least its lower bound. A
                         // range without the lower-bound attribute never qualifies here, so it is
                         // skipped.
@@ -258,7 +258,7 @@ public static partial class c_administration {
                     if (!minReached) {
                         continue;
                     }
-                    cur2_n = XmlQueryRuntime.SyncToNavigator(cur2_n, iters2_d.Current);
+                    cur2_n = SyncToNavigator(cur2_n, iters2_d.Current);
                     if (cur2_n.MoveToAttribute(runtime.GetAtomizedName(35), runtime.GetAtomizedName(1))) {
                         for (int pos5 = 0; pos5 < percentPoints.Count; pos5++) {
                             // Second test: some percentage must not exceed the upper bound. With
@@ -313,10 +313,10 @@ public static partial class c_administration {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         System.Xml.XPath.XPathNavigator cur0_n = default(System.Xml.XPath.XPathNavigator);
         System.Xml.XPath.XPathNavigator cur1_n = default(System.Xml.XPath.XPathNavigator);
-        cur0_n = XmlQueryRuntime.SyncToNavigator(cur0_n, current);
+        cur0_n = SyncToNavigator(cur0_n, current);
         if (((cur0_n.MoveToAttribute(runtime.GetAtomizedName(61), runtime.GetAtomizedName(1)) ? cur0_n.Value : "").Length > 0)) {
             System.Xml.Xsl.Runtime.XmlQueryRuntime rtfRuntime = runtime;
-            cur1_n = XmlQueryRuntime.SyncToNavigator(cur1_n, current);
+            cur1_n = SyncToNavigator(cur1_n, current);
             // The score is wrapped in a text fragment so the range loop can read it as a navigator
             // value repeatedly; a missing score attribute gives an empty string, which converts to
             // NaN and matches no range.
@@ -336,7 +336,7 @@ public static partial class c_administration {
             System.Xml.Xsl.Runtime.ElementContentIterator iters2_d = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.XPath.XPathNavigator cur3_n = default(System.Xml.XPath.XPathNavigator);
             System.Xml.XPath.XPathNavigator cur4_n = default(System.Xml.XPath.XPathNavigator);
-            cur2_n = XmlQueryRuntime.SyncToNavigator(cur2_n, current);
+            cur2_n = SyncToNavigator(cur2_n, current);
             cur2_n.MoveToRoot();
             iters0_d.Create(cur2_n, runtime.GetAtomizedName(12), runtime.GetAtomizedName(1));
             while (iters0_d.MoveNext()) {
@@ -345,11 +345,11 @@ public static partial class c_administration {
                     iters2_d.Create(iters1_d.Current, runtime.GetAtomizedName(32), runtime.GetAtomizedName(1));
                     while (iters2_d.MoveNext()) {
                         number0++;
-                        cur3_n = XmlQueryRuntime.SyncToNavigator(cur3_n, iters2_d.Current);
+                        cur3_n = SyncToNavigator(cur3_n, iters2_d.Current);
                         // Both bounds are inclusive, so a score on a shared boundary, e.g. 30 with
                         // ranges 0-30 and 30-60, appends both positions.
                         if (cur3_n.MoveToAttribute(runtime.GetAtomizedName(34), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(cur3_n.Value) <= XsltConvert.ToDouble(percentValue.Value)) {
-                            cur4_n = XmlQueryRuntime.SyncToNavigator(cur4_n, iters2_d.Current);
+                            cur4_n = SyncToNavigator(cur4_n, iters2_d.Current);
                             if (cur4_n.MoveToAttribute(runtime.GetAtomizedName(35), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(cur4_n.Value) >= XsltConvert.ToDouble(percentValue.Value)) {
                                 output.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(number0)));
                             }
@@ -369,7 +369,7 @@ public static partial class c_administration {
             output.StartElementContentUnchecked();
             System.Xml.Xsl.Runtime.XmlQueryOutput labelOutput = output;
             System.Xml.XPath.XPathNavigator cur7_n = default(System.Xml.XPath.XPathNavigator);
-            cur7_n = XmlQueryRuntime.SyncToNavigator(cur7_n, current);
+            cur7_n = SyncToNavigator(cur7_n, current);
             labelOutput.WriteStringUnchecked((cur7_n.MoveToAttribute(runtime.GetAtomizedName(61), runtime.GetAtomizedName(1)) ? cur7_n.Value : ""));
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -384,7 +384,7 @@ public static partial class c_administration {
             output.StartElementContentUnchecked();
             System.Xml.Xsl.Runtime.XmlQueryOutput valueOutput = output;
             System.Xml.XPath.XPathNavigator cur8_n = default(System.Xml.XPath.XPathNavigator);
-            cur8_n = XmlQueryRuntime.SyncToNavigator(cur8_n, current);
+            cur8_n = SyncToNavigator(cur8_n, current);
             valueOutput.WriteStringUnchecked((cur8_n.MoveToAttribute(runtime.GetAtomizedName(62), runtime.GetAtomizedName(1)) ? cur8_n.Value : ""));
             output.WriteEndElementUnchecked("b");
             output.WriteStringUnchecked("%\n          ");
@@ -400,7 +400,7 @@ public static partial class c_administration {
     private static void ap(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         System.Xml.XPath.XPathNavigator cur0_n = default(System.Xml.XPath.XPathNavigator);
-        cur0_n = XmlQueryRuntime.SyncToNavigator(cur0_n, current);
+        cur0_n = SyncToNavigator(cur0_n, current);
         System.Xml.XPath.XPathNavigator cur1_n = default(System.Xml.XPath.XPathNavigator);
         if (((cur0_n.MoveToAttribute(runtime.GetAtomizedName(61), runtime.GetAtomizedName(1)) ? cur0_n.Value : "").Length > 0)) {
             output.WriteStartElementLocalName("table");
@@ -416,7 +416,7 @@ public static partial class c_administration {
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
             System.Xml.Xsl.Runtime.XmlQueryOutput labelOutput = output;
-            cur1_n = XmlQueryRuntime.SyncToNavigator(cur1_n, current);
+            cur1_n = SyncToNavigator(cur1_n, current);
             labelOutput.WriteStringUnchecked((cur1_n.MoveToAttribute(runtime.GetAtomizedName(61), runtime.GetAtomizedName(1)) ? cur1_n.Value : ""));
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");

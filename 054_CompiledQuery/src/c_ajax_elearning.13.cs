@@ -4,7 +4,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_ajax_elearning
 {
     private static void cc(XmlQueryRuntime runtime, XPathNavigator navRoot)
@@ -27,7 +26,7 @@ public static partial class c_ajax_elearning
         XPathNavigator nav9 = null;
         XPathNavigator nav10 = null;
         XPathNavigator nav11 = null;
-        nav4 = XmlQueryRuntime.SyncToNavigator(nav4, navRoot);
+        nav4 = SyncToNavigator(nav4, navRoot);
         nav4.MoveToRoot();
         iter0.Create(nav4, runtime.GetNameFilter(1), false);
         if (iter0.MoveNext())
@@ -45,7 +44,7 @@ public static partial class c_ajax_elearning
             g(runtime, "Certyfikaty");
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
-            nav5 = XmlQueryRuntime.SyncToNavigator(nav5, navRoot);
+            nav5 = SyncToNavigator(nav5, navRoot);
             nav5.MoveToRoot();
             iter1.Create(nav5, runtime.GetNameFilter(1), false);
             while (iter1.MoveNext())
@@ -63,7 +62,7 @@ public static partial class c_ajax_elearning
                 output.WriteEndAttributeUnchecked();
                 {
                     seq3 = XmlQueryNodeSequence.CreateOrReuse(seq3);
-                    nav6 = XmlQueryRuntime.SyncToNavigator(nav6, iter1.Current);
+                    nav6 = SyncToNavigator(nav6, iter1.Current);
                     if (nav6.MoveToAttribute(runtime.GetAtomizedName(23), runtime.GetAtomizedName(1)))
                         seq3.AddClone(nav6);
                     i(runtime, seq3, "Cert_Name", "text", 1d);
@@ -74,7 +73,7 @@ public static partial class c_ajax_elearning
                     XmlQueryOutput traceOutput = output;
                     string traceValue = string.Empty;
                     bool found = false;
-                    nav7 = XmlQueryRuntime.SyncToNavigator(nav7, iter1.Current);
+                    nav7 = SyncToNavigator(nav7, iter1.Current);
                     nav7.MoveToRoot();
                     iter2.Create(nav7, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                     while (!found && iter2.MoveNext())
@@ -97,7 +96,7 @@ public static partial class c_ajax_elearning
                     XmlQueryOutput traceOutput = output;
                     string traceValue = string.Empty;
                     bool found = false;
-                    nav8 = XmlQueryRuntime.SyncToNavigator(nav8, iter1.Current);
+                    nav8 = SyncToNavigator(nav8, iter1.Current);
                     nav8.MoveToRoot();
                     iter5.Create(nav8, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                     while (!found && iter5.MoveNext())
@@ -123,7 +122,7 @@ public static partial class c_ajax_elearning
                 {
                     XmlQueryOutput traceOutput = output;
                     string traceValue;
-                    nav9 = XmlQueryRuntime.SyncToNavigator(nav9, iter1.Current);
+                    nav9 = SyncToNavigator(nav9, iter1.Current);
                     traceValue = nav9.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? nav9.Value : string.Empty;
                     traceOutput.WriteStringUnchecked(traceValue);
                 }
@@ -133,7 +132,7 @@ public static partial class c_ajax_elearning
                 {
                     XmlQueryOutput traceOutput = output;
                     string traceValue;
-                    nav10 = XmlQueryRuntime.SyncToNavigator(nav10, iter1.Current);
+                    nav10 = SyncToNavigator(nav10, iter1.Current);
                     traceValue = nav10.MoveToAttribute(runtime.GetAtomizedName(23), runtime.GetAtomizedName(1)) ? nav10.Value : string.Empty;
                     traceOutput.WriteStringUnchecked(traceValue);
                 }
@@ -142,7 +141,7 @@ public static partial class c_ajax_elearning
                 {
                     XmlQueryOutput traceOutput = output;
                     string traceValue;
-                    nav11 = XmlQueryRuntime.SyncToNavigator(nav11, iter1.Current);
+                    nav11 = SyncToNavigator(nav11, iter1.Current);
                     traceValue = nav11.MoveToAttribute(runtime.GetAtomizedName(23), runtime.GetAtomizedName(1)) ? nav11.Value : string.Empty;
                     traceOutput.WriteStringUnchecked(traceValue);
                 }

@@ -21,7 +21,7 @@ public static partial class c_ajax_elearning
         bool placeAtLeft = false;
         {
             System.Xml.XPath.XPathNavigator root = null;
-            root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+            root = SyncToNavigator(root, context);
             root.MoveToRoot();
             System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
             lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -35,7 +35,7 @@ public static partial class c_ajax_elearning
                     attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                     while (!placeAtLeft && attrs.MoveNext()) {
                         System.Xml.XPath.XPathNavigator attribute = null;
-                        attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                        attribute = SyncToNavigator(attribute, attrs.Current);
                         if (attribute.MoveToAttribute(runtime.GetAtomizedName(79), runtime.GetAtomizedName(1))) {
                             // XSLT number conversion applies here, so "1", " 1 " and "1.0" all
                             // count as true. A non-numeric or empty value becomes NaN, which never
@@ -64,7 +64,7 @@ public static partial class c_ajax_elearning
             string dirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -93,7 +93,7 @@ public static partial class c_ajax_elearning
             string imageDirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -132,7 +132,7 @@ public static partial class c_ajax_elearning
             string scriptDirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -159,7 +159,7 @@ public static partial class c_ajax_elearning
             string lessonId = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -171,7 +171,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (lessonId == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1))) {
                                 lessonId = attribute.Value;
                             }
@@ -190,7 +190,7 @@ public static partial class c_ajax_elearning
             string elementId = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -202,7 +202,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (elementId == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(81), runtime.GetAtomizedName(1))) {
                                 elementId = attribute.Value;
                             }
@@ -218,7 +218,7 @@ public static partial class c_ajax_elearning
             string category = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -230,7 +230,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (category == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(82), runtime.GetAtomizedName(1))) {
                                 category = attribute.Value;
                             }
@@ -246,7 +246,7 @@ public static partial class c_ajax_elearning
             string title = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -258,7 +258,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (title == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(77), runtime.GetAtomizedName(1))) {
                                 title = attribute.Value;
                             }
@@ -274,7 +274,7 @@ public static partial class c_ajax_elearning
             string template = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -286,7 +286,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (template == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(1))) {
                                 template = attribute.Value;
                             }
@@ -313,7 +313,7 @@ public static partial class c_ajax_elearning
         bool placeAtRight = false;
         {
             System.Xml.XPath.XPathNavigator root = null;
-            root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+            root = SyncToNavigator(root, context);
             root.MoveToRoot();
             System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
             lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -325,7 +325,7 @@ public static partial class c_ajax_elearning
                     attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                     while (!placeAtRight && attrs.MoveNext()) {
                         System.Xml.XPath.XPathNavigator attribute = null;
-                        attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                        attribute = SyncToNavigator(attribute, attrs.Current);
                         if (attribute.MoveToAttribute(runtime.GetAtomizedName(84), runtime.GetAtomizedName(1))) {
                             // The same numeric rule applies here: only a value that converts to
                             // exactly 1 shows the "next" button.
@@ -349,7 +349,7 @@ public static partial class c_ajax_elearning
             string dirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -374,7 +374,7 @@ public static partial class c_ajax_elearning
             string imageDirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -406,7 +406,7 @@ public static partial class c_ajax_elearning
             string scriptDirValue = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator courses = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 courses.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -433,7 +433,7 @@ public static partial class c_ajax_elearning
             string lessonId = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -445,7 +445,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (lessonId == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1))) {
                                 lessonId = attribute.Value;
                             }
@@ -461,7 +461,7 @@ public static partial class c_ajax_elearning
             string elementId = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -473,7 +473,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (elementId == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(81), runtime.GetAtomizedName(1))) {
                                 elementId = attribute.Value;
                             }
@@ -489,7 +489,7 @@ public static partial class c_ajax_elearning
             string category = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -501,7 +501,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (category == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(82), runtime.GetAtomizedName(1))) {
                                 category = attribute.Value;
                             }
@@ -517,7 +517,7 @@ public static partial class c_ajax_elearning
             string title = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -529,7 +529,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (title == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(77), runtime.GetAtomizedName(1))) {
                                 title = attribute.Value;
                             }
@@ -545,7 +545,7 @@ public static partial class c_ajax_elearning
             string template = null;
             {
                 System.Xml.XPath.XPathNavigator root = null;
-                root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(root, context);
+                root = SyncToNavigator(root, context);
                 root.MoveToRoot();
                 System.Xml.Xsl.Runtime.ElementContentIterator lessons = new System.Xml.Xsl.Runtime.ElementContentIterator();
                 lessons.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -557,7 +557,7 @@ public static partial class c_ajax_elearning
                         attrs.Create(elements.Current, runtime.GetAtomizedName(76), runtime.GetAtomizedName(1));
                         while (template == null && attrs.MoveNext()) {
                             System.Xml.XPath.XPathNavigator attribute = null;
-                            attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, attrs.Current);
+                            attribute = SyncToNavigator(attribute, attrs.Current);
                             if (attribute.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(1))) {
                                 template = attribute.Value;
                             }

@@ -7,7 +7,7 @@ static public partial class c_ajax_elearning {
     /// lookup uses the namespace at index 1, like every other lookup here.
     /// </summary>
     private static string AttributeOf(XmlQueryRuntime runtime, XPathNavigator node, int attributeName) {
-        XPathNavigator navigator = XmlQueryRuntime.SyncToNavigator(null, node);
+        XPathNavigator navigator = SyncToNavigator(null, node);
         return navigator.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1)) ? navigator.Value : "";
     }
 
@@ -18,7 +18,7 @@ static public partial class c_ajax_elearning {
     /// is the same for every context node in one document.
     /// </summary>
     private static string FirstElementAttribute(XmlQueryRuntime runtime, XPathNavigator context, int attributeName) {
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, context);
+        XPathNavigator root = SyncToNavigator(null, context);
         root.MoveToRoot();
         ElementContentIterator questions = new ElementContentIterator();
         ElementContentIterator baseElements = new ElementContentIterator();
@@ -29,7 +29,7 @@ static public partial class c_ajax_elearning {
             while (baseElements.MoveNext()) {
                 groups.Create(baseElements.Current, runtime.GetAtomizedName(99), runtime.GetAtomizedName(1));
                 while (groups.MoveNext()) {
-                    XPathNavigator group = XmlQueryRuntime.SyncToNavigator(null, groups.Current);
+                    XPathNavigator group = SyncToNavigator(null, groups.Current);
                     if (group.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))) {
                         return group.Value;
                     }
@@ -77,7 +77,7 @@ static public partial class c_ajax_elearning {
             }
             // Entries are gathered from the whole document, not from under context; only the
             // question id comes from context.
-            XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, context);
+            XPathNavigator root = SyncToNavigator(null, context);
             root.MoveToRoot();
             questions.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (questions.MoveNext()) {
@@ -98,7 +98,7 @@ static public partial class c_ajax_elearning {
                                     output.WriteStringUnchecked(AttributeOf(runtime, entry, 103));
                                     output.WriteStringUnchecked("px;");
                                 output.WriteEndAttributeUnchecked();
-                                XPathNavigator result = XmlQueryRuntime.SyncToNavigator(null, entry);
+                                XPathNavigator result = SyncToNavigator(null, entry);
                                 if (result.MoveToAttribute(runtime.GetAtomizedName(105), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(result.Value) == 1) {
                                     // Every attribute of the entry div must be written before the
                                     // fragment and its child div begin, because the output accepts
@@ -178,7 +178,7 @@ static public partial class c_ajax_elearning {
                     output.WriteStringUnchecked("px;");
                 output.WriteEndAttributeUnchecked();
             }
-            XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, context);
+            XPathNavigator root = SyncToNavigator(null, context);
             root.MoveToRoot();
             questions.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (questions.MoveNext()) {
@@ -244,7 +244,7 @@ static public partial class c_ajax_elearning {
                 output.WriteStringUnchecked("ui-droppable N610_MovingBox_Areas");
             output.WriteEndAttributeUnchecked();
             
-            XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, context);
+            XPathNavigator root = SyncToNavigator(null, context);
             root.MoveToRoot();
             questions.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (questions.MoveNext()) {
@@ -344,7 +344,7 @@ static public partial class c_ajax_elearning {
 
             // The second walk restarts at the root. The iterators from the first pass are reused,
             // which works because each Create comes before its loop.
-            XPathNavigator areaRoot = XmlQueryRuntime.SyncToNavigator(null, context);
+            XPathNavigator areaRoot = SyncToNavigator(null, context);
             areaRoot.MoveToRoot();
             questions.Create(areaRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (questions.MoveNext()) {

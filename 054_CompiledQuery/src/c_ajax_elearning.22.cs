@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_ajax_elearning {
     
     private static void WriteOpenGapQuestionsChecked(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {

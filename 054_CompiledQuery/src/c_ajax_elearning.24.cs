@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_ajax_elearning {
 
     private static void QuestionsComboBox(XmlQueryRuntime runtime, XPathNavigator current) {

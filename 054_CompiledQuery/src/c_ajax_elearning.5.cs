@@ -53,7 +53,7 @@ public static partial class c_ajax_elearning {
     // Writes "<property><value>px;" when the current element's attribute is set and positive.
     private static void WriteOwnDimension(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, System.Xml.Xsl.Runtime.XmlQueryOutput output, string property, int attributeName) {
         if (ReadOwnAttribute(runtime, i_cur, attributeName).Length > 0) {
-            XPathNavigator attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(null, i_cur);
+            XPathNavigator attribute = SyncToNavigator(null, i_cur);
             // The attribute is read again here because the numeric test needs the attribute's own
             // value; text such as "auto" converts to NaN and fails the test, so it writes nothing.
             if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1)) && System.Xml.Xsl.Runtime.XsltConvert.ToDouble(attribute.Value) > 0d) {
@@ -67,7 +67,7 @@ public static partial class c_ajax_elearning {
     }
 
     private static string ReadOwnAttribute(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, int attributeName) {
-        XPathNavigator attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(null, i_cur);
+        XPathNavigator attribute = SyncToNavigator(null, i_cur);
         // A missing attribute gives an empty string, and the caller reads that as not set.
         return attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1)) ? attribute.Value : "";
     }
@@ -89,7 +89,7 @@ public static partial class c_ajax_elearning {
 
     // Searches the items below the document element in document order; returns null when none matches.
     private static string FindItemAttributeValue(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, int attributeName, bool positiveOnly) {
-        XPathNavigator root = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(null, i_cur);
+        XPathNavigator root = SyncToNavigator(null, i_cur);
         root.MoveToRoot();
         System.Xml.Xsl.Runtime.ElementContentIterator groups = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         groups.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -99,7 +99,7 @@ public static partial class c_ajax_elearning {
             items.Create(groups.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
             while (items.MoveNext()) {
                 // The navigator is reused for every item so no new navigator is created each time.
-                attribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(attribute, items.Current);
+                attribute = SyncToNavigator(attribute, items.Current);
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))
                     && (!positiveOnly || System.Xml.Xsl.Runtime.XsltConvert.ToDouble(attribute.Value) > 0d)) {
                     // The search stops at the first match in document order; later items are not

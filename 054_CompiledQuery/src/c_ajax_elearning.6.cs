@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
-[GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_ajax_elearning {
 
     private static void an(XmlQueryRuntime runtime, XPathNavigator content) {
@@ -139,7 +138,7 @@ public static partial class c_ajax_elearning {
         output.WriteStartElementUnchecked("IMG");
         output.WriteStartAttributeUnchecked("src");
 
-        XPathNavigator firstRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator firstRoot = SyncToNavigator(null, navigator);
         firstRoot.MoveToRoot();
         ElementContentIterator firstListIterator = new ElementContentIterator();
         ElementContentIterator firstItemIterator = new ElementContentIterator();
@@ -160,7 +159,7 @@ public static partial class c_ajax_elearning {
         }
         output.WriteStringUnchecked(firstValue);
 
-        XPathNavigator secondRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator secondRoot = SyncToNavigator(null, navigator);
         secondRoot.MoveToRoot();
         ElementContentIterator secondListIterator = new ElementContentIterator();
         ElementContentIterator secondItemIterator = new ElementContentIterator();
@@ -223,7 +222,7 @@ public static partial class c_ajax_elearning {
         output.WriteStartElementUnchecked("IMG");
         output.WriteStartAttributeUnchecked("src");
 
-        XPathNavigator firstRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator firstRoot = SyncToNavigator(null, navigator);
         firstRoot.MoveToRoot();
         ElementContentIterator firstListIterator = new ElementContentIterator();
         ElementContentIterator firstItemIterator = new ElementContentIterator();
@@ -244,7 +243,7 @@ public static partial class c_ajax_elearning {
         }
         output.WriteStringUnchecked(firstValue);
 
-        XPathNavigator secondRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator secondRoot = SyncToNavigator(null, navigator);
         secondRoot.MoveToRoot();
         ElementContentIterator secondListIterator = new ElementContentIterator();
         ElementContentIterator secondItemIterator = new ElementContentIterator();
@@ -307,7 +306,7 @@ public static partial class c_ajax_elearning {
         output.WriteStartElementUnchecked("IMG");
         output.WriteStartAttributeUnchecked("src");
 
-        XPathNavigator firstRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator firstRoot = SyncToNavigator(null, navigator);
         firstRoot.MoveToRoot();
         ElementContentIterator firstListIterator = new ElementContentIterator();
         ElementContentIterator firstItemIterator = new ElementContentIterator();
@@ -328,7 +327,7 @@ public static partial class c_ajax_elearning {
         }
         output.WriteStringUnchecked(firstValue);
 
-        XPathNavigator secondRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator secondRoot = SyncToNavigator(null, navigator);
         secondRoot.MoveToRoot();
         ElementContentIterator secondListIterator = new ElementContentIterator();
         ElementContentIterator secondItemIterator = new ElementContentIterator();
@@ -375,7 +374,7 @@ public static partial class c_ajax_elearning {
         output.WriteEndAttributeUnchecked();
 
         XmlQueryNodeSequence items = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator itemsRoot = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator itemsRoot = SyncToNavigator(null, navigator);
         itemsRoot.MoveToRoot();
         ElementContentIterator listIterator = new ElementContentIterator();
         ElementContentIterator itemIterator = new ElementContentIterator();
@@ -420,7 +419,7 @@ public static partial class c_ajax_elearning {
         output.WriteStringUnchecked("coledt");
         output.WriteEndAttributeUnchecked();
         XmlQueryNodeSequence titleNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator titleAttribute = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator titleAttribute = SyncToNavigator(null, navigator);
         if (titleAttribute.MoveToAttribute(runtime.GetAtomizedName(35), runtime.GetAtomizedName(1))) {
             titleNodes.AddClone(titleAttribute);
         }
@@ -433,7 +432,7 @@ public static partial class c_ajax_elearning {
         output.WriteEndElement();
         output.WriteStartElementLocalName("td");
         XmlQueryNodeSequence forenameNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator forenameAttribute = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator forenameAttribute = SyncToNavigator(null, navigator);
         if (forenameAttribute.MoveToAttribute(runtime.GetAtomizedName(36), runtime.GetAtomizedName(1))) {
             forenameNodes.AddClone(forenameAttribute);
         }
@@ -446,7 +445,7 @@ public static partial class c_ajax_elearning {
         output.WriteEndElement();
         output.WriteStartElementLocalName("td");
         XmlQueryNodeSequence surnameNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator surnameAttribute = XmlQueryRuntime.SyncToNavigator(null, navigator);
+        XPathNavigator surnameAttribute = SyncToNavigator(null, navigator);
         if (surnameAttribute.MoveToAttribute(runtime.GetAtomizedName(37), runtime.GetAtomizedName(1))) {
             surnameNodes.AddClone(surnameAttribute);
         }
@@ -460,7 +459,7 @@ public static partial class c_ajax_elearning {
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             XmlQueryNodeSequence emailNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-            XPathNavigator emailAttribute = XmlQueryRuntime.SyncToNavigator(null, navigator);
+            XPathNavigator emailAttribute = SyncToNavigator(null, navigator);
             if (emailAttribute.MoveToAttribute(runtime.GetAtomizedName(38), runtime.GetAtomizedName(1))) {
                 emailNodes.AddClone(emailAttribute);
             }
@@ -473,7 +472,7 @@ public static partial class c_ajax_elearning {
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             XmlQueryNodeSequence phoneNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-            XPathNavigator phoneAttribute = XmlQueryRuntime.SyncToNavigator(null, navigator);
+            XPathNavigator phoneAttribute = SyncToNavigator(null, navigator);
             if (phoneAttribute.MoveToAttribute(runtime.GetAtomizedName(39), runtime.GetAtomizedName(1))) {
                 phoneNodes.AddClone(phoneAttribute);
             }

@@ -16,14 +16,14 @@ public static partial class c_ajax_elearning {
 
         // Works on a copy moved to the root, so the caller's navigator keeps its position and
         // every lookup starts at the top of the document, whatever the context node is.
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, current);
+        XPathNavigator root = SyncToNavigator(null, current);
         root.MoveToRoot();
         results.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (results.MoveNext()) {
             rows.Create(results.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
             while (rows.MoveNext()) {
                 // Reuses one navigator for every row instead of allocating a new one per row.
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, rows.Current);
+                attribute = SyncToNavigator(attribute, rows.Current);
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))) {
                     return attribute.Value;
                 }
@@ -41,13 +41,13 @@ public static partial class c_ajax_elearning {
         ElementContentIterator rows = default(ElementContentIterator);
         XPathNavigator attribute = null;
 
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, current);
+        XPathNavigator root = SyncToNavigator(null, current);
         root.MoveToRoot();
         results.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (results.MoveNext()) {
             rows.Create(results.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
             while (rows.MoveNext()) {
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, rows.Current);
+                attribute = SyncToNavigator(attribute, rows.Current);
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))
                     && XsltConvert.ToDouble(attribute.Value) == expected) {
                     return true;

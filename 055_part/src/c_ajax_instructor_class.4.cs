@@ -1,4 +1,3 @@
-[System.CodeDom.Compiler.GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_ajax_instructor_class {
     private static void g(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
         System.Xml.Xsl.Runtime.ElementContentIterator rootIterator = default;

@@ -12,7 +12,7 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator flagIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         // SyncToNavigator reuses the navigator passed in when it can and otherwise clones context,
         // so MoveToRoot below moves this copy and leaves context where it was.
-        flagNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(flagNavigator, context);
+        flagNavigator = SyncToNavigator(flagNavigator, context);
         flagNavigator.MoveToRoot();
         flagRootIterator.Create(flagNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         bool formEnabled = false;
@@ -68,7 +68,7 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator siteRootRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator siteRootSettingsIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator siteRootValueIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
-            siteRootNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(siteRootNavigator, context);
+            siteRootNavigator = SyncToNavigator(siteRootNavigator, context);
             siteRootNavigator.MoveToRoot();
             siteRootRootIterator.Create(siteRootNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string siteRoot = null;
@@ -90,7 +90,7 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator sitePathRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator sitePathSettingsIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator sitePathValueIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
-            sitePathNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(sitePathNavigator, context);
+            sitePathNavigator = SyncToNavigator(sitePathNavigator, context);
             sitePathNavigator.MoveToRoot();
             sitePathRootIterator.Create(sitePathNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string sitePath = null;
@@ -149,14 +149,14 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator classIdRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator classIdIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.XPath.XPathNavigator classIdAttribute = null;
-        classIdNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classIdNavigator, context);
+        classIdNavigator = SyncToNavigator(classIdNavigator, context);
         classIdNavigator.MoveToRoot();
         classIdRootIterator.Create(classIdNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         string classId = null;
         while (classId == null && classIdRootIterator.MoveNext()) {
             classIdIterator.Create(classIdRootIterator.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
             while (classId == null && classIdIterator.MoveNext()) {
-                classIdAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classIdAttribute, classIdIterator.Current);
+                classIdAttribute = SyncToNavigator(classIdAttribute, classIdIterator.Current);
                 if (classIdAttribute.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                     classId = classIdAttribute.Value;
                 }
@@ -187,14 +187,14 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator hiddenIdRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator hiddenIdIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.XPath.XPathNavigator hiddenIdAttribute = null;
-            hiddenIdNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(hiddenIdNavigator, context);
+            hiddenIdNavigator = SyncToNavigator(hiddenIdNavigator, context);
             hiddenIdNavigator.MoveToRoot();
             hiddenIdRootIterator.Create(hiddenIdNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string hiddenId = null;
             while (hiddenId == null && hiddenIdRootIterator.MoveNext()) {
                 hiddenIdIterator.Create(hiddenIdRootIterator.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
                 while (hiddenId == null && hiddenIdIterator.MoveNext()) {
-                    hiddenIdAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(hiddenIdAttribute, hiddenIdIterator.Current);
+                    hiddenIdAttribute = SyncToNavigator(hiddenIdAttribute, hiddenIdIterator.Current);
                     if (hiddenIdAttribute.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                         hiddenId = hiddenIdAttribute.Value;
                     }
@@ -217,14 +217,14 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator classNameRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator classNameIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.XPath.XPathNavigator classNameAttribute = null;
-            classNameNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classNameNavigator, context);
+            classNameNavigator = SyncToNavigator(classNameNavigator, context);
             classNameNavigator.MoveToRoot();
             classNameRootIterator.Create(classNameNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string className = null;
             while (className == null && classNameRootIterator.MoveNext()) {
                 classNameIterator.Create(classNameRootIterator.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
                 while (className == null && classNameIterator.MoveNext()) {
-                    classNameAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classNameAttribute, classNameIterator.Current);
+                    classNameAttribute = SyncToNavigator(classNameAttribute, classNameIterator.Current);
                     if (classNameAttribute.MoveToAttribute(runtime.GetAtomizedName(9), runtime.GetAtomizedName(1))) {
                         className = classNameAttribute.Value;
                     }
@@ -255,7 +255,7 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator classIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.XPath.XPathNavigator classValueAttribute = null;
             System.Xml.XPath.XPathNavigator classTextAttribute = null;
-            classListNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classListNavigator, context);
+            classListNavigator = SyncToNavigator(classListNavigator, context);
             classListNavigator.MoveToRoot();
             classListRootIterator.Create(classListNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (classListRootIterator.MoveNext()) {
@@ -266,7 +266,7 @@ public static partial class c_ajax_instructor_student {
                         classIndex++;
                         output.WriteStartElementLocalName("option");
                         output.WriteStartAttributeUnchecked("value");
-                        classValueAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classValueAttribute, classIterator.Current);
+                        classValueAttribute = SyncToNavigator(classValueAttribute, classIterator.Current);
                         // An option without an id attribute still gets written, with value="".
                         // Choosing it would send an empty class id.
                         output.WriteStringUnchecked(classValueAttribute.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))
@@ -282,7 +282,7 @@ public static partial class c_ajax_instructor_student {
                             output.WriteEndAttributeUnchecked();
                         }
                         output.StartElementContentUnchecked();
-                        classTextAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(classTextAttribute, classIterator.Current);
+                        classTextAttribute = SyncToNavigator(classTextAttribute, classIterator.Current);
                         output.WriteStringUnchecked(classTextAttribute.MoveToAttribute(runtime.GetAtomizedName(9), runtime.GetAtomizedName(1))
                                 ? classTextAttribute.Value
                                 : "");
@@ -469,14 +469,14 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator femaleRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator femaleStudentIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.XPath.XPathNavigator femaleAttribute = null;
-        femaleNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(femaleNavigator, context);
+        femaleNavigator = SyncToNavigator(femaleNavigator, context);
         femaleNavigator.MoveToRoot();
         femaleRootIterator.Create(femaleNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         bool femaleSelected = false;
         while (!femaleSelected && femaleRootIterator.MoveNext()) {
             femaleStudentIterator.Create(femaleRootIterator.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
             while (!femaleSelected && femaleStudentIterator.MoveNext()) {
-                femaleAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(femaleAttribute, femaleStudentIterator.Current);
+                femaleAttribute = SyncToNavigator(femaleAttribute, femaleStudentIterator.Current);
                 femaleSelected = femaleAttribute.MoveToAttribute(runtime.GetAtomizedName(21), runtime.GetAtomizedName(1))
                         && System.Xml.Xsl.Runtime.XsltConvert.ToDouble(femaleAttribute.Value) == 1d;
             }
@@ -500,7 +500,7 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator maleRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator maleStudentIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.XPath.XPathNavigator maleAttribute = null;
-        maleNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(maleNavigator, context);
+        maleNavigator = SyncToNavigator(maleNavigator, context);
         maleNavigator.MoveToRoot();
         maleRootIterator.Create(maleNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         // This check for 0 runs on its own, separate from the one for 1. If different student
@@ -510,7 +510,7 @@ public static partial class c_ajax_instructor_student {
         while (!maleSelected && maleRootIterator.MoveNext()) {
             maleStudentIterator.Create(maleRootIterator.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
             while (!maleSelected && maleStudentIterator.MoveNext()) {
-                maleAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(maleAttribute, maleStudentIterator.Current);
+                maleAttribute = SyncToNavigator(maleAttribute, maleStudentIterator.Current);
                 maleSelected = maleAttribute.MoveToAttribute(runtime.GetAtomizedName(21), runtime.GetAtomizedName(1))
                         && System.Xml.Xsl.Runtime.XsltConvert.ToDouble(maleAttribute.Value) == 0d;
             }
@@ -556,7 +556,7 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator evaluationIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.XPath.XPathNavigator evaluationValueAttribute = null;
         System.Xml.XPath.XPathNavigator evaluationSelectedAttribute = null;
-        evaluationNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(evaluationNavigator, context);
+        evaluationNavigator = SyncToNavigator(evaluationNavigator, context);
         evaluationNavigator.MoveToRoot();
         evaluationRootIterator.Create(evaluationNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         // One option is written for every evaluation item in every list under every root. The
@@ -568,7 +568,7 @@ public static partial class c_ajax_instructor_student {
                 while (evaluationIterator.MoveNext()) {
                     output.WriteStartElementLocalName("option");
                     output.WriteStartAttributeUnchecked("value");
-                    evaluationValueAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(evaluationValueAttribute, evaluationIterator.Current);
+                    evaluationValueAttribute = SyncToNavigator(evaluationValueAttribute, evaluationIterator.Current);
                     // Each option's value comes from the item's id attribute (atomized name 10),
                     // and its visible text is the item's whole string value. An item without an id
                     // gives value="".
@@ -576,7 +576,7 @@ public static partial class c_ajax_instructor_student {
                             ? evaluationValueAttribute.Value
                             : "");
                     output.WriteEndAttributeUnchecked();
-                    evaluationSelectedAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(evaluationSelectedAttribute, evaluationIterator.Current);
+                    evaluationSelectedAttribute = SyncToNavigator(evaluationSelectedAttribute, evaluationIterator.Current);
                     // Any item whose selected-flag attribute (atomized name 24) has the number 1
                     // gets marked selected. If several items have it, all of them are marked, and
                     // which one the browser shows is up to the browser.
@@ -641,14 +641,14 @@ public static partial class c_ajax_instructor_student {
         System.Xml.Xsl.Runtime.ElementContentIterator cancelIdRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator cancelIdIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.XPath.XPathNavigator cancelIdAttribute = null;
-        cancelIdNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(cancelIdNavigator, context);
+        cancelIdNavigator = SyncToNavigator(cancelIdNavigator, context);
         cancelIdNavigator.MoveToRoot();
         cancelIdRootIterator.Create(cancelIdNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         string cancelClassId = null;
         while (cancelClassId == null && cancelIdRootIterator.MoveNext()) {
             cancelIdIterator.Create(cancelIdRootIterator.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
             while (cancelClassId == null && cancelIdIterator.MoveNext()) {
-                cancelIdAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(cancelIdAttribute, cancelIdIterator.Current);
+                cancelIdAttribute = SyncToNavigator(cancelIdAttribute, cancelIdIterator.Current);
                 if (cancelIdAttribute.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                     cancelClassId = cancelIdAttribute.Value;
                 }
@@ -676,14 +676,14 @@ public static partial class c_ajax_instructor_student {
             System.Xml.Xsl.Runtime.ElementContentIterator listIdRootIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.Xsl.Runtime.ElementContentIterator listIdIterator = new System.Xml.Xsl.Runtime.ElementContentIterator();
             System.Xml.XPath.XPathNavigator listIdAttribute = null;
-            listIdNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(listIdNavigator, context);
+            listIdNavigator = SyncToNavigator(listIdNavigator, context);
             listIdNavigator.MoveToRoot();
             listIdRootIterator.Create(listIdNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string listClassId = null;
             while (listClassId == null && listIdRootIterator.MoveNext()) {
                 listIdIterator.Create(listIdRootIterator.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
                 while (listClassId == null && listIdIterator.MoveNext()) {
-                    listIdAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(listIdAttribute, listIdIterator.Current);
+                    listIdAttribute = SyncToNavigator(listIdAttribute, listIdIterator.Current);
                     if (listIdAttribute.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                         listClassId = listIdAttribute.Value;
                     }

@@ -56,7 +56,7 @@ public static partial class c_ajax_instructor_student
 		u.WriteStartAttributeUnchecked("onclick");
 		u.WriteStringUnchecked("adm_StudentClearStats($('#mnu_StudentAdd'),");
 		XmlQueryOutput ah = u;
-		w = XmlQueryRuntime.SyncToNavigator(w, t);
+		w = SyncToNavigator(w, t);
 		w.MoveToRoot();
 		v.Create(w, s.GetAtomizedName(0), s.GetAtomizedName(1));
 		string ai = "";
@@ -64,7 +64,7 @@ public static partial class c_ajax_instructor_student
 		while (!aiFound && v.MoveNext()) {
 			x.Create(v.Current, s.GetAtomizedName(5), s.GetAtomizedName(1));
 			while (x.MoveNext()) {
-				y = XmlQueryRuntime.SyncToNavigator(y, x.Current);
+				y = SyncToNavigator(y, x.Current);
 				if (y.MoveToAttribute(s.GetAtomizedName(10), s.GetAtomizedName(1))) {
 					ai = y.Value;
 					aiFound = true;
@@ -91,7 +91,7 @@ public static partial class c_ajax_instructor_student
 		u.WriteStartAttributeUnchecked("onclick");
 		u.WriteStringUnchecked("adm_StudentEditPanel($('#mnu_StudentAdd'),");
 		XmlQueryOutput aj = u;
-		aa = XmlQueryRuntime.SyncToNavigator(aa, t);
+		aa = SyncToNavigator(aa, t);
 		aa.MoveToRoot();
 		z.Create(aa, s.GetAtomizedName(0), s.GetAtomizedName(1));
 		string ak = "";
@@ -99,7 +99,7 @@ public static partial class c_ajax_instructor_student
 		while (!akFound && z.MoveNext()) {
 			ab.Create(z.Current, s.GetAtomizedName(5), s.GetAtomizedName(1));
 			while (ab.MoveNext()) {
-				ac = XmlQueryRuntime.SyncToNavigator(ac, ab.Current);
+				ac = SyncToNavigator(ac, ab.Current);
 				if (ac.MoveToAttribute(s.GetAtomizedName(10), s.GetAtomizedName(1))) {
 					ak = ac.Value;
 					akFound = true;
@@ -126,7 +126,7 @@ public static partial class c_ajax_instructor_student
 		u.WriteStartAttributeUnchecked("onclick");
 		u.WriteStringUnchecked("adm_StudentList($('#mnu_StudentList'),");
 		XmlQueryOutput al = u;
-		ae = XmlQueryRuntime.SyncToNavigator(ae, t);
+		ae = SyncToNavigator(ae, t);
 		ae.MoveToRoot();
 		ad.Create(ae, s.GetAtomizedName(0), s.GetAtomizedName(1));
 		string am = "";
@@ -134,7 +134,7 @@ public static partial class c_ajax_instructor_student
 		while (!amFound && ad.MoveNext()) {
 			af.Create(ad.Current, s.GetAtomizedName(8), s.GetAtomizedName(1));
 			while (af.MoveNext()) {
-				ag = XmlQueryRuntime.SyncToNavigator(ag, af.Current);
+				ag = SyncToNavigator(ag, af.Current);
 				if (ag.MoveToAttribute(s.GetAtomizedName(10), s.GetAtomizedName(1))) {
 					am = ag.Value;
 					amFound = true;

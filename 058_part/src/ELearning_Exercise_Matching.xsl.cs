@@ -63,7 +63,7 @@ public static partial class c_apimobile {
         output.WriteEndAttributeUnchecked();
         // The navigator is synced to the context and then moved to the root. The walk below always
         // starts from the document root, whatever node was passed in as context.
-        leftRootNavigator = XmlQueryRuntime.SyncToNavigator(leftRootNavigator, context);
+        leftRootNavigator = SyncToNavigator(leftRootNavigator, context);
         leftRootNavigator.MoveToRoot();
         // This is a nested child walk through fixed element names: root, then two levels, then the
         // left group, then its items. If any level is missing, the column is still emitted but
@@ -87,7 +87,7 @@ public static partial class c_apimobile {
                             output.WriteStartElementLocalName("div");
                             output.WriteStartAttributeUnchecked("id");
                             output.WriteStringUnchecked("SENTENCE_LEFT_");
-                            leftIdNavigator = XmlQueryRuntime.SyncToNavigator(leftIdNavigator, leftItemIterator.Current);
+                            leftIdNavigator = SyncToNavigator(leftIdNavigator, leftItemIterator.Current);
                             output.WriteStringUnchecked(leftIdNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                         ? leftIdNavigator.Value
                                         : "");
@@ -140,7 +140,7 @@ public static partial class c_apimobile {
                             // appended. For example, an attribute value "3" becomes "3_1", and a
                             // missing attribute becomes just "_1".
                             output.WriteStartAttributeUnchecked("value");
-                            leftValueNavigator = XmlQueryRuntime.SyncToNavigator(leftValueNavigator, leftItemIterator.Current);
+                            leftValueNavigator = SyncToNavigator(leftValueNavigator, leftItemIterator.Current);
                             output.WriteStringUnchecked(leftValueNavigator.MoveToAttribute(runtime.GetAtomizedName(106), runtime.GetAtomizedName(1))
                                         ? leftValueNavigator.Value
                                         : "");
@@ -151,7 +151,7 @@ public static partial class c_apimobile {
                             // input with its sentence.
                             output.WriteStartAttributeUnchecked("id");
                             output.WriteStringUnchecked("hin_");
-                            leftHiddenIdNavigator = XmlQueryRuntime.SyncToNavigator(leftHiddenIdNavigator, leftItemIterator.Current);
+                            leftHiddenIdNavigator = SyncToNavigator(leftHiddenIdNavigator, leftItemIterator.Current);
                             output.WriteStringUnchecked(leftHiddenIdNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                         ? leftHiddenIdNavigator.Value
                                         : "");
@@ -175,7 +175,7 @@ public static partial class c_apimobile {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("N610_fright ");
         output.WriteEndAttributeUnchecked();
-        rightRootNavigator = XmlQueryRuntime.SyncToNavigator(rightRootNavigator, context);
+        rightRootNavigator = SyncToNavigator(rightRootNavigator, context);
         rightRootNavigator.MoveToRoot();
         rightRootIterator.Create(rightRootNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (rightRootIterator.MoveNext()) {
@@ -194,7 +194,7 @@ public static partial class c_apimobile {
                             output.WriteStartElementLocalName("div");
                             output.WriteStartAttributeUnchecked("id");
                             output.WriteStringUnchecked("SENTENCE_RIGHT_");
-                            rightIdNavigator = XmlQueryRuntime.SyncToNavigator(rightIdNavigator, rightItemIterator.Current);
+                            rightIdNavigator = SyncToNavigator(rightIdNavigator, rightItemIterator.Current);
                             output.WriteStringUnchecked(rightIdNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                         ? rightIdNavigator.Value
                                         : "");
@@ -276,7 +276,7 @@ public static partial class c_apimobile {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("id");
         output.WriteStringUnchecked("question_");
-        questionNavigator = XmlQueryRuntime.SyncToNavigator(questionNavigator, context);
+        questionNavigator = SyncToNavigator(questionNavigator, context);
         output.WriteStringUnchecked(questionNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                     ? questionNavigator.Value
                     : "");
@@ -284,7 +284,7 @@ public static partial class c_apimobile {
         // Like the question div's id, the gap content is read from the document root and not from
         // the context node. Every BOX under the atom-97 elements in the document ends up inside
         // this one question.
-        rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, context);
+        rootNavigator = SyncToNavigator(rootNavigator, context);
         rootNavigator.MoveToRoot();
         rootIterator.Create(rootNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (rootIterator.MoveNext()) {
@@ -329,7 +329,7 @@ public static partial class c_apimobile {
                                 // id "a_7" gives the input id "in_a_7", which is reported as "7".
                                 output.WriteStartAttributeUnchecked("id");
                                 output.WriteStringUnchecked("in_");
-                                boxNavigator = XmlQueryRuntime.SyncToNavigator(boxNavigator, elementIterator.Current);
+                                boxNavigator = SyncToNavigator(boxNavigator, elementIterator.Current);
                                 output.WriteStringUnchecked(boxNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                             ? boxNavigator.Value
                                             : "");
@@ -401,12 +401,12 @@ public static partial class c_apimobile {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("id");
         output.WriteStringUnchecked("question_");
-        questionNavigator = XmlQueryRuntime.SyncToNavigator(questionNavigator, context);
+        questionNavigator = SyncToNavigator(questionNavigator, context);
         output.WriteStringUnchecked(questionNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                     ? questionNavigator.Value
                     : "");
         output.WriteEndAttributeUnchecked();
-        rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, context);
+        rootNavigator = SyncToNavigator(rootNavigator, context);
         rootNavigator.MoveToRoot();
         rootIterator.Create(rootNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (rootIterator.MoveNext()) {
@@ -433,7 +433,7 @@ public static partial class c_apimobile {
                                 // A box counts as correct only when its atom-94 attribute converts
                                 // to exactly 1. A missing attribute, or a value that does not
                                 // parse as a number, falls into the incorrect branch.
-                                resultNavigator = XmlQueryRuntime.SyncToNavigator(resultNavigator, elementIterator.Current);
+                                resultNavigator = SyncToNavigator(resultNavigator, elementIterator.Current);
                                 if (resultNavigator.MoveToAttribute(runtime.GetAtomizedName(94), runtime.GetAtomizedName(1))
                                             && XsltConvert.ToDouble(resultNavigator.Value) == 1.0) {
                                     output.WriteStartAttributeUnchecked("class");
@@ -457,7 +457,7 @@ public static partial class c_apimobile {
                                 output.WriteEndAttributeUnchecked();
                                 output.WriteStartAttributeUnchecked("id");
                                 output.WriteStringUnchecked("in_");
-                                boxNavigator = XmlQueryRuntime.SyncToNavigator(boxNavigator, elementIterator.Current);
+                                boxNavigator = SyncToNavigator(boxNavigator, elementIterator.Current);
                                 output.WriteStringUnchecked(boxNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                             ? boxNavigator.Value
                                             : "");
@@ -505,12 +505,12 @@ public static partial class c_apimobile {
         output.WriteEndAttributeUnchecked();
         output.WriteStartAttributeUnchecked("id");
         output.WriteStringUnchecked("question_");
-        questionNavigator = XmlQueryRuntime.SyncToNavigator(questionNavigator, context);
+        questionNavigator = SyncToNavigator(questionNavigator, context);
         output.WriteStringUnchecked(questionNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                     ? questionNavigator.Value
                     : "");
         output.WriteEndAttributeUnchecked();
-        rootNavigator = XmlQueryRuntime.SyncToNavigator(rootNavigator, context);
+        rootNavigator = SyncToNavigator(rootNavigator, context);
         rootNavigator.MoveToRoot();
         rootIterator.Create(rootNavigator, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (rootIterator.MoveNext()) {
@@ -547,7 +547,7 @@ public static partial class c_apimobile {
                                 output.WriteEndAttributeUnchecked();
                                 output.WriteStartAttributeUnchecked("id");
                                 output.WriteStringUnchecked("in_");
-                                boxNavigator = XmlQueryRuntime.SyncToNavigator(boxNavigator, elementIterator.Current);
+                                boxNavigator = SyncToNavigator(boxNavigator, elementIterator.Current);
                                 output.WriteStringUnchecked(boxNavigator.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1))
                                             ? boxNavigator.Value
                                             : "");

@@ -24,7 +24,7 @@ public static partial class c_apimobile {
         // A separate navigator is synced and then moved to the root, so the caller's context node
         // is left where it was. The search always starts at the document root, whatever node is
         // current.
-        var0_in = XmlQueryRuntime.SyncToNavigator(var0_in, current);        // xsl:for-each node-set
+        var0_in = SyncToNavigator(var0_in, current);        // xsl:for-each node-set
         var0_in.MoveToRoot();
         // Four nested child-element steps lead from the root to the questions. If any step matches
         // nothing, only the empty section div is written.
@@ -46,7 +46,7 @@ public static partial class c_apimobile {
                         output.WriteStringUnchecked("question_");
                         // The attribute is read through a reused, synced navigator. This leaves
                         // iter3_0.Current in place for the child iteration below.
-                        var1_in = XmlQueryRuntime.SyncToNavigator(var1_in, iter3_0.Current);
+                        var1_in = SyncToNavigator(var1_in, iter3_0.Current);
                         // When the question has no such attribute, the id becomes just
                         // "question_". Several such questions would then share one id.
                         output.WriteStringUnchecked(var1_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var1_in.Value : "");
@@ -81,7 +81,7 @@ public static partial class c_apimobile {
                                     // sent back as "7". Changing the prefix length breaks the
                                     // answer ids.
                                     output.WriteStringUnchecked("in_");
-                                    var2_in = XmlQueryRuntime.SyncToNavigator(var2_in, iter4_0.Current);
+                                    var2_in = SyncToNavigator(var2_in, iter4_0.Current);
                                     output.WriteStringUnchecked(var2_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var2_in.Value : "");
                                     output.WriteEndAttributeUnchecked();    // End construction of attribute "id"
                                     output.WriteStartAttributeUnchecked("value");  // Start construction of attribute "value"
@@ -152,7 +152,7 @@ public static partial class c_apimobile {
         output.WriteEndAttributeUnchecked();                                // End construction of attribute "class"
         // The search restarts from the document root, the same as in dy, so the same questions are
         // matched in the same order.
-        var0_in = XmlQueryRuntime.SyncToNavigator(var0_in, current);        // xsl:for-each node-set
+        var0_in = SyncToNavigator(var0_in, current);        // xsl:for-each node-set
         var0_in.MoveToRoot();
         iter_0.Create(var0_in, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));  // <xsl:for-each>
         while (iter_0.MoveNext()) {
@@ -168,7 +168,7 @@ public static partial class c_apimobile {
                         output.WriteEndAttributeUnchecked();                // End construction of attribute "class"
                         output.WriteStartAttributeUnchecked("id");          // Start construction of attribute "id"
                         output.WriteStringUnchecked("question_");
-                        var1_in = XmlQueryRuntime.SyncToNavigator(var1_in, iter3_0.Current);
+                        var1_in = SyncToNavigator(var1_in, iter3_0.Current);
                         output.WriteStringUnchecked(var1_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var1_in.Value : "");
                         output.WriteEndAttributeUnchecked();                // End construction of attribute "id"
                         iter4_0.Create(iter3_0.Current, XPathNodeType.Element);  // <xsl:apply-templates>
@@ -182,7 +182,7 @@ public static partial class c_apimobile {
                                     output.WriteStartElementLocalName("div");  // Start construction of element <div>
                                     // The flag attribute is read on a separate synced navigator,
                                     // so the iterator's node is not moved onto an attribute.
-                                    var2_in = XmlQueryRuntime.SyncToNavigator(var2_in, iter4_0.Current);
+                                    var2_in = SyncToNavigator(var2_in, iter4_0.Current);
                                     // A box counts as correct only when the attribute exists and
                                     // converts to the number 1, so "1" or "1.0" qualifies. A
                                     // missing attribute, "0", or text that does not convert to a
@@ -214,7 +214,7 @@ public static partial class c_apimobile {
                                     // The "in_" prefix matches dy, so the same ids address the
                                     // same gaps in both views.
                                     output.WriteStringUnchecked("in_");
-                                    var3_in = XmlQueryRuntime.SyncToNavigator(var3_in, iter4_0.Current);
+                                    var3_in = SyncToNavigator(var3_in, iter4_0.Current);
                                     output.WriteStringUnchecked(var3_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var3_in.Value : "");
                                     output.WriteEndAttributeUnchecked();    // End construction of attribute "id"
                                     output.WriteStartAttributeUnchecked("class");  // Start construction of attribute "class"
@@ -260,7 +260,7 @@ public static partial class c_apimobile {
         output.WriteStartAttributeUnchecked("class");                       // Start construction of attribute "class"
         output.WriteStringUnchecked("N610_OpenGap_Section");
         output.WriteEndAttributeUnchecked();                                // End construction of attribute "class"
-        var0_in = XmlQueryRuntime.SyncToNavigator(var0_in, current);        // xsl:for-each node-set
+        var0_in = SyncToNavigator(var0_in, current);        // xsl:for-each node-set
         var0_in.MoveToRoot();
         iter_0.Create(var0_in, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));  // <xsl:for-each>
         while (iter_0.MoveNext()) {
@@ -276,7 +276,7 @@ public static partial class c_apimobile {
                         output.WriteEndAttributeUnchecked();                // End construction of attribute "class"
                         output.WriteStartAttributeUnchecked("id");          // Start construction of attribute "id"
                         output.WriteStringUnchecked("question_");
-                        var1_in = XmlQueryRuntime.SyncToNavigator(var1_in, iter3_0.Current);
+                        var1_in = SyncToNavigator(var1_in, iter3_0.Current);
                         output.WriteStringUnchecked(var1_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var1_in.Value : "");
                         output.WriteEndAttributeUnchecked();                // End construction of attribute "id"
                         iter4_0.Create(iter3_0.Current, XPathNodeType.Element);  // <xsl:apply-templates>
@@ -306,7 +306,7 @@ public static partial class c_apimobile {
                                     output.WriteEndAttributeUnchecked();    // End construction of attribute "value"
                                     output.WriteStartAttributeUnchecked("id");  // Start construction of attribute "id"
                                     output.WriteStringUnchecked("in_");
-                                    var2_in = XmlQueryRuntime.SyncToNavigator(var2_in, iter4_0.Current);
+                                    var2_in = SyncToNavigator(var2_in, iter4_0.Current);
                                     output.WriteStringUnchecked(var2_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var2_in.Value : "");
                                     output.WriteEndAttributeUnchecked();    // End construction of attribute "id"
                                     output.WriteStartAttributeUnchecked("class");  // Start construction of attribute "class"
@@ -358,7 +358,7 @@ public static partial class c_apimobile {
         output.WriteStartAttributeUnchecked("id");                          // Start construction of attribute "id"
         output.WriteStringUnchecked("question");
         output.WriteEndAttributeUnchecked();                                // End construction of attribute "id"
-        var0_in = XmlQueryRuntime.SyncToNavigator(var0_in, current);        // xsl:for-each node-set
+        var0_in = SyncToNavigator(var0_in, current);        // xsl:for-each node-set
         var0_in.MoveToRoot();
         // Here there are three child-element steps from the root, one fewer than in the open-gap
         // views.
@@ -387,7 +387,7 @@ public static partial class c_apimobile {
                                 // The three-character "cb_" prefix is tied to substr(3) in the
                                 // script. For example, "cb_12" is sent back as "12".
                                 output.WriteStringUnchecked("cb_");
-                                var1_in = XmlQueryRuntime.SyncToNavigator(var1_in, iter3_0.Current);
+                                var1_in = SyncToNavigator(var1_in, iter3_0.Current);
                                 output.WriteStringUnchecked(var1_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var1_in.Value : "");
                                 output.WriteEndAttributeUnchecked();        // End construction of attribute "id"
                                 output.WriteStartAttributeUnchecked("class");  // Start construction of attribute "class"
@@ -418,7 +418,7 @@ public static partial class c_apimobile {
                                 while (iter4_0.MoveNext()) {
                                     output.WriteStartElementUnchecked("option");  // Start construction of element <option>
                                     output.WriteStartAttributeUnchecked("value");  // Start construction of attribute "value"
-                                    var2_in = XmlQueryRuntime.SyncToNavigator(var2_in, iter4_0.Current);
+                                    var2_in = SyncToNavigator(var2_in, iter4_0.Current);
                                     // A child without the attribute gives an option whose value is
                                     // empty. Its answerID then goes out as an empty string.
                                     output.WriteStringUnchecked(var2_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var2_in.Value : "");
@@ -479,7 +479,7 @@ public static partial class c_apimobile {
         output.WriteStartAttributeUnchecked("id");                          // Start construction of attribute "id"
         output.WriteStringUnchecked("question");
         output.WriteEndAttributeUnchecked();                                // End construction of attribute "id"
-        var0_in = XmlQueryRuntime.SyncToNavigator(var0_in, current);        // xsl:for-each node-set
+        var0_in = SyncToNavigator(var0_in, current);        // xsl:for-each node-set
         var0_in.MoveToRoot();
         iter_0.Create(var0_in, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));  // <xsl:for-each>
         while (iter_0.MoveNext()) {
@@ -496,7 +496,7 @@ public static partial class c_apimobile {
                                 output.WriteStartElementLocalName("div");   // Start construction of element <div>
                                 // The flag attribute is read on a separate navigator, so the BOX
                                 // iterator is not moved.
-                                var1_in = XmlQueryRuntime.SyncToNavigator(var1_in, iter3_0.Current);
+                                var1_in = SyncToNavigator(var1_in, iter3_0.Current);
                                 // This is the same rule as the open-gap check: only an attribute
                                 // that converts to the number 1 marks the box correct. Anything
                                 // else, including no attribute, marks it incorrect.
@@ -516,7 +516,7 @@ public static partial class c_apimobile {
                                 output.WriteStartElementLocalName("div");   // Start construction of element <div>
                                 output.WriteStartAttributeUnchecked("id");  // Start construction of attribute "id"
                                 output.WriteStringUnchecked("cb_");
-                                var2_in = XmlQueryRuntime.SyncToNavigator(var2_in, iter3_0.Current);
+                                var2_in = SyncToNavigator(var2_in, iter3_0.Current);
                                 output.WriteStringUnchecked(var2_in.MoveToAttribute(runtime.GetAtomizedName(90), runtime.GetAtomizedName(1)) ? var2_in.Value : "");
                                 output.WriteEndAttributeUnchecked();        // End construction of attribute "id"
                                 output.WriteStartAttributeUnchecked("class");  // Start construction of attribute "class"

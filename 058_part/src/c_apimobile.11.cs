@@ -50,7 +50,7 @@ public static partial class c_apimobile
             nodeseq_et = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_et);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_et;
             System.Xml.XPath.XPathNavigator navigator_eu = default(System.Xml.XPath.XPathNavigator);
-            navigator_eu = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_eu, navigator_by);
+            navigator_eu = SyncToNavigator(navigator_eu, navigator_by);
             if (navigator_eu.MoveToAttribute(runtime_as.GetAtomizedName(19), runtime_as.GetAtomizedName(1)))
             {
                 local_1.AddClone(navigator_eu);
@@ -66,7 +66,7 @@ public static partial class c_apimobile
         output_do.WriteEndElementUnchecked("tr");
 
         System.Xml.XPath.XPathNavigator navigator_ev = default(System.Xml.XPath.XPathNavigator);
-        navigator_ev = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ev, navigator_by);
+        navigator_ev = SyncToNavigator(navigator_ev, navigator_by);
         // A missing attribute and an empty attribute both give length 0, so in either case the
         // whole school-year row is left out, label included.
         if ((!navigator_ev.MoveToAttribute(runtime_as.GetAtomizedName(41), runtime_as.GetAtomizedName(1)) ? "" : navigator_ev.Value).Length > 0)
@@ -89,7 +89,7 @@ public static partial class c_apimobile
                 nodeseq_ew = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_ew);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_0 = nodeseq_ew;
                 System.Xml.XPath.XPathNavigator navigator_ex = default(System.Xml.XPath.XPathNavigator);
-                navigator_ex = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ex, navigator_by);
+                navigator_ex = SyncToNavigator(navigator_ex, navigator_by);
                 // This re-reads the same attribute that the test above checked. A separate
                 // navigator is used so the one that made the test is not moved.
                 if (navigator_ex.MoveToAttribute(runtime_as.GetAtomizedName(41), runtime_as.GetAtomizedName(1)))
@@ -155,7 +155,7 @@ public static partial class c_apimobile
             nodeseq_et = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_et);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_et;
             System.Xml.XPath.XPathNavigator navigator_eu = default(System.Xml.XPath.XPathNavigator);
-            navigator_eu = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_eu, navigator_by);
+            navigator_eu = SyncToNavigator(navigator_eu, navigator_by);
             // Each field row follows the same pattern. Copy one attribute of the current node into
             // a fresh sequence, which stays empty if the attribute is absent. Then hand it to i
             // with the field name that the posted form will use.
@@ -182,7 +182,7 @@ public static partial class c_apimobile
             nodeseq_ev = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_ev);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_0 = nodeseq_ev;
             System.Xml.XPath.XPathNavigator navigator_ew = default(System.Xml.XPath.XPathNavigator);
-            navigator_ew = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ew, navigator_by);
+            navigator_ew = SyncToNavigator(navigator_ew, navigator_by);
             if (navigator_ew.MoveToAttribute(runtime_as.GetAtomizedName(33), runtime_as.GetAtomizedName(1)))
             {
                 local_0.AddClone(navigator_ew);
@@ -206,7 +206,7 @@ public static partial class c_apimobile
             nodeseq_ex = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_ex);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_0 = nodeseq_ex;
             System.Xml.XPath.XPathNavigator navigator_ey = default(System.Xml.XPath.XPathNavigator);
-            navigator_ey = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ey, navigator_by);
+            navigator_ey = SyncToNavigator(navigator_ey, navigator_by);
             if (navigator_ey.MoveToAttribute(runtime_as.GetAtomizedName(34), runtime_as.GetAtomizedName(1)))
             {
                 local_0.AddClone(navigator_ey);
@@ -234,7 +234,7 @@ public static partial class c_apimobile
             nodeseq_ez = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_ez);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_ez;
             System.Xml.XPath.XPathNavigator navigator_fa = default(System.Xml.XPath.XPathNavigator);
-            navigator_fa = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fa, navigator_by);
+            navigator_fa = SyncToNavigator(navigator_fa, navigator_by);
             if (navigator_fa.MoveToAttribute(runtime_as.GetAtomizedName(42), runtime_as.GetAtomizedName(1)))
             {
                 local_1.AddClone(navigator_fa);
@@ -273,7 +273,7 @@ public static partial class c_apimobile
             nodeseq_fe = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_fe);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_fe;
             System.Xml.XPath.XPathNavigator navigator_ff = default(System.Xml.XPath.XPathNavigator);
-            navigator_ff = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ff, navigator_by);
+            navigator_ff = SyncToNavigator(navigator_ff, navigator_by);
             if (navigator_ff.MoveToAttribute(runtime_as.GetAtomizedName(42), runtime_as.GetAtomizedName(1)))
             {
                 local_1.AddClone(navigator_ff);
@@ -314,7 +314,7 @@ public static partial class c_apimobile
             nodeseq_fj = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_fj);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_fj;
             System.Xml.XPath.XPathNavigator navigator_fk = default(System.Xml.XPath.XPathNavigator);
-            navigator_fk = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fk, navigator_by);
+            navigator_fk = SyncToNavigator(navigator_fk, navigator_by);
             if (navigator_fk.MoveToAttribute(runtime_as.GetAtomizedName(43), runtime_as.GetAtomizedName(1)))
             {
                 local_1.AddClone(navigator_fk);
@@ -334,7 +334,7 @@ public static partial class c_apimobile
             nodeseq_fl = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_fl);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_fl;
             System.Xml.XPath.XPathNavigator navigator_fm = default(System.Xml.XPath.XPathNavigator);
-            navigator_fm = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fm, navigator_by);
+            navigator_fm = SyncToNavigator(navigator_fm, navigator_by);
             if (navigator_fm.MoveToAttribute(runtime_as.GetAtomizedName(43), runtime_as.GetAtomizedName(1)))
             {
                 local_1.AddClone(navigator_fm);
@@ -354,7 +354,7 @@ public static partial class c_apimobile
         {
             System.Xml.Xsl.Runtime.ElementContentIterator iterator_fn = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.XPath.XPathNavigator navigator_fo = default(System.Xml.XPath.XPathNavigator);
-            navigator_fo = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fo, navigator_by);
+            navigator_fo = SyncToNavigator(navigator_fo, navigator_by);
             // The search starts from the document root, not the current node, so the class data is
             // found wherever the student node sits.
             navigator_fo.MoveToRoot();
@@ -384,7 +384,7 @@ public static partial class c_apimobile
                             nodeseq_fr = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_fr);
                             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_0 = nodeseq_fr;
                             System.Xml.XPath.XPathNavigator navigator_fs = default(System.Xml.XPath.XPathNavigator);
-                            navigator_fs = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fs, navigator_by);
+                            navigator_fs = SyncToNavigator(navigator_fs, navigator_by);
                             if (navigator_fs.MoveToAttribute(runtime_as.GetAtomizedName(45), runtime_as.GetAtomizedName(1)))
                             {
                                 local_0.AddClone(navigator_fs);
@@ -398,7 +398,7 @@ public static partial class c_apimobile
                             nodeseq_ft = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(nodeseq_ft);
                             System.Xml.Xsl.Runtime.XmlQueryNodeSequence local_1 = nodeseq_ft;
                             System.Xml.XPath.XPathNavigator navigator_fv = default(System.Xml.XPath.XPathNavigator);
-                            navigator_fv = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_fv, navigator_by);
+                            navigator_fv = SyncToNavigator(navigator_fv, navigator_by);
                             // A fresh navigator moved to the root is used, so the outer iterators,
                             // which still hold their positions, are not disturbed.
                             navigator_fv.MoveToRoot();
@@ -467,7 +467,7 @@ public static partial class c_apimobile
         // document order.
         System.Xml.Xsl.Runtime.ElementContentIterator iterator_fz = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.XPath.XPathNavigator navigator_ga = default(System.Xml.XPath.XPathNavigator);
-        navigator_ga = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ga, navigator_by);
+        navigator_ga = SyncToNavigator(navigator_ga, navigator_by);
         navigator_ga.MoveToRoot();
         iterator_fz.Create(navigator_ga, runtime_as.GetAtomizedName(0), runtime_as.GetAtomizedName(1));
         while (iterator_fz.MoveNext())
@@ -688,14 +688,14 @@ public static partial class c_apimobile
             runtime_as.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output_do);
             output_do.WriteStringUnchecked("classid=");
             System.Xml.Xsl.Runtime.XmlQueryOutput output_fd = output_do;
-            navigator_ev = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ev, iterator_eu.Current);
+            navigator_ev = SyncToNavigator(navigator_ev, iterator_eu.Current);
             output_fd.WriteStringUnchecked(!navigator_ev.MoveToAttribute(runtime_as.GetAtomizedName(3), runtime_as.GetAtomizedName(1)) ? "" : navigator_ev.Value);
             // EndRtfConstruction restores output_do to the page writer and returns the fragment
             // for x. So output_do must be read again after this call, and x writes into the open
             // cell on the page.
             x(runtime_fa, navigator_fb, navigator_fc, runtime_as.EndRtfConstruction(out output_do));
             System.Xml.Xsl.Runtime.XmlQueryOutput output_ff = output_do;
-            navigator_ew = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ew, iterator_eu.Current);
+            navigator_ew = SyncToNavigator(navigator_ew, iterator_eu.Current);
             // After x, the id itself is written as the visible cell text. A missing id gives an
             // empty cell.
             output_ff.WriteString(!navigator_ew.MoveToAttribute(runtime_as.GetAtomizedName(3), runtime_as.GetAtomizedName(1)) ? "" : navigator_ew.Value);
@@ -711,11 +711,11 @@ public static partial class c_apimobile
             runtime_as.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output_do);
             output_do.WriteStringUnchecked("classid=");
             System.Xml.Xsl.Runtime.XmlQueryOutput output_fk = output_do;
-            navigator_ex = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ex, iterator_eu.Current);
+            navigator_ex = SyncToNavigator(navigator_ex, iterator_eu.Current);
             output_fk.WriteStringUnchecked(!navigator_ex.MoveToAttribute(runtime_as.GetAtomizedName(3), runtime_as.GetAtomizedName(1)) ? "" : navigator_ex.Value);
             x(runtime_fh, navigator_fi, navigator_fj, runtime_as.EndRtfConstruction(out output_do));
             System.Xml.Xsl.Runtime.XmlQueryOutput output_fm = output_do;
-            navigator_ey = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ey, iterator_eu.Current);
+            navigator_ey = SyncToNavigator(navigator_ey, iterator_eu.Current);
             // This cell shows the name attribute, not the id.
             output_fm.WriteString(!navigator_ey.MoveToAttribute(runtime_as.GetAtomizedName(19), runtime_as.GetAtomizedName(1)) ? "" : navigator_ey.Value);
             output_do.WriteEndElement();
@@ -732,7 +732,7 @@ public static partial class c_apimobile
             // "_certyfikatClass();return false;". "return false" stops the default click action.
             output_do.WriteStringUnchecked("_certyfikatClass(");
             System.Xml.Xsl.Runtime.XmlQueryOutput output_fo = output_do;
-            navigator_ez = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(navigator_ez, iterator_eu.Current);
+            navigator_ez = SyncToNavigator(navigator_ez, iterator_eu.Current);
             output_fo.WriteStringUnchecked(!navigator_ez.MoveToAttribute(runtime_as.GetAtomizedName(3), runtime_as.GetAtomizedName(1)) ? "" : navigator_ez.Value);
             output_do.WriteStringUnchecked(");return false;");
             output_do.WriteEndAttributeUnchecked();

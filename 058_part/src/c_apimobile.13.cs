@@ -4,7 +4,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_apimobile {
 
     // School details table.

@@ -133,14 +133,14 @@ public static partial class c_apimobile {
     private static string GetRecordAttribute(XmlQueryRuntime runtime, XPathNavigator container, int attributeIndex) {
         // A fresh navigator is taken so that moving it to the root leaves the caller's container
         // position unchanged.
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, container);
+        XPathNavigator root = SyncToNavigator(null, container);
         root.MoveToRoot();
         ElementContentIterator records = default(ElementContentIterator);
         records.Create(root, runtime.GetAtomizedName(RecordNameIndex), runtime.GetAtomizedName(RecordNamespaceIndex));
         XPathNavigator record = null;
         while (records.MoveNext()) {
             // Reuses one navigator across records instead of allocating one per record.
-            record = XmlQueryRuntime.SyncToNavigator(record, records.Current);
+            record = SyncToNavigator(record, records.Current);
             if (record.MoveToAttribute(runtime.GetAtomizedName(attributeIndex), runtime.GetAtomizedName(RecordNamespaceIndex))) {
                 return record.Value;
             }
@@ -154,13 +154,13 @@ public static partial class c_apimobile {
     /// while non-numeric text becomes NaN and never matches.
     /// </summary>
     private static bool RecordAttributeEquals(XmlQueryRuntime runtime, XPathNavigator container, int attributeIndex, double value) {
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, container);
+        XPathNavigator root = SyncToNavigator(null, container);
         root.MoveToRoot();
         ElementContentIterator records = default(ElementContentIterator);
         records.Create(root, runtime.GetAtomizedName(RecordNameIndex), runtime.GetAtomizedName(RecordNamespaceIndex));
         XPathNavigator record = null;
         while (records.MoveNext()) {
-            record = XmlQueryRuntime.SyncToNavigator(record, records.Current);
+            record = SyncToNavigator(record, records.Current);
             if (record.MoveToAttribute(runtime.GetAtomizedName(attributeIndex), runtime.GetAtomizedName(RecordNamespaceIndex))
                 && XsltConvert.ToDouble(record.Value) == value) {
                 return true;

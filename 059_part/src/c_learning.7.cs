@@ -31,7 +31,7 @@ public static partial class c_learning {
         XPathNavigator nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20 = null;
         XPathNavigator nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21 = null;
         XmlQueryOutput __cur = runtime.Output;
-        nav_3_0 = XmlQueryRuntime.SyncToNavigator(nav_3_0, navCtxt);
+        nav_3_0 = SyncToNavigator(nav_3_0, navCtxt);
         nav_3_0.MoveToRoot();
         ctx_descendant_lower_gtlt_certificates_gtgt__08.Create(nav_3_0, runtime.GetNameFilter(1), false);
         // MoveNext serves only as an existence test, so no match means no table at all rather than
@@ -56,7 +56,7 @@ public static partial class c_learning {
                 // Closes the header cell that m filled.
                 __cur.WriteEndElement();
                 __cur.WriteEndElementUnchecked("tr");
-                nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08, navCtxt);
+                nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08 = SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08, navCtxt);
                 nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08.MoveToRoot();
                 ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Create(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__08, runtime.GetNameFilter(1), false);
                 while (ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.MoveNext()) {
@@ -80,7 +80,7 @@ public static partial class c_learning {
                         // is present. For a certificate without it, o gets an empty sequence.
                         ctx_root_7 = XmlQueryNodeSequence.CreateOrReuse(ctx_root_7);
                         XmlQueryNodeSequence for_ctx_root_7 = ctx_root_7;
-                        nav_ctx_root_7_iter = XmlQueryRuntime.SyncToNavigator(nav_ctx_root_7_iter, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_root_7_iter = SyncToNavigator(nav_ctx_root_7_iter, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         if (nav_ctx_root_7_iter.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1))) {
                             for_ctx_root_7.AddClone(nav_ctx_root_7_iter);
                             for_ctx_root_7 = ctx_root_7;
@@ -90,7 +90,7 @@ public static partial class c_learning {
                         __cur.WriteStartElementLocalName("img");
                         __cur.WriteStartAttributeUnchecked("src");
                         XmlQueryOutput __w_3 = __cur;
-                        nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__011 = XmlQueryRuntime.SyncToNavigator(nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__011, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__011 = SyncToNavigator(nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__011, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__011.MoveToRoot();
                         // The image path prefix is looked up from the document root, not from the
                         // current certificate, so every row gets the same prefix.
@@ -118,7 +118,7 @@ public static partial class c_learning {
                         // "a/b/css/img/certyfikat.png".
                         __w_3.WriteStringUnchecked(__w_4_0);
                         XmlQueryOutput __w_4 = __cur;
-                        nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012 = XmlQueryRuntime.SyncToNavigator(nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012 = SyncToNavigator(nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012.MoveToRoot();
                         ctx_parent_inventory_gtlt_image_gtgt__012.Create(nav_ctx_parent_2_Certificate_inventory_gtlt_image_gtgt__012, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                         string __w_4_1 = "";
@@ -141,21 +141,21 @@ public static partial class c_learning {
                         __cur.WriteStartAttributeUnchecked("onclick");
                         __cur.WriteStringUnchecked("_goto('");
                         XmlQueryOutput __w_5 = __cur;
-                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19 = SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         // A missing attribute still produces a complete call, "_goto('');".
                         __w_5.WriteStringUnchecked(!nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19.MoveToAttribute(runtime.GetAtomizedName(83), runtime.GetAtomizedName(1)) ? "" : nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__19.Value);
                         __cur.WriteStringUnchecked("');");
                         __cur.WriteEndAttributeUnchecked();
                         __cur.WriteStartAttributeUnchecked("alt");
                         XmlQueryOutput __w_6 = __cur;
-                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20 = SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         // alt and title repeat the attribute passed to o, and are empty when it is
                         // absent.
                         __w_6.WriteStringUnchecked(!nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? "" : nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__20.Value);
                         __cur.WriteEndAttributeUnchecked();
                         __cur.WriteStartAttributeUnchecked("title");
                         XmlQueryOutput __w_7 = __cur;
-                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
+                        nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21 = SyncToNavigator(nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21, ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08.Current);
                         __w_7.WriteStringUnchecked(!nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? "" : nav_ctx_descendant_3_iter_lower_gtlt_Certificate_gtgt__21.Value);
                         __cur.WriteEndAttributeUnchecked();
                         __cur.WriteStartAttributeUnchecked("border");
@@ -270,7 +270,7 @@ public static partial class c_learning {
         // starts with a bare "UnitSquer".
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/CommonTemplates.xsl", out __cur);
         __cur.WriteStringUnchecked("\n      UnitSquer");
-        nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter = XmlQueryRuntime.SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter, navCtxt);
+        nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter = SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter, navCtxt);
         nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter.MoveToRoot();
         ctx_parent_table_gtlt_tr_gtlt_td___08.Create(nav_ctx_parent_table_gtlt_tr_gtlt_td___08_iter, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (ctx_parent_table_gtlt_tr_gtlt_td___08.MoveNext()) {
@@ -286,7 +286,7 @@ public static partial class c_learning {
                     bool __w_16_min_match = false;
                     for (int __w_16_ctx_parent_point_1_iter_0___wh5 = 0; __w_16_ctx_parent_point_1_iter_0___wh5 < percentPoints.Count; __w_16_ctx_parent_point_1_iter_0___wh5++) {
                         XPathNavigator nav_5_0 = percentPoints[__w_16_ctx_parent_point_1_iter_0___wh5];
-                        nav_ctx_parent_table_gtlt_tr_gtlt_td__011 = XmlQueryRuntime.SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td__011, ctx_parent_table_gtlt_tr_gtlt_td__010.Current);
+                        nav_ctx_parent_table_gtlt_tr_gtlt_td__011 = SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td__011, ctx_parent_table_gtlt_tr_gtlt_td__010.Current);
                         // The lower bound is inclusive, and a level without that attribute never
                         // matches. With several percentage nodes it is enough that any one of them
                         // reaches the bound. The upper test below runs on its own, so the two
@@ -298,7 +298,7 @@ public static partial class c_learning {
                     }
 
                     if (__w_16_min_match) {
-                        nav_ctx_parent_table_gtlt_tr_gtlt_td__012 = XmlQueryRuntime.SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td__012, ctx_parent_table_gtlt_tr_gtlt_td__010.Current);
+                        nav_ctx_parent_table_gtlt_tr_gtlt_td__012 = SyncToNavigator(nav_ctx_parent_table_gtlt_tr_gtlt_td__012, ctx_parent_table_gtlt_tr_gtlt_td__010.Current);
                         if (nav_ctx_parent_table_gtlt_tr_gtlt_td__012.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1))) {
                             bool __w_17_max_match = false;
                             for (int __w_17_ctx_parent_point_1_iter_0___wh6 = 0; __w_17_ctx_parent_point_1_iter_0___wh6 < percentPoints.Count; __w_17_ctx_parent_point_1_iter_0___wh6++) {
@@ -367,10 +367,10 @@ public static partial class c_learning {
         XPathNavigator __w_8_ctx_gt_Value = null;
         XPathNavigator __w_10_ctx_gt_Value = null;
         XmlQueryOutput __cur = runtime.Output;
-        nav_ctx_gt_Text = XmlQueryRuntime.SyncToNavigator(nav_ctx_gt_Text, navCtxt);
+        nav_ctx_gt_Text = SyncToNavigator(nav_ctx_gt_Text, navCtxt);
         if ((!nav_ctx_gt_Text.MoveToAttribute(runtime.GetAtomizedName(88), runtime.GetAtomizedName(1)) ? "" : nav_ctx_gt_Text.Value).Length > 0) {
             XmlQueryRuntime runtime_ctx_gt_Value = runtime;
-            nav_ctx_gt_Value = XmlQueryRuntime.SyncToNavigator(nav_ctx_gt_Value, navCtxt);
+            nav_ctx_gt_Value = SyncToNavigator(nav_ctx_gt_Value, navCtxt);
             // The value is wrapped as a text node so the loop can compare it as a number. A
             // missing attribute becomes an empty string, which converts to NaN and fails every
             // comparison, leaving the class as "UnitSquer".
@@ -384,7 +384,7 @@ public static partial class c_learning {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/CommonTemplates.xsl", out __cur);
             __cur.WriteStringUnchecked("\n        UnitSquer");
             int __w_3_ctx_1_iter___wh1 = 0;
-            nav_ctx_1_iter_root = XmlQueryRuntime.SyncToNavigator(nav_ctx_1_iter_root, navCtxt);
+            nav_ctx_1_iter_root = SyncToNavigator(nav_ctx_1_iter_root, navCtxt);
             nav_ctx_1_iter_root.MoveToRoot();
             ctx_1_iter_descendant_gtlt_table_gtgt__07.Create(nav_ctx_1_iter_root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (ctx_1_iter_descendant_gtlt_table_gtgt__07.MoveNext()) {
@@ -396,11 +396,11 @@ public static partial class c_learning {
                         // position among all of them. Example: a value of 75 with levels 0-49 and
                         // 50-100 gives "UnitSquer2".
                         __w_3_ctx_1_iter___wh1++;
-                        nav_ctx_descendant_3_iter_gtlt_table_gtgt__010 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_gtlt_table_gtgt__010, ctx_descendant_2_iter_gtlt_point_gtgt__09.Current);
+                        nav_ctx_descendant_3_iter_gtlt_table_gtgt__010 = SyncToNavigator(nav_ctx_descendant_3_iter_gtlt_table_gtgt__010, ctx_descendant_2_iter_gtlt_point_gtgt__09.Current);
                         // Both bounds are inclusive, and a level missing either bound attribute is
                         // skipped. A value on a shared boundary appends two positions.
                         if (nav_ctx_descendant_3_iter_gtlt_table_gtgt__010.MoveToAttribute(runtime.GetAtomizedName(86), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(nav_ctx_descendant_3_iter_gtlt_table_gtgt__010.Value) <= XsltConvert.ToDouble(__w_0_ctx___w_1_Value__08.Value)) {
-                            nav_ctx_descendant_3_iter_gtlt_table_gtgt__012 = XmlQueryRuntime.SyncToNavigator(nav_ctx_descendant_3_iter_gtlt_table_gtgt__012, ctx_descendant_2_iter_gtlt_point_gtgt__09.Current);
+                            nav_ctx_descendant_3_iter_gtlt_table_gtgt__012 = SyncToNavigator(nav_ctx_descendant_3_iter_gtlt_table_gtgt__012, ctx_descendant_2_iter_gtlt_point_gtgt__09.Current);
                             if (nav_ctx_descendant_3_iter_gtlt_table_gtgt__012.MoveToAttribute(runtime.GetAtomizedName(87), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(nav_ctx_descendant_3_iter_gtlt_table_gtgt__012.Value) >= XsltConvert.ToDouble(__w_0_ctx___w_1_Value__08.Value)) {
                                 __cur.WriteStringUnchecked(XsltConvert.ToString(XsltConvert.ToDouble(__w_3_ctx_1_iter___wh1)));
                             }
@@ -425,7 +425,7 @@ public static partial class c_learning {
                             __cur.StartElementContentUnchecked();
                             {
                                 XmlQueryOutput __w_7_6 = __cur;
-                                __w_8_ctx_gt_Value = XmlQueryRuntime.SyncToNavigator(__w_8_ctx_gt_Value, navCtxt);
+                                __w_8_ctx_gt_Value = SyncToNavigator(__w_8_ctx_gt_Value, navCtxt);
                                 __w_7_6.WriteStringUnchecked(!__w_8_ctx_gt_Value.MoveToAttribute(runtime.GetAtomizedName(88), runtime.GetAtomizedName(1)) ? "" : __w_8_ctx_gt_Value.Value);
                             }
 
@@ -451,7 +451,7 @@ public static partial class c_learning {
                                         __cur.StartElementContentUnchecked();
                                         {
                                             XmlQueryOutput __w_9_6 = __cur;
-                                            __w_10_ctx_gt_Value = XmlQueryRuntime.SyncToNavigator(__w_10_ctx_gt_Value, navCtxt);
+                                            __w_10_ctx_gt_Value = SyncToNavigator(__w_10_ctx_gt_Value, navCtxt);
                                             // The attribute is read again for display, so the
                                             // shown text is the raw attribute rather than the
                                             // number used for the class.
@@ -484,7 +484,7 @@ public static partial class c_learning {
         XPathNavigator nav_ctx_gt_Text = null;
         XPathNavigator nav_ctx_gt_Value = null;
         XmlQueryOutput __cur = runtime.Output;
-        nav_ctx_gt_Text = XmlQueryRuntime.SyncToNavigator(nav_ctx_gt_Text, navCtxt);
+        nav_ctx_gt_Text = SyncToNavigator(nav_ctx_gt_Text, navCtxt);
         if ((!nav_ctx_gt_Text.MoveToAttribute(runtime.GetAtomizedName(88), runtime.GetAtomizedName(1)) ? "" : nav_ctx_gt_Text.Value).Length > 0) {
             {
                 __cur.WriteStartElementLocalName("table");
@@ -505,7 +505,7 @@ public static partial class c_learning {
                                 __cur.StartElementContentUnchecked();
                                 {
                                     XmlQueryOutput __w_1_4 = __cur;
-                                    nav_ctx_gt_Value = XmlQueryRuntime.SyncToNavigator(nav_ctx_gt_Value, navCtxt);
+                                    nav_ctx_gt_Value = SyncToNavigator(nav_ctx_gt_Value, navCtxt);
                                     __w_1_4.WriteStringUnchecked(!nav_ctx_gt_Value.MoveToAttribute(runtime.GetAtomizedName(88), runtime.GetAtomizedName(1)) ? "" : nav_ctx_gt_Value.Value);
                                 }
 

@@ -288,9 +288,9 @@ public static partial class c_learning {
         XPathNavigator flagSource = default(XPathNavigator);
         ElementContentIterator flags = default(ElementContentIterator);
         if (!runtime.IsGlobalComputed(0)) {
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
-            root = XmlQueryRuntime.SyncToNavigator(root, source);
+            root = SyncToNavigator(root, source);
             root.MoveToRoot();
             rootElements.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             bool hasPositiveId = false;
@@ -300,7 +300,7 @@ public static partial class c_learning {
             while (!hasPositiveId && rootElements.MoveNext()) {
                 students.Create(rootElements.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
                 while (students.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, students.Current);
+                    attribute = SyncToNavigator(attribute, students.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(attribute.Value) > 0d) {
                         hasPositiveId = true;
                         break;
@@ -313,9 +313,9 @@ public static partial class c_learning {
             if (hasPositiveId) {
                 // The flag scan runs only after an id above zero was found, so a set flag alone
                 // does not produce "1".
-                flagSource = XmlQueryRuntime.SyncToNavigator(flagSource, runtime.ExternalContext.DefaultDataSource);
+                flagSource = SyncToNavigator(flagSource, runtime.ExternalContext.DefaultDataSource);
                 flagSource.MoveToRoot();
-                flagRoot = XmlQueryRuntime.SyncToNavigator(flagRoot, flagSource);
+                flagRoot = SyncToNavigator(flagRoot, flagSource);
                 flagRoot.MoveToRoot();
                 flagRootElements.Create(flagRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                 bool flagSet = false;
@@ -352,16 +352,16 @@ public static partial class c_learning {
         XPathNavigator flagSource = default(XPathNavigator);
         ElementContentIterator flags = default(ElementContentIterator);
         if (!runtime.IsGlobalComputed(1)) {
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
-            root = XmlQueryRuntime.SyncToNavigator(root, source);
+            root = SyncToNavigator(root, source);
             root.MoveToRoot();
             rootElements.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             bool hasPositiveId = false;
             while (!hasPositiveId && rootElements.MoveNext()) {
                 instructors.Create(rootElements.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
                 while (instructors.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, instructors.Current);
+                    attribute = SyncToNavigator(attribute, instructors.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(attribute.Value) > 0d) {
                         hasPositiveId = true;
                         break;
@@ -370,9 +370,9 @@ public static partial class c_learning {
             }
             string value = "0";
             if (hasPositiveId) {
-                flagSource = XmlQueryRuntime.SyncToNavigator(flagSource, runtime.ExternalContext.DefaultDataSource);
+                flagSource = SyncToNavigator(flagSource, runtime.ExternalContext.DefaultDataSource);
                 flagSource.MoveToRoot();
-                flagRoot = XmlQueryRuntime.SyncToNavigator(flagRoot, flagSource);
+                flagRoot = SyncToNavigator(flagRoot, flagSource);
                 flagRoot.MoveToRoot();
                 flagRootElements.Create(flagRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                 bool flagSet = false;
@@ -415,9 +415,9 @@ public static partial class c_learning {
         if (!runtime.IsGlobalComputed(2)) {
             XmlQueryOutput output;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/c_learning.xsl", out output);
-            practiceSource = XmlQueryRuntime.SyncToNavigator(practiceSource, runtime.ExternalContext.DefaultDataSource);
+            practiceSource = SyncToNavigator(practiceSource, runtime.ExternalContext.DefaultDataSource);
             practiceSource.MoveToRoot();
-            practiceRoot = XmlQueryRuntime.SyncToNavigator(practiceRoot, practiceSource);
+            practiceRoot = SyncToNavigator(practiceRoot, practiceSource);
             practiceRoot.MoveToRoot();
             practiceRootElements.Create(practiceRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             bool isPractice = false;
@@ -438,9 +438,9 @@ public static partial class c_learning {
                 output.WriteStringUnchecked(" - Praktyka");
             }
             else {
-                exerciseSource = XmlQueryRuntime.SyncToNavigator(exerciseSource, runtime.ExternalContext.DefaultDataSource);
+                exerciseSource = SyncToNavigator(exerciseSource, runtime.ExternalContext.DefaultDataSource);
                 exerciseSource.MoveToRoot();
-                exerciseRoot = XmlQueryRuntime.SyncToNavigator(exerciseRoot, exerciseSource);
+                exerciseRoot = SyncToNavigator(exerciseRoot, exerciseSource);
                 exerciseRoot.MoveToRoot();
                 exerciseRootElements.Create(exerciseRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                 bool isExercise = false;
@@ -457,9 +457,9 @@ public static partial class c_learning {
                     output.WriteStringUnchecked(" - Cwiczenia");
                 }
                 else {
-                    theorySource = XmlQueryRuntime.SyncToNavigator(theorySource, runtime.ExternalContext.DefaultDataSource);
+                    theorySource = SyncToNavigator(theorySource, runtime.ExternalContext.DefaultDataSource);
                     theorySource.MoveToRoot();
-                    theoryRoot = XmlQueryRuntime.SyncToNavigator(theoryRoot, theorySource);
+                    theoryRoot = SyncToNavigator(theoryRoot, theorySource);
                     theoryRoot.MoveToRoot();
                     theoryRootElements.Create(theoryRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
                     bool isTheory = false;
@@ -522,7 +522,7 @@ public static partial class c_learning {
         XmlQueryItemSequence parameters = default(XmlQueryItemSequence);
         if (!runtime.IsGlobalComputed(4)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Administracja";
             string page = "none";
@@ -540,7 +540,7 @@ public static partial class c_learning {
         XmlQueryItemSequence parameters = default(XmlQueryItemSequence);
         if (!runtime.IsGlobalComputed(5)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Lista uczniów";
             string page = "studentlist";
@@ -557,7 +557,7 @@ public static partial class c_learning {
         XmlQueryItemSequence parameters = default(XmlQueryItemSequence);
         if (!runtime.IsGlobalComputed(6)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Lista klas";
             string page = "classlist";
@@ -574,7 +574,7 @@ public static partial class c_learning {
         XmlQueryItemSequence parameters = default(XmlQueryItemSequence);
         if (!runtime.IsGlobalComputed(7)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Dodaj klasę";
             string page = "classedit";
@@ -602,15 +602,15 @@ public static partial class c_learning {
         if (!runtime.IsGlobalComputed(8)) {
             XmlQueryOutput output;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Edycja oceny";
             string page = "classeditnote";
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
             output.WriteStringUnchecked("classid=");
-            classSource = XmlQueryRuntime.SyncToNavigator(classSource, runtime.ExternalContext.DefaultDataSource);
+            classSource = SyncToNavigator(classSource, runtime.ExternalContext.DefaultDataSource);
             classSource.MoveToRoot();
-            classRoot = XmlQueryRuntime.SyncToNavigator(classRoot, classSource);
+            classRoot = SyncToNavigator(classRoot, classSource);
             classRoot.MoveToRoot();
             rootElements.Create(classRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string classId = "";
@@ -620,7 +620,7 @@ public static partial class c_learning {
             while (!found && rootElements.MoveNext()) {
                 classes.Create(rootElements.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
                 while (classes.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, classes.Current);
+                    attribute = SyncToNavigator(attribute, classes.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1))) {
                         classId = attribute.Value;
                         found = true;
@@ -651,15 +651,15 @@ public static partial class c_learning {
         if (!runtime.IsGlobalComputed(9)) {
             XmlQueryOutput output;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            source = XmlQueryRuntime.SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
+            source = SyncToNavigator(source, runtime.ExternalContext.DefaultDataSource);
             source.MoveToRoot();
             string title = "Uczniowie w klasie";
             string page = "classeditstudent";
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/zsb/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
             output.WriteStringUnchecked("classid=");
-            classSource = XmlQueryRuntime.SyncToNavigator(classSource, runtime.ExternalContext.DefaultDataSource);
+            classSource = SyncToNavigator(classSource, runtime.ExternalContext.DefaultDataSource);
             classSource.MoveToRoot();
-            classRoot = XmlQueryRuntime.SyncToNavigator(classRoot, classSource);
+            classRoot = SyncToNavigator(classRoot, classSource);
             classRoot.MoveToRoot();
             rootElements.Create(classRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string classId = "";
@@ -667,7 +667,7 @@ public static partial class c_learning {
             while (!found && rootElements.MoveNext()) {
                 classes.Create(rootElements.Current, runtime.GetAtomizedName(8), runtime.GetAtomizedName(1));
                 while (classes.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, classes.Current);
+                    attribute = SyncToNavigator(attribute, classes.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1))) {
                         classId = attribute.Value;
                         found = true;

@@ -5,7 +5,6 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_learning {
     private const string LearningBaseUri = "file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/c_learning.xsl";
 
@@ -147,7 +146,7 @@ public static partial class c_learning {
     }
 
     private static XPathNavigator LearningRoot(XPathNavigator context) {
-        XPathNavigator root = XmlQueryRuntime.SyncToNavigator(null, context);
+        XPathNavigator root = SyncToNavigator(null, context);
         root.MoveToRoot();
         return root;
     }
@@ -199,7 +198,7 @@ public static partial class c_learning {
             children.Create(pages.Current, runtime.GetAtomizedName(childName), runtime.GetAtomizedName(1));
 
             while (children.MoveNext()) {
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, children.Current);
+                attribute = SyncToNavigator(attribute, children.Current);
 
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))) {
                     return attribute.Value;
@@ -221,7 +220,7 @@ public static partial class c_learning {
             children.Create(pages.Current, runtime.GetAtomizedName(childName), runtime.GetAtomizedName(1));
 
             while (children.MoveNext()) {
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, children.Current);
+                attribute = SyncToNavigator(attribute, children.Current);
 
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))) {
                     result.AddClone(attribute);
@@ -234,7 +233,7 @@ public static partial class c_learning {
 
     private static XmlQueryNodeSequence LearningOwnAttribute(XmlQueryRuntime runtime, XPathNavigator element, int attributeName) {
         XmlQueryNodeSequence result = new XmlQueryNodeSequence();
-        XPathNavigator attribute = XmlQueryRuntime.SyncToNavigator(null, element);
+        XPathNavigator attribute = SyncToNavigator(null, element);
 
         if (attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1))) {
             result.AddClone(attribute);
@@ -261,7 +260,7 @@ public static partial class c_learning {
         output.WriteStringUnchecked(LearningElementValue(runtime, entry, 17, 29));
         output.WriteStringUnchecked(separator.Value);
         output.WriteStringUnchecked("competenceid=");
-        XPathNavigator id = XmlQueryRuntime.SyncToNavigator(null, entry);
+        XPathNavigator id = SyncToNavigator(null, entry);
         output.WriteStringUnchecked(id.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) ? id.Value : "");
         output.WriteStringUnchecked("&pt=1");
         return runtime.EndRtfConstruction(out output);

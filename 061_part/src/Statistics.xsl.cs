@@ -5,14 +5,13 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_stats_s {
     
     private static void e(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
         System.Xml.Xsl.Runtime.XmlQueryOutput w_out = runtime.Output;
 
         XPathNavigator firstRoot = null;
-        firstRoot = XmlQueryRuntime.SyncToNavigator(firstRoot, current);
+        firstRoot = SyncToNavigator(firstRoot, current);
         firstRoot.MoveToRoot();
         ElementContentIterator firstDocuments = default;
         firstDocuments.Create(firstRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -25,7 +24,7 @@ public static partial class c_stats_s {
         }
 
         XPathNavigator secondRoot = null;
-        secondRoot = XmlQueryRuntime.SyncToNavigator(secondRoot, current);
+        secondRoot = SyncToNavigator(secondRoot, current);
         secondRoot.MoveToRoot();
         ElementContentIterator secondDocuments = default;
         secondDocuments.Create(secondRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -38,7 +37,7 @@ public static partial class c_stats_s {
         }
 
         XPathNavigator thirdRoot = null;
-        thirdRoot = XmlQueryRuntime.SyncToNavigator(thirdRoot, current);
+        thirdRoot = SyncToNavigator(thirdRoot, current);
         thirdRoot.MoveToRoot();
         ElementContentIterator thirdDocuments = default;
         thirdDocuments.Create(thirdRoot, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
@@ -74,13 +73,13 @@ public static partial class c_stats_s {
         ElementContentIterator items = default;
         bool found = false;
 
-        root = XmlQueryRuntime.SyncToNavigator(root, current);
+        root = SyncToNavigator(root, current);
         root.MoveToRoot();
         documents.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
         while (!found && documents.MoveNext()) {
             items.Create(documents.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
             while (items.MoveNext()) {
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, items.Current);
+                attribute = SyncToNavigator(attribute, items.Current);
                 if (attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1))
                     && XsltConvert.ToDouble(attribute.Value) == 1d) {
                     found = true;
@@ -167,7 +166,7 @@ public static partial class c_stats_s {
             if (isrow == 1d) {
                 levels.Create(current, runtime.GetAtomizedName(24), runtime.GetAtomizedName(1));
                 while (levels.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                    attribute = SyncToNavigator(attribute, levels.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1))
                         && XsltConvert.ToDouble(attribute.Value) > 0d) {
                         w_out.WriteStartElementLocalName("tr");
@@ -184,7 +183,7 @@ public static partial class c_stats_s {
                         w_out.WriteStringUnchecked("value");
                         w_out.WriteEndAttributeUnchecked();
                         w_out.StartElementContentUnchecked();
-                        attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                        attribute = SyncToNavigator(attribute, levels.Current);
                         w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                         w_out.WriteEndElementUnchecked("td");
                         w_out.WriteEndElement();
@@ -197,10 +196,10 @@ public static partial class c_stats_s {
                 runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/StatisticTemplates.xsl", out w_out);
                 levels.Create(current, runtime.GetAtomizedName(24), runtime.GetAtomizedName(1));
                 while (levels.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                    attribute = SyncToNavigator(attribute, levels.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1))
                         && XsltConvert.ToDouble(attribute.Value) > 0d) {
-                        attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                        attribute = SyncToNavigator(attribute, levels.Current);
                         w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                     }
                 }
@@ -224,7 +223,7 @@ public static partial class c_stats_s {
                 w_out.WriteStringUnchecked("label");
                 w_out.WriteEndAttributeUnchecked();
                 w_out.StartElementContentUnchecked();
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                attribute = SyncToNavigator(attribute, levels.Current);
                 w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                 w_out.WriteEndElementUnchecked("td");
                 w_out.WriteStartElementUnchecked("td");
@@ -232,7 +231,7 @@ public static partial class c_stats_s {
                 w_out.WriteStringUnchecked("value");
                 w_out.WriteEndAttributeUnchecked();
                 w_out.StartElementContentUnchecked();
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                attribute = SyncToNavigator(attribute, levels.Current);
                 w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                 w_out.WriteStringUnchecked(" %");
                 w_out.WriteEndElementUnchecked("td");
@@ -243,7 +242,7 @@ public static partial class c_stats_s {
             while (levels.MoveNext()) {
                 w_out.WriteStartElementLocalName("td");
                 w_out.StartElementContentUnchecked();
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                attribute = SyncToNavigator(attribute, levels.Current);
                 w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                 w_out.WriteStringUnchecked(" %");
                 w_out.WriteEndElement();
@@ -253,7 +252,7 @@ public static partial class c_stats_s {
             while (levels.MoveNext()) {
                 w_out.WriteStartElementLocalName("th");
                 w_out.StartElementContentUnchecked();
-                attribute = XmlQueryRuntime.SyncToNavigator(attribute, levels.Current);
+                attribute = SyncToNavigator(attribute, levels.Current);
                 w_out.WriteStringUnchecked(attribute.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) ? attribute.Value : "");
                 w_out.WriteEndElement();
             }

@@ -5,7 +5,6 @@ using System.Xml.Xsl.Runtime;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 
-[GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_stats_s
 {
     private static void ba(XmlQueryRuntime runtime, XPathNavigator navParam, double readonly_param,

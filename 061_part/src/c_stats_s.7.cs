@@ -8,7 +8,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class c_stats_s {
     
     // Create a SequenceConstructor per global variable.
@@ -30,14 +29,14 @@ public static partial class c_stats_s {
             ElementContentIterator classIter = new ElementContentIterator();
             XPathNavigator root = null, attribute = null;
             string width = "0";
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             bool classFound = false;
             schoolIter.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             while (!classFound && schoolIter.MoveNext()) {
                 classIter.Create(schoolIter.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
                 while (!classFound && classIter.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, classIter.Current);
+                    attribute = SyncToNavigator(attribute, classIter.Current);
                     classFound = attribute.MoveToAttribute(runtime.GetAtomizedName(3), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(attribute.Value) == 1d;
                 }
             }
@@ -48,7 +47,7 @@ public static partial class c_stats_s {
                     while (!panelFound && schoolIter.MoveNext()) {
                         classIter.Create(schoolIter.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
                         while (!panelFound && classIter.MoveNext()) {
-                            attribute = XmlQueryRuntime.SyncToNavigator(attribute, classIter.Current);
+                            attribute = SyncToNavigator(attribute, classIter.Current);
                             panelFound = attribute.MoveToAttribute(runtime.GetAtomizedName(4), runtime.GetAtomizedName(1)) && string.Equals(attribute.Value, panels[i]);
                         }
                     }
@@ -93,7 +92,7 @@ public static partial class c_stats_s {
         XmlQueryItemSequence resultSeq0 = null;
         if (!runtime.IsGlobalComputed(3)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             resultSeq0 = XmlQueryItemSequence.CreateOrReuse(resultSeq0, XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
             admin_link_template(runtime, root, "Administracja", "none", resultSeq0);
@@ -108,7 +107,7 @@ public static partial class c_stats_s {
         XmlQueryItemSequence resultSeq0 = null;
         if (!runtime.IsGlobalComputed(4)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             resultSeq0 = XmlQueryItemSequence.CreateOrReuse(resultSeq0, XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
             admin_link_template(runtime, root, "Lista uczniów", "studentlist", resultSeq0);
@@ -123,7 +122,7 @@ public static partial class c_stats_s {
         XmlQueryItemSequence resultSeq0 = null;
         if (!runtime.IsGlobalComputed(5)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             resultSeq0 = XmlQueryItemSequence.CreateOrReuse(resultSeq0, XmlILStorageConverter.StringToAtomicValue("", 0, runtime));
             admin_link_template(runtime, root, "Lista klas", "classlist", resultSeq0);
@@ -138,7 +137,7 @@ public static partial class c_stats_s {
         XmlQueryItemSequence resultSeq0 = null;
         if (!runtime.IsGlobalComputed(6)) {
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             resultSeq0 = XmlQueryItemSequence.CreateOrReuse(resultSeq0, XmlILStorageConverter.StringToAtomicValue("classid=0", 0, runtime));
             admin_link_template(runtime, root, "Dodaj klasę", "classedit", resultSeq0);
@@ -157,15 +156,15 @@ public static partial class c_stats_s {
         if (!runtime.IsGlobalComputed(7)) {
             XmlQueryOutput output;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             XmlQueryNodeSequence seq0 = resultSeq0;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
             output.WriteStringUnchecked("classid=");
             XmlQueryOutput paramOutput = output;
-            dataRoot = XmlQueryRuntime.SyncToNavigator(dataRoot, runtime.ExternalContext.DefaultDataSource);
+            dataRoot = SyncToNavigator(dataRoot, runtime.ExternalContext.DefaultDataSource);
             dataRoot.MoveToRoot();
-            dataRootCopy = XmlQueryRuntime.SyncToNavigator(dataRootCopy, dataRoot);
+            dataRootCopy = SyncToNavigator(dataRootCopy, dataRoot);
             dataRootCopy.MoveToRoot();
             outerIter.Create(dataRootCopy, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string classId = "";
@@ -173,7 +172,7 @@ public static partial class c_stats_s {
             while (!found && outerIter.MoveNext()) {
                 innerIter.Create(outerIter.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
                 while (!found && innerIter.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, innerIter.Current);
+                    attribute = SyncToNavigator(attribute, innerIter.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(1))) {
                         classId = attribute.Value;
                         found = true;
@@ -198,15 +197,15 @@ public static partial class c_stats_s {
         if (!runtime.IsGlobalComputed(8)) {
             XmlQueryOutput output;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
-            root = XmlQueryRuntime.SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
+            root = SyncToNavigator(root, runtime.ExternalContext.DefaultDataSource);
             root.MoveToRoot();
             XmlQueryNodeSequence seq1 = resultSeq0;
             runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/XSLTemplate/AdministrationTemplates.xsl", out output);
             output.WriteStringUnchecked("classid=");
             XmlQueryOutput paramOutput = output;
-            dataRoot = XmlQueryRuntime.SyncToNavigator(dataRoot, runtime.ExternalContext.DefaultDataSource);
+            dataRoot = SyncToNavigator(dataRoot, runtime.ExternalContext.DefaultDataSource);
             dataRoot.MoveToRoot();
-            dataRootCopy = XmlQueryRuntime.SyncToNavigator(dataRootCopy, dataRoot);
+            dataRootCopy = SyncToNavigator(dataRootCopy, dataRoot);
             dataRootCopy.MoveToRoot();
             outerIter.Create(dataRootCopy, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
             string classId = "";
@@ -214,7 +213,7 @@ public static partial class c_stats_s {
             while (!found && outerIter.MoveNext()) {
                 innerIter.Create(outerIter.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
                 while (!found && innerIter.MoveNext()) {
-                    attribute = XmlQueryRuntime.SyncToNavigator(attribute, innerIter.Current);
+                    attribute = SyncToNavigator(attribute, innerIter.Current);
                     if (attribute.MoveToAttribute(runtime.GetAtomizedName(6), runtime.GetAtomizedName(1))) {
                         classId = attribute.Value;
                         found = true;

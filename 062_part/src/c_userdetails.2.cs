@@ -157,7 +157,7 @@ public static partial class c_userdetails {
     /// Each of those receives the values in its own argument order; p takes value2, 0, value1,
     /// value3. Reordering the arguments silently swaps parameters, because all of them are double.
     /// </summary>
-    private static void ai(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value1, double value2, double value3) {
+    private static void RenderStudentDetails(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value1, double value2, double value3) {
         System.Xml.Xsl.Runtime.NodeKindContentIterator elementIterator = default;
         System.Xml.Xsl.Runtime.AttributeIterator attributeIterator = default;
         System.Xml.Xsl.Runtime.NodeKindContentIterator textIterator = default;
@@ -446,7 +446,7 @@ public static partial class c_userdetails {
     /// This performs the same dispatch as ai, with a single parameter. The value lands in the third
     /// position for p, q and r and in the last position for s. The first argument is fixed at 1.
     /// </summary>
-    private static void ak(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value) {
+    private static void ApplyDetailTemplates(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value) {
         System.Xml.Xsl.Runtime.NodeKindContentIterator elementIterator = default;
         System.Xml.Xsl.Runtime.AttributeIterator attributeIterator = default;
         System.Xml.Xsl.Runtime.NodeKindContentIterator textIterator = default;
@@ -577,7 +577,7 @@ public static partial class c_userdetails {
     /// value2 goes to the last slot of p but to the fourth slot of s, and q and r do not receive it
     /// at all.
     /// </summary>
-    private static void al(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value1, double value2) {
+    private static void RenderInstructorDetails(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node, double value1, double value2) {
         System.Xml.Xsl.Runtime.NodeKindContentIterator elementIterator = default;
         System.Xml.Xsl.Runtime.AttributeIterator attributeIterator = default;
         System.Xml.Xsl.Runtime.NodeKindContentIterator textIterator = default;

@@ -105,7 +105,7 @@ public static partial class c_userdetails {
         }
     }
     
-    static void RenderComponent(XmlQueryRuntime runtime, XPathNavigator node) {
+    static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("ComponentXML");
         output.StartElementContentUnchecked();

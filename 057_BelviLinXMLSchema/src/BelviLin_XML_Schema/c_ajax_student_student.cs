@@ -3,7 +3,6 @@
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
 
-namespace BelviLin_XML_Schema {
     
     
     
@@ -404,6 +403,5 @@ namespace BelviLin_XML_Schema {
             return @"";
         }
     }
-}
 
 #pragma warning restore 1591

@@ -1,4 +1,3 @@
-namespace __CompiledStylesheet {
     using System.Collections.Generic;
     using System.Xml.XPath;
     using System.Xml.Xsl.Runtime;
@@ -128,6 +127,5 @@ private static void i(XmlQueryRuntime runtime, XPathNavigator current, IList<XPa
     output.WriteEndComment();
     output.WriteEndElement();
     output.WriteEndElement();
-}
 }
 }

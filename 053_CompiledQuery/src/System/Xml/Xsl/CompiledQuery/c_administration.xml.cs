@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.XPath;
@@ -61,4 +60,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             return keyIndex.Lookup(keyValue);
         }
     }
-}

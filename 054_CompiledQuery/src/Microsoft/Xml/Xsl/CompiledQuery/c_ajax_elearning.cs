@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace Microsoft.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.Schema;
@@ -8,7 +7,6 @@ namespace Microsoft.Xml.Xsl.CompiledQuery {
     using System.Xml.Xsl.Runtime;
     using System.Xml.XPath;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
     public static partial class c_ajax_elearning {
         private static void dv(XmlQueryRuntime runtime, XPathNavigator contextNode) {
             ElementContentIterator leftRootIterator = default(ElementContentIterator);
@@ -409,4 +407,3 @@ namespace Microsoft.Xml.Xsl.CompiledQuery {
             ah(runtime, contextNode);
         }
     }
-}

@@ -1,4 +1,3 @@
-namespace System.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.Schema;
@@ -7,7 +6,6 @@ namespace System.Xml.Xsl.CompiledQuery {
     using System.Xml.XPath;
     using System.CodeDom.Compiler;
     
-    [GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
     public static partial class c_ajax_instructor_student {
         private static void c(XmlQueryRuntime runtime, XPathNavigator contextNode) {
             XmlQueryOutput output = runtime.Output;
@@ -1028,4 +1026,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             }
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System.CodeDom.Compiler;
     using System.Xml;
     using System.Xml.Schema;
@@ -257,6 +256,5 @@ namespace System.Xml.Xsl.CompiledQuery {
             }
         }
     }
-}
 
 #pragma warning restore 1591

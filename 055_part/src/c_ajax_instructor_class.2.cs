@@ -11,7 +11,7 @@ public static partial class c_ajax_instructor_class {
     /// row for each class element reached under the document root. Every icon src is built from two
     /// prefix values read from the document, followed by a fixed relative path.
     /// </summary>
-    private static void c(XmlQueryRuntime u, XPathNavigator v) {
+    private static void ClassListTemplate(XmlQueryRuntime u, XPathNavigator v) {
         ElementContentIterator x = default(ElementContentIterator);
         XPathNavigator y = default(XPathNavigator);
         ElementContentIterator z = default(ElementContentIterator);

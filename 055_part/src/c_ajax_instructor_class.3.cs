@@ -7,7 +7,7 @@
         /// One source element can yield a row in more than one section if it carries more than one
         /// of the section flags.
         /// </summary>
-        private static void f(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context) {
+        private static void TeachingPlanEditTemplate(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator context) {
           global::System.Xml.Xsl.Runtime.ElementContentIterator startCourses = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);
           global::System.Xml.XPath.XPathNavigator startRoot = default(global::System.Xml.XPath.XPathNavigator);
           global::System.Xml.Xsl.Runtime.ElementContentIterator startProperties = default(global::System.Xml.Xsl.Runtime.ElementContentIterator);

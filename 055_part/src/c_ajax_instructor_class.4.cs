@@ -1,5 +1,5 @@
 public static partial class c_ajax_instructor_class {
-    private static void g(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
+    private static void GradesEditTemplate(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
         System.Xml.Xsl.Runtime.ElementContentIterator rootIterator = default;
         System.Xml.XPath.XPathNavigator rootNavigator = default;
         System.Xml.Xsl.Runtime.ElementContentIterator scaleIterator = default, gradeIterator = default;

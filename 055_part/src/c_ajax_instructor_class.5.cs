@@ -12,7 +12,7 @@ static public partial class c_ajax_instructor_class
     /// document root, so the result does not depend on where the context node sits. An empty string
     /// is written wherever a lookup finds nothing.
     /// </summary>
-    private static void h(XmlQueryRuntime xml, XPathNavigator context)
+    private static void ClassRemovePanelTemplate(XmlQueryRuntime xml, XPathNavigator context)
     {
         ElementContentIterator successRootIterator = default(ElementContentIterator);
         XPathNavigator successRootNavigator = null;
@@ -288,7 +288,7 @@ static public partial class c_ajax_instructor_class
     /// Writes the table that reports the outcome of a deletion. It holds a status heading, one
     /// message cell, and an OK button that returns to the class list.
     /// </summary>
-    private static void i(XmlQueryRuntime xml, XPathNavigator context)
+    private static void ClassRemoveTemplate(XmlQueryRuntime xml, XPathNavigator context)
     {
         ElementContentIterator successRootIterator = default(ElementContentIterator);
         XPathNavigator successRootNavigator = null;
@@ -437,7 +437,7 @@ static public partial class c_ajax_instructor_class
     /// Writes whatever l produces, followed by a table whose only section is a footer. The footer
     /// holds four buttons, and each one passes the class ID to its own handler.
     /// </summary>
-    private static void j(XmlQueryRuntime xml, XPathNavigator context)
+    private static void ClassResultTemplate(XmlQueryRuntime xml, XPathNavigator context)
     {
         ElementContentIterator studentsRootIterator = default(ElementContentIterator);
         XPathNavigator studentsRootNavigator = null;
@@ -654,7 +654,7 @@ static public partial class c_ajax_instructor_class
     /// Writes a centred page heading followed by a horizontal rule. Both are written only when the
     /// comparison below succeeds. Otherwise nothing is written.
     /// </summary>
-    private static void k(XmlQueryRuntime xml, IList<XPathItem> title)
+    private static void SetTitle(XmlQueryRuntime xml, IList<XPathItem> title)
     {
         XmlQueryOutput output = xml.Output;
         XsltLibrary functions = xml.XsltFunctions;

@@ -26,7 +26,7 @@ public static partial class c_learning
     /// "exercise" and another clearing div. The empty comments keep each div from being written as
     /// a self-closed element, which browsers treat as an open tag.
     /// </summary>
-    static void CLText(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime)
+    static void f(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("div");
@@ -301,7 +301,7 @@ public static partial class c_learning
         }
     }
 
-    static void LABLayOut(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string value)
+    static void m(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string value)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("h1");
@@ -313,7 +313,7 @@ public static partial class c_learning
         output.WriteEndElement();
     }
 
-    static void LABLayOut2(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string value)
+    static void n(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string value)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("label");
@@ -330,7 +330,7 @@ public static partial class c_learning
         output.WriteEndElement();
     }
 
-    static void EDTLayOut(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> value, string name, string type, double @readonly)
+    static void o(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> value, string name, string type, double @readonly)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("input");
@@ -366,7 +366,7 @@ public static partial class c_learning
         output.WriteEndElement();
     }
 
-    static void CompetenceBox(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> image_url, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> title, System.Xml.XPath.XPathNavigator link, string onclick, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> width)
+    static void q(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> image_url, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> title, System.Xml.XPath.XPathNavigator link, string onclick, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> width)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         // With an image URL the tile is an image link with the title as tooltip; without one it
@@ -518,7 +518,7 @@ public static partial class c_learning
     /// Writes an anchor whose href comes from urlParamRoute and whose title attribute and text are
     /// both the given title.
     /// </summary>
-    static void url(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string title, string area, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> @params)
+    static void t(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, string title, string area, global::System.Collections.Generic.IList<System.Xml.XPath.XPathItem> @params)
     {
         global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("a");

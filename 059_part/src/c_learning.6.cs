@@ -368,7 +368,7 @@ public static partial class c_learning {
       System.Xml.Xsl.Runtime.XmlQueryNodeSequence ay = au;
       System.Xml.Xsl.Runtime.XmlQueryNodeSequence av = default;
       av = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(av, @params);
-      s(aw, ax, ay, av);
+      urlParamRoute(aw, ax, ay, av);
       at.WriteStringUnchecked("\");");
       at.WriteEndAttribute();
     }

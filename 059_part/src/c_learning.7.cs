@@ -12,7 +12,7 @@ public static partial class c_learning {
     /// filter 1. Each such node gets one row with a label cell and a value cell. The value cell
     /// holds the name output and a clickable image.
     /// </summary>
-    private static void Global_c_learningCertLinkPage(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
+    private static void af(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
         DescendantIterator ctx_descendant_lower_gtlt_certificates_gtgt__08 = default(DescendantIterator);
         XPathNavigator nav_3_0 = null;
         DescendantIterator ctx_descendant_2_iter_lower_gtlt_Certificate_gtgt__08 = default(DescendantIterator);
@@ -527,7 +527,7 @@ public static partial class c_learning {
     /// td. Attributes go to aq before the row starts, so whatever aq writes for them comes ahead of
     /// the tr. An empty prefix gives the bare local name.
     /// </summary>
-    private static void T_base(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
+    private static void aj(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
         XmlQueryOutput __cur = runtime.Output;
         AttributeIterator ctx_parent_1_iter_attribute___08 = default(AttributeIterator);
         ctx_parent_1_iter_attribute___08.Create(navCtxt);
@@ -572,7 +572,7 @@ public static partial class c_learning {
     /// Inside a nested full-width table, the attributes and then the children go to aq, in that
     /// order.
     /// </summary>
-    private static void T_baseTD(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
+    private static void ak(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
         XmlQueryOutput __cur = runtime.Output;
         __cur.WriteStartElementLocalName("tr");
         __cur.StartElementContentUnchecked();
@@ -639,7 +639,7 @@ public static partial class c_learning {
     /// Writes a leaf row: the prefixed name in emphasis, then the node's string value as plain
     /// text. The string value joins all descendant text, so nested markup is flattened.
     /// </summary>
-    private static void T_baseTH(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
+    private static void al(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
         XmlQueryOutput __cur = runtime.Output;
         __cur.WriteStartElementLocalName("tr");
         __cur.StartElementContentUnchecked();
@@ -676,7 +676,7 @@ public static partial class c_learning {
     /// Frames content in a 3x3 table whose border cells carry corner and edge classes. Every
     /// decorative cell and div gets an empty comment so none of them is left empty.
     /// </summary>
-    private static void T_boxDefault(XmlQueryRuntime runtime, XPathNavigator content) {
+    private static void am(XmlQueryRuntime runtime, XPathNavigator content) {
         XmlQueryOutput __cur = runtime.Output;
         __cur.WriteStartElementLocalName("table");
         __cur.WriteStartAttributeUnchecked("class");
@@ -831,9 +831,9 @@ public static partial class c_learning {
     }
 
     /// <summary>
-    /// Produces the same output as T_base, and in the same order.
+    /// Produces the same output as aj, and in the same order.
     /// </summary>
-    private static void T_basic(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
+    private static void an(XmlQueryRuntime runtime, XPathNavigator navCtxt) {
         XmlQueryOutput __cur = runtime.Output;
         AttributeIterator ctx_parent_1_iter_attribute___08 = default(AttributeIterator);
         ctx_parent_1_iter_attribute___08.Create(navCtxt);

@@ -14,7 +14,7 @@ public static partial class c_administration {
     /// Every lookup restarts from the document root, so the template's output does not depend on
     /// where current points inside the document.
     /// </summary>
-    private static void RootTemplate(XmlQueryRuntime runtime, XPathNavigator current) {
+    private static void profile(XmlQueryRuntime runtime, XPathNavigator current) {
         XmlQueryOutput output = runtime.Output;
         XPathNavigator rootNavigator = null;
         XPathNavigator menuRootNavigator = null;
@@ -604,7 +604,7 @@ public static partial class c_administration {
         }
     }
     
-    private static void Heading1(XmlQueryRuntime runtime, string value) {
+    private static void u(XmlQueryRuntime runtime, string value) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("h1");
         output.WriteStartAttributeUnchecked("class");
@@ -619,7 +619,7 @@ public static partial class c_administration {
     /// A colon is added only after a non-empty label, so an empty label gives an empty element
     /// instead of a lone ":".
     /// </summary>
-    private static void Label(XmlQueryRuntime runtime, string value) {
+    private static void v(XmlQueryRuntime runtime, string value) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("label");
         output.WriteStartAttributeUnchecked("class");
@@ -638,7 +638,7 @@ public static partial class c_administration {
     /// An IList value is turned into text with XPath string rules: the string value of its first
     /// item, or empty when the list is empty.
     /// </summary>
-    private static void EditText(XmlQueryRuntime runtime, IList<XPathItem> value, string name, string type, double @readonly) {
+    private static void w(XmlQueryRuntime runtime, IList<XPathItem> value, string name, string type, double @readonly) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("input");
         output.WriteStartAttributeUnchecked("type");

@@ -4,7 +4,7 @@ public static partial class c_administration {
     /// linked image; with an empty image URL it is a linked text name, optionally given a fixed
     /// width. image_url, onclick and width must be non-null, because only their Length is tested.
     /// </summary>
-    private static void y(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string image_url, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> title, System.Xml.XPath.XPathNavigator link, string onclick, string width) {
+    private static void WriteAttribute(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string image_url, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> title, System.Xml.XPath.XPathNavigator link, string onclick, string width) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         // An empty image_url selects the text-only tile, so an image with an empty src is never
         // emitted.

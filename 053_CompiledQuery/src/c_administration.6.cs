@@ -6,7 +6,7 @@ using System.Xml.Xsl.Runtime;
 public static partial class c_administration {
     /// <summary>
     /// Chooses and runs the template for one node with the default level of 1 and a numeric depth
-    /// of 0. ApplyTemplatesAtLevel, ApplyTemplatesWithNode and ApplyTemplatesWithValue repeat this
+    /// of 0. aw, WriteElement and ApplyTemplatesWithValue repeat this
     /// routing, so a change to the matching here must be made in all four.
     /// </summary>
     private static void ApplyTemplates(XmlQueryRuntime runtime, XPathNavigator node) {
@@ -139,7 +139,7 @@ public static partial class c_administration {
     /// Same routing as ApplyTemplates, except that the caller's level is passed to templates 3 to 6
     /// instead of 1.
     /// </summary>
-    private static void ApplyTemplatesAtLevel(XmlQueryRuntime runtime, XPathNavigator node, double level) {
+    private static void aw(XmlQueryRuntime runtime, XPathNavigator node, double level) {
         XmlQueryOutput output = runtime.Output;
         int template;
         if (node.NodeType == XPathNodeType.Element) {
@@ -242,7 +242,7 @@ public static partial class c_administration {
     /// Same routing, except that templates 3 and 6 get depthNode, wrapped as a node sequence, as
     /// their depth argument instead of a number.
     /// </summary>
-    private static void ApplyTemplatesWithNode(XmlQueryRuntime runtime, XPathNavigator node, double level, XPathNavigator depthNode) {
+    private static void WriteElement(XmlQueryRuntime runtime, XPathNavigator node, double level, XPathNavigator depthNode) {
         XmlQueryOutput output = runtime.Output;
         int template;
         if (node.NodeType == XPathNodeType.Element) {

@@ -5,7 +5,7 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class c_administration
 {
-    private static void Execute(XmlQueryRuntime runtime, XPathNavigator contextNode)
+    private static void h(XmlQueryRuntime runtime, XPathNavigator contextNode)
     {
         ElementContentIterator iterator = default(ElementContentIterator);
         XPathNavigator navigator0 = null;
@@ -298,7 +298,7 @@ public static partial class c_administration
     /// Renders the menu with the main admin link and the class add link, after applying templates
     /// to the elements of name 43.
     /// </summary>
-    private static void Execute1(XmlQueryRuntime runtime, XPathNavigator contextNode)
+    private static void m(XmlQueryRuntime runtime, XPathNavigator contextNode)
     {
         ElementContentIterator iterator = default(ElementContentIterator);
         XPathNavigator navigator0 = null;
@@ -347,7 +347,7 @@ public static partial class c_administration
     /// button appear only when some element of name 13 has a numeric attribute greater than 0. The
     /// save button always appears.
     /// </summary>
-    private static void Execute2(XmlQueryRuntime runtime, XPathNavigator contextNode)
+    private static void n(XmlQueryRuntime runtime, XPathNavigator contextNode)
     {
         ElementContentIterator iterator = default(ElementContentIterator);
         XPathNavigator navigator0 = null;
@@ -554,7 +554,7 @@ public static partial class c_administration
     /// Renders the student menu with the main admin link and the student add link, after applying
     /// templates to the elements of name 43.
     /// </summary>
-    private static void Execute3(XmlQueryRuntime runtime, XPathNavigator contextNode)
+    private static void o(XmlQueryRuntime runtime, XPathNavigator contextNode)
     {
         ElementContentIterator iterator = default(ElementContentIterator);
         XPathNavigator navigator0 = null;

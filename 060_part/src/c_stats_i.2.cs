@@ -101,7 +101,7 @@ public static partial class c_stats_i
     output.WriteEndElement();
   }
 
-  private static void n(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root)
+  private static void WriteExtraHeaders(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root)
   {
     System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
     bool hasMatch = false;

@@ -597,7 +597,7 @@ public static partial class c_stats_i
     /// Builds the "not logged in" page. The access-denied content is first rendered into a
     /// temporary tree, and that tree is then passed to PageTemplate as its body.
     /// </summary>
-    private static void alToString(XmlQueryRuntime runtime, XPathNavigator works)
+    private static void WriteNotSelectedPanel(XmlQueryRuntime runtime, XPathNavigator works)
     {
         XmlQueryOutput output = runtime.Output;
         // `runtime` and `works` are copied before `output` is redirected, so PageTemplate receives

@@ -6,7 +6,7 @@ using System.Xml.XPath;
 
 public static partial class c_ajax_elearning {
 
-    private static void WriteControlBlockSizeStyle(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
+    private static void ai(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         // The dimension text is first built into a temporary tree, so FinishStyleAttribute can
         // test whether anything was written before it starts the attribute on the outer output.
@@ -18,7 +18,7 @@ public static partial class c_ajax_elearning {
         FinishStyleAttribute(runtime, style);
     }
 
-    private static void WriteControlBlockWidthStyle(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
+    private static void aj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesCommon/xsl/N610/ELearning_Utils.xsl", out output);
         WriteItemDimension(runtime, i_cur, output, "width:", 7);
@@ -26,7 +26,7 @@ public static partial class c_ajax_elearning {
         FinishStyleAttribute(runtime, style);
     }
 
-    private static void WriteControlBlockHeightStyle(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
+    private static void ak(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesCommon/xsl/N610/ELearning_Utils.xsl", out output);
         WriteItemDimension(runtime, i_cur, output, "width:", 11);
@@ -34,7 +34,7 @@ public static partial class c_ajax_elearning {
         FinishStyleAttribute(runtime, style);
     }
 
-    private static void WriteControlBlockTopStyle(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
+    private static void al(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesCommon/xsl/N610/ELearning_Utils.xsl", out output);
         WriteItemDimension(runtime, i_cur, output, "width:", 8);
@@ -42,7 +42,7 @@ public static partial class c_ajax_elearning {
         FinishStyleAttribute(runtime, style);
     }
 
-    private static void WriteControlBlockLeftStyle(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
+    private static void am(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, string style) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesCommon/xsl/N610/ELearning_Utils.xsl", out output);
         WriteItemDimension(runtime, i_cur, output, "width:", 9);

@@ -1,6 +1,6 @@
 public static partial class c_apimobile
 {
-    private static void WriteStudentDetailsTable(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input, double var_readonly, double var_isadmin, double var_ispassword, double var_isstudent)
+    private static void r(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input, double var_readonly, double var_isadmin, double var_ispassword, double var_isstudent)
     {
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence V1_0i = null;
         System.Xml.XPath.XPathNavigator V1_1n = null;
@@ -312,7 +312,7 @@ public static partial class c_apimobile
         }
     }
 
-    private static void WriteAdminError(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void w(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V2_0;
         V2_0 = runtime.Output;
@@ -333,7 +333,7 @@ public static partial class c_apimobile
         V2_0.WriteEndElement();
     }
 
-    private static void WriteClearAndApplyTemplates(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void t(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V4_0;
         V4_0 = runtime.Output;
@@ -352,7 +352,7 @@ public static partial class c_apimobile
         }
     }
 
-    private static void WriteAdminInformation(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void u(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V5_0;
         V5_0 = runtime.Output;
@@ -373,7 +373,7 @@ public static partial class c_apimobile
         V5_0.WriteEndElement();
     }
 
-    private static void WriteAdminException(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void v(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V6_0;
         V6_0 = runtime.Output;
@@ -394,7 +394,7 @@ public static partial class c_apimobile
         V6_0.WriteEndElement();
     }
 
-    private static void WriteAdminErrorMessage(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void s(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V7_0;
         V7_0 = runtime.Output;
@@ -436,7 +436,7 @@ public static partial class c_apimobile
         V8_2.WriteEndAttribute();
     }
 
-    private static void WriteClassList(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
+    private static void y(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input)
     {
         System.Xml.Xsl.Runtime.XmlQueryOutput V9_0;
         V9_0 = runtime.Output;

@@ -82,7 +82,7 @@ public static partial class c_apimobile {
         }
         return (System.Xml.XPath.XPathNavigator)runtime.GetGlobalValue(10);
     }
-    private static System.Xml.XPath.XPathNavigator fixed_height_css(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator bh(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         System.Xml.Xsl.Runtime.ElementContentIterator rootElements = default;
         System.Xml.XPath.XPathNavigator root = default, document = default;
         System.Xml.Xsl.Runtime.ElementContentIterator sectionElements = default;
@@ -165,7 +165,7 @@ public static partial class c_apimobile {
         }
         return (System.Xml.XPath.XPathNavigator)runtime.GetGlobalValue(11);
     }
-    private static System.Xml.XPath.XPathNavigator fixed_width_css(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator bw(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         System.Xml.Xsl.Runtime.ElementContentIterator rootElements = default;
         System.Xml.XPath.XPathNavigator root = default, document = default;
         System.Xml.Xsl.Runtime.ElementContentIterator sectionElements = default;
@@ -429,7 +429,7 @@ public static partial class c_apimobile {
         }
         return (System.Xml.XPath.XPathNavigator)runtime.GetGlobalValue(16);
     }
-    private static System.Xml.XPath.XPathNavigator matching_exercise_value(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
+    private static System.Xml.XPath.XPathNavigator cw(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         System.Xml.Xsl.Runtime.ElementContentIterator rootElements = default;
         System.Xml.XPath.XPathNavigator root = default, document = default;
         System.Xml.Xsl.Runtime.ElementContentIterator sectionElements = default, itemElements = default;

@@ -13,7 +13,7 @@ public static partial class c_apimobile {
     /// and phone only when isstudent1 is 0, and the two password rows only when, in addition,
     /// ispassword1 is exactly 1. isadmin1 is not read here.
     /// </summary>
-    private static void WriteInstructorTable(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1, double ispassword1) {
+    private static void o(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1, double ispassword1) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.WriteStartAttributeUnchecked("class");
@@ -184,7 +184,7 @@ public static partial class c_apimobile {
     /// written; phone and fax only when isstudent1 is exactly 0. Every field is passed a fixed 1 in
     /// place of readonly1, which is not read here, and isadmin1 is not read either.
     /// </summary>
-    private static void WriteSchoolTable(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1) {
+    private static void p(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.WriteStartAttributeUnchecked("class");
@@ -349,7 +349,7 @@ public static partial class c_apimobile {
     /// Writes the class detail table. The name row is always written; the school year row only when
     /// that attribute exists and is non-empty. isstudent1 and isadmin1 are not read here.
     /// </summary>
-    private static void WriteClassTable(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1) {
+    private static void q(XmlQueryRuntime runtime, XPathNavigator current, double readonly1, double isadmin1, double isstudent1) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.WriteStartAttributeUnchecked("class");

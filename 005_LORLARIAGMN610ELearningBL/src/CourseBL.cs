@@ -6,12 +6,9 @@ using Gemini.Utility;
 using Gemini.Core.BL.Interface.BO;
 
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.Dictionary.Extension;
 
-using LORLARIA.FM.N000.Utility;
 using BO = LORLARIA.GM.N610.ELearning.BL.BO;
 using BL = Gemini.Core.BL;
-using Dictionary = LORLARIA.GM.N610.ELearning.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.BL {
     public partial class ELearning {

@@ -365,6 +365,16 @@ namespace LORLARIA.GM.N610.ELearning.BL
             
 
             /// <summary>
+            /// Commands of the exercise view (DBD.View.Exercise.Commands) under the names its data
+            /// access uses.
+            /// </summary>
+            public static class SP
+            {
+                public const int ExerciseRestore = (int)DBD.View.Exercise.Commands.RestoreBySearch;
+                public const int Exercise_Restore_Unit = (int)DBD.View.Exercise.Commands.RestoreByUnitID;
+            }
+
+            /// <summary>
             /// These values are negative, with None at 0.
             /// </summary>
             public enum AuxyliaryTypes

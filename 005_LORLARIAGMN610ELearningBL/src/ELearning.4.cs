@@ -9,7 +9,6 @@ namespace LORLARIA.GM.N610.ELearning.BL
     using Gemini.Core.BL.Interface.BO;
     using LORLARIA.FM.N000.Base.BL.BO;
     using LORLARIA.GM.N610.ELearning.BL.BO;
-    using BO = LORLARIA.GM.N610.ELearning.BL.BO;
     
     public partial class ELearning
     {

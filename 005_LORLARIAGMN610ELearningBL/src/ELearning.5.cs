@@ -3,13 +3,10 @@ using System.Linq;
 using System.Collections.Generic;
 using Gemini.Utility;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Engine;
 using Gemini.Core.BL.Interface;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using System.Drawing;
-using LORLARIA.WA.N520.Common;
-using LORLARIA.WA.N520.Common.Utility;
 using System.Xml;
 
 namespace LORLARIA.GM.N610.ELearning.BL
@@ -33,6 +30,19 @@ namespace LORLARIA.GM.N610.ELearning.BL
             /// La usarán las pregunta que tienen el mecanismo de <chk_orden>.
             /// </summary>
             static int ID_RANDOM_MAX = 9999;
+
+            /// <summary>
+            /// Empty exercise document: the exercise root with the format version and the type,
+            /// an Exercise.Types value or, for the pages around a course, an AuxyliaryTypes value
+            /// (-1 course menu).
+            /// </summary>
+            public static XmlDocument GetXMLTemplate(int ExerciseType)
+            {
+                XmlDocument XmlTemplate = Document.New(Dictionary.Exercise.XMLNodes.Exercise);
+                Gemini.Utility.XML.Attribute.Add(XmlTemplate, XmlTemplate.DocumentElement, Dictionary.Exercise.XMLAttributes.Version, Dictionary.Exercise.Version);
+                Gemini.Utility.XML.Attribute.Add(XmlTemplate, XmlTemplate.DocumentElement, Dictionary.Exercise.XMLAttributes.ExerciseType, ExerciseType);
+                return XmlTemplate;
+            }
         }
 
         /// <summary>
@@ -526,7 +536,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     BLP.DAL.Exercise.Delete();
                     #endregion Exercise
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     MR.Add(ex);
                 }
@@ -828,7 +838,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                         
                         #endregion Exercise
                     }
-                    catch (Exception ex)
+                    catch (System.Exception ex)
                     {
                         MR.Add(ex);
                     }

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Gemini.Core.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.DBD;
 
 namespace LORLARIA.GM.N610.ELearning.BL
 {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using P = LORLARIA.GM.N610.ELearning.BL;
-using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary.ELearning.Course.Search;
-using Dictionary_Course_Unit = LORLARIA.GM.N610.ELearning.BL.Dictionary.ELearning.Course_Unit.Search;
-using Dictionary_Course_Extended = LORLARIA.GM.N610.ELearning.BL.Dictionary.ELearning.Course.Extended;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 
@@ -21,7 +18,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
 	            /// Passes the search straight to the data layer and returns the course views it
 	            /// finds, with no filtering here.
 	            /// </summary>
-	            public List<View.Course> Restore(Course.Search Search)
+	            public List<BO.View.Course> Restore(Course.Search Search)
 	            {
 	                return this.BLP.DAL.CourseView.Restore(Search);
 	            }

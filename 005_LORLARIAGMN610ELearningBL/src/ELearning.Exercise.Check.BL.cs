@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary.ELearning.Exercise;
 using P = LORLARIA.GM.N610.ELearning.BL;
-using D = LORLARIA.GM.N610.ELearning.BL.Dictionary.ELearning.View.Exercise;
 using System.Drawing;
 
 namespace LORLARIA.GM.N610.ELearning.BL

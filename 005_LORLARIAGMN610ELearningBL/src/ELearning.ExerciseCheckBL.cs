@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace LORLARIA.GM.N610.ELearning.BL
 {

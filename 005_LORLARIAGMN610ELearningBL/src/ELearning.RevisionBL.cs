@@ -222,6 +222,14 @@ namespace LORLARIA.GM.N610.ELearning.BL
             Load = 0,
             Check = 1,
             Resolve = 2,
+
+            // The names the school edition uses for the same states.
+            NoClicked = Load,
+            Checked = Check,
+            Solved = Resolve,
+            LOAD = Load,
+            CHECK = Check,
+            SOLVE = Resolve,
         }
     }
 }

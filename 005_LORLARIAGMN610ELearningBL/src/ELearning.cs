@@ -5,7 +5,6 @@ using System.Xml;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
-using LORLARIA.FM.N000.MasterTable.BL.DAL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 
 namespace LORLARIA.GM.N610.ELearning.BL
@@ -27,7 +26,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
 
         #region ctor
 
-        public ELearning(IEnvironment Environment)
+        public ELearning(Gemini.Core.BL.Interface.IEnvironment Environment)
             : base(Environment)
         {
             _dal = new DALRepository(this);
@@ -387,7 +386,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     BLP.DAL.Statistic_Unit.Delete();
                     BLP.DAL.Statistic_Course.Delete();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     oResult.Add(ex);
                 }

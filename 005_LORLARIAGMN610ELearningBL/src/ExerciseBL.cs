@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using BL = LORLARIA.GM.N610.ELearning.BL;

@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using LORLARIA.WA.BL.Base;
-using LORLARIA.FM.BL;
-using LORLARIA.FM.BL.Helper;
 using System.Web;
-using LORLARIA.WA.BL.Helper;
 
-using P = Dictionary.Exercise;
+using P = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using G = Gemini.Utility;
 using D = System.Drawing;
-using DateExtensions;
 
 namespace LORLARIA.GM.N610.ELearning.BL {
     public partial class ELearning {

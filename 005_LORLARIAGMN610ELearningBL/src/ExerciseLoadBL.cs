@@ -4,12 +4,10 @@ using System.Xml;
 
 using Gemini.Utility;
 
-using LORLARIA.FM.N000.Utility;
 
 using System.Xml.Serialization;
 using System.Xml.XPath;
 
-using Dictionary = LORLARIA.GM.N610.ELearning.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.BL {    
     public partial class ELearning {

@@ -6,9 +6,7 @@ using LORLARIA.GM.N610.ELearning.BL.BO;
 
 using Gemini.Utility;
 
-using LORLARIA.FM.N000.Utility;
 
-using Dictionary = LORLARIA.GM.N610.ELearning.Dictionary;
 
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DAL;

@@ -65,6 +65,16 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
             public long? UnitID { get; set; }
             public long? ExerciseID { get; set; }
             public int? Weight { get; set; }
+
+            /// <summary>
+            /// Fills the ExerciseID, UnitID and Weight parameters of a search command.
+            /// </summary>
+            public void AssignTo(Gemini.Core.BL.Interface.DBD.ICommand Command)
+            {
+                Command["ExerciseID"].Value = ExerciseID;
+                Command["UnitID"].Value = UnitID;
+                Command["Weight"].Value = Weight;
+            }
         }
         #endregion
     }

@@ -7,12 +7,9 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
-using Gemini.Core.BL.Interface.DAL.SqlCommands;
 using LORLARIA.FM.N000.Base.BL.BO;
 
-using LORLARIA.GM.N110.WA.BL;
 
-using LORLARIA.GM.N600.Common.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.GM.N610.ELearning.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;

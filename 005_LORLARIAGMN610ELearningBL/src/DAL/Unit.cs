@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using LORLARIA.FM.N000.Global.Object.BL.Cache.Interface.DAL;
-using LORLARIA.FM.N000.Global.Object.BL.Interface.BO;
-using LORLARIA.FM.N510.WA.BL.BO;
 using LORLARIA.GM.N610.ELearning.BL.DBD;
-using LORLARIA.GM.N610.ELearning.BL.Enum;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using LORLARIA.FM.N700.Object.BL.BO;
 using IUser = Gemini.Core.BL.Interface.BO.IUser;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DAL

@@ -6,10 +6,7 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
-using Gemini.Core.BL.Interface.DAL.SqlCommands;
 using System;
-using LORLARIA.GM.N110.WA.BL;
-using LORLARIA.GM.N600.Common.BL;
 using LORLARIA.GM.N610.ELearning.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 
@@ -18,7 +15,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
     /// <summary>
     /// Data access for unit–exercise links, filtered by any mix of exercise, unit and weight.
     /// </summary>
-    internal class Unit_Exercise : BaseTable<DBD.Unit_Exercise, BO.Unit_Exercise>
+    internal partial class Unit_Exercise : BaseTable<DBD.Unit_Exercise, BO.Unit_Exercise>
     {
         internal Unit_Exercise(IBusinessLogicPlugIn BusinessLogicPlugIn)
             : this((Gemini.Core.BL.Interface.DAL.IEnvironment)BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName)
@@ -36,16 +33,6 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
             // Shares RestoreByWeight with Restore, keeping only the first row, so the procedure's
             // row order decides which link is returned.
             return InternalRestoreOne((int)DBD.Unit_Exercise.Commands.RestoreByWeight, delegate(ICommand Command)
-            {
-                Command[DBD.Unit_Exercise.Properties.ExerciseID].Value = Search.ExerciseID;
-                Command[DBD.Unit_Exercise.Properties.UnitID].Value = Search.UnitID;
-                Command[DBD.Unit_Exercise.Properties.Weight].Value = Search.Weight;
-            });
-        }
-
-        internal List<BO.Unit_Exercise> Restore(BO.Unit_Exercise.Search Search)
-        {
-            return InternalRestoreList((int)DBD.Unit_Exercise.Commands.RestoreByWeight, delegate(ICommand Command)
             {
                 Command[DBD.Unit_Exercise.Properties.ExerciseID].Value = Search.ExerciseID;
                 Command[DBD.Unit_Exercise.Properties.UnitID].Value = Search.UnitID;

@@ -7,21 +7,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
     /// Data access for the link rows between units and exercises. Each link carries its own Weight,
     /// BoxID and Flags.
     /// </summary>
-    class Unit_Exercise : FM.N000.Base.BL.DAL.Base<DBD.Unit_Exercise, BO.Unit_Exercise>
+    partial class Unit_Exercise
     {
-        #region Constructor
-
-        internal Unit_Exercise(Gemini.Core.BL.Interface.IBusinessLogicPlugIn BusinessLogicPlugIn)
-            : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName)
-        {
-        }
-
-        internal Unit_Exercise(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, string DriverName)
-            : base(Environment, DriverName, DBD.Unit_Exercise.DBD)
-        {
-        }
-        #endregion
-
         /// <summary>
         /// Returns a list, which is empty when no link row matches the given unit and exercise.
         /// </summary>

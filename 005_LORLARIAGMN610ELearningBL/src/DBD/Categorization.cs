@@ -1,5 +1,4 @@
 using System;
-using Gemini.Core.BL.Base.DBD;
 using Gemini.Core.BL.Interface.DBD;
 using BO = LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;

@@ -3,16 +3,14 @@
 using System;
 using System.Data;
 
-using Gemini.Core.BL.Interface.Validation;
 
-using Gemini.Core.BL.Tools;
 
 using Gemini.Core.BL.DBD;
+using CommandType = Gemini.Core.BL.DBD.CommandType;
 using Gemini.Core.BL.Interface.DBD;
 
 using Gemini.Core.BL.DAL;
 
-using LORLARIA.FM.N000.Base.BL.Enum;
 
 using LORLARIA.FM.N000.Base.BL.DBD;
 
@@ -686,7 +684,18 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             /// <summary>
             /// Count Course Active Exercises By Search
             /// </summary>
-            CountCourseActiveExercisesBySearch = 28
+            CountCourseActiveExercisesBySearch = 28,
+
+            // The names the data access layer uses for the commands above.
+            Count = CountBySearch,
+            CountMaxPoints = CountCourseMaxPoints,
+            CountActiveMaxPoints = CountCourseActiveMaxPoints,
+            CountMaxPoints2 = CountCourseMaxPointsBySearch,
+            CountActiveMaxPoints2 = CountCourseActiveMaxPointsBySearch,
+            CountCoursePointsByUser2 = CountCoursePointsByUserAndSearch,
+            CountCourseExerciseDoneByUser2 = CountCourseExerciseDoneByUserAndSearch,
+            CountCourseExerciseLoadByUser2 = CountCourseExerciseLoadByUserAndSearch,
+            CountCourseExerciseTimeSpanByUser2 = CountCourseExerciseTimeSpanByUserAndSearch
         }
 
         #endregion

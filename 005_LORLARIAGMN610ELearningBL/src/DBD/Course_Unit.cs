@@ -38,6 +38,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             RestoreBySearch = 21, 
             CountBySearch = 22, 
             RemoveBySearch = 23, 
+            Remove = RemoveBySearch
         }
 
         protected override void InitializeProperties()

@@ -1,3 +1,5 @@
+using CommandLocation = Gemini.Core.BL.DBD.CommandType;
+
 namespace LORLARIA.GM.N610.ELearning.BL.DBD
 {
     #region DBD.Statistic_Exercise_Load

@@ -55,7 +55,41 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             CountExercisePositionInUnit = 18,
             RestoreActiveByUnitID = 20,
             CountActiveExercisePositionInUnit = 21,
-            RestoreByCourseID = 22
+            RestoreByCourseID = 22,
+
+            // The names the data access layer uses for the commands above.
+            Count = CountBySearch,
+            RestoreByUnit = RestoreByUnitID,
+            RestoreActiveByUnit = RestoreActiveByUnitID,
+            RestoreByCourse = RestoreByCourseID,
+            RestoreFirstExerciseForUnit = RestoreFirstExerciseForUnitID,
+            RestoreNextExercise = RestoreNextExerciseForExerciseWeightUnitID,
+            RestorePrevExercise = RestorePrevExerciseForExerciseWeightUnitID
+        }
+
+        /// <summary>
+        /// Parameter names of the commands, as the data access layer fills them.
+        /// </summary>
+        public static class Properties
+        {
+            public const string ExerciseID = "ExerciseID";
+            public const string UnitID = "UnitID";
+            public const string CourseID = "CourseID";
+            public const string CourseBID = "CourseBID";
+            public const string NotInUnitID = "NotInUnitID";
+            public const string TypeID = "TypeID";
+            public const string BranchID = "BranchID";
+            public const string DifficultyID = "DifficultyID";
+            public const string SubjectID = "SubjectID";
+            public const string ISO639_3 = "ISO639_3";
+            public const string Title = "Title";
+            public const string Text = "Text";
+            public const string IsActive = "IsActive";
+            public const string IsStatistic = "IsStatistic";
+            public const string CreateDate = "CreateDate";
+            public const string CreateUser = "CreateUser";
+            public const string EditDate = "EditDate";
+            public const string EditUser = "EditUser";
         }
 
         #endregion

@@ -48,7 +48,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             CountBySearch = 11,
 
             //Remove
-            RemoveBySearch = 12
+            RemoveBySearch = 12,
+            Remove = RemoveBySearch
         }
         #endregion
 

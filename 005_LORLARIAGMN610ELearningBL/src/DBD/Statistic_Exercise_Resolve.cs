@@ -20,6 +20,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             RestoreBySearch = 10,
             CountBySearch = 11,
             RemoveBySearch = 12,
+            Remove = RemoveBySearch
         }
 
         #region //Factory

@@ -2,7 +2,6 @@ using System;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;
-using LORLARIA.FM.N000.Base.BL.Extension;
 using Gemini.Core.BL.DAL;
 using System.Data;
 using LORLARIA.FM.N000.Base.BL.BO;
@@ -112,7 +111,20 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
      
             CountUnitExerciseLoadByUserAndSearch = 28,
             CountUnitExerciseTimeSpanLoadByUserAndSearch = 29,
-            CountUnitExerciseLoadedByUser = 30
+            CountUnitExerciseLoadedByUser = 30,
+
+            // The names the data access layer uses for the commands above.
+            RestoreByCourse = RestoreByCourseID,
+            RestoreActiveByCourse = RestoreActiveByCourseID,
+            CountUnitMaxPoint = CountUnitMaxPointsBySearch,
+            CountPointsByUser = CountUnitPointsByUser,
+            CountPointsByUserBySearch = CountUnitPointsByUserAndSearch,
+            CountExerciseWithDoneStatusByUser = CountUnitExerciseDoneByUser,
+            CountExerciseWithLoadStatusByUser = CountUnitExerciseLoadedByUser,
+            CountExerciseWithDoneStatusByUserBySearch = CountUnitExerciseDoneByUserAndSearch,
+            CountExerciseWithLoadStatusByUserBySearch = CountUnitExerciseLoadByUserAndSearch,
+            CountExerciseTimeSpanDoneByUser = CountUnitExerciseTimeSpanDoneByUserAndSearch,
+            CountExerciseTimeSpanLoadByUser = CountUnitExerciseTimeSpanLoadByUserAndSearch
         }
 
         /// <summary>

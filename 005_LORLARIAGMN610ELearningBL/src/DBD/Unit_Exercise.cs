@@ -22,7 +22,24 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             RestoreByUnitID = 12,
             RestoreBySearch = 21,
             CountBySearch = 22,
-            RemoveBySearch = 23
+            RemoveBySearch = 23,
+
+            // The names the data access layer uses for the search commands.
+            RestoreByWeight = RestoreBySearch,
+            CountByWeight = CountBySearch,
+            RemoveByWeight = RemoveBySearch
+        }
+
+        /// <summary>
+        /// Parameter names of the search commands, as the data access layer fills them.
+        /// </summary>
+        public static class Properties
+        {
+            public const string UnitID = "UnitID";
+            public const string ExerciseID = "ExerciseID";
+            public const string Weight = "Weight";
+            public const string EditDate = "EditDate";
+            public const string EditUser = "EditUser";
         }
 
         private static Unit_Exercise _factory;

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using BO = LORLARIA.GM.N610.ELearning.BL.BO.View;
-using DBD = LORLARIA.GM.N610.ELearning.BL.DBD.View.Exercise;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DAL.View
 {
+    using BO = LORLARIA.GM.N610.ELearning.BL.BO.View;
+    using DBD = LORLARIA.GM.N610.ELearning.BL.DBD.View.Exercise;
+
     /// <summary>
     /// Read-only view of exercise overviews, loaded by search filters or by unit; rows map to
     /// BO.Exercise through the DBD.View.Exercise definition.

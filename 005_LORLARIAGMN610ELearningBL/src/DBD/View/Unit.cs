@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Gemini.Core.BL.Base.DBD;
-using BO = LORLARIA.GM.N610.ELearning.BL.BO.View;
 using DBD = LORLARIA.GM.N610.ELearning.BL.DBD;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;
@@ -11,6 +9,8 @@ using SqlTypes = Gemini.Core.BL.DAL.SqlTypes;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DBD.View
 {
+    using BO = LORLARIA.GM.N610.ELearning.BL.BO.View;
+
     public class Unit : BaseTable<BO.Unit>
     {
         #region properties
@@ -89,7 +89,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD.View
         public enum Commands
         {
             RestoreBySearch = 10,
-            RestoreByCourseID = 11
+            RestoreByCourseID = 11,
+            RestoreWhereCourseID = RestoreByCourseID
         }
         /// <summary>
         /// Select through PIGM610_UnitView_RestoreBySearch; every listed parameter is declared, and

@@ -11,7 +11,7 @@ namespace Gemini.Core.BL.DBD
         StoreProcedure = StoredProcedure, Stored = StoredProcedure, Procedure = StoredProcedure,
         Select = StoredProcedure, SELECT = StoredProcedure, DataReader = StoredProcedure,
         ExecuteReader = StoredProcedure, RestoreList = StoredProcedure, Restore = StoredProcedure,
-        ListByQuery = StoredProcedure, TableFunction = StoredProcedure, AllAttributesPropertyWhere = StoredProcedure
+        ListByQuery = StoredProcedure, TableFunction = StoredProcedure, AllAttributesPropertyWhere = StoredProcedure, Administrace = StoredProcedure
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace Gemini.Core.BL.Interface.DBD
     /// <summary>
     /// Stored command with named parameters and a timeout.
     /// </summary>
-    public interface ICommand : IEnumerable<IParam>
+    public interface ICommand : IEnumerable<IParam>, System.IDisposable
     {
         IParam this[string ParamName] { get; }
         int Count { get; }

@@ -39,14 +39,13 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["CourseID"].Value = Search.CourseID;
 				Command["NotInCourseID"].Value = Search.NotInCourseID;
 				Command["ISO639_3"].Value = Search.ISO639_3;
-				// The From and To bounds are mapped to the Max and Min parameters exactly as the
-				// RestoreBySearch command expects. Keep this mapping the same as in
+				// The To bound goes to the Max parameter and From to Min, the same in
 				// Count(BO.Unit.Search) so the list and its count agree.
-				Command["CreateDateMax"].Value = Search.CreateDate.From;
-				Command["CreateDateMin"].Value = Search.CreateDate.To;
+				Command["CreateDateMax"].Value = Search.CreateDate.To;
+				Command["CreateDateMin"].Value = Search.CreateDate.From;
 				Command["CreateUser"].Value = Search.CreateUser;
-				Command["EditDateMax"].Value = Search.EditDate.From;
-				Command["EditDateMin"].Value = Search.EditDate.To;
+				Command["EditDateMax"].Value = Search.EditDate.To;
+				Command["EditDateMin"].Value = Search.EditDate.From;
 				Command["EditUser"].Value = Search.EditUser;
                 Command["IsStatistic"].Value = Search.IsStatistic;
                 Command["IsActive"].Value = Search.IsActive;
@@ -162,11 +161,11 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["CourseID"].Value = Search.CourseID;
 				Command["NotInCourseID"].Value = Search.NotInCourseID;
 				Command["ISO639_3"].Value = Search.ISO639_3;
-				Command["CreateDateMax"].Value = Search.CreateDate.From;
-				Command["CreateDateMin"].Value = Search.CreateDate.To;
+				Command["CreateDateMax"].Value = Search.CreateDate.To;
+				Command["CreateDateMin"].Value = Search.CreateDate.From;
 				Command["CreateUser"].Value = Search.CreateUser;
-				Command["EditDateMax"].Value = Search.EditDate.From;
-				Command["EditDateMin"].Value = Search.EditDate.To;
+				Command["EditDateMax"].Value = Search.EditDate.To;
+				Command["EditDateMin"].Value = Search.EditDate.From;
 				Command["EditUser"].Value = Search.EditUser;
                 Command["IsStatistic"].Value = Search.IsStatistic;
                 Command["IsActive"].Value = Search.IsActive;

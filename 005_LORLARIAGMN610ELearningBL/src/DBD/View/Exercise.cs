@@ -87,24 +87,24 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD.View
 			protected override void InitializeParametrs()
 			{
 				Add(new Param("Top",				    SqlTypes.BigInt));
-				Add(new Param("ID",					    SqlTypes.UniqueIdentifier));
+				Add(new Param("ID",					    SqlTypes.BigInt));
                 Add(new Param("Text",                   SqlTypes.NVarChar));
 				Add(new Param("Title",				    SqlTypes.NVarChar));
 				Add(new Param("TypeID",				    SqlTypes.BigInt));
-				Add(new Param("SubjectID",			    SqlTypes.UniqueIdentifier));
-				Add(new Param("DifficultyID",		    SqlTypes.UniqueIdentifier));
-				Add(new Param("BranchID",			    SqlTypes.UniqueIdentifier));
-                Add(new Param("NotInUnitID",            SqlTypes.UniqueIdentifier));
-                Add(new Param("UnitID",                 SqlTypes.UniqueIdentifier));
-                Add(new Param("CourseID",               SqlTypes.UniqueIdentifier));
+				Add(new Param("SubjectID",			    SqlTypes.BigInt));
+				Add(new Param("DifficultyID",		    SqlTypes.BigInt));
+				Add(new Param("BranchID",			    SqlTypes.BigInt));
+                Add(new Param("NotInUnitID",            SqlTypes.BigInt));
+                Add(new Param("UnitID",                 SqlTypes.BigInt));
+                Add(new Param("CourseID",               SqlTypes.BigInt));
                 Add(new Param("ISO639_3",               SqlTypes.Char));
 				// Min and Max pairs bound a date range. Either bound can be supplied on its own.
 				Add(new Param("CreateDateMax",		    SqlTypes.DateTime));
 				Add(new Param("CreateDateMin",		    SqlTypes.DateTime));
-				Add(new Param("CreateUser",			    SqlTypes.UniqueIdentifier));
+				Add(new Param("CreateUser",			    SqlTypes.BigInt));
 				Add(new Param("EditDateMax",		    SqlTypes.DateTime));
 				Add(new Param("EditDateMin",		    SqlTypes.DateTime));
-				Add(new Param("EditUser",			    SqlTypes.UniqueIdentifier));
+				Add(new Param("EditUser",			    SqlTypes.BigInt));
                 Add(new Param("IsStatistic",            SqlTypes.Bit));
                 Add(new Param("IsActive",               SqlTypes.Bit));
 			}
@@ -126,7 +126,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD.View
             protected override void InitializeParametrs()
             {
                 // UnitID is the only input, so this returns the exercises of one unit.
-                Add(new Param("UnitID", SqlTypes.UniqueIdentifier));
+                Add(new Param("UnitID", SqlTypes.BigInt));
             }
             protected override void InitializeCommandText()
             {

@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Xml;
+using Gemini.Core.BL.Interface;
+using Xunit;
+using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The e-learning plug-in (005) rendering exercises for a learner who is not signed in, so
+    /// nothing is written to the database.
+    /// </summary>
+    public class GMTests
+    {
+        /// <summary>
+        /// The shipped configuration with the e-learning plug-in among its business libraries.
+        /// </summary>
+        private class GMEnvironment : Gemini.Configuration.XML.BL.Base.Environment
+        {
+            public GMEnvironment()
+                : base("Enterprise", TestEnvironment.Directory, false, false, LoadConfig())
+            {
+            }
+
+            private static XmlNode LoadConfig()
+            {
+                XmlNode config = TestEnvironment.LoadConfig();
+                XmlElement bl = config.OwnerDocument.CreateElement("bl");
+                bl.SetAttribute("name", ELearningBL.Dictionary.PLUGIN_NAME);
+                bl.SetAttribute("driver", "MSSQL");
+                config.SelectSingleNode("bls").AppendChild(bl);
+                return config;
+            }
+
+            public override bool AllowSetup
+            {
+                get { return false; }
+            }
+
+            public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog
+            {
+                get { return null; }
+            }
+
+            protected override IUserGroup DoLogin(string Login, string Pwd)
+            {
+                return null;
+            }
+        }
+
+        private static ELearningBL.BO.Exercise NewExercise(ELearningBL.ELearning plugIn, ELearningBL.Dictionary.Exercise.Types type, string xml)
+        {
+            ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
+            exercise.Type = type;
+            exercise.XMLValue = "<?xml version=\"1.0\"?>" + xml;
+            return exercise;
+        }
+
+        private static XmlNode Response(string xml)
+        {
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE>" + xml + "</RESPONSE>");
+            return response.DocumentElement;
+        }
+
+        [Fact]
+        public void OpenGapAnswerIsCheckedAgainstTheCorrectValuesWithSpacingAndCaseIgnored()
+        {
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new GMEnvironment());
+            ELearningBL.BO.Exercise exercise = NewExercise(plugIn, ELearningBL.Dictionary.Exercise.Types.Questions_OpenGap,
+                "<EXERCISE><QUESTIONS><QUESTION>" +
+                "<BOX id=\"1\"><VALUE id=\"11\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[The  Cat]]></VALUE>" +
+                "<VALUE id=\"12\" isAnswerCorrect=\"False\" isAnswerCommon=\"False\"><![CDATA[dog]]></VALUE></BOX>" +
+                "<BOX id=\"2\"><VALUE id=\"21\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[mouse]]></VALUE></BOX>" +
+                "</QUESTION></QUESTIONS></EXERCISE>");
+
+            XmlDocument result = plugIn.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                Response("<CHECK_EXERCISE><BOX id=\"1\"><![CDATA[ the cat ]]></BOX><BOX id=\"2\"><![CDATA[dog]]></BOX></CHECK_EXERCISE>" +
+                         "<OBJECT_SIZE><OBJECT id=\"1\" width=\"120\" height=\"24\" /></OBJECT_SIZE>"), false);
+
+            XmlNode right = result.SelectSingleNode("//BOX[@id='1']");
+            XmlNode wrong = result.SelectSingleNode("//BOX[@id='2']");
+            Assert.Equal("1", result.DocumentElement.GetAttribute("points"));
+            Assert.Equal("1", right.Attributes["isAnswerCorrect"].Value);
+            Assert.Equal(" the cat ", right.InnerText);
+            Assert.Equal("120", right.Attributes["width"].Value);
+            Assert.Equal("0", wrong.Attributes["isAnswerCorrect"].Value);
+            Assert.Equal("dog", wrong.InnerText);
+            Assert.Null(wrong.Attributes["width"]);
+        }
+
+        [Fact]
+        public void MultipleChoiceIsCheckedInTheOrderTheLoadShowedAndOnlyTickedOptionsAreMarked()
+        {
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new GMEnvironment());
+            ELearningBL.BO.Exercise exercise = NewExercise(plugIn, ELearningBL.Dictionary.Exercise.Types.Questions_ABCD,
+                "<EXERCISE><QUESTIONS><QUESTION>" +
+                "<BOX id=\"1\" isAnswerCorrect=\"1\">A</BOX><BOX id=\"2\" isAnswerCorrect=\"0\">B</BOX>" +
+                "<BOX id=\"3\" isAnswerCorrect=\"0\">C</BOX><BOX id=\"4\" isAnswerCorrect=\"1\">D</BOX>" +
+                "</QUESTION></QUESTIONS></EXERCISE>");
+
+            XmlDocument loaded = plugIn.Exercise.Render.Load(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None, false);
+            string[] shown = loaded.SelectNodes("//QUESTION/BOX").Cast<XmlNode>().Select(box => box.Attributes["id"].Value).ToArray();
+            XmlNode order = loaded.DocumentElement.SelectSingleNode("OBJECT_ORDER");
+
+            XmlDocument result = plugIn.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                Response(order.OuterXml + "<CHECK_EXERCISE><BOX id=\"1\" answerID=\"1\" /><BOX id=\"2\" answerID=\"1\" />" +
+                         "<BOX id=\"3\" answerID=\"0\" /></CHECK_EXERCISE>"), false);
+
+            Assert.Equal(shown, result.SelectNodes("//QUESTION/BOX").Cast<XmlNode>().Select(box => box.Attributes["id"].Value).ToArray());
+            Assert.Equal("1", result.DocumentElement.GetAttribute("points"));
+            Assert.Equal("1", result.SelectSingleNode("//BOX[@id='1']").Attributes["isAnswerCorrect"].Value);
+            Assert.Equal("0", result.SelectSingleNode("//BOX[@id='2']").Attributes["isAnswerCorrect"].Value);
+            Assert.Equal(string.Empty, result.SelectSingleNode("//BOX[@id='3']").Attributes["isAnswerCorrect"].Value);
+            Assert.Equal(string.Empty, result.SelectSingleNode("//BOX[@id='4']").Attributes["isAnswerCorrect"].Value);
+        }
+    }
+}

@@ -592,7 +592,12 @@ namespace LORLARIA.GM.N610.ELearning.BL
         {
             Course = 1,
             Unit = 2,
-            Exercise = 3
+            Exercise = 3,
+
+            // The names the editor screens use for the same contexts.
+            EducationObject = Course,
+            Element = Unit,
+            Main = Unit
         }
         /// <summary>
         /// These values are bit flags. History | Revision = 3.
@@ -601,7 +606,10 @@ namespace LORLARIA.GM.N610.ELearning.BL
         {
             None = 0,
             History = 1 << 0,
-            Revision = 1 << 1
+            Revision = 1 << 1,
+
+            // The name the web player uses for the plain mode.
+            ModeType_Normal = None
         }
     }
 }

@@ -3,22 +3,22 @@ using System.Collections.Generic;
 namespace Gemini.Core.BL.Interface
 {
     /// <summary>
-    /// A category value of a plug-in: one entry of a list typed by TypeID.
+    /// A category value of one type, as the category combo box shows and creates it.
     /// </summary>
-    public interface ICategorizationBO : BO.IBaseUnique<long?>
+    public interface ICategorizationBO
     {
+        long? ID { get; set; }
         int? TypeID { get; set; }
         string Value { get; set; }
     }
 
     /// <summary>
-    /// Category store of a plug-in as the category controls use it: the entries of a type, a new
-    /// entry, and saving one.
+    /// Business logic of the categories: the values of a type, a new value and its creation.
     /// </summary>
     public interface ICategorizationDAL
     {
-        List<ICategorizationBO> RestoreByTypeID(int? TypeID);
         ICategorizationBO New();
         bool Create(ICategorizationBO Category);
+        List<ICategorizationBO> RestoreByTypeID(int? TypeID);
     }
 }

@@ -365,6 +365,16 @@ namespace LORLARIA.GM.N610.ELearning.BL
             
 
             /// <summary>
+            /// Commands of the exercise view (DBD.View.Exercise.Commands) under the names its data
+            /// access uses.
+            /// </summary>
+            public static class SP
+            {
+                public const int ExerciseRestore = (int)DBD.View.Exercise.Commands.RestoreBySearch;
+                public const int Exercise_Restore_Unit = (int)DBD.View.Exercise.Commands.RestoreByUnitID;
+            }
+
+            /// <summary>
             /// These values are negative, with None at 0.
             /// </summary>
             public enum AuxyliaryTypes
@@ -582,7 +592,12 @@ namespace LORLARIA.GM.N610.ELearning.BL
         {
             Course = 1,
             Unit = 2,
-            Exercise = 3
+            Exercise = 3,
+
+            // The names the editor screens use for the same contexts.
+            EducationObject = Course,
+            Element = Unit,
+            Main = Unit
         }
         /// <summary>
         /// These values are bit flags. History | Revision = 3.
@@ -591,7 +606,10 @@ namespace LORLARIA.GM.N610.ELearning.BL
         {
             None = 0,
             History = 1 << 0,
-            Revision = 1 << 1
+            Revision = 1 << 1,
+
+            // The name the web player uses for the plain mode.
+            ModeType_Normal = None
         }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using LORLARIA.FM.N005.VariableRepository.BL;
+using LORLARIA.CM.N202.VariableRepository.BL;
 using Gemini.Core.BL.Base;
 
 namespace LORLARIA.RG.N1504.BL

@@ -12,42 +12,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class GMTests
     {
-        /// <summary>
-        /// The shipped configuration with the e-learning plug-in among its business libraries.
-        /// </summary>
-        private class GMEnvironment : Gemini.Configuration.XML.BL.Base.Environment
-        {
-            public GMEnvironment()
-                : base("Enterprise", TestEnvironment.Directory, false, false, LoadConfig())
-            {
-            }
-
-            private static XmlNode LoadConfig()
-            {
-                XmlNode config = TestEnvironment.LoadConfig();
-                XmlElement bl = config.OwnerDocument.CreateElement("bl");
-                bl.SetAttribute("name", ELearningBL.Dictionary.PLUGIN_NAME);
-                bl.SetAttribute("driver", "MSSQL");
-                config.SelectSingleNode("bls").AppendChild(bl);
-                return config;
-            }
-
-            public override bool AllowSetup
-            {
-                get { return false; }
-            }
-
-            public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog
-            {
-                get { return null; }
-            }
-
-            protected override IUserGroup DoLogin(string Login, string Pwd)
-            {
-                return null;
-            }
-        }
-
         private static ELearningBL.BO.Exercise NewExercise(ELearningBL.ELearning plugIn, ELearningBL.Dictionary.Exercise.Types type, string xml)
         {
             ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
@@ -66,7 +30,7 @@ namespace Enterprise.Tests
         [Fact]
         public void OpenGapAnswerIsCheckedAgainstTheCorrectValuesWithSpacingAndCaseIgnored()
         {
-            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new GMEnvironment());
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new TestEnvironment());
             ELearningBL.BO.Exercise exercise = NewExercise(plugIn, ELearningBL.Dictionary.Exercise.Types.Questions_OpenGap,
                 "<EXERCISE><QUESTIONS><QUESTION>" +
                 "<BOX id=\"1\"><VALUE id=\"11\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[The  Cat]]></VALUE>" +
@@ -92,7 +56,7 @@ namespace Enterprise.Tests
         [Fact]
         public void MultipleChoiceIsCheckedInTheOrderTheLoadShowedAndOnlyTickedOptionsAreMarked()
         {
-            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new GMEnvironment());
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new TestEnvironment());
             ELearningBL.BO.Exercise exercise = NewExercise(plugIn, ELearningBL.Dictionary.Exercise.Types.Questions_ABCD,
                 "<EXERCISE><QUESTIONS><QUESTION>" +
                 "<BOX id=\"1\" isAnswerCorrect=\"1\">A</BOX><BOX id=\"2\" isAnswerCorrect=\"0\">B</BOX>" +

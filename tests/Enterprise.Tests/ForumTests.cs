@@ -8,34 +8,10 @@ namespace Enterprise.Tests
 {
     public class ForumTests
     {
-        /// <summary>
-        /// The shipped configuration with the forum plug-in added to its business libraries.
-        /// </summary>
-        private class ForumEnvironment : Gemini.Configuration.XML.BL.Base.Environment
-        {
-            private static XmlNode LoadConfig()
-            {
-                XmlNode config = TestEnvironment.LoadConfig();
-                XmlElement bl = config.OwnerDocument.CreateElement("bl");
-                bl.SetAttribute("name", "LORLARIA.GM.612.Forum.BL");
-                bl.SetAttribute("driver", "MSSQL");
-                config.SelectSingleNode("bls").AppendChild(bl);
-                return config;
-            }
-
-            public ForumEnvironment() : base("Enterprise", TestEnvironment.Directory, false, false, LoadConfig()) { }
-
-            public override bool AllowSetup { get { return false; } }
-
-            public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog { get { return null; } }
-
-            protected override Gemini.Core.BL.Interface.IUserGroup DoLogin(string Login, string Pwd) { return null; }
-        }
-
         [Fact]
         public void ModeratorIsOfferedAndMayGiveOnlyThePostStatusesHeHasTheRightTo()
         {
-            ForumEnvironment environment = new ForumEnvironment();
+            TestEnvironment environment = new TestEnvironment();
             // The moderator may publish posts, nothing else.
             environment.OnCheckAccess += (User, ClientID, ObjectBID, ObjectName, Right) =>
                 ClientID == Dictionary.Clients.Table_Post_StatusBID && ObjectBID == Dictionary.Objects.BL.Post_Status_Published;

@@ -51,6 +51,22 @@ namespace LORLARIA.FM.N001.Account.BL
 
             #endregion
 
+            #region Save
+
+            /// <summary>
+            /// Creates a group without ID, updates one with ID.
+            /// </summary>
+            public MethodResult Save(BO.Group Group)
+            {
+                if (Group == null)
+                {
+                    return new MethodResult(false);
+                }
+                return new MethodResult(Group.ID.HasValue ? BLP._dal.Group.Update(Group) : BLP._dal.Group.Create(Group));
+            }
+
+            #endregion
+
             #region View
 
             public List<BO.View.Group> View_Restore()

@@ -51,6 +51,14 @@ namespace LORLARIA.FM.N001.Account.BL
 
             #region Restore
 
+            /// <summary>
+            /// Every registered screen of every client.
+            /// </summary>
+            public List<BO.WinFormsPlugin> Restore()
+            {
+                return BLP._dal.WinFormsPlugin.Restore();
+            }
+
             public BO.WinFormsPlugin Restore(long? ID)
             {
                 return BLP._dal.WinFormsPlugin.Restore(ID);

@@ -135,6 +135,18 @@ namespace LORLARIA.FM.N001.Account.BL
             }
 
             /// <summary>
+            /// Creates a client without ID, updates one with ID.
+            /// </summary>
+            public MethodResult Save(BO.Client Client)
+            {
+                if (Client == null)
+                {
+                    return new MethodResult(false);
+                }
+                return new MethodResult(Client.ID.HasValue ? BLP._dal.Client.Update(Client) : BLP._dal.Client.Create(Client));
+            }
+
+            /// <summary>
             /// Deletes every client row; a failure comes back in the result.
             /// </summary>
             public MethodResult Delete()

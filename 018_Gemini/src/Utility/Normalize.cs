@@ -171,7 +171,8 @@ namespace Gemini.Utility {
         public enum DateTimeFormatType {
             Time,
             Date,
-            Full
+            Full,
+            MainCountry = Full, ISODTZ = Full
         }
 
         public static string DateTimeFormat(DateTime? DateTime) {

@@ -31,7 +31,7 @@ namespace Gemini.Core.BL.Base
                 _exception = null;
             }
 
-            public Message(string Text, Exception Exception)
+            public Message(string Text, System.Exception Exception)
             {
                 _text = Text;
                 _type = TextType.Exception;
@@ -168,7 +168,7 @@ namespace Gemini.Core.BL.Base
             _isExceptions = true;
         }
 
-        public MethodResult(String Text, Exception Exception)
+        public MethodResult(String Text, System.Exception Exception)
         {
             MessageList.Add(new Message(Text, Exception));
 

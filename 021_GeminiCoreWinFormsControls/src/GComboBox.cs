@@ -175,7 +175,7 @@ namespace Gemini.Core.WinForms.Controls
             }            
         }
 
-        public void SetDataSource(IList List, string[] Properties)
+        public void SetDataSource(IList List, params string[] Properties)
         {
             this.SetDataSource(List, Properties, false);
         }

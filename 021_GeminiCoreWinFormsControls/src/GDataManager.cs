@@ -965,7 +965,7 @@ namespace Gemini.Core.WinForms.Controls
         /// Set Or Initialize DataColumn List
         /// </summary>
         /// <param name="PropertyNames">Properties To Be Used In Grid</param>
-        public void InitColumns(string[] PropertyNames)
+        public void InitColumns(params string[] PropertyNames)
         {
             _columnsInitialized = false;
             _PropertyNames = PropertyNames;

@@ -44,8 +44,32 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    /// <summary>
+    /// User control with an appearance (its back colour, fore colour and font apply to the control).
+    /// </summary>
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate
+            {
+                if (Appearance.Options.UseBackColor)
+                {
+                    BackColor = Appearance.BackColor;
+                }
+                if (Appearance.Options.UseForeColor)
+                {
+                    ForeColor = Appearance.ForeColor;
+                }
+                if (Appearance.Options.UseFont)
+                {
+                    Font = Appearance.Font;
+                }
+            };
+        }
+
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class XtraScrollableControl : ScrollableControl

@@ -26,7 +26,7 @@ namespace LORLARIA.FM {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PI.FM.Images", typeof(Images).Assembly);
+                    global::System.Resources.ResourceManager temp = new PngResourceManager("PI.FM.Images", typeof(Images).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -149,7 +149,7 @@ namespace LORLARIA.FM.N000.Base.WinForms
             }
 
             // Získání optimalizovaného a nezmenšeného html
-            string tmpNotOptimalized = Utility.HTMLOptymalize(HtmlEditorControl.InnerHtml);
+            string tmpNotOptimalized = Gemini.Utility.Normalize.HTML_OPTYMALIZATION(HtmlEditorControl.InnerHtml);
 
             // Pokud je html prázdné pak se vrací prázdný řetězec
             if (string.IsNullOrEmpty(tmpNotOptimalized))

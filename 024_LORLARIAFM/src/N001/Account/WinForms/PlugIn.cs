@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Gemini.Core.WinForms.Interface;
 
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.FM.N001.Account.BL.Dictionary;
+using static LORLARIA.FM.N001.Account.BL.Dictionary;
 using LORLARIA.FM.N001.Account.WinForms.Config;
 using LORLARIA.FM.N001.Account.WinForms.Client;
 using LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Gemini.Core.BL.Dictionary;
-using Gemini.Core.BL.Exception;
-using Gemini.Core.Config;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Interface;

@@ -8,6 +8,7 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
+using IEnvironment = Gemini.Core.WinForms.Interface.IEnvironment;
 
 #endregion
 

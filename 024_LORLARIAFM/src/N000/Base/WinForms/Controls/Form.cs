@@ -98,7 +98,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
     /// </summary>
     /// <param name="Text">Текст, который добавляется в начало</param>
     /// <param name="Exception">Ошибка</param>
-    public void DispalyMessage(string Text, Exception Exception)
+    public void DispalyMessage(string Text, System.Exception Exception)
     {
       var MethodResult = new MethodResult(Text, Exception);
       DispalyMessage(MethodResult);

@@ -291,7 +291,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
 					foreach (Gemini.Core.WinForms.Controls.Interface.IControlActionDescription actionDesc in Control.ControlActionContainer.Get(groupName)) {
 						// Flag test: an action shows on the ribbon only when its visibility
 						// includes the Ribbon bit; other bits are ignored.
-						if (((int)actionDesc.ControlActionVisibility & (int)Gemini.Core.WinForms.Controls.Type.ControlActionVisibility.Ribbon) == (int)Gemini.Core.WinForms.Controls.Type.ControlActionVisibility.Ribbon) {
+						if (((int)actionDesc.ControlActionVisibility & (int)Gemini.Core.WinForms.Controls.Type.ControlActionVisibilityType.Ribbon) == (int)Gemini.Core.WinForms.Controls.Type.ControlActionVisibilityType.Ribbon) {
 							DevExpress.XtraBars.BarLargeButtonItem barButton = new BarLargeButtonItem(this._barManager, Environment.Translator["GeminiRibbon", actionDesc.TitleKey]);
 							barButton.Glyph = actionDesc.Image;
 							

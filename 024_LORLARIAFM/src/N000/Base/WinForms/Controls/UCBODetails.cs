@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTab;
 
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
@@ -21,7 +20,6 @@ using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Dictionary;
 
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.FM.N000.Base.WinForms.Plugins;
 
 namespace LORLARIA.FM.N000.Base.WinForms.Controls
 {
@@ -314,7 +312,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
                     }
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Exceptions thrown while binding, confirming or saving are shown to the user and
                 // the method returns false.

@@ -11,8 +11,9 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 using Gemini.Core.WinForms.Controls.Interface;
 using DevExpress.XtraEditors;
 
@@ -175,7 +176,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
             if(ParamSearch != null)
             {
                 // Nastaví se předávaná kritéria.
-                DataManager.CurrentSearchCriteria = ParamSearch;
+                DataManager.CurrentSearchCriteria = (S)ParamSearch;
             }
         }
 
@@ -219,7 +220,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
 
                         // Param then carries the detail's current object and its title back to the
                         // caller.
-                        Param.Object = DetailsView.CurrentUniqueBO;
+                        Param.Object = (LORLARIA.FM.N000.Base.BL.BO.Base)DetailsView.CurrentUniqueBO;
                         Param.ObjectTitle = DetailsView.CurrentUniqueBO.DisplayValue;
                     }
                     else

@@ -6,7 +6,7 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N001.Account.BL.BO;
 

@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Controls.Args;
-using Gemini.Core.WinForms.Controls.DevExpress;
 
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Core.WinForms.Controls.Type;
@@ -256,8 +254,8 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
         {
             if (IsDetailsAvailable && this.Visible)
             {
-                ControlActionContainer.Add(ControlActionContainer.GROUP_DATA + "DetailsMenagemnet", new ControlActionDescription("ViewOrientation", new ControlActionKey(ControlActionType.DetalisMenu, 551), null, ControlActionVisibilityType.Context, Images.Slide_Orientation, new System.EventHandler(RotateDetails)));
-                ControlActionContainer.Add(ControlActionContainer.GROUP_DATA + "DetailsMenagemnet", new ControlActionDescription("ShowHideDetails", new ControlActionKey(ControlActionType.DetalisMenu, 552), null, ControlActionVisibilityType.Context, Images.Send_Receive, new System.EventHandler(ShowDetails)));
+                ControlActionContainer.Add(Gemini.Core.WinForms.Base.ControlActionContainer.GROUP_DATA + "DetailsMenagemnet", new ControlActionDescription("ViewOrientation", new ControlActionKey(ControlActionType.DetalisMenu, 551), null, ControlActionVisibilityType.Context, Images.Slide_Orientation, new System.EventHandler(RotateDetails)));
+                ControlActionContainer.Add(Gemini.Core.WinForms.Base.ControlActionContainer.GROUP_DATA + "DetailsMenagemnet", new ControlActionDescription("ShowHideDetails", new ControlActionKey(ControlActionType.DetalisMenu, 552), null, ControlActionVisibilityType.Context, Images.Send_Receive, new System.EventHandler(ShowDetails)));
             }
 
             base.DoCreateToolbarActions();

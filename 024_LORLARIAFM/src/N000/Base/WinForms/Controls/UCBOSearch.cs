@@ -1,11 +1,10 @@
 using System.Windows.Forms;
 
-using Gemini.Core.BL.Utils;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.BO;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 
 namespace LORLARIA.FM.N000.Base.WinForms.Controls
 {

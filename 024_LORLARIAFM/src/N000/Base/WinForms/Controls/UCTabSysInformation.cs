@@ -45,8 +45,8 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
             if (BOBase != null)
             {
                 _gTextBoxBO_ID.Text = BOBase.ID.ToString();
-                _gTextBoxBO_CreateDate.Text = BOBase.Extension.CreateDate.DateTimeFormat();
-                _gTextBoxBO_EditDate.Text = BOBase.Extension.EditDate.DateTimeFormat();
+                _gTextBoxBO_CreateDate.Text = Normalize.DateTimeFormat(BOBase.Extension.CreateDate);
+                _gTextBoxBO_EditDate.Text = Normalize.DateTimeFormat(BOBase.Extension.EditDate);
 
                 User userCreate = RestoreUser(BOBase.Extension.CreateUser);
                 User userEdit = RestoreUser(BOBase.Extension.EditUser);

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Controls.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using Gemini.Core.BL.Exception;
 using Gemini.Core.BL.Interface.BO;
 
 namespace LORLARIA.FM.N000.Base.WinForms.Controls
@@ -71,5 +70,17 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
             DispalyMessage(MethodResult);
         }
 
+    }
+
+    /// <summary>
+    /// A screen whose search is the base search of the business objects; for screens that keep
+    /// their own data binders.
+    /// </summary>
+    public class UserControl : UserControl<LORLARIA.FM.N000.Base.BL.BO.Base.Search>
+    {
+        public UserControl()
+            : base()
+        {
+        }
     }
 }

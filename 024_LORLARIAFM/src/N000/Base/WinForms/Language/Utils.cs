@@ -4,7 +4,6 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
 using System.Drawing;
-using LORLARIA.FM.N000.Base.Language;
 using IEnvironment = Gemini.Core.BL.Interface.IEnvironment;
 
 namespace LORLARIA.FM.N000.Base.WinForms.Language
@@ -44,7 +43,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Language
         public static ILanguageDescription GetLanguageDescription(IEnvironment Environment
                 , string ISO639_3)
         {
-            return N000.Base.BL.Utils.Language.GetLanguageDescription(Environment, ISO639_3);
+            return Environment.LanguageConfig.Get(ISO639_3);
         }
         /// <summary>
         /// Metoda inicjuje komponent <see cref="GComboBox"/> na potrzeby obsługi języków.
@@ -54,7 +53,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Language
         {
             // With no configured languages the combo box is left untouched; a null ComboBox is not
             // checked and fails only after this point.
-            if (Environment == null || Environment.LanguageConfig.Count < 1)
+            if (Environment == null || Environment.LanguageConfig.Count() < 1)
                 return;
 
             // Items are the configured language descriptions keyed by their ISO639_3 code, which

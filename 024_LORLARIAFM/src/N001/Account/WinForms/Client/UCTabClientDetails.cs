@@ -1,4 +1,3 @@
-using LORLARIA.FM.N001.Account.DataModel.BO;
 using Gemini.Core.WinForms.Controls.Interface;
 using System.Windows.Forms;
 

@@ -6,7 +6,7 @@ using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
-using Images = LORLARIA.FM.N001.Account.WinForms.Config.Properties.Resources;
+using Images = LORLARIA.FM.Images;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Dictionary;
 
@@ -77,7 +77,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Config
         /// </summary>
         protected override void DoCreateToolbarActions()
         {
-            ControlActionContainer.Add(ControlActionContainer.GROUP_DATA,
+            ControlActionContainer.Add(Gemini.Core.WinForms.Base.ControlActionContainer.GROUP_DATA,
                                        new ControlActionDescription("ClearDataBase",
                                                                     new ControlActionKey(ControlActionType.Module, 52),
                                                                     null,

@@ -2,9 +2,10 @@ using Gemini.Core.BL.Base;
 using System.Windows.Forms;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N001.Account.BL.BO;
 using LORLARIA.FM.N001.Account.BL;
+using Dummy = LORLARIA.FM.N001.Account.BL.BO.Dummy;
 
 namespace LORLARIA.FM.N001.Account.WinForms.Config
 {

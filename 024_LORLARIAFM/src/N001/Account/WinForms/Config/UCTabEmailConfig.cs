@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.WinForms.Controls;
-using LORLARIA.FM.N001.Account.BL.Dictionary;
+using static LORLARIA.FM.N001.Account.BL.Dictionary;
 using Gemini.Dictionary;
 
 namespace LORLARIA.FM.N001.Account.WinForms.Config

@@ -4,13 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Base;
+using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Dictionary;
-using Gemini.Dictionary.Text;
 using LORLARIA.FM.N001.Account.BL.BO.View;
-using LORLARIA.FM.N001.Account.BL.Interface.IFactory;
 using LORLARIA.FM.N001.Account.WinForms.Group.DesignHelper;
-using Description = Gemini.Dictionary.Text.Grid.Description;
+using static Gemini.Dictionary.Text.Grid;
 using Dictionary=LORLARIA.FM.N001.Account.BL.Dictionary;
 
 namespace LORLARIA.FM.N001.Account.WinForms.Group

@@ -161,7 +161,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Session
             // 
             // _gPictureBox
             // 
-            this._gPictureBox.BackgroundImage = global::LORLARIA.FM.N001.Account.WinForms.Images.zoom_128;
+            this._gPictureBox.BackgroundImage = global::LORLARIA.FM.Images.zoom_128;
             this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this._gPictureBox.Location = new System.Drawing.Point(3, 3);

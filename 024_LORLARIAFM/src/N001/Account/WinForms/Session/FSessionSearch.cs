@@ -8,6 +8,7 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 using DevExpress.XtraEditors;
 using Gemini.Core.BL.Interface.BO;

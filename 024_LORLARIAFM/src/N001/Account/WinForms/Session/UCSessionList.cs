@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 
 using Gemini.Core.WinForms.Base;
+using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Controls.Args;
-using Gemini.Core.WinForms.Controls.DevExpress;
 using Gemini.Core.WinForms.Controls.Interface;
 
 using LORLARIA.FM.N001.Account.BL.BO.View;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.BL.Dictionary;
 
 
 namespace LORLARIA.FM.N001.Account.WinForms.Session

@@ -10,6 +10,8 @@ using LORLARIA.FM.N001.Account.BL;
 
 namespace LORLARIA.FM.N001.Account.WinForms.Session
 {
+    using Group = LORLARIA.FM.N001.Account.BL.BO.Group;
+    using User = LORLARIA.FM.N001.Account.BL.BO.User;
     /// <summary>
     /// Read-only tab showing one session and its user. Most fields are bound in OnInitialize;
     /// session type, start date and the expiry colour are set in DoRestore.

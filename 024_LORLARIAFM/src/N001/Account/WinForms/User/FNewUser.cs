@@ -313,7 +313,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
             // _pictureBox
             // 
             this._pictureBox.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this._pictureBox.BackgroundImage = global::LORLARIA.FM.N001.Account.WinForms.Images.plus_128;
+            this._pictureBox.BackgroundImage = global::LORLARIA.FM.Images.plus_128;
             this._pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._pictureBox.Location = new System.Drawing.Point(0, 30);
             this._pictureBox.Margin = new System.Windows.Forms.Padding(0);
@@ -499,7 +499,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
             // gPictureBox1
             // 
             this.gPictureBox1.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.gPictureBox1.BackgroundImage = global::LORLARIA.FM.N001.Account.WinForms.Images.plus_128;
+            this.gPictureBox1.BackgroundImage = global::LORLARIA.FM.Images.plus_128;
             this.gPictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.gPictureBox1.Location = new System.Drawing.Point(0, 31);
             this.gPictureBox1.Margin = new System.Windows.Forms.Padding(0);

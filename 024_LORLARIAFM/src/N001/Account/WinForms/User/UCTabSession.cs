@@ -6,16 +6,15 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.Interface;
 
-using LORLARIA.BL.Security.DAL.Authorization.View;
-
 using LORLARIA.FM.N000.Base.WinForms.Classes;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
 
 using LORLARIA.FM.N001.Account.WinForms.Session;
-using LORLARIA.FM.N001.Account.BL.BO.View.Session;
+using static LORLARIA.FM.N001.Account.BL.BO.View.Session;
 
 namespace LORLARIA.FM.N001.Account.WinForms.User
 {

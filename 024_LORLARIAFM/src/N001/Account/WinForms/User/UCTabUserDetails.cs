@@ -3,12 +3,14 @@ using Gemini.Utility.Collections;
 using Gemini.Utility;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N001.Account.BL.BO;
 using Gemini.Core.WinForms.Controls;
 
 namespace LORLARIA.FM.N001.Account.WinForms.User
 {
+    using Group = LORLARIA.FM.N001.Account.BL.BO.Group;
     /// <summary>
     /// Tab showing one user's account details, filled from the data manager of the owning details
     /// control.

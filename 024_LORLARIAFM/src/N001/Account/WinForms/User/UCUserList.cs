@@ -3,16 +3,15 @@ using System.Linq;
 
 using Gemini.Core.BL.BO;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Controls.Args;
-using Gemini.Core.WinForms.Controls.DevExpress;
+using Gemini.Core.WinForms.Controls.Type;
+using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
 
 using LORLARIA.FM.N001.Account.BL.BO;
-using LORLARIA.FM.N001.Account.BL.Dictionary;
+using static LORLARIA.FM.N001.Account.BL.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using Gemini.Core.BL.Exception;
 
 namespace LORLARIA.FM.N001.Account.WinForms.User
 {

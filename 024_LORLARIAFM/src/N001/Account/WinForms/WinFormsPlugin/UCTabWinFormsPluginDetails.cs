@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Gemini.Utility;
-using Gemini.Core.WinForms.ControlsViewManager;
 using Gemini.Core.WinForms.Controls;
 using MSDN.Html.Editor;
 using LORLARIA.FM.N001.Account.BL.BO;
@@ -12,6 +11,7 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 namespace LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin
 {
+    using Client = LORLARIA.FM.N001.Account.BL.BO.Client;
 	public class UCTabWinFormsPluginDetails : TabPageContainerControl
 	{
 		private IContainer components;

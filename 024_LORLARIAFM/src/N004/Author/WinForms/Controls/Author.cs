@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Dictionary;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.FM.N004.Author.BL;
-using LORLARIA.FM.N004.Author.BL.Dictionary;
+using static LORLARIA.FM.N004.Author.BL.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.BL;
 using Gemini.Core.BL.BO;
@@ -438,7 +438,7 @@ namespace LORLARIA.FM.N004.Author.WinForms.Controls
             // 
             // _gPictureBox
             // 
-            this._gPictureBox.BackgroundImage = global::LORLARIA.FM.N004.Author.WinForms.Images.Author_128x128;
+            this._gPictureBox.BackgroundImage = global::LORLARIA.FM.Images.Author_128x128;
             this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this._gPictureBox.Location = new System.Drawing.Point(3, 3);

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using LORLARIA.FM.N001.Account.BL;
-using LORLARIA.FM.N001.Account.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.BL;
 using Gemini.Core.WinForms.Controls;
@@ -8,9 +7,7 @@ using Gemini.Core.BL.BO;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.FM.N001.Account.BL.BO.View;
-using LORLARIA.FM.N011.SongbookReport.BL;
-using LORLARIA.FM.N011.StatementReport.BL;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Filtering;
 using Gemini.Core.BL.Interface;

@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+
+using Gemini.Core.BL.Interface.BO;
+using Gemini.Core.WinForms.Controls;
+using Gemini.Core.WinForms.Controls.Type;
+
+using LORLARIA.FM.N000.Base.WinForms.Controls;
+
+namespace LORLARIA.FM.N001.Account.WinForms.Client
+{
+    /// <summary>
+    /// List of the clients (the modules the screens and groups belong to), with their details
+    /// beside it. Clients come with the plug-ins, so none is added or deleted here; their name and
+    /// description can be changed.
+    /// </summary>
+    public partial class UCClientList : UCBOList<BL.BO.Client, UCClientDetails, N000.Base.BL.BO.Base.Search>
+    {
+        /// <summary>
+        /// Created on first use, because Environment is needed to build it.
+        /// </summary>
+        private BL.Account _blAccount;
+
+        public UCClientList()
+        {
+            InitializeComponent();
+        }
+
+        protected virtual BL.Account BLAccount
+        {
+            get
+            {
+                if (_blAccount == null)
+                {
+                    _blAccount = new BL.Account(Environment);
+                }
+                return _blAccount;
+            }
+        }
+
+        protected override void InitAll()
+        {
+            base.InitAll();
+
+            DataManager.AllowedActions = ControlActionType.Refresh | ControlActionType.Save;
+
+            // The captions below are matched to these columns by position.
+            DataManager.InitColumns(new string[] { "ID", "Name", "Description" });
+
+            DataManager.ColumnCaptions = new string[] { Gemini.Dictionary.Text.Grid.ID.Value, Gemini.Dictionary.Text.Grid.Name.Value,
+                Gemini.Dictionary.Text.Grid.Description.Value };
+        }
+
+        /// <summary>
+        /// The details view saves the client; the row is then read again.
+        /// </summary>
+        protected override void OnSave(GDataManagerArgs<BL.BO.Client> Args)
+        {
+            if (Args.Object != null)
+            {
+                DetailsView.Save();
+                DataManager.Current = BLAccount.Client.Restore(DetailsView.CurrentBO.ID);
+            }
+        }
+
+        protected override IList<BL.BO.Client> OnLoadData(GDataManagerArgs Args)
+        {
+            return BLAccount.Client.Restore();
+        }
+
+        /// <summary>
+        /// Returns null because clients are not added from here.
+        /// </summary>
+        protected override BL.BO.Client OnCreate(GDataManagerArgs Args)
+        {
+            return null;
+        }
+
+        protected override BL.BO.Client DoRestoreCurrent(IBaseUnique<long?> BO)
+        {
+            return BLAccount.Client.Restore(BO.ID);
+        }
+    }
+}

@@ -487,7 +487,7 @@ namespace DevExpress.XtraEditors
     /// Two panels with a draggable splitter between them; Horizontal puts them side by side and
     /// SplitterPosition is the size of Panel1.
     /// </summary>
-    public class SplitContainerControl : Control
+    public class SplitContainerControl : Control, ISupportInitialize
     {
         private const int SplitterSize = 5;
         private bool _horizontal = true;
@@ -512,6 +512,14 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
         internal bool LayingOut { get; private set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public bool Horizontal
         {

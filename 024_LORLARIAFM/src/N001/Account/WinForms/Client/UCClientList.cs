@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
@@ -73,6 +74,18 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
         protected override BL.BO.Client OnCreate(GDataManagerArgs Args)
         {
             return null;
+        }
+
+        /// <summary>
+        /// Fills the pick result when the list runs in Select mode (a client chosen for another
+        /// screen); this requires a current row.
+        /// </summary>
+        public override void DialogResultOK()
+        {
+            Param.Object = DataManager.Current;
+            Param.ObjectTitle = DataManager.Current.DisplayValue;
+            Param.ObjectID = DataManager.Current.ID;
+            Param.ObjectList = DataManager.GetSelectedObjects().Select<BL.BO.Client, N000.Base.BL.BO.Base>(x => x).ToList();
         }
 
         protected override BL.BO.Client DoRestoreCurrent(IBaseUnique<long?> BO)

@@ -131,7 +131,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Session
             // returned here.
             Param myParam = new Param(ShowMode.SelectDialog);
             BL.BO.User.Search mySearch = new BL.BO.User.Search();
-            Environment.WindowsHandler.Show("LORLARIA.FM.001.Account.WinForms", new AccessDescription(BL.Dictionary.Objects.UI.UserList), myParam, mySearch);
+            Environment.WindowsHandler.Show("PI.FM.001.Account.WinForms", new AccessDescription(BL.Dictionary.Objects.UI.UserList), myParam, mySearch);
 
             return myParam.Object;
         }

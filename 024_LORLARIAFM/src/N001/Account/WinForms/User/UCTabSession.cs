@@ -58,7 +58,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
             // same list. If Show returns null the field stays null, so the next call tries again.
             if (_UCSessionList == null)
             {
-                _UCSessionList = (UCSessionList)Environment.WindowsHandler.Show(UCDetails, null, "LORLARIA.FM.001.Account.WinForms",
+                _UCSessionList = (UCSessionList)Environment.WindowsHandler.Show(UCDetails, null, "PI.FM.001.Account.WinForms",
                     new AccessDescription(Dictionary.Objects.UI.SessionList, null), new Param(ShowMode.List), ParamSearch);
                 if (_UCSessionList != null)
                 {

@@ -9,37 +9,10 @@ namespace Enterprise.Tests
 {
     public class WATests
     {
-        /// <summary>
-        /// The shipped configuration with the page manager added to its business libraries.
-        /// </summary>
-        private class WAEnvironment : Gemini.Configuration.XML.BL.Base.Environment
-        {
-            public WAEnvironment()
-                : base("Enterprise", TestEnvironment.Directory, false, false, Config())
-            {
-            }
-
-            private static XmlNode Config()
-            {
-                XmlNode config = TestEnvironment.LoadConfig();
-                XmlElement bl = config.OwnerDocument.CreateElement(Gemini.Dictionary.Node.Bl);
-                bl.SetAttribute(Gemini.Dictionary.Attribute.Name, Dictionary.PLUGIN_NAME);
-                bl.SetAttribute(Gemini.Dictionary.Attribute.Driver, "MSSQL");
-                config.SelectSingleNode(Gemini.Dictionary.Node.Bls).AppendChild(bl);
-                return config;
-            }
-
-            public override bool AllowSetup { get { return false; } }
-
-            public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog { get { return null; } }
-
-            protected override IUserGroup DoLogin(string Login, string Pwd) { return null; }
-        }
-
         [Fact]
         public void PageTemplateGivesOneEntryPerComponentAndRejectsSlotsUsedTwiceOrDefaultsWithoutSlot()
         {
-            Manager manager = new Manager(new WAEnvironment());
+            Manager manager = new Manager(new TestEnvironment());
             WebPageTemplate template = manager.WebPageTemplate.New();
             template.Value = "<webpagecomponents>" +
                 "<webpagecomponent componentname=\"StaticPage\" name=\"Article\" slotid=\"1\" slotname=\"Main\" componentid=\"7\" clientid=\"310002\" ismandatory=\"1\" />" +

@@ -188,6 +188,59 @@ namespace Gemini.Utility {
 
         }
 
+        /// <summary>
+        /// Sends the exception report by e-mail through the SMTP server, from and to the addresses
+        /// named in the params of the project's configuration (ConfigParams.ExceptionEmailServer,
+        /// ExceptionEmailFrom, ExceptionEmailTo); without them, or when sending fails, the report is
+        /// logged as Log does.
+        /// </summary>
+        public static void SendExeptionViaEmali(string ProjectName, Exception e, string URL) {
+
+            try {
+
+                System.Xml.XmlNode config = ProjectConfig(ProjectName);
+                StringBuilder body = new StringBuilder();
+                body.AppendLine(URL).AppendLine().AppendLine(e.Message).AppendLine().AppendLine(e.Source).AppendLine().AppendLine(e.StackTrace);
+
+                using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(
+                    ConfigParam(config, Gemini.Dictionary.ConfigParams.ExceptionEmailFrom),
+                    ConfigParam(config, Gemini.Dictionary.ConfigParams.ExceptionEmailTo),
+                    String.Format("Exeption {0}", ProjectName), body.ToString())) {
+
+                    new System.Net.Mail.SmtpClient(ConfigParam(config, Gemini.Dictionary.ConfigParams.ExceptionEmailServer), Gemini.Dictionary.ServerPorts.SMTP).Send(mail);
+                }
+
+            } catch {
+
+                Debug.Log(ProjectName, e, URL);
+
+            }
+        }
+
+        /// <summary>
+        /// The configuration the project's environment is built from: projects\{ProjectName}\ under
+        /// the application directory for a named project, else the application directory itself;
+        /// the encrypted file first, as the web environment reads it.
+        /// </summary>
+        private static System.Xml.XmlNode ProjectConfig(string ProjectName) {
+
+            string directory = String.IsNullOrEmpty(ProjectName) ? AppDomain.CurrentDomain.BaseDirectory : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Gemini.Dictionary.Path.ResorcesProjects, ProjectName);
+            System.Xml.XmlDocument config = new System.Xml.XmlDocument();
+            config.XmlResolver = null;
+
+            if (File.Exists(System.IO.Path.Combine(directory, Gemini.Dictionary.File.ConfigEncrypted))) {
+                config.Load(Cipher.DES.Decrypt(System.IO.Path.Combine(directory, Gemini.Dictionary.File.ConfigEncrypted), Gemini.Dictionary.ServerPorts.Key, Gemini.Dictionary.ServerPorts.IV));
+            } else {
+                config.Load(System.IO.Path.Combine(directory, Gemini.Dictionary.File.Config));
+            }
+            return config.DocumentElement;
+        }
+
+        private static string ConfigParam(System.Xml.XmlNode Config, string Name) {
+
+            return XML.Attribute.Get.String(Config.SelectSingleNode(String.Format("{0}/{1}[@{2}='{3}']", Gemini.Dictionary.Node.Params, Gemini.Dictionary.Node.Param, Gemini.Dictionary.Attribute.Name, Name)), Gemini.Dictionary.Attribute.Value);
+        }
+
         public static string GetCurrentVersion () {
             // Reports the version of the assembly that called this method, not of this assembly;
             // null when no name is available.

@@ -4,16 +4,15 @@ using System.Diagnostics;
 using System.Xml.XPath;
 
 using Gemini.Utility;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 using Gemini.Core.WebApplication;
 using Gemini.Core.WebApplication.Base;
-using Gemini.Core.WebApplication.Interface.Base;
 
 using Gemini.Core.WebApplication.Interface;
 
 using LORLARIA.RG.N1504.BL;
-using LORLARIA.RG.N1504.BL.Dictionary;
+using static LORLARIA.RG.N1504.BL.Dictionary;
 using LORLARIA.RG.N1504.BL.BO.View;
 
 namespace LORLARIA.RG.N1504.WebApplication

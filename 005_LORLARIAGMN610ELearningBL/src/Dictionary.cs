@@ -340,6 +340,9 @@ namespace LORLARIA.GM.N610.ELearning.BL
             public enum Types
             {
                 None = 0,
+                // Only for the notice that no revision is left (ELearning_Ajax.NoMoreRevision); never stored,
+                // so its value is kept clear of the stored types.
+                IncorrectRevision = 100,
                 ComboBox_Section = 1,
                 OpenGap_Section = 2,
                 MovingBox_Section = 3,

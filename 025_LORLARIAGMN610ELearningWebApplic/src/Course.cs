@@ -4,7 +4,7 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.GM.N610.ELearning.BL;
 using BO = LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using System.Linq;
 
 

@@ -5,13 +5,13 @@ using System.Xml;
 using System.Xml.XPath;
 
 using Gemini.Utility;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.WebApplication.Base;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 
 namespace LORLARIA.GM.N610.ELearning.WebApplication
@@ -295,9 +295,9 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             XmlNode ExerciseTextNode = Node.Add(ExerciseXML, BL.Dictionary.Exercise.XMLNodes.Exercise_Text, true);
             StringBuilder sb = new StringBuilder();
             string message = string.Empty;
-            // The same-day case gets a "nothing more today" text; any other date names that date
-            // in the system date format.
-            if (DateTime.Now.Date == DateRevision.Value.Date)
+            // No date (a missing or malformed DateRevision) and the same-day case get a "nothing
+            // more today" text; any other date names that date in the system date format.
+            if (DateRevision.HasValue == false || DateTime.Now.Date == DateRevision.Value.Date)
             {
                 message = "Brak dalszyk zaplanowanych powtórek na dzień dzisiejszy";
             }

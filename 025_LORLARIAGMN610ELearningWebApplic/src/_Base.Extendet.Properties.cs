@@ -1,4 +1,4 @@
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.GM.N610.ELearning.BL;

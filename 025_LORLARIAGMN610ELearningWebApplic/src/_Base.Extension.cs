@@ -3,7 +3,7 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.WebApplication.Interface;
 
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.WebApplication
 {

@@ -22,9 +22,22 @@ namespace Enterprise.Tests
             return document.DocumentElement;
         }
 
+        private LORLARIA.FM.N001.Account.BL.Account _account;
+        private Gemini.Core.BL.Interface.DAL.IChangeLog _changeLog;
+
         public TestEnvironment()
-            : base("Enterprise", Directory, false, false, LoadConfig())
+            : this(LoadConfig())
         {
+        }
+
+        public TestEnvironment(XmlNode Config)
+            : base("Enterprise", Directory, false, false, Config)
+        {
+        }
+
+        public LORLARIA.FM.N001.Account.BL.Account Account
+        {
+            get { return _account ?? (_account = new LORLARIA.FM.N001.Account.BL.Account(this)); }
         }
 
         public override bool AllowSetup
@@ -34,12 +47,29 @@ namespace Enterprise.Tests
 
         public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog
         {
-            get { return null; }
+            get { return _changeLog ?? (_changeLog = new LORLARIA.FM.N002.ChangeLog.BL.ChangeLog(this)); }
         }
 
+        protected override ISessionManager CreateSessionManager()
+        {
+            return new LORLARIA.FM.N001.Account.BL.Session(this) { IP = "127.0.0.1", ClientName = "Enterprise.Tests", ClientType = 1 };
+        }
+
+        /// <summary>
+        /// As the web environment (051) logs in: the user, a session for him, and the attempt recorded.
+        /// </summary>
         protected override IUserGroup DoLogin(string Login, string Pwd)
         {
-            return null;
+            IUserGroup user = Account.User.View.LoginUser(Login, Pwd);
+            long? sessionID = null;
+            if (user != null)
+            {
+                ISession session = SessionManager.Create(user, SessionTimeOut, false);
+                ((LORLARIA.FM.N001.Account.BL.Session)SessionManager).Current = session as LORLARIA.FM.N001.Account.BL.BO.Session;
+                sessionID = session.ID;
+            }
+            Account.User.LoginAttempt(Login, Pwd, sessionID, (user != null) ? user.ID : null);
+            return user;
         }
     }
 }

@@ -105,7 +105,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
                 Add(new Param("Archived", Gemini.Core.BL.DAL.SqlTypes.Bit));
                 // The new row ID comes back as the return value of the procedure, read as a
                 // bigint.
-                Add(new Param(DEFUALT_RETURN_PARAMETER_NAME, null, Gemini.Core.BL.DAL.SqlTypes.BigInt, System.Data.ParameterDirection.ReturnValue));
+                Add(_resultParam = new Param(DEFUALT_RETURN_PARAMETER_NAME, null, Gemini.Core.BL.DAL.SqlTypes.BigInt, System.Data.ParameterDirection.ReturnValue));
             }
 
             protected override void InitializeCommandText()

@@ -37,12 +37,12 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
         /// </summary>
         public string Name
         {
-            // The view object is read only; values come from the joined view and are never written
-            // back through it.
+            // Set by the data layer from the joined view, and by the group screen before View_Save.
             get
             {
                 return GetValue<string>("Name");
             }
+            set { SetValue("Name", value); }
         }
 
         /// <summary>
@@ -54,6 +54,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return GetValue<bool?>("IsWebApplication");
             }
+            set { SetValue("IsWebApplication", value); }
         }
 
         /// <summary>
@@ -65,6 +66,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return GetValue<bool?>("IsWinForms");
             }
+            set { SetValue("IsWinForms", value); }
         }
 
         /// <summary>
@@ -76,6 +78,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return (long?)GetValue<long?>("ClientID");
             }
+            set { SetValue("ClientID", value); }
         }
 
         /// <summary>
@@ -87,6 +90,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return (int?)GetValue<int?>("EnumID");
             }
+            set { SetValue("EnumID", value); }
         }
 
         /// <summary>
@@ -99,6 +103,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return (int?)GetValue<int?>("Flags");
             }
+            set { SetValue("Flags", value); }
         }
 
         /// <summary>
@@ -111,6 +116,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
                 // Client columns come from the join and are null when the group has no client.
                 return GetValue<string>("ClientName");
             }
+            set { SetValue("ClientName", value); }
         }
 
         /// <summary>
@@ -122,6 +128,7 @@ namespace LORLARIA.FM.N001.Account.BL.BO.View
             {
                 return GetValue<string>("ClientDescription");
             }
+            set { SetValue("ClientDescription", value); }
         }
      #endregion
 

@@ -270,6 +270,20 @@ CREATE FUNCTION "PIFM001_SessionView_CountBySearch"("UserID" bigint, "GroupID" b
 LANGUAGE sql STABLE AS $$
     SELECT count(*)::integer FROM "PIFM001_SessionView_RestoreBySearch"(NULL, $1, $2, $3, $4, $5, $6, $7, $8, $9) $$;
 
+-- A login attempt is recorded, and the user's login count and dates follow it (no code of the app
+-- writes them): a success counts for the user who logged in, a failure marks the user of that login.
+CREATE OR REPLACE FUNCTION "PIFM001_LoginAttempt_Create"("Login" text, "Password" bytea, "Success" boolean,
+    "UserID" bigint, "SessionID" bigint, "CreateUser" bigint, "CreateDate" timestamp, "EditUser" bigint,
+    "EditDate" timestamp, "Archived" boolean)
+RETURNS integer LANGUAGE sql AS $$
+    UPDATE "PIFM001_User" u SET "CountLogin" = coalesce(u."CountLogin", 0) + 1, "DateLastLogin" = $7
+     WHERE $3 AND u."ID" = $4;
+    UPDATE "PIFM001_User" u SET "DateLastInvalidLogin" = $7
+     WHERE NOT $3 AND NOT u."Archived" AND (u."Login" = $1 OR u."Email" = $1);
+    INSERT INTO "PIFM001_LoginAttempt"("Login", "Password", "Success", "UserID", "SessionID", "CreateUser",
+        "CreateDate", "EditUser", "EditDate", "Archived")
+    VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) RETURNING "ID"::integer $$;
+
 CREATE FUNCTION "PIFM001_Language_RestoreByISO639_3"("ISO639_3" text)
 RETURNS SETOF "PIFM001_Language" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIFM001_Language" l WHERE NOT l."Archived" AND l."ISO639_3" = $1 ORDER BY l."ID" $$;

@@ -61,6 +61,9 @@ namespace Enterprise.Tests
 
             Assert.False(environment.Login("admin", "wrong"));
             Assert.Null(environment.User);
+            User admin = environment.Account.User.View.RestoreByLoginOrEmail("admin");
+            Assert.True(admin.CountLogin > 0);
+            Assert.True(admin.DateLastInvalidLogin >= admin.DateLastLogin);
             using (SqlConnection connection = new SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))
             {
                 SqlCommand command = new SqlCommand("SELECT \"Success\", \"UserID\" FROM \"PIFM001_LoginAttempt\" WHERE \"Login\" = @Login ORDER BY \"ID\" DESC LIMIT 1", connection);

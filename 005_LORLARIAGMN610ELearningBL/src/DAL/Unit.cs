@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using LORLARIA.FM.N000.Global.Object.BL.Cache.Interface.DAL;
-using LORLARIA.FM.N000.Global.Object.BL.Interface.BO;
-using LORLARIA.FM.N510.WA.BL.BO;
 using LORLARIA.GM.N610.ELearning.BL.DBD;
-using LORLARIA.GM.N610.ELearning.BL.Enum;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using LORLARIA.FM.N700.Object.BL.BO;
 using IUser = Gemini.Core.BL.Interface.BO.IUser;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DAL
@@ -44,14 +39,13 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["CourseID"].Value = Search.CourseID;
 				Command["NotInCourseID"].Value = Search.NotInCourseID;
 				Command["ISO639_3"].Value = Search.ISO639_3;
-				// The From and To bounds are mapped to the Max and Min parameters exactly as the
-				// RestoreBySearch command expects. Keep this mapping the same as in
+				// The To bound goes to the Max parameter and From to Min, the same in
 				// Count(BO.Unit.Search) so the list and its count agree.
-				Command["CreateDateMax"].Value = Search.CreateDate.From;
-				Command["CreateDateMin"].Value = Search.CreateDate.To;
+				Command["CreateDateMax"].Value = Search.CreateDate.To;
+				Command["CreateDateMin"].Value = Search.CreateDate.From;
 				Command["CreateUser"].Value = Search.CreateUser;
-				Command["EditDateMax"].Value = Search.EditDate.From;
-				Command["EditDateMin"].Value = Search.EditDate.To;
+				Command["EditDateMax"].Value = Search.EditDate.To;
+				Command["EditDateMin"].Value = Search.EditDate.From;
 				Command["EditUser"].Value = Search.EditUser;
                 Command["IsStatistic"].Value = Search.IsStatistic;
                 Command["IsActive"].Value = Search.IsActive;
@@ -167,11 +161,11 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["CourseID"].Value = Search.CourseID;
 				Command["NotInCourseID"].Value = Search.NotInCourseID;
 				Command["ISO639_3"].Value = Search.ISO639_3;
-				Command["CreateDateMax"].Value = Search.CreateDate.From;
-				Command["CreateDateMin"].Value = Search.CreateDate.To;
+				Command["CreateDateMax"].Value = Search.CreateDate.To;
+				Command["CreateDateMin"].Value = Search.CreateDate.From;
 				Command["CreateUser"].Value = Search.CreateUser;
-				Command["EditDateMax"].Value = Search.EditDate.From;
-				Command["EditDateMin"].Value = Search.EditDate.To;
+				Command["EditDateMax"].Value = Search.EditDate.To;
+				Command["EditDateMin"].Value = Search.EditDate.From;
 				Command["EditUser"].Value = Search.EditUser;
                 Command["IsStatistic"].Value = Search.IsStatistic;
                 Command["IsActive"].Value = Search.IsActive;

@@ -6,16 +6,15 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.Interface;
 
-using LORLARIA.BL.Security.DAL.Authorization.View;
-
 using LORLARIA.FM.N000.Base.WinForms.Classes;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
 
 using LORLARIA.FM.N001.Account.WinForms.Session;
-using LORLARIA.FM.N001.Account.BL.BO.View.Session;
+using static LORLARIA.FM.N001.Account.BL.BO.View.Session;
 
 namespace LORLARIA.FM.N001.Account.WinForms.User
 {
@@ -59,7 +58,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
             // same list. If Show returns null the field stays null, so the next call tries again.
             if (_UCSessionList == null)
             {
-                _UCSessionList = (UCSessionList)Environment.WindowsHandler.Show(UCDetails, null, "LORLARIA.FM.001.Account.WinForms",
+                _UCSessionList = (UCSessionList)Environment.WindowsHandler.Show(UCDetails, null, "PI.FM.001.Account.WinForms",
                     new AccessDescription(Dictionary.Objects.UI.SessionList, null), new Param(ShowMode.List), ParamSearch);
                 if (_UCSessionList != null)
                 {

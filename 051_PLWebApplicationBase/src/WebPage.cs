@@ -2,8 +2,8 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Utility;
-using Gemini.Utility.Cipher;
-using Gemini.Utility.XML;
+using static Gemini.Utility.Cipher;
+using static Gemini.Utility.XML;
 
 using LORLARIA.FM.N001.Account.BL;
 using LORLARIA.FM.N002.ChangeLog.BL;

@@ -12,4 +12,25 @@ namespace Gemini.Utility.Collections
         {
         }
     }
+
+    /// <summary>
+    /// List that gives its items joined by a separator.
+    /// </summary>
+    public class List<T> : System.Collections.Generic.List<T>
+    {
+        public List()
+            : base()
+        {
+        }
+
+        public List(IEnumerable<T> Collection)
+            : base(Collection)
+        {
+        }
+
+        public string ToString(string Separator)
+        {
+            return string.Join(Separator, this);
+        }
+    }
 }

@@ -172,7 +172,7 @@ namespace Gemini.Utility {
             Time,
             Date,
             Full,
-            MainCountry = Full, ISODTZ = Full, system_date = Date
+            MainCountry = Full, ISODTZ = Full, system_date = Date, DateAndTime = Full, YYYYMMDD = Date
         }
 
         public static string DateTimeFormat(DateTime? DateTime) {

@@ -10,6 +10,6 @@ namespace Gemini.Core.BL.Types
         WeightASC = 3,
         WeightDESC = 4,
         TitleASC = 5,
-        CreateDateASC = DateASC, CreateDateDESC = DateDESC, PriorityASC = WeightASC, PriorityDESC = WeightDESC
+        CreateDateASC = DateASC, CreateDateDESC = DateDESC, PriorityASC = WeightASC, PriorityDESC = WeightDESC, WebPageID = DateASC, Index = WeightASC, ShowInMenu = WeightASC, XPOS = WeightASC, YPOS = WeightASC
     }
 }

@@ -8,6 +8,6 @@ namespace Gemini.Core.BL.Types
         FolderOnly = 1,
         ArticleOnly = 2,
         ForldeAndArticle = 3,
-        Current = FolderOnly, Archive = ArticleOnly, All = ForldeAndArticle
+        Current = FolderOnly, Archive = ArticleOnly, All = ForldeAndArticle, Folder = FolderOnly, Standard = ArticleOnly
     }
 }

@@ -4,13 +4,12 @@ using System.Xml.Serialization;
 using LORLARIA.WA.N310.StaticPage.BL;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
-using Gemini.Utility.Normalize;
+using static Gemini.Utility.Normalize;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.BO;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
 using Gemini.Core.BL.Types;
-using Web = LORLARIA.WA.N300.WebPageManager.WebApplicationControl;
 using Gemini.Core.WebApplication.Base;
 using LORLARIA.WA.N310.StaticPage.BL.BO;
 

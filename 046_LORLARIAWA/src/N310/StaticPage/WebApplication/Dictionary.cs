@@ -1,15 +1,6 @@
 using System.Web;
 using LORLARIA.WA.N300.WebPageManager.BL.DAL;
-using LORLARIA.WA.N300.WebPageManager.BL.BLL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N310.CustomClients.BL.DAL;
-using LORLARIA.WA.N310.CustomClients.BL.BL;
-using LORLARIA.WA.N310.CustomClients.BL.BO;
-using LORLARIA.WA.N320.CustomForm.BL.DAL;
-using LORLARIA.FM.N320.CareerManager.BL.DAL;
-using LORLARIA.WA.N510.DateManager.BL.DAL;
-using LORLARIA.WA.N510.DateManager.BL.BLL;
-using LORLARIA.WA.N510.DateManager.BL.BO;
 
 namespace LORLARIA.WA.N310.StaticPage.WebApplication
 {

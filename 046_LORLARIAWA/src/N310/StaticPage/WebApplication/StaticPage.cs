@@ -1,12 +1,10 @@
 using System;
 
 using Gemini.Core.BL.Interface;
-using Gemini.Core.DAL.SqlPlugIn;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Utility;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
-using LORLARIA.WA.N300.WebPageManager.DAL;
 using LORLARIA.WA.N310.StaticPage.BL;
 
 namespace LORLARIA.WA.N310.StaticPage.WebApplication

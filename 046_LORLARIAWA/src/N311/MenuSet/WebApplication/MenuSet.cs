@@ -7,6 +7,7 @@ using LORLARIA.WA.N311.MenuSet.BL.BO;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.BL.Interface.BO;
+using Gemini.Core.BL.Types;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
 
 namespace LORLARIA.WA.N311.MenuSet.WebApplication
@@ -265,7 +266,7 @@ namespace LORLARIA.WA.N311.MenuSet.WebApplication
 
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 Gemini.Utility.Debug.Log(this.Environment.ProjectName, ex, string.Format("{0}{1}", Environment.Domain, Environment.URL));
                 throw ex;

@@ -56,9 +56,7 @@ namespace LORLARIA.WA.N315.TopWebPages.WebApplication
                     if (theTopWebPages != null)
                     {
                         // isSorted nastaveni
-                        isSorted = (theTopWebPages.Flags & global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.Flag.IsSorted) == global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.Flag.IsSorted;
-                        // isTitlePublish nastaveni
-                        isTitlePublish = (theTopWebPages.Flags & global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.Flag.IsTitlePublish) == global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.Flag.IsTitlePublish;
+                        isSorted = (theTopWebPages.Flags & global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.FlagsType.IsDisplayDescription) == global::LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages.FlagsType.IsDisplayDescription;
 
                         // Length of the suffix appended to cut titles; zero when no suffix is set,
                         // so titles are then cut to the full limit.
@@ -104,7 +102,7 @@ namespace LORLARIA.WA.N315.TopWebPages.WebApplication
                                 XML.Element.Add("Date", webPage.ValidDateStart, Gemini.Utility.Normalize.DateTimeFormatType.DateAndTime);
 
                                 XML.Element.Add("PublishDate", webPage.ValidDateStart);
-                                // The IsSorted flag also decides whether each page's lead is
+                                // The IsDisplayDescription flag decides whether each page's lead is
                                 // embedded as a raw XML Summary.
                                 if (isSorted == true)
                                 {

@@ -9,10 +9,9 @@ using LORLARIA.WA.N310.StaticPage.WebApplication;
 using LORLARIA.WA.N316.NewWebPages.BL;
 using LORLARIA.WA.N316.NewWebPages.BL.BO;
 using LORLARIA.WA.N318.WebPageTranslator.WebApplication;
-using LORLARIA.WA.N300.WebPageManager.DAL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using Gemini.Core.WebApplication.Type;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
+using WebPageComponent = Gemini.Core.WebApplication.Base.WebPageComponent;
 
 namespace LORLARIA.WA.N316.NewWebPages.WebApplication
 {
@@ -62,7 +61,7 @@ namespace LORLARIA.WA.N316.NewWebPages.WebApplication
                     if(NewWebPages!=null)
                     {
                         // Bit 1 of Flags turns lead output on.
-                        bool? DisplayLead = (NewWebPages.Flags&1) == 1;
+                        bool? DisplayLead = ((int)NewWebPages.Flags&1) == 1;
                         int StringMaxLenghtIndicatorLength = (NewWebPages.StringMaxLenghtIndicator==null)?(0):(NewWebPages.StringMaxLenghtIndicator.Length);
                         string StringMaxLenghtIndicator = NewWebPages.StringMaxLenghtIndicator??string.Empty;
                         List<N300.WebPageManager.BL.BO.WebPage> WebPageList = BLNewWebPages.RestoreWWW(NewWebPages, WebPageEngine.WebPage);

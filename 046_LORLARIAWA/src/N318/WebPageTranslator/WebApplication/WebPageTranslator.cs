@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 
 using Gemini.Core.BL.Interface;
-using Gemini.Core.DAL.SqlPlugIn;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Utility;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
-using LORLARIA.WA.N300.WebPageManager.DAL;
 
 namespace LORLARIA.WA.N318.WebPageTranslator.WebApplication
 {

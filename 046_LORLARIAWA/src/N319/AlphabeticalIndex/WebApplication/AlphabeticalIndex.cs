@@ -5,6 +5,8 @@ using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using LORLARIA.WA.N319.AlphabeticalIndex.BL;
+using WebPageComponent = Gemini.Core.WebApplication.Base.WebPageComponent;
+using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 
 namespace LORLARIA.WA.N319.AlphabeticalIndex.WebApplication
 {

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Gemini.Core.BL.Interface;
-using Gemini.Core.DAL.SqlPlugIn;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Utility;
 using LORLARIA.WA.N300.WebPageManager.ComponentInterface;
-using LORLARIA.WA.N300.WebPageManager.DAL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
+using WebPageComponent = Gemini.Core.WebApplication.Base.WebPageComponent;
+using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 
 namespace LORLARIA.WA.N320.RelatedWebPages.WebApplication
 {

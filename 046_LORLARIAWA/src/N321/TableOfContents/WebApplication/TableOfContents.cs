@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using LORLARIA.WA.N300.WebPageManager.BL.DAL;
-using LORLARIA.WA.N300.WebPageManager.BL.BLL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Core.BL.Types;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.WebApplication.Collections;
+using WebPageComponent = Gemini.Core.WebApplication.Base.WebPageComponent;
+using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 
 namespace LORLARIA.WA.N321.TableOfContents.WebApplication
 {

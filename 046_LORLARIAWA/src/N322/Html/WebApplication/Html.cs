@@ -46,8 +46,8 @@ namespace LORLARIA.WA.N322.Html.WebApplication
                 {
                     // natazeni specifickeho obsahu
                     theHtml = this._blHtml.Restore(this.ComponentID);
-                    // A snippet without the IsShow flag produces no output at all.
-                    if (theHtml != null && (theHtml.Flags & LORLARIA.WA.N322.Html.BL.BO.Html.Flag.IsShow) == LORLARIA.WA.N322.Html.BL.BO.Html.Flag.IsShow)
+                    // A snippet without the IsActive flag produces no output at all.
+                    if (theHtml != null && (theHtml.Flags & LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.IsActive) == LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.IsActive)
                     {
 
                         // nalezeni volneho jednoznacneho ID

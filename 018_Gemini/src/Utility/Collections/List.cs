@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 
+// List<T> is seen by the web page base only: the parts that import this namespace beside
+// System.Collections.Generic name System's List<T> unqualified.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PL.WebApplication.Base")]
+
 namespace Gemini.Utility.Collections
 {
     /// <summary>
@@ -16,7 +20,7 @@ namespace Gemini.Utility.Collections
     /// <summary>
     /// List that gives its items joined by a separator.
     /// </summary>
-    public class List<T> : System.Collections.Generic.List<T>
+    internal class List<T> : System.Collections.Generic.List<T>
     {
         public List()
             : base()

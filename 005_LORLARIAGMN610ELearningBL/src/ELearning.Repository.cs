@@ -231,16 +231,10 @@ namespace LORLARIA.GM.N610.ELearning.BL
         /// </summary>
         protected internal class RBLExercise
         {
-            /// <summary>
-            /// Assembly and type of the web page manager (part 045, LORLARIA.WA.BL).
-            /// </summary>
-            private const string WEB_PAGE_MANAGER_ASSEMBLY = "LORLARIA.WA.BL.dll";
-            private const string WEB_PAGE_MANAGER_CLASS = "LORLARIA.WA.N300.WebPageManager.BL.Manager";
-
             private Gemini.Core.BL.Interface.IEnvironment _environment;
 
             private LORLARIA.FM.N005.VariableRepository.BL.VariableRepository _blVariableRepository;
-            private object _blWebPageManager;
+            private LORLARIA.WA.N300.WebPageManager.BL.Manager _blWebPageManager;
 
             public RBLExercise(Gemini.Core.BL.Interface.IEnvironment Environment)
             {
@@ -259,18 +253,14 @@ namespace LORLARIA.GM.N610.ELearning.BL
 
             /// <summary>
             /// The web page manager, whose WebPageComponent part tells whether a course or unit is
-            /// fixed on a page and clears it from the pages. Its assembly is loaded through the
-            /// environment like the other plug-ins, and the manager bound at run time.
+            /// fixed on a page and clears it from the pages.
             /// </summary>
-            public dynamic WebPageManager
+            public LORLARIA.WA.N300.WebPageManager.BL.Manager WebPageManager
             {
                 get
                 {
                     if (_blWebPageManager == null)
-                    {
-                        Type managerType = _environment.LoadAssembly(WEB_PAGE_MANAGER_ASSEMBLY).GetType(WEB_PAGE_MANAGER_CLASS, true);
-                        _blWebPageManager = Activator.CreateInstance(managerType, _environment);
-                    }
+                        _blWebPageManager = new LORLARIA.WA.N300.WebPageManager.BL.Manager(_environment);
                     return _blWebPageManager;
                 }
             }

@@ -331,7 +331,11 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 None = 0,
                 Load = 1 << 0,
                 Check = 1 << 1,
-                Resolve = 1 << 2
+                Resolve = 1 << 2,
+
+                // The names the school edition uses: the owl before the exercise, after saving
+                // (checking) and after solving; Popup has no code of its own.
+                OnStart = Load, Popup = Check, Solution = Resolve, AfterSolve = Resolve
             }
             /// <summary>
             /// The numbers may be stored, so keep them fixed. Text.ExerciseType builds translation
@@ -359,7 +363,25 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 SimpleSection = 17,
                 MovingBox_Areas = 18,
                 Matching = 19,
-                MovingBox_Points = 20
+                MovingBox_Points = 20,
+
+                // The exercise types of the school edition, by the codes its mobile API gives them
+                // ([2155] Uzupelnianie luk I, ...), then the other names its converters use for
+                // the same types (by family, in the order of the codes). OpenGapLive and ABCDLive
+                // have no code; they take the next free numbers.
+                Klasyfikacja = 2066, UzupelnianieWyrazow = 2096, Slajd = 2117, UzupelnianieLukIII = 2151,
+                UzupelnianieLukI = 2155, UzupelnianieLuk_Rozbudowane = 2160, UzupelnianieLuk_Blad = 2162,
+                PytanieZObrazkiem = 2166, Pytanie_WybierzOdpIProstaPetla = 2170, UzupelnianieLukII = 2176,
+                LaczeniePar = 2180, UzupelnianieLuk_Tekst = 2183, UzupelnianieLukIII_Blad = 3175, UzupelnianieLukIII_Wybor = 3176,
+                OpenGapLive = 21, ABCDLive = 22,
+                Wyrazy2 = UzupelnianieLukI, Wyrazy3 = UzupelnianieLuk_Rozbudowane, WyrazyC2 = UzupelnianieLuk_Blad,
+                MovingSections = UzupelnianieLukI, MovingBoxLetterDown = UzupelnianieLuk_Rozbudowane, QuestionMovingBox = UzupelnianieLuk_Blad,
+                WybraneTakChyba2 = UzupelnianieLukII, WybraneTakChyba3 = UzupelnianieLuk_Tekst, WybraneTakChybaC2 = UzupelnianieWyrazow,
+                Section = UzupelnianieLukII, Questions = UzupelnianieWyrazow,
+                WyrazySluchanie2 = UzupelnianieLukIII, WyrazySluchanie3 = UzupelnianieLukIII_Blad, WyrazySluchanieC2 = UzupelnianieLukIII_Wybor,
+                OpenGapSection = UzupelnianieLukIII, OpenGapText = UzupelnianieLukIII_Blad, OpenGapQuestions = UzupelnianieLukIII_Wybor,
+                DokonczZdania = Pytanie_WybierzOdpIProstaPetla, ABCDQuestions = Pytanie_WybierzOdpIProstaPetla,
+                LaczenieKolumn = LaczeniePar, PytaniezObrazkiem = PytanieZObrazkiem, Prezentacja = Slajd, Slide = Slajd
             }
             
             

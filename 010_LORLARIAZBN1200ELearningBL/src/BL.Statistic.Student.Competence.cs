@@ -2,17 +2,11 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Base.Application;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.BO.Base;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
-using Gemini.Core.BL.DAL.Param;
-using Gemini.Core.BL.Exception;
-using Gemini.Dictionary.Text;
-using Gemini.Core.BL.Base.Message;
-using Gemini.Core.BL.BO.CustomType;
+using static Gemini.Dictionary.Text;
+using static Gemini.Core.BL.Base.Message;
 using Search = LORLARIA.ZB.N1200.ELearning.BL.BO.Student_Competence.Search;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL

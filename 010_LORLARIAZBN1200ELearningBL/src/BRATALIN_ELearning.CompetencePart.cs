@@ -4,6 +4,7 @@ using System.Linq;
 using Gemini.Core.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.Interface.BO;
+using Gemini.Core.BL.Interface;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

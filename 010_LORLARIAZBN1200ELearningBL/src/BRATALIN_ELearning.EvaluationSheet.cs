@@ -1,26 +1,12 @@
-using Gemini.Core.BL.Extension;
-using LORLARIA.FM.N000.Base.BL.Tool;
-using Gemini.Core.BL.DAL.Parameter;
 using Gemini.Core.BL.BO;
 using Gemini.Core.BL.Base;
-using LORLARIA.FM.N000.Base.BL.Utility;
 using LORLARIA.FM.N000.Base.BL.BO;
 using Gemini.Core.BL.Utility;
 using LORLARIA.FM.N001.Account.BL.BO;
 using Gemini.Utility;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Report;
-using Gemini.Core.BL.Report.PDF;
-using Gemini.Core.BL.Report.Component;
-using LORLARIA.ZB.N1200.ELearning.BL.Report.AnalyticalTable;
-using Gemini.Core.BL.Tool;
-using Gemini.Core.BL.DataExport;
-using Gemini.Core.BL.DataExport.Excel;
-using LORLARIA.FM.N000.Base.BL.BO.View;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
-using LORLARIA.ZB.N1200.ELearning.BL.Tool;
-using LORLARIA.ZB.N1200.ELearning.BL.Report;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

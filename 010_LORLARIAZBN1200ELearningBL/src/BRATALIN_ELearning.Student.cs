@@ -8,7 +8,6 @@ using LORLARIA.FM.N001.Account.BL.BO;
 using Gemini.Utility;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
-using LORLARIA.ZB.N1200.ELearning.BL.Tool;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
@@ -38,8 +37,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
             #region Properties
 
             #region PublicReadOnly
-
-            public ViewBL View { get; }                
 
             #endregion PublicReadOnly
 

@@ -3,6 +3,7 @@ using Gemini.Core.BL.Base;
 using System;
 using System.Linq;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Utility;
 

@@ -4,32 +4,22 @@ using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.ELearning;
+using static LORLARIA.GM.N610.ELearning.BL.ELearning;
 using Gemini.Core.BL.BO;
 using Gemini.Core.BL.Base;
-using LORLARIA.GM.N610.ELearning.BL.BO.Clone;
-using LORLARIA.GM.N610.ELearning.BL.CloneContent.SheetRow;
 using Gemini.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.CloneContent.Exercise;
-using PDF = Gemini.Utility.PDF;
 using Gemini.Utility;
-using Gemini.Utility.Image;
+using static Gemini.Utility.Image;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using Gemini.Utility.PDF;
 using System;
-using Gemini.Core.DAL;
 using System.Data;
 using System.Data.SqlClient;
-using Gemini.Core.DAL.Helper;
 using LORLARIA.FM.N001.Account.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Utility;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.FM.N000.File.BL;
-using Gemini.Core.BL.Helper;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Import;
+using EvaluationSheet = LORLARIA.ZB.N1200.ELearning.BL.BO.EvaluationSheet;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

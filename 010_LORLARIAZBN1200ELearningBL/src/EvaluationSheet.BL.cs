@@ -6,12 +6,13 @@ using SaveEvents = Gemini.Dictionary.Text.SaveEvents;
 using System.Collections.Generic;
 using System;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
   public partial class ZSBELearning : Gemini.Core.BL.Base.BusinessLogicPlugIn
   {
-    public class EvaluationSheetBL : Gemini.Core.BL.Base.BusinessLogicPlugInClass<ZSBELearning>, Gemini.Core.BL.Interface.IBORestoreByID
+    public partial class EvaluationSheetBL : Gemini.Core.BL.Base.BusinessLogicPlugInClass<ZSBELearning>, Gemini.Core.BL.Interface.IBORestoreByID
     {
       private ViewBL _view = null;
 
@@ -324,7 +325,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
         }
       }
 
-      public class CacheBL : Gemini.Core.BL.Base.BusinessLogicPlugInClass<ZSBELearning>
+      public partial class CacheBL : Gemini.Core.BL.Base.BusinessLogicPlugInClass<ZSBELearning>
       {
         private Dictionary<long, BO.EvaluationSheet> _cacheDictionary;
 

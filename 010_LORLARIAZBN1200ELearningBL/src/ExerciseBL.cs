@@ -1,41 +1,15 @@
 using System.Collections.Generic;
 using Gemini.Core.BL.Base;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.BO.Clone;
-using LORLARIA.GM.N610.ELearning.BL.CloneContent.SheetRow;
 using Gemini.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.CloneContent.Exercise;
-using PDF = Gemini.Utility.PDF;
 using Gemini.Utility;
-using Gemini.Utility.Image;
+using static Gemini.Utility.Image;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using Gemini.Utility.PDF;
-using Gemini.Core.DAL;
 using System.Data.SqlClient;
-using Gemini.Core.DAL.Helper;
-using Variable = LORLARIA.FM.N000.Base.BL.DBD.Variable;
-using LORLARIA.ZB.N1200.ELearning.BL.Utility;
 using Gemini.Core.BL.BO;
 using LORLARIA.FM.N000.Base.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Clone;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Exercise;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.InteractionObject.Advanced;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.InteractionObject.Basic;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.InteractionObject;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Page.Image;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Page.Common;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Pager;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Remark;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Sheet;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.SheetRow.ImageMapEditorRow.Sortable;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Meter;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.SheetRow.ImageMapEditorRow.RowObject.Common.TextField;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.InteractionObject.Models;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.SequentialView.TableView;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.InteractionObject.Advanced.DataGroupSort;
-using LORLARIA.ZB.N1200.ELearning.BL.CloneContent.Sheet.ImageMapEditorSheet;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

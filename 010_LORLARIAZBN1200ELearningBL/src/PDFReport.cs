@@ -5,12 +5,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
   using System.Drawing.Imaging;
   using System.IO;
   using System.Text;
-  using Gemini.Core.BL.Exceptions;
   using Gemini.Core.BL.Interface;
   using System;
   using sharpPDF;
   using sharpPDF.Enumerators;
-  using LORLARIA.CM.N000.Base.BL.Common;
   using LORLARIA.FM.N000.Base.BL.BO;
 
   /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using GD = Gemini.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL

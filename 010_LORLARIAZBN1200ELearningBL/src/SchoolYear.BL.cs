@@ -3,6 +3,7 @@ using Gemini.Core.BL.Base;
 using System.Linq;
 using System;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using Gemini.Core.BL.Interface.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

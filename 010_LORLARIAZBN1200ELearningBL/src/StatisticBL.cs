@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Gemini.Core.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using GD = Gemini.Dictionary;
 using GMB = LORLARIA.GM.N610.ELearning.BL.BO;
 using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;

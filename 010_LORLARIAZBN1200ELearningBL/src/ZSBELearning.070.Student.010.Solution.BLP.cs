@@ -5,11 +5,9 @@ using Gemini.Core.BL.BO;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using Gemini.Utility.Collections;
-using Gemini.Utility.IO;
-using LORLARIA.ZB.N1200.ELearning.BL.Base;
+using static Gemini.Utility.IO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Dictionary = Gemini.Dictionary.Text;
-using DictionaryCore = Gemini.Core.Dictionary.Text;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
@@ -23,7 +21,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 /// Business logic for stored student solutions to competence parts; every call goes
                 /// through the DAL of the owning plug-in.
                 /// </summary>
-                internal class CompetencePart_SolutionBL : BusinessLogicPlugInClass<ZSBELearning>
+                internal partial class CompetencePart_SolutionBL : BusinessLogicPlugInClass<ZSBELearning>
                 {
                     public List<LORLARIA.ZB.N1200.ELearning.BL.BO.Student_CompetencePart_Solution> Restore(LORLARIA.ZB.N1200.ELearning.BL.BO.Student_CompetencePart_Solution.Search Search)
                     {

@@ -5,9 +5,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
     using System.Xml.Xsl;
     using System.Data; //DataSet;
     using Gemini.Core.BL.Base;
-    using LORLARIA.FM.BL.BC;
     using LORLARIA.GM.N610.ELearning.BL;
-    using LORLARIA.GM.N610.ELearning.BL.Model;
 
     public partial class ZSBELearning
         : BusinessLogicPlugIn

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
+using IEnvironment = Gemini.Core.BL.Interface.IEnvironment;
 
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 

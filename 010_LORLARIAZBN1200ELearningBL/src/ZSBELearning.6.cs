@@ -4,10 +4,12 @@ using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using System.IO;
 using LORLARIA.ZB.N1200.ELearning.BL.API;
 using LORLARIA.ZB.N1200.ELearning.BL.API.Model;
+using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
+using Unit = LORLARIA.ZB.N1200.ELearning.BL.BO.View.Unit;
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
     public partial class ZSBELearning : Gemini.Core.BL.Base.BusinessLogicPlugIn

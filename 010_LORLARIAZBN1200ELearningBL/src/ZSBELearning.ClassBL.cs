@@ -1,5 +1,4 @@
 using System;
-using LORLARIA.ZB.N1200.ELearning.BL.DBD;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using System.Collections.Generic;
 using DAL = LORLARIA.ZB.N1200.ELearning.BL.DBD;

@@ -1,9 +1,10 @@
 using System;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using System.Collections.Generic;
 using BL = LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

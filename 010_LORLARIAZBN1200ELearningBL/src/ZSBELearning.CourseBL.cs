@@ -1,5 +1,5 @@
 using System;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using System.Collections.Generic;
 using BL = LORLARIA.GM.N610.ELearning.BL;

@@ -1,7 +1,7 @@
 using System;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
-using Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -139,7 +139,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     // The course configured as the start knowledge test gets the start test
                     // figures and start="1". Every other course, including one when no course is
                     // configured, falls through to the end test figures and start="0".
-                    if (this.BLP.RBL.VariableRepository.GetLong(ZSBELearning.Dictionary.Config.Tests.StartKnowledgeTest.CourseID, Dictionary.Clients.PlugIn) == ContextParam.Course.ID)
+                    if (this.BLP.RBL.VariableRepository.GetLong(Dictionary.Config.Tests.StartKnowledgeTest.CourseID, Dictionary.Clients.PlugIn) == ContextParam.Course.ID)
                     {
                         Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, LORLARIA.GM.N610.ELearning.BL.Dictionary.AjaxCommunication.XMLAttributes.Points, ContextParam.Student.KnowledgeTestStartPoints);
                         Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, LORLARIA.GM.N610.ELearning.BL.Dictionary.AjaxCommunication.XMLAttributes.PointsMax, ContextParam.Student.KnowledgeTestStartMaxPoints);
@@ -317,12 +317,12 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     // exists.
                     if (!string.IsNullOrEmpty(ImageURL))
                     {
-                        System.Xml.XmlNode XmlNode = Gemini.Utility.XML.Node.Add(XmlExercise, ZSBELearning.Dictionary.XMLNodes.Avatar, true);
+                        System.Xml.XmlNode XmlNode = Gemini.Utility.XML.Node.Add(XmlExercise, Dictionary.XMLNodes.Avatar, true);
                         Gemini.Utility.XML.Attribute.Add(XmlExercise, XmlNode, GM.N610.ELearning.BL.Dictionary.Exercise.XMLAttributes.ImageURL, ImageURL);
 
                         // The width comes from plug-in configuration and is written only when it
                         // is set.
-                        Width = this.BLP.RBL.VariableRepository.GetInt(ZSBELearning.Dictionary.Config.Avatar.Width, ZSBELearning.Dictionary.Clients.PlugIn);
+                        Width = this.BLP.RBL.VariableRepository.GetInt(Dictionary.Config.Avatar.Width, Dictionary.Clients.PlugIn);
                         if (Width != null)
                         {
                             Gemini.Utility.XML.Attribute.Add(XmlExercise, XmlNode, GM.N610.ELearning.BL.Dictionary.Exercise.XMLAttributes.Width, Width);
@@ -333,19 +333,19 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                             // The user placeholder is replaced for every event. The point
                             // placeholders are filled only on Check, and each one only when its
                             // value is not null, so an unfilled placeholder stays in the text.
-                            Text = Text.Replace(ZSBELearning.Dictionary.Avatar.User, this.BLP.Environment.User.DisplayNickname);
+                            Text = Text.Replace(Dictionary.Avatar.User, this.BLP.Environment.User.DisplayNickname);
 
                             if (Event == GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Check)
                             {
                                 if (Exercise.MaxPoints != null)
                                 {
-                                    Text = Text.Replace(ZSBELearning.Dictionary.Avatar.MaxPoint, Exercise.MaxPoints.ToString());
+                                    Text = Text.Replace(Dictionary.Avatar.MaxPoint, Exercise.MaxPoints.ToString());
                                 }
                                 // Maximum points are replaced before scored points. This order can
                                 // matter if one placeholder string contains the other.
                                 if (Exercise.TmpPoints != null)
                                 {
-                                    Text = Text.Replace(ZSBELearning.Dictionary.Avatar.Point, Exercise.TmpPoints.ToString());
+                                    Text = Text.Replace(Dictionary.Avatar.Point, Exercise.TmpPoints.ToString());
                                 }
                             }
 
@@ -369,16 +369,16 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 switch (Event)
                 {
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Load:
-                        ImageURL = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Load.ImageURL, ZSBELearning.Dictionary.Clients.PlugIn);
+                        ImageURL = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Load.ImageURL, Dictionary.Clients.PlugIn);
                         break;
 
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Check:
-                        ImageURL = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Check.ImageURL, ZSBELearning.Dictionary.Clients.PlugIn);
+                        ImageURL = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Check.ImageURL, Dictionary.Clients.PlugIn);
                         break;
 
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Solution:
                         // The Solution event reads the configuration keys grouped under Resolve.
-                        ImageURL = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Resolve.ImageURL, ZSBELearning.Dictionary.Clients.PlugIn);
+                        ImageURL = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Resolve.ImageURL, Dictionary.Clients.PlugIn);
                         break;
                 }
 
@@ -396,15 +396,15 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 switch (Event)
                 {
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Load:
-                        Text = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Load.Text, ZSBELearning.Dictionary.Clients.PlugIn);
+                        Text = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Load.Text, Dictionary.Clients.PlugIn);
                         break;
 
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Check:
-                        Text = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Check.Text, ZSBELearning.Dictionary.Clients.PlugIn);
+                        Text = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Check.Text, Dictionary.Clients.PlugIn);
                         break;
 
                     case GM.N610.ELearning.BL.Dictionary.Exercise.EventType.Solution:
-                        Text = this.BLP.RBL.VariableRepository.GetString(ZSBELearning.Dictionary.Config.Avatar.Resolve.Text, ZSBELearning.Dictionary.Clients.PlugIn);
+                        Text = this.BLP.RBL.VariableRepository.GetString(Dictionary.Config.Avatar.Resolve.Text, Dictionary.Clients.PlugIn);
                         break;
                 }
 

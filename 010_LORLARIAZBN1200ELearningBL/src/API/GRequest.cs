@@ -1,9 +1,8 @@
 namespace LORLARIA.ZB.N1200.ELearning.BL.API
 {
   using System;
-  using Gemini.Core.BL.Exceptions;
   using Gemini.Core.BL.Base;
-  using Gemini.Core.JSON.LitJson;
+  using LitJson;
   using Gemini.Core.BL.Interface;
   using LORLARIA.ZB.N1200.ELearning.BL.API.Utils;
   using LORLARIA.ZB.N1200.ELearning.BL.API.Model;

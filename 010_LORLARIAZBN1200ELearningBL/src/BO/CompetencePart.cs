@@ -1,7 +1,6 @@
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Interface.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.BO
 {

@@ -1,6 +1,5 @@
 using System;
 using Gemini.Core.BL.Interface.DBD;
-using Gemini.Core.BL.Interface.Validation;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.BO
 {

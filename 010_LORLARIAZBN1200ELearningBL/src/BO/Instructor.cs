@@ -3,7 +3,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.BO
   using Gemini.Core.BL.Interface.DBD;
   using Gemini.Core.BL.Interface.BO;
   using Gemini.Core.BL.Base;
-  using Gemini.Core.BL.Exceptions;
   using LORLARIA.FM.N000.Base.BL.BO;
   using LORLARIA.ZB.N1200.ELearning.BL.API;
 

@@ -1,6 +1,5 @@
 using System;
 
-using Gemini.Core.BL.Exception;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.DAL;
 

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Interface.PlugInRegister;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.FM.N000.Base.BL.DAL;
 
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.DBD;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
 {

@@ -9,6 +9,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
     using LORLARIA.ZB.N1200.ELearning.BL.BO;
     using Gemini.Core.BL.DBD;
     using System;
+    using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
     class EvaluationSheet_Class : BaseTable<DBD.EvaluationSheet_Class, BO.EvaluationSheet_Class>
     {

@@ -5,6 +5,7 @@ using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.DBD;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 //>#GEM_ATTRIBUTE_INSERT_NAMESPACE<#//
 

@@ -7,7 +7,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
 {
     using Gemini.Core.BL.DAL;
     using Gemini.Core.BL.Interface.DAL;
-    using Gemini.Core.BL.ExceptionHandling;
 
     using LORLARIA.ZB.N1200.ELearning.BL.BO;
     using LORLARIA.ZB.N1200.ELearning.BL.DBD;

@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.DAL;
-using LORLARIA.FM.N000.Base.BL.PlugIn;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
 {

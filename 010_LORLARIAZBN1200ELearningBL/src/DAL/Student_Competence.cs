@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using LORLARIA.FM.N000.Base.BL.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
 {

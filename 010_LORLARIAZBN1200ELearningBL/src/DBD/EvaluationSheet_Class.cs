@@ -6,10 +6,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
     using LORLARIA.ZB.N1200.ELearning.BL.BO;
     using Gemini.Core.BL.DAL;
     using Gemini.Core.BL.DBD;
-    using Gemini.Core.BL.Enums;
     using Gemini.Core.BL.Interface.DAL;
     using Gemini.Core.BL.Interface.DBD;
-    using Gemini.Core.BL.DataProvider;
 
     /// <summary>
     /// Links a class to an evaluation sheet over a From–To range of integer values.

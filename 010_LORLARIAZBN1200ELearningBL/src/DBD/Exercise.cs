@@ -1,8 +1,6 @@
 using System.Data;
 
 using LORLARIA.GM.N610.ELearning.BL.DAL;
-using LORLARIA.ZB.N1200.ELearning.BL.DBD.CodeBase;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.CodeBase;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
 {
@@ -11,7 +9,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
     using Gemini.Core.BL.DBD;
     using Gemini.Core.BL.Interface;
     using Gemini.Core.BL.Interface.DBD;
-    using FM.CodeBase;
 
     using DBDConstant = ELearning.Static.DBDConstant;
    

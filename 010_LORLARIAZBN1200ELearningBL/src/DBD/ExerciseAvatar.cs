@@ -5,7 +5,6 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using LORLARIA.FM.N000.Base.BL.DAL.Filter;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 //>#GEM_ATTRIBUTE_INSERT_NAMESPACE<#//
 

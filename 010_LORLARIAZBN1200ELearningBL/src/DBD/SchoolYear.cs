@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 
-using LORLARIA.ZB.N1200.ELearning.BL.DBD.CodeBase;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.CodeBase;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
 {

@@ -36,6 +36,23 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
         }
         
         #endregion
+
+        #region Parameters
+
+        /// <summary>
+        /// Parameters of the search commands, by the names the data access fills.
+        /// </summary>
+        internal readonly Param UserID = new Param("UserID", SqlTypes.BigInt);
+        internal readonly Param ClassID = new Param("ClassID", SqlTypes.BigInt);
+        internal readonly Param SchoolID = new Param("SchoolID", SqlTypes.BigInt);
+        internal readonly Param SchoolYearID = new Param("SchoolYearID", SqlTypes.BigInt);
+        internal readonly Param InstructorID = new Param("InstructorID", SqlTypes.BigInt);
+        internal readonly Param IndexNr = new Param("IndexNr", SqlTypes.Int);
+        internal readonly Param SortOrderID = new Param("SortOrderID", SqlTypes.Int);
+        internal readonly Param EditDate = new Param("EditDate", SqlTypes.DateTime);
+        internal readonly Param EditUser = new Param("EditUser", SqlTypes.BigInt);
+
+        #endregion
         
         ///<summary>
         ///Create by PI.FM.N000.GeneratorDBD_v1.vm
@@ -102,7 +119,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// </summary>
             RestoreBySearch = 10,
             CountBySearch = 11,
-            RemoveBySearch = 12
+            RemoveBySearch = 12,
+
+            // The names the data access uses.
+            Restore = RestoreBySearch, Count = CountBySearch, Remove = RemoveBySearch
 			
 		}
         protected override ICommand DoGetCommand(int CommandID)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {
-	public static class Dictionary
+	public class Dictionary : LORLARIA.ZB.N1200.ELearning.BL.Dictionary
 	{
 		/// <summary>
 		/// Marker for an open gap in exercise text.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Gemini.Utility;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {

@@ -2,8 +2,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {
     using System.Collections.Generic;
     using Gemini.Core.BL.Interface.BO;
-    using Gemini.Utility.XML;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using static Gemini.Utility.XML;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
     using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
     /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using System.Xml;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Gemini.Utility.XML;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static Gemini.Utility.XML;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.List;
 using Gemini.Core.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using Exercise = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
 using ExerciseDict = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 

@@ -1,8 +1,6 @@
 using Gemini.Core.BL;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface.DBD;
-using Gemini.Core.BL.DAL.Util;
-using Gemini.Core.BL.Util;
 using LORLARIA.ZB.N1200.ELearning.BL;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model

@@ -1,9 +1,8 @@
-using ZSBELearning;
+using static LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning;
 using Gemini.Utility;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using System.Collections.Generic;
 using System.Xml;
-using LORLARIA.FM.N000.Base.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {

@@ -1,9 +1,9 @@
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {
-    using Gemini.Utility.XML;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
-    using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
-    using ZSBELearning;
+    using static Gemini.Utility.XML;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+    using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+    using static LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning;
 
     /// <summary>
     /// Mascot comments and images shown before and after an exercise, read from the avatar XML.

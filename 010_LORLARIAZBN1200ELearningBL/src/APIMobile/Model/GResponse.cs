@@ -2,10 +2,9 @@ using System;
 using System.Text;
 
 
-using Gemini.Core.Context;
 using Gemini.Core.BL;
 
-using Gemini.Utility.XML.Node;
+using static Gemini.Utility.XML.Node;
 
 using System.Xml.Serialization;
 using System.Xml.XPath;
@@ -13,10 +12,10 @@ using System.Xml.Xsl;
 
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 
-using Gemini.Core.JSON.LitJson;
+using LitJson;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {

@@ -1,16 +1,8 @@
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 {
     using System.Collections.Generic;
-    using LORLARIA.GM.N610.ELearning.BL.DO;
     using LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model.Data;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.BinaryPlacement;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.EvaluationKnowledge;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.GraphicSelect;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.PaletteDrag;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.PairsMatching;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.TextRecord;
-    using LORLARIA.ZB.N1200.ELearning.BL.DO.Exercise.TextSelect;
-    using ZSBELearning;
+    using static LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning;
 
     /// <summary>
     /// Empty base so every reply payload shares one type; subclasses add only the fields the mobile

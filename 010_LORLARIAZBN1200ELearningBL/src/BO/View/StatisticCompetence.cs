@@ -3,7 +3,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.BO.View
   using System;
   using Gemini.Core.BL.Base;
   using Gemini.Core.BL.DBD;
-  using Gemini.Core.BL.Exceptions;
   using Gemini.Core.BL.Interface.DBD;
   using Gemini.Core.BL.Interface.BO;
 

@@ -1,6 +1,4 @@
 using Gemini.Core.BL.Interface.DBD;
-using Gemini.Core.BL.Interface.Validation;
-using LORLARIA.ZB.N1200.ELearning.BL.ValidationRule;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.BO.View

@@ -4,6 +4,7 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using LORLARIA.ZB.N1200.ELearning.BL.DBD;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL.View
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL.View
 {

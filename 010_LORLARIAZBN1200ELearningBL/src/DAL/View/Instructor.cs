@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DAL;
-using LORLARIA.FM.N000.Base.BL.DAL.Filter;
 using Gemini.Core.BL;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Filter;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.DAL;
-using Gemini.Core.BL.DAL.Filter;
 using LORLARIA.ZB.N1200.ELearning.BL.DBD;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL.View
 {

@@ -6,6 +6,7 @@ using Gemini.Core.BL.Interface.DBD;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.FM.N000.Base.BL.DAL;
 using LORLARIA.ZB.N1200.ELearning.BL.DBD.View;
+using IEnvironment = Gemini.Core.BL.Interface.DAL.IEnvironment;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DAL.View
 {

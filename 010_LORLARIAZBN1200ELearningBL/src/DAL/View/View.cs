@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LORLARIA.FM.N000.Base.BL.PlugIn;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using LORLARIA.FM.N000.Base.BL.DAL;

@@ -1,6 +1,6 @@
 namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model.Data
 {
-  using Gemini.Core.JSON.LitJson;
+  using LitJson;
 
   /// <summary>
   /// One school entry from the service: its numeric id and name.

@@ -58,8 +58,32 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// User control with an appearance (its back colour, fore colour and font apply to the control).
+    /// </summary>
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate
+            {
+                if (Appearance.Options.UseBackColor)
+                {
+                    BackColor = Appearance.BackColor;
+                }
+                if (Appearance.Options.UseForeColor)
+                {
+                    ForeColor = Appearance.ForeColor;
+                }
+                if (Appearance.Options.UseFont)
+                {
+                    Font = Appearance.Font;
+                }
+            };
+        }
+
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class XtraScrollableControl : ScrollableControl
@@ -477,7 +501,7 @@ namespace DevExpress.XtraEditors
     /// Two panels with a draggable splitter between them; Horizontal puts them side by side and
     /// SplitterPosition is the size of Panel1.
     /// </summary>
-    public class SplitContainerControl : Control
+    public class SplitContainerControl : Control, ISupportInitialize
     {
         private const int SplitterSize = 5;
         private bool _horizontal = true;
@@ -502,6 +526,14 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
         internal bool LayingOut { get; private set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public bool Horizontal
         {

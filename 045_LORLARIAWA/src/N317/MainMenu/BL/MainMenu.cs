@@ -28,9 +28,10 @@ namespace LORLARIA.WA.N317.MainMenu.BL
         {
             OrderByWeightASC = 1,
             OrderByTitleASC = 2,
+            OnlyMenusVisibleInMenu = OrderByWeightASC,
         }
 
-        public MainMenu(IEnvironment Environment)
+        public MainMenu(Gemini.Core.BL.Interface.IEnvironment Environment)
             : base(Environment)
         {
             _dalWebPage = new DAL.WebPage(this);

@@ -8,6 +8,7 @@ using Gemini.Core.BL.Base;
 using static Gemini.Dictionary.Text;
 using static Gemini.Core.BL.Base.Message;
 using Search = LORLARIA.ZB.N1200.ELearning.BL.BO.Student_Competence.Search;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

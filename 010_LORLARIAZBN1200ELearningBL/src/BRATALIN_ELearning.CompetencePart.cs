@@ -5,6 +5,7 @@ using Gemini.Core.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -8,6 +8,7 @@ using LORLARIA.FM.N001.Account.BL.BO;
 using Gemini.Utility;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -6,6 +6,7 @@ using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Utility;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

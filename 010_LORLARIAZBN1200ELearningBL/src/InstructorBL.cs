@@ -9,6 +9,7 @@ using Gemini.Dictionary;
 using Gemini.Core.BL.Interface.BO;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.BL.Interface;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
@@ -79,12 +80,12 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                                 // with 1.
                                 LORLARIA.FM.N001.Account.BL.BO.User _user = BLP.RBL.Account.User.New();
                                 _user.Flags = 0;
-                                _user.GroupID = BLP.RBL.Account.Group.Restore(ClientID, 1).ID;
+                                _user.GroupID = BLP.RBL.Account.Group.Restore(BLP.ClientID, 1).ID;
                                 _user.Email = Instructor.Email;
                                 _user.Name = Instructor.Forename;
                                 _user.Surname = Instructor.Surename;
                                 _user.Password = Gemini.Utility.Text.GetRandomString((BLP.RBL.VariableRepository.GetInt(LORLARIA.FM.N001.Account.BL.Dictionary.Options.PasswordMinLength, BLP.RBL.Account.ClientID, Gemini.Dictionary.GlobalParams.MPasswordLength)));
-                                _user.ClientID = ClientID;
+                                _user.ClientID = BLP.ClientID;
                                 // The credentials mail is sent before anything is stored; if it
                                 // fails no user or instructor record is created.
                                 if (BLP.RBL.Account.User.BLP.User.EmailPassword(_user).Success)
@@ -175,7 +176,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                                         LORLARIA.FM.N001.Account.BL.BO.User _user = BLP.RBL.Account.User.RestoreByID(Instructor.UserID);
                                         if (_user != null)
                                         {
-                                            result.Add(BLP.RBL.Account.User.Remove(_user, ClientID));
+                                            result.Add(BLP.RBL.Account.User.Remove(_user, BLP.ClientID));
                                         }
                                     }
                                 }

@@ -5,6 +5,7 @@ using Gemini.Core.BL.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using GD = Gemini.Dictionary;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

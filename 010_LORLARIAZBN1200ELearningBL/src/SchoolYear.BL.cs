@@ -4,6 +4,7 @@ using System.Linq;
 using System;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.Interface.BO;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -8,6 +8,7 @@ using Gemini.Utility.Collections;
 using static Gemini.Utility.IO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Dictionary = Gemini.Dictionary.Text;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

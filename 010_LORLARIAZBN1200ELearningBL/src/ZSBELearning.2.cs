@@ -7,6 +7,7 @@ using Gemini.Core.BL.Base;
 using Gemini.Core.BL;
 using Gemini.Core.BL.Interface;
 using LORLARIA.GM.N610.ELearning.BL.BO;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -10,6 +10,7 @@ using LORLARIA.ZB.N1200.ELearning.BL.API;
 using LORLARIA.ZB.N1200.ELearning.BL.API.Model;
 using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
 using Unit = LORLARIA.ZB.N1200.ELearning.BL.BO.View.Unit;
+using CompetencePart = LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
     public partial class ZSBELearning : Gemini.Core.BL.Base.BusinessLogicPlugIn

@@ -136,6 +136,11 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 
             }
 
+            /// <summary>
+            /// A context of an object and a course only (the learner's next step), in the plain mode.
+            /// </summary>
+            public ContextParam(ZSBELearning BL, long? ContextObjectID, long? CourseID) : this(BL, ContextObjectID, CourseID, null, (ModeType)0) { }
+
             public ContextParam(ZSBELearning BL, long? ContextObjectID, long? CourseID, long? StatisticContextID, ModeType Mode) : base(BL)
             {
                 _mode = Mode;

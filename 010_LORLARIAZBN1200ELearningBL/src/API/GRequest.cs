@@ -9,6 +9,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API
   using System.IO;
   using System.Net;
   using System.Text;
+  using Exception = System.Exception;
 
   /// <summary>
   /// Sends one signed POST to the remote learning service and maps the JSON reply.

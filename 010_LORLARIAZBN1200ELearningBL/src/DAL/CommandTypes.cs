@@ -10,10 +10,12 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DAL
     }
 
     /// <summary>
-    /// Commands that return a value in their Result parameter (CountBySearch = 11).
+    /// Commands run without reading rows: CountBySearch (11), which returns its value in the
+    /// Result parameter, and RemoveBySearch (11 in the descriptions that have no count).
     /// </summary>
     internal enum ECommand
     {
-        SearchCount = 11
+        SearchCount = 11,
+        Remove = 11
     }
 }

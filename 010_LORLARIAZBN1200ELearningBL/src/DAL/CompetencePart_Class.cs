@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface.BO;
+using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DAL;
 
 using LORLARIA.ZB.N1200.ELearning.BL.BO;

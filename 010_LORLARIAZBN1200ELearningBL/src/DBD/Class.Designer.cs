@@ -91,7 +91,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RestoreBySearch() : base(Class.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RestoreBySearch() : base(Class.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>
@@ -118,7 +118,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_CountBySearch() : base(Class.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_CountBySearch() : base(Class.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>
@@ -146,7 +146,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RemoveBySearch() : base(Class.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RemoveBySearch() : base(Class.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>

@@ -110,7 +110,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RestoreBySearch() : base(CompetencePart.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RestoreBySearch() : base(CompetencePart.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>
@@ -136,7 +136,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_CountBySearch() : base(CompetencePart.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_CountBySearch() : base(CompetencePart.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>
@@ -163,7 +163,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RestoreByStudent() : base(CompetencePart.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RestoreByStudent() : base(CompetencePart.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>

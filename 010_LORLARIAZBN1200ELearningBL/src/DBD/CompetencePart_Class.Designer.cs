@@ -58,6 +58,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
         {
             RestoreBySearch = 10,
             RemoveBySearch = 11,
+
+            // The names the data access uses.
+            Restore = RestoreBySearch, TopOne = RestoreBySearch, DeleteBySearch = RemoveBySearch
         }
 
         /// <summary>
@@ -89,7 +92,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RestoreBySearch() : base(CompetencePart_Class.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RestoreBySearch() : base(CompetencePart_Class.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>
@@ -114,7 +117,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RemoveBySearch() : base(CompetencePart_Class.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RemoveBySearch() : base(CompetencePart_Class.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>

@@ -108,7 +108,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// parameter "Result".
             /// </summary>
             public ExtendedCommand_CountCoursePointsByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -143,7 +143,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// command; only the procedure differs.
             /// </summary>
             public ExtendedCommand_CountCourseMaxPointsByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -171,7 +171,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// and the course.
             /// </summary>
             public ExtendedCommand_CountCourseMaxPointsByDifficulty()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -201,7 +201,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// object and course.
             /// </summary>
             public ExtendedCommand_CountCourseExerciseDoneByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -229,7 +229,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// ExtendedCommand_CountCourseExerciseLoadedByUser, with the same parameter list.
             /// </summary>
             public ExtendedCommand_CountCourseExerciseLoadByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -257,7 +257,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// same filters as the plain done count.
             /// </summary>
             public ExtendedCommand_CountCourseExerciseDoneByUserWithMaxPoints()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -285,7 +285,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// result is the same for every learner.
             /// </summary>
             public ExtendedCommand_CountCourseExercisesByDifficulty()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -311,7 +311,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// per-difficulty count.
             /// </summary>
             public ExtendedCommand_CountCourseNoStaticExercisesByDifficulty()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -337,7 +337,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// as the other per-learner counts.
             /// </summary>
             public ExtendedCommand_CountCourseExerciseLoadedByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -364,7 +364,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// Counts a learner's finished non-static exercises.
             /// </summary>
             public ExtendedCommand_CountCourseNoStaticExerciseDoneByUser()
-                : base(Course.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Course.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }

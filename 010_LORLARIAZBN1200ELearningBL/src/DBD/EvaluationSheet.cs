@@ -58,6 +58,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
         public enum Commands : int
         {
             RestoreBySearch = 10,
+
+            // The name the data access uses.
+            TopOne = RestoreBySearch
         }
     }
 }

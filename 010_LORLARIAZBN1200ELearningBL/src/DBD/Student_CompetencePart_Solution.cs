@@ -131,7 +131,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// through the parameters.
             /// </summary>
             public Command_RestoreBySearch()
-                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -158,7 +158,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// a 32-bit value, unlike the BigInt results in Course.
             /// </summary>
             public Command_CountBySearch()
-                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }
@@ -185,7 +185,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             /// editing user to the procedure.
             /// </summary>
             public Command_RemoveBySearch()
-                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)LORLARIA.FM.N000.Base.CM.CommandType.ExecuteScalar)
+                : base(Student_CompetencePart_Solution.DBD, (CommandType)(int)Gemini.Core.BL.DBD.CommandType.ExecuteScalar)
             {
 
             }

@@ -3,6 +3,7 @@ using Gemini.Core.BL.DBD;
 using Gemini.Core.BL.DAL;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using System.Data;
+using CommandType = Gemini.Core.BL.DBD.CommandType;
 
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;

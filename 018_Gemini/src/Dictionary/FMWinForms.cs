@@ -63,7 +63,7 @@ namespace Gemini.Dictionary
             public static Translation User = New("Grid_User", "Użytkownik");
         }
 
-        public class Email
+        public partial class Email
         {
             public static Translation NotValid = New("Email_NotValid", "Niepoprawny adres e-mail w polu '{0}'.");
         }

@@ -11,7 +11,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API.Utils
 
             // ASCII encoding turns every non-ASCII character into '?', so "é" and "?" give the
             // same hash.
-            var bytes = Encoding.ASCII.GetBytes(str);
+            var bytes = System.Text.Encoding.ASCII.GetBytes(str);
             bytes = md5.ComputeHash(bytes);
 
             var result = "";

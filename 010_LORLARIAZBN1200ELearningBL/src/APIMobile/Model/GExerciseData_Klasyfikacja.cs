@@ -4,7 +4,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
     using Gemini.Core.BL.Interface.BO;
     using static Gemini.Utility.XML;
     using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
-    using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using ExerciseDictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 
     /// <summary>
     /// Uzupełnienie klasy <see cref="GExerciseData"/> o metody specyficzne dla przechowywania danych
@@ -89,7 +89,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseOut.Type)
                 {
-                    case Exercise.Types.MovingBox_Areas:
+                    case ExerciseDictionary.Types.Klasyfikacja:
+                    case ExerciseDictionary.Types.MovingBox_Areas:
                         MovingBox_AreasLoad(ContextParam.ExerciseOut);
                         break;
                     default:
@@ -110,7 +111,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseIn.Type)
                 {
-                    case Exercise.Types.MovingBox_Areas:
+                    case ExerciseDictionary.Types.Klasyfikacja:
+                    case ExerciseDictionary.Types.MovingBox_Areas:
                         MovingBox_AreasCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
                     default:

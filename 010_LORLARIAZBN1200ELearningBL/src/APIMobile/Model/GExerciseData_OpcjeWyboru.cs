@@ -64,10 +64,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseOut.Type)
                 {
-                    case Exercise.Types.ABCDLive:
+                    case ExerciseDictionary.Types.ABCDLive:
                         break;
 
-                    case Exercise.Types.ABCDQuestions:
+                    case ExerciseDictionary.Types.ABCDQuestions:
                         Questions_ABCDLoad(ContextParam.ExerciseOut);
                         break;
                 }
@@ -80,10 +80,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseIn.Type)
                 {
-                    case Exercise.Types.ABCDLive:
+                    case ExerciseDictionary.Types.ABCDLive:
                         break;
 
-                    case Exercise.Types.ABCDQuestions:
+                    case ExerciseDictionary.Types.ABCDQuestions:
                         Questions_ABCDCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
                 }

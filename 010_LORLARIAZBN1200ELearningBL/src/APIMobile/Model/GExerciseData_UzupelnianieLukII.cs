@@ -75,6 +75,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     case ExerciseDict.Types.Section:
                         ComboBox_SectionLoad(ContextParam.ExerciseOut);
                         break;
+                    case ExerciseDict.Types.UzupelnianieLuk_Tekst:
                     case ExerciseDict.Types.Text:
                         ComboBox_TextLoad(ContextParam.ExerciseOut);
                         break;
@@ -98,6 +99,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     case ExerciseDict.Types.Section:
                         ComboBox_SectionCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
+                    case ExerciseDict.Types.UzupelnianieLuk_Tekst:
                     case ExerciseDict.Types.Text:
                         ComboBox_TextCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;

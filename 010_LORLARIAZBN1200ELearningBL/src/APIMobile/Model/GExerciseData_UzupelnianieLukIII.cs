@@ -64,19 +64,19 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                 {
                     // OpenGapLive produces no question data here, so the list stays empty for that
                     // type.
-                    case Exercise.Types.OpenGapSection:
+                    case ExerciseDictionary.Types.OpenGapSection:
                         OpenGap_SectionLoad(ContextParam.ExerciseOut);
                         break;
 
-                    case Exercise.Types.OpenGapText:
+                    case ExerciseDictionary.Types.OpenGapText:
                         OpenGap_TextLoad(ContextParam.ExerciseOut);
                         break;
 
-                    case Exercise.Types.OpenGapQuestions:
+                    case ExerciseDictionary.Types.OpenGapQuestions:
                         Questions_OpenGapLoad(ContextParam.ExerciseOut);
                         break;
 
-                    case Exercise.Types.OpenGapLive:
+                    case ExerciseDictionary.Types.OpenGapLive:
                         break;
                 }
             }
@@ -88,19 +88,19 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseIn.Type)
                 {
-                    case Exercise.Types.OpenGapSection:
+                    case ExerciseDictionary.Types.OpenGapSection:
                         OpenGap_SectionCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
 
-                    case Exercise.Types.OpenGapText:
+                    case ExerciseDictionary.Types.OpenGapText:
                         OpenGap_TextCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
 
-                    case Exercise.Types.OpenGapQuestions:
+                    case ExerciseDictionary.Types.OpenGapQuestions:
                         Questions_OpenGapCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
 
-                    case Exercise.Types.OpenGapLive:
+                    case ExerciseDictionary.Types.OpenGapLive:
                         break;
                 }
 

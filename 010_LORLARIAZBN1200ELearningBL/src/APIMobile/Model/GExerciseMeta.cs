@@ -23,7 +23,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
         public GExerciseMeta(ZSBELearning.ContextParam ContextParam)
         {
             // Auxiliary pages are not counted, so paging shows zero for them.
-            if (ContextParam.AuxyliaryPages == ZSBELearning.AuxyliaryPages.None)
+            if (ContextParam.AuxyliaryPages == Dictionary.AuxyliaryPagesType.None)
             {
                 pages_count = ContextParam.PageCount;
                 pages_current = ContextParam.PageNr;

@@ -24,7 +24,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
         public GExerciseNote(ContextParam ContextParam):this()
         {
             // Notes are read only on the exercise page and only when output exists.
-            if (ContextParam.AuxyliaryPages == AuxyliaryPages.Exercise && ContextParam.ExerciseOut != null)
+            if (ContextParam.AuxyliaryPages == Dictionary.AuxyliaryPagesType.Exercise && ContextParam.ExerciseOut != null)
             {
                 XmlNodeList NoteList = ContextParam.ExerciseOut.XML.DocumentElement.SelectNodes($"{Exercise.XMLNodes.Notes}/{Exercise.XMLNodes.Note}");
                 foreach (XmlNode NodeItem in NoteList)

@@ -4,6 +4,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
     using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
     using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
     using static LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning;
+    using XMLNodes = LORLARIA.ZB.N1200.ELearning.BL.Dictionary.XMLNodes;
 
     /// <summary>
     /// Mascot comments and images shown before and after an exercise, read from the avatar XML.

@@ -7,7 +7,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
     /// </summary>
     public static class GUtils
     {
-        internal static long DateToUnixTimestamp(DateTime date)
+        internal static long DateToUnixTimestamp(this DateTime date)
         {
             // Fractional seconds are truncated. The kind of date is not checked, so a local time
             // is treated as UTC.

@@ -78,7 +78,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View
             /// <summary>
             /// Callers select the random restore with id 10; other ids go to the base DBD.
             /// </summary>
-            RestoreRandomBySearch = 10
+            RestoreRandomBySearch = 10,
+
+            // The name the data access uses.
+            Random = RestoreRandomBySearch
 			
 		}
         protected override ICommand DoGetCommand(int CommandID)

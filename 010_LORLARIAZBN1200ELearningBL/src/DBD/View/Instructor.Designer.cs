@@ -91,7 +91,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View
             /// <summary>
             /// Konstruktor
             /// </summary>
-            public Command_RestoreBySearch() : base(LORLARIA.ZB.N1200.ELearning.BL.DBD.Instructor.DBD, LORLARIA.FM.N000.Base.BL.DBD.CommandType.StoredProcedureWithReturn) { }
+            public Command_RestoreBySearch() : base(LORLARIA.ZB.N1200.ELearning.BL.DBD.Instructor.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedureWithReturn) { }
             /// <summary>
             /// Inicializaxe parametrů objektu Command, 
             /// </summary>

@@ -2,6 +2,7 @@ using System;
 using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.FM.N000.Base.BL.DBD;
 using System.Data;
+using CommandType = Gemini.Core.BL.DBD.CommandType;
 using Gemini.Core.BL.DBD;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View

@@ -6,6 +6,7 @@ using LORLARIA.FM.N000.Base.BL.DBD;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using System.Data;
+using CommandType = Gemini.Core.BL.DBD.CommandType;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View
 {

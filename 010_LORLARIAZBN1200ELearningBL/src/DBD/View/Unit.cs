@@ -73,6 +73,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View
 			/// The value 10 is the ID callers pass to select this stored procedure.
 			/// </summary>
 			RestoreBySearch = 10,
+
+			// The name the data access uses.
+			Restore = RestoreBySearch
 		}
 
 		private class Command_RestoreBySearch : BaseCommand<BO.View.Unit>

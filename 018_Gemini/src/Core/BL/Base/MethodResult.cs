@@ -160,7 +160,7 @@ namespace Gemini.Core.BL.Base
             _success = Success;
         }
 
-        public MethodResult(Exception Exception)
+        public MethodResult(System.Exception Exception)
         {
             MessageList.Add(new Message(Exception));
 
@@ -216,7 +216,7 @@ namespace Gemini.Core.BL.Base
             _success = false;
         }
 
-        public void Add(String Text, Exception Exception)
+        public void Add(String Text, System.Exception Exception)
         {
             MessageList.Add(new Message(Text, Exception));
 

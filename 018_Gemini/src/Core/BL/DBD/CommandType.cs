@@ -11,7 +11,8 @@ namespace Gemini.Core.BL.DBD
         StoreProcedure = StoredProcedure, Stored = StoredProcedure, Procedure = StoredProcedure,
         Select = StoredProcedure, SELECT = StoredProcedure, DataReader = StoredProcedure,
         ExecuteReader = StoredProcedure, RestoreList = StoredProcedure, Restore = StoredProcedure,
-        ListByQuery = StoredProcedure, TableFunction = StoredProcedure, AllAttributesPropertyWhere = StoredProcedure, Administrace = StoredProcedure
+        ListByQuery = StoredProcedure, TableFunction = StoredProcedure, AllAttributesPropertyWhere = StoredProcedure, Administrace = StoredProcedure,
+        StoredProcedureWithReturn = StoredProcedure, ExecuteScalar = StoredProcedure
     }
 
     /// <summary>

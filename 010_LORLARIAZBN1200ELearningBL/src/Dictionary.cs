@@ -321,29 +321,29 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 public static Translation Confirm_Delete = new Translation(PLUGIN_NAME, "SchoolYear_Confirm_Delete", "Czy na pewno usunąć rok szkolny <b>{0}</b>?", "POL");
                 public static Translation Confirm_Close = new Translation(PLUGIN_NAME, "SchoolYear_Confirm_Close", "Czy na pewno zamknąć rok szkolny <b>{0}</b>?", "POL");
                 public static Translation DeleteForbidden = new Translation(PLUGIN_NAME, "SchoolYear_DeleteForbidden", "Nie można usunąć aktywnego lub zamkniętego roku szkolnego.", "POL");
-                public static Translation DoClose = new Translation(PLUGIN_NAME, "SchoolYear_DoClose", "Zamknij rok szkolny", "POL");
+                public static Translation DoClose = new Translation(PLUGIN_NAME, "SchoolYear_DoClose", "Zamykanie roku szkolnego {0}...", "POL");
             }
 
             public static class Class
             {
-                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Class_SaveFailed", "Nie udało się zapisać klasy.", "POL");
-                public static Translation RemoveFailed = new Translation(PLUGIN_NAME, "Class_RemoveFailed", "Nie udało się usunąć klasy.", "POL");
-                public static Translation NameAlreadyExist = new Translation(PLUGIN_NAME, "Class_NameAlreadyExist", "Klasa o tej nazwie już istnieje.", "POL");
+                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Class_SaveFailed", "Nie udało się zapisać klasy <b>{0}</b>.", "POL");
+                public static Translation RemoveFailed = new Translation(PLUGIN_NAME, "Class_RemoveFailed", "Nie udało się usunąć klasy <b>{0}</b>.", "POL");
+                public static Translation NameAlreadyExist = new Translation(PLUGIN_NAME, "Class_NameAlreadyExist", "Klasa o nazwie <b>{0}</b> już istnieje.", "POL");
             }
 
             public static class Instructor
             {
-                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Instructor_SaveFailed", "Nie udało się zapisać instruktora.", "POL");
-                public static Translation CreateFailedCauseEmail = new Translation(PLUGIN_NAME, "Instructor_CreateFailedCauseEmail", "Nie udało się utworzyć konta instruktora: błędny lub zajęty adres e-mail.", "POL");
+                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Instructor_SaveFailed", "Nie udało się zapisać instruktora <b>{0}</b>: {1}", "POL");
+                public static Translation CreateFailedCauseEmail = new Translation(PLUGIN_NAME, "Instructor_CreateFailedCauseEmail", "Nie udało się wysłać hasła na adres <b>{0}</b>; konto instruktora nie zostało utworzone.", "POL");
                 public static Translation RemoveFailes_ExistsClass = new Translation(PLUGIN_NAME, "Instructor_RemoveFailes_ExistsClass", "Nie można usunąć instruktora, który prowadzi klasy.", "POL");
-                public static Translation Confirm_Delete = new Translation(PLUGIN_NAME, "Instructor_Confirm_Delete", "Czy na pewno usunąć instruktora <b>{0}</b>?", "POL");
+                public static Translation Confirm_Delete = new Translation(PLUGIN_NAME, "Instructor_Confirm_Delete", "Czy na pewno usunąć instruktora <b>{0} {1}</b>?", "POL");
             }
 
             public static class Student
             {
-                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Student_SaveFailed", "Nie udało się zapisać ucznia.", "POL");
-                public static Translation CreateFailedCauseEmail = new Translation(PLUGIN_NAME, "Student_CreateFailedCauseEmail", "Nie udało się utworzyć konta ucznia: błędny lub zajęty adres e-mail.", "POL");
-                public static Translation IndexAlreadyExist = new Translation(PLUGIN_NAME, "Student_IndexAlreadyExist", "Uczeń o tym numerze w dzienniku już istnieje w tej klasie.", "POL");
+                public static Translation SaveFailed = new Translation(PLUGIN_NAME, "Student_SaveFailed", "Nie udało się zapisać ucznia <b>{0}</b>: {1}", "POL");
+                public static Translation CreateFailedCauseEmail = new Translation(PLUGIN_NAME, "Student_CreateFailedCauseEmail", "Nie udało się utworzyć konta ucznia dla adresu <b>{0}</b>.", "POL");
+                public static Translation IndexAlreadyExist = new Translation(PLUGIN_NAME, "Student_IndexAlreadyExist", "Numer <b>{0}</b> w dzienniku ma już w tej klasie uczeń <b>{1}</b>.", "POL");
             }
 
             public static class CompetencePart

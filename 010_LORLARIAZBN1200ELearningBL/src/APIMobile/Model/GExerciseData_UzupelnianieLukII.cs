@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Gemini.Utility.XML;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static Gemini.Utility.XML;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.List;
 using Gemini.Core.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using Exercise = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
 using ExerciseDict = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 
@@ -76,6 +75,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     case ExerciseDict.Types.Section:
                         ComboBox_SectionLoad(ContextParam.ExerciseOut);
                         break;
+                    case ExerciseDict.Types.UzupelnianieLuk_Tekst:
                     case ExerciseDict.Types.Text:
                         ComboBox_TextLoad(ContextParam.ExerciseOut);
                         break;
@@ -99,6 +99,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     case ExerciseDict.Types.Section:
                         ComboBox_SectionCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
+                    case ExerciseDict.Types.UzupelnianieLuk_Tekst:
                     case ExerciseDict.Types.Text:
                         ComboBox_TextCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;

@@ -14,8 +14,19 @@ namespace LORLARIA.ZB.N1201.BaseCMS.BL
       internal static int BASE_CLIENT_ID = BusinessLogicPlugIn.GetBaseClientID("1201");
 
       public static int PlugIn = BASE_CLIENT_ID + 1;
+      public static int StaticPage_PlugIn = PlugIn;
+      public static int Folder_PlugIn = BASE_CLIENT_ID + 2;
 
       public static int Feedback_PlugIn = BASE_CLIENT_ID + 4;
+    }
+
+    public static class Objects
+    {
+      public static class UI
+      {
+        public static int PageList = 101;
+        public static int PageEdit = 102;
+      }
     }
 
     public static class Params

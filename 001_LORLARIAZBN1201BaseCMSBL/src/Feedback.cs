@@ -66,7 +66,7 @@ namespace LORLARIA.ZB.N1201.BaseCMS.BL
           smtpClient.Send(msg);
         }
       }
-      catch (Exception Error)
+      catch (System.Exception Error)
       {
         Gemini.Utility.Debug.Log(Environment.ProjectName, Error, string.Format("BL: {0}, Method: {1}", this.Name, "SendEmail"));
         return false;

@@ -17,6 +17,8 @@ namespace LORLARIA.ZB.N1201.BaseCMS.BL
             get { return Dictionary.PLUGIN_NAME; }
         }
 
+        public override long ClientID { get { return Dictionary.Clients.Folder_PlugIn; } }
+
         #endregion
     }
 }

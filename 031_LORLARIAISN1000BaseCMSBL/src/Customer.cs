@@ -6,7 +6,7 @@ using LORLARIA.IS.N1000.BaseCMS.BL.BO;
 using LORLARIA.IS.N1000.BaseCMS.BL.DAL;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Base;
-using LORLARIA.FM.N003.Group.BL;
+using Exception = System.Exception;
 
 namespace LORLARIA.IS.N1000.BaseCMS.BL
 {
@@ -216,7 +216,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
             {
                 ErrorMessage = ex.Message;
 
-                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex);
+                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, "");
             }
 
             if (ErrorMessage == null)
@@ -231,7 +231,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
             }
             catch (Exception ex)
             {
-                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex);
+                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, "");
             }
 
             return null;
@@ -273,7 +273,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
             }
             catch (Exception ex)
             {
-                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex);
+                Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, "");
             }
 
             return null;

@@ -58,7 +58,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
                     client.Send(msg);
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, String.Format("BL: {0}, Method: {1}", this.Name, "SendEmail"));
                 return false;

@@ -1,5 +1,6 @@
 using System;
 using Gemini.Core.BL.Base;
+using Exception = System.Exception;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Utility;
 

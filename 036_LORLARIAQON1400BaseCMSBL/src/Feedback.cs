@@ -53,7 +53,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
                     smtpClient.Send(mail);
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 Gemini.Utility.Debug.SendExeptionViaEmali(Environment.ProjectName, ex, String.Format("BL: {0}, Method: {1}", this.Name, "SendEmail"));
                 return false;

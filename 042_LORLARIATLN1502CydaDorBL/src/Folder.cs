@@ -15,5 +15,7 @@ namespace LORLARIA.TL.N1502.CydaDor.BL
         {
             get { return Dictionary.PLUGIN_NAME; }
         }
+
+        public override long ClientID { get { return Dictionary.Clients.Folder_PlugIn; } }
     }  
 }

@@ -20,5 +20,7 @@ namespace LORLARIA.TL.N1502.CydaDor.BL
         {
             get { return Dictionary.PLUGIN_NAME; }
         }
+
+        public override long ClientID { get { return Dictionary.Clients.StaticPage_PlugIn; } }
     }  
 }

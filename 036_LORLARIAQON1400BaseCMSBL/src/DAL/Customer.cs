@@ -11,7 +11,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL.DAL
 	internal class Customer : BaseTable<DBD.Customer, BO.Customer>
 	{
 		internal Customer(IBusinessLogicPlugIn BusinessLogicPlugIn) : this(BusinessLogicPlugIn.Environment, BusinessLogicPlugIn.DriverName) { }
-		internal Customer(IEnvironment Environment, String DriverName) : base(Environment, DriverName, LORLARIA.QO.N1400.BaseCMS.BL.DBD.Customer.DBD) { }
+		internal Customer(Gemini.Core.BL.Interface.DAL.IEnvironment Environment, String DriverName) : base(Environment, DriverName, LORLARIA.QO.N1400.BaseCMS.BL.DBD.Customer.DBD) { }
 
         internal BO.Customer Restore(IUser User)
         {

@@ -1,0 +1,4 @@
+-- Part 001 (LORLARIA.ZB.N1201.BaseCMS.BL): its static pages, folders and container pages are 045's
+-- N310 static pages (PIWA310_* tables; client IDs 1201001 static page, 1201002 folder, while the
+-- container page keeps 045's 310001) and its feedback only sends mail, so the part calls no table or
+-- procedure of its own.

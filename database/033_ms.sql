@@ -1,0 +1,3 @@
+-- Part 033 (LORLARIA.MS.N1503.BL): its static pages and folders are 045's N310 static pages (PIWA310_* tables,
+-- with the part's client IDs 1503001 static page, 1503002 folder) and its feedback only sends mail,
+-- so the part calls no table or procedure of its own.

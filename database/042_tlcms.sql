@@ -1,0 +1,3 @@
+-- Part 042 (LORLARIA.TL.N1502.CydaDor.BL): its static pages and folders are 045's N310 static pages (PIWA310_* tables,
+-- with the part's client IDs 1502001 static page, 1502002 folder) and its feedback only sends mail,
+-- so the part calls no table or procedure of its own.

@@ -288,7 +288,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
 
         public string GetUserPassword(string Email)
         {
-            LORLARIA.FM.N001.Account.BL.BO.User user = _rbl.Account.User.View.RestoreByEmail(Email);
+            LORLARIA.FM.N001.Account.BL.BO.User user = _rbl.Account.User.View.RestoreByLoginOrEmail(Email);
 
             if (user != null)
             {
@@ -315,7 +315,6 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
                 {
                     System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(Description.Params[Dictionary.Params.RemindEmail.Server].Value, Convert.ToInt32(Description.Params[Dictionary.Params.RemindEmail.Port].Value));
                     client.UseDefaultCredentials = false;
-                    client.ServicePoint.MaxIdleTime = 1;
                     client.Credentials = new System.Net.NetworkCredential(Description.Params[Dictionary.Params.RemindEmail.User].Value, Description.Params[Dictionary.Params.RemindEmail.Password].Value);
 
                     System.Text.StringBuilder bodyMessage = new System.Text.StringBuilder();
@@ -364,7 +363,6 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
                     ConfirmURL += "?";
 
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(Description.Params[Dictionary.Params.RegisterEmail.Server].Value, Convert.ToInt32(Description.Params[Dictionary.Params.RegisterEmail.Port].Value));
-                client.ServicePoint.MaxIdleTime = 1;
                 client.UseDefaultCredentials = false;
                 client.Credentials = new System.Net.NetworkCredential(Description.Params[Dictionary.Params.RegisterEmail.User].Value, Description.Params[Dictionary.Params.RegisterEmail.Password].Value);
 

@@ -222,7 +222,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
 
         public String GetUserPassword(String Email)
         {
-            FM.N001.Account.BL.BO.User user = _rbl.Account.User.View.RestoreByEmail(Email);
+            FM.N001.Account.BL.BO.User user = _rbl.Account.User.View.RestoreByLoginOrEmail(Email);
             if (user != null)
             {
                 BO.Customer customer = _dal.Customer.Restore(user);
@@ -246,7 +246,6 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
                 {
                     System.Net.Mail.SmtpClient clientSmtp = new System.Net.Mail.SmtpClient(Description.Params[Dictionary.Params.RemindEmail.Server].Value, Convert.ToInt32(Description.Params[Dictionary.Params.RemindEmail.Port].Value));
                     clientSmtp.UseDefaultCredentials = false;
-                    clientSmtp.ServicePoint.MaxIdleTime = 1;
                     clientSmtp.Credentials = new System.Net.NetworkCredential(Description.Params[Dictionary.Params.RemindEmail.User].Value, Description.Params[Dictionary.Params.RemindEmail.Password].Value);
 
                     System.Text.StringBuilder builder = new System.Text.StringBuilder();
@@ -289,7 +288,6 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
                     ConfirmURL += "?";
 
                 System.Net.Mail.SmtpClient clientSmtp = new System.Net.Mail.SmtpClient(Description.Params[Dictionary.Params.RegisterEmail.Server].Value, Convert.ToInt32(Description.Params[Dictionary.Params.RegisterEmail.Port].Value));
-                clientSmtp.ServicePoint.MaxIdleTime = 1;
                 clientSmtp.UseDefaultCredentials = false;
                 clientSmtp.Credentials = new System.Net.NetworkCredential(Description.Params[Dictionary.Params.RegisterEmail.User].Value, Description.Params[Dictionary.Params.RegisterEmail.Password].Value);
 

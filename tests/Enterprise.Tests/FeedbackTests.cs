@@ -14,26 +14,11 @@ namespace Enterprise.Tests
         /// </summary>
         private const string MAILDIR = "/var/mail/enterprise";
 
-        /// <summary>
-        /// The site's entry, used where the shipped configuration has none.
-        /// </summary>
-        private const string MS_BL =
-            "<bl name=\"LORLARIA.MS.1503.BL\" driver=\"MSSQL\"><params>" +
-            "<param name=\"FeedbackEmailServer\" value=\"127.0.0.1\" /><param name=\"FeedbackEmailUser\" value=\"\" />" +
-            "<param name=\"FeedbackEmailPassword\" value=\"\" /><param name=\"FeedbackEmailFromEmail\" value=\"www@ms1503.example\" />" +
-            "<param name=\"FeedbackEmailFromName\" value=\"MS 1503\" /><param name=\"FeedbackEmailToEmail\" value=\"kontakt@ms1503.example\" />" +
-            "<param name=\"FeedbackEmailSubject\" value=\"Formularz kontaktowy\" /></params></bl>";
-
         [Fact]
         public void FeedbackGoesByMailToTheConfiguredAddressWithTheSenderInCopyAndNeedsTheSenderAddress()
         {
-            XmlNode config = TestEnvironment.LoadConfig();
-            if (config.SelectSingleNode("bls/bl[@name='LORLARIA.MS.1503.BL']") == null)
-            {
-                config.SelectSingleNode("bls").InnerXml += MS_BL;
-            }
-            XmlNode bl = config.SelectSingleNode("bls/bl[@name='LORLARIA.MS.1503.BL']/params");
-            LORLARIA.MS.N1503.BL.Feedback feedback = new LORLARIA.MS.N1503.BL.Feedback(new TestEnvironment(config));
+            XmlNode bl = TestEnvironment.LoadConfig().SelectSingleNode("bls/bl[@name='LORLARIA.MS.1503.BL']/params");
+            LORLARIA.MS.N1503.BL.Feedback feedback = new LORLARIA.MS.N1503.BL.Feedback(new TestEnvironment());
             string sender = Guid.NewGuid().ToString("N") + "@klient.example";
 
             Assert.True(feedback.SendEmail("Jan Kowalski", sender, "Proszę o kontakt.", "600 100 200"));

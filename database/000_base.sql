@@ -55,3 +55,16 @@ BEGIN
         t || '_Delete', q);
 END
 $f$;
+
+-- PostgreSQL keeps 63 bytes of a name. A longer procedure name stands for the function named with its
+-- first 54 characters, '_' and the first 8 hex digits of the MD5 of its lower case (the stand-in looks
+-- it up so); procedure_name gives that name, create_procedure('<procedure>', '(<arguments>) RETURNS ...')
+-- creates the function of a procedure under it.
+CREATE FUNCTION procedure_name(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN octet_length($1) <= 63 THEN $1 ELSE left($1, 54) || '_' || left(md5(lower($1)), 8) END $$;
+
+CREATE FUNCTION create_procedure(p text, definition text) RETURNS void LANGUAGE plpgsql AS $f$
+BEGIN
+    EXECUTE format('CREATE FUNCTION %I%s', procedure_name(p), definition);
+END
+$f$;

@@ -583,11 +583,26 @@ namespace SqlServerStandIn
             }
         }
 
+        /// <summary>
+        /// PostgreSQL keeps 63 bytes of a name, so a longer procedure name stands for the function named
+        /// with its first 54 characters, "_" and the first 8 hex digits of the MD5 of its lower case
+        /// (database/000_base.sql: procedure_name).
+        /// </summary>
+        private static string PgName(string name)
+        {
+            if (Encoding.UTF8.GetByteCount(name) <= 63)
+            {
+                return name;
+            }
+            byte[] hash = System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(name.ToLowerInvariant()));
+            return name.Substring(0, 54) + "_" + Convert.ToHexString(hash, 0, 4).ToLowerInvariant();
+        }
+
         private async Task<ProcInfo> LookupAsync(NpgsqlConnection pg, string name)
         {
             using (NpgsqlCommand cmd = new NpgsqlCommand(LookupSql, pg))
             {
-                cmd.Parameters.Add(new NpgsqlParameter { Value = name });
+                cmd.Parameters.Add(new NpgsqlParameter { Value = PgName(name) });
                 using (NpgsqlDataReader reader = await cmd.ExecuteReaderAsync())
                 {
                     if (!await reader.ReadAsync())

@@ -208,8 +208,9 @@ RETURNS SETOF "PIWA300_WebPageTemplate_Component" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIWA300_WebPageTemplate_Component" c WHERE NOT c."Archived" AND c."WebPageTemplateID" = $1
      ORDER BY c."Weight", c."ID" $$;
 
--- Pages for the administration. Search filters are NULL = any; Title and URL match a part; @Flags 0 = any,
--- else the page has every bit asked for; Min/Max bounds are inclusive.
+-- Pages for the administration. Search filters are NULL = any; Title and URL match a part, case-insensitively
+-- (as the SQL Server collation compares); @Flags 0 = any, else the page has every bit asked for; Min/Max
+-- bounds are inclusive.
 SELECT create_procedure('PIWA300_WebPage_RestoreAdminByWebSiteIDWebPageParentIDOrderByIsFolderWeightASC', $d$("WebSiteID" bigint,
     "WebPageParentID" bigint, "IsFolder" boolean)
 RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS $$
@@ -236,7 +237,7 @@ CREATE FUNCTION "PIWA300_WebPage_RestoreAdminBySearchOrderByCreateDateDESC"("Top
     "EditDateMin" timestamp, "EditUser" bigint)
 RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIWA300_WebPage" p WHERE NOT p."Archived"
-       AND ($2 IS NULL OR p."Title" LIKE '%' || $2 || '%') AND ($3 IS NULL OR p."URL" LIKE '%' || $3 || '%')
+       AND ($2 IS NULL OR p."Title" ILIKE '%' || $2 || '%') AND ($3 IS NULL OR p."URL" ILIKE '%' || $3 || '%')
        AND ($4 IS NULL OR p."ISO639_3" = $4) AND ($5 IS NULL OR p."WebSiteID" = $5)
        AND ($6 IS NULL OR p."WebPageParentID" = $6) AND ($7 IS NULL OR p."WebPageTemplateID" = $7)
        AND ($8 IS NULL OR p."ValidDateStart" >= $8) AND ($9 IS NULL OR p."ValidDateStart" <= $9)
@@ -601,7 +602,8 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIWA310_StaticPage', 'PIWA310_Static
     'PIWA310_StaticPage_ISO639_3', 'PIWA310_Categorization', 'PIWA310_RelatedStaticPage',
     'PIWA310_TranslationStaticPage']) t;
 
--- The administration list: filters NULL = any, Title and Text match a part, From/To inclusive, @Flags 0 = any.
+-- The administration list: filters NULL = any, Title and Text match a part case-insensitively, From/To
+-- inclusive, @Flags 0 = any.
 CREATE FUNCTION "PIWA310_StaticPageView_RestoreBySearch"("Top" bigint, "ClientID" bigint, "AuthorID" bigint,
     "CreateDateFrom" timestamp, "CreateDateTo" timestamp, "CreateUser" bigint, "EditDateFrom" timestamp,
     "EditDateTo" timestamp, "EditUser" bigint, "PublishDateFrom" timestamp, "PublishDateTo" timestamp,
@@ -615,7 +617,7 @@ RETURNS SETOF "PIWA310_StaticPageView" LANGUAGE sql STABLE AS $$
        AND ($9 IS NULL OR s."EditUser" = $9)
        AND ($10 IS NULL OR s."PublishedDate" >= $10) AND ($11 IS NULL OR s."PublishedDate" <= $11)
        AND ($12 IS NULL OR s."StatusID" = $12) AND ($13 IS NULL OR s."ISO639_3" = $13)
-       AND ($14 IS NULL OR s."Title" LIKE '%' || $14 || '%') AND ($15 IS NULL OR s."Text" LIKE '%' || $15 || '%')
+       AND ($14 IS NULL OR s."Title" ILIKE '%' || $14 || '%') AND ($15 IS NULL OR s."Text" ILIKE '%' || $15 || '%')
        AND (coalesce($16, 0) = 0 OR s."Flags" & $16 = $16)
      ORDER BY s."CreateDate" DESC, s."ID" DESC
      LIMIT $1 $$;

@@ -1,0 +1,28 @@
+using System;
+using LORLARIA.GM.N613.Newsletter.BL;
+using LORLARIA.GM.N613.Newsletter.BL.BO;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Part 030 over the database (database/030_newsletter.sql) through the stand-in, as DatabaseTests.
+    /// </summary>
+    public class NewsletterDatabaseTests
+    {
+        [Fact]
+        public void SubscriptionIsSavedOncePerAddressAndConfirmedByItsLink()
+        {
+            Newsletter newsletter = new Newsletter(new TestEnvironment());
+            string address = "czytelnik" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example";
+
+            Subscriber subscriber = newsletter.AddSubscriber(address, "127.0.0.1");
+
+            Assert.NotNull(subscriber);
+            Assert.True(newsletter.IsSubcsriberExist(address));
+            Assert.Null(newsletter.AddSubscriber(address, "127.0.0.1"));
+            Assert.True(newsletter.Confirm(newsletter.GetHash(subscriber)));
+            Assert.Equal(Subscriber.FlagsType.Confirmed, newsletter.GetSubscriberByHash(newsletter.GetHash(subscriber)).Flags);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Data.SqlClient;
+using LORLARIA.RG.N1504.BL;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Part 039 over the database (database/039_ranking.sql) through the stand-in, as DatabaseTests.
+    /// </summary>
+    public class RankingDatabaseTests
+    {
+        [Fact]
+        public void VoteIsRecordedOncePerAddressAndCountsWhenConfirmedByItsLink()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            Assert.True(environment.Login("admin", "admin"));
+            RankingGmin ranking = new RankingGmin(environment);
+            long gminaID;
+            using (SqlConnection connection = new SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))
+            {
+                // The municipalities come in as data; the plug-in only edits them.
+                SqlCommand command = new SqlCommand("INSERT INTO \"PIRG1504_Gmina\"(\"Nazwa\", \"IsActive\", \"LiczbaGlosow\") VALUES (@Nazwa, true, 0) RETURNING \"ID\"", connection);
+                command.Parameters.AddWithValue("@Nazwa", "Gmina " + Guid.NewGuid().ToString("N").Substring(0, 12));
+                connection.Open();
+                gminaID = Convert.ToInt64(command.ExecuteScalar());
+            }
+            LORLARIA.RG.N1504.BL.BO.Gmina gmina = ranking.Gmina.Restore(gminaID);
+            string email = "wyborca" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example";
+
+            int glosID = ranking.Gmina.Glosuj(email, gmina, "http://localhost/ranking.html");
+
+            Assert.True(glosID > 0);
+            Assert.Equal(-1, ranking.Gmina.Glosuj(email.ToUpperInvariant(), gmina, "http://localhost/ranking.html"));
+            Assert.Equal(0, ranking.Gmina.Glosuj("bez-malpy", gmina, "http://localhost/ranking.html"));
+            Assert.Equal(0, ranking.ViewGmina.Restore(gminaID).LiczbaGlosow);
+            Assert.True(ranking.Gmina.PotwierdzGlos(email, gminaID, glosID));
+            Assert.False(ranking.Gmina.PotwierdzGlos(email, gminaID, glosID));
+            Assert.Equal(1, ranking.ViewGmina.Restore(gminaID).LiczbaGlosow);
+        }
+    }
+}

@@ -19,7 +19,7 @@ namespace Enterprise.Tests
         public void SectionAndTopicAreSavedAndListedUnderIt()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.Login("admin", "admin"));
+            Assert.True(environment.LoginNewUser("Moderator"));
             Forum forum = new Forum(environment);
             string name = Unique("Sekcja ");
 

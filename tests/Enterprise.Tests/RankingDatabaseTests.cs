@@ -14,7 +14,7 @@ namespace Enterprise.Tests
         public void VoteIsRecordedOncePerAddressAndCountsWhenConfirmedByItsLink()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.Login("admin", "admin"));
+            Assert.True(environment.LoginNewUser("Wyborca"));
             RankingGmin ranking = new RankingGmin(environment);
             long gminaID;
             using (SqlConnection connection = new SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))

@@ -40,6 +40,21 @@ namespace Enterprise.Tests
             get { return _account ?? (_account = new LORLARIA.FM.N001.Account.BL.Account(this)); }
         }
 
+        /// <summary>
+        /// Logs in a user made for the calling test (a login of its own), so that tests running side by side
+        /// don't log in and out the same user.
+        /// </summary>
+        public bool LoginNewUser(string Name)
+        {
+            LORLARIA.FM.N001.Account.BL.BO.User user = Account.User.New();
+            user.Name = Name;
+            user.Surname = "Test";
+            user.Login = Name.ToLowerInvariant() + Guid.NewGuid().ToString("N").Substring(0, 12);
+            user.Email = user.Login + "@test.example";
+            user.Password = "hasło testu";
+            return Account.User.Save(user).Success && Login(user.Login, "hasło testu");
+        }
+
         public override bool AllowSetup
         {
             get { return false; }

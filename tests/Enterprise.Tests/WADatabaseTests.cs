@@ -79,7 +79,7 @@ namespace Enterprise.Tests
         public void PublishedStaticPageIsRestoredAndMakesThePageHoldingItValid()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.Login("admin", "admin"));
+            Assert.True(environment.LoginNewUser("Redaktor"));
             LORLARIA.WA.N310.StaticPage.BL.StaticPage staticPages = new LORLARIA.WA.N310.StaticPage.BL.StaticPage(environment);
             Manager manager = new Manager(environment);
             string name = "strona-" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -100,7 +100,7 @@ namespace Enterprise.Tests
             Assert.Equal("<p>Treść z <b>Ważnym</b> słowem.</p>", restored.PublishedText);
             Assert.Equal("Treść z Ważnym słowem.", restored.Lead);
             Assert.Equal("ważnym", restored.MetaKeywords);
-            Assert.Equal("Administrator System", staticPages.GetAuthorName(restored));
+            Assert.Equal("Redaktor Test", staticPages.GetAuthorName(restored));
             Assert.True(manager.WebPage.RestoreByID(page.ID).IsComponentsValid);
             Assert.Equal("/" + name + ".html", manager.WebPage.RestoreByID(page.ID).URL);
         }

@@ -13,7 +13,7 @@ namespace Enterprise.Tests
         public void WordWithAMeaningIsSavedAndFoundByItselfItsPartAndItsBusinessID()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.Login("admin", "admin"));
+            Assert.True(environment.LoginNewUser("Redaktor"));
             WordDictionary dictionary = new WordDictionary(environment);
             Gemini.Core.BL.Interface.BO.ILanguageDescription polish = environment.LanguageConfig.Get("pol");
             string value = "słowo" + Guid.NewGuid().ToString("N").Substring(0, 12);

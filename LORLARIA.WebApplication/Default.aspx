@@ -1,0 +1,1 @@
+<%@ Page Inherits="PL.WebApplication.Base.WebPage" EnableSessionState="True" EnableViewState="false" %>

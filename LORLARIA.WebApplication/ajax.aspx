@@ -1,0 +1,1 @@
+<%@ Page Inherits="PL.WebApplication.Base.AjaxWebPage" EnableSessionState="True" EnableViewState="false" %>

@@ -1,0 +1,1 @@
+<%@ Page Inherits="PL.WebApplication.Base.APIWebPage" EnableSessionState="True" EnableViewState="false" %>

@@ -1,0 +1,42 @@
+<?xml version="1.0" encoding="utf-8"?>
+<!-- Writes the web application's configuration projects/site/config.xml at build time: the programs'
+     configuration config/config.xml (languages, cryptos, the database driver and its connection string,
+     the plug-ins) with the web sections below added, so the two share one connection string.
+     The web sections: the page components (assembly, namespace and class the engine creates, file the
+     XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
+     components (api.aspx). -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:output method="xml" indent="yes" encoding="utf-8" />
+  <xsl:strip-space elements="*" />
+
+  <xsl:template match="@*|node()">
+    <xsl:copy><xsl:apply-templates select="@*|node()" /></xsl:copy>
+  </xsl:template>
+
+  <xsl:template match="/config">
+    <xsl:copy>
+      <xsl:apply-templates select="@*|node()" />
+      <webpagecomponents>
+        <webpagecomponent name="StaticPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="FolderPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="FolderPage" file="c_folderpage" />
+        <webpagecomponent name="ContainerPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="ContainerPage" file="c_containerpage" />
+        <webpagecomponent name="AuthorTopStaticPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="AuthorTopStaticPage" file="c_authortopstaticpage" />
+        <webpagecomponent name="MenuSet" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N311.MenuSet.WebApplication" class="MenuSet" file="c_menuset" />
+        <webpagecomponent name="Rotator" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N312.Rotator.WebApplication" class="Rotator" file="c_rotator" />
+        <webpagecomponent name="BreadCrumb" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N313.BreadCrumb.WebApplication" class="BreadCrumb" file="c_breadcrumb" />
+        <webpagecomponent name="TopWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N315.TopWebPages.WebApplication" class="TopWebPages" file="c_topwebpages" />
+        <webpagecomponent name="NewWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N316.NewWebPages.WebApplication" class="NewWebPages" file="c_newwebpages" />
+        <webpagecomponent name="MainMenu" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N317.MainMenu.WebApplication" class="MainMenu" file="c_mainmenu" />
+        <webpagecomponent name="WebPageTranslator" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N318.WebPageTranslator.WebApplication" class="WebPageTranslator" file="c_webpagetranslator" />
+        <webpagecomponent name="AlphabeticalIndex" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N319.AlphabeticalIndex.WebApplication" class="AlphabeticalIndex" file="c_alphabeticalindex" />
+        <webpagecomponent name="RelatedWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N320.RelatedWebPages.WebApplication" class="RelatedWebPages" file="c_relatedwebpages" />
+        <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
+        <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
+      </webpagecomponents>
+      <ajaxcomponents>
+        <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
+      </ajaxcomponents>
+      <apicomponents />
+    </xsl:copy>
+  </xsl:template>
+</xsl:stylesheet>

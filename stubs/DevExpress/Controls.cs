@@ -41,10 +41,33 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// Form whose background image and layout the designer sets through the *Store properties.
+    /// Form whose background image and layout the designer sets through the *Store properties,
+    /// with an appearance (its back colour, fore colour and font apply to the form).
     /// </summary>
     public class XtraForm : Form
     {
+        public XtraForm()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate
+            {
+                if (Appearance.Options.UseBackColor)
+                {
+                    BackColor = Appearance.BackColor;
+                }
+                if (Appearance.Options.UseForeColor)
+                {
+                    ForeColor = Appearance.ForeColor;
+                }
+                if (Appearance.Options.UseFont)
+                {
+                    Font = Appearance.Font;
+                }
+            };
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+
         public Image BackgroundImageStore
         {
             get { return BackgroundImage; }

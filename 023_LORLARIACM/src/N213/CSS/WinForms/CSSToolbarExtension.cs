@@ -8,10 +8,9 @@ using MSDN.Html.Editor;
 using System.Text.RegularExpressions;
 using LORLARIA.CM.N213.CSS.BL;
 using LORLARIA.CM.N213.CSS.BL.BO;
-using LORLARIA.CM.N213.CSS.BL.Dictionary;
+using static LORLARIA.CM.N213.CSS.BL.Dictionary;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.BO;
-using LORLARIA.FM.N102.FileManagerBL.BO;
 
 namespace LORLARIA.CM.N213.CSS.WinForms
 {

@@ -1,16 +1,12 @@
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.CM.N213.CSS.BL;
-using LORLARIA.CM.N213.CSS.BL.IO;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Ribbon;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.FM.N999.Base.WinForms.Extensions.Interfaces;
-using LORLARIA.FM.N999.Base.WinForms;
 using System.Windows.Forms;
 using System;
 using DevExpress.XtraBars;
-using LORLARIA.FM.N999.Proc;
 
 #pragma warning disable 1591
 

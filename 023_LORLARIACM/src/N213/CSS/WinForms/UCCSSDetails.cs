@@ -5,21 +5,15 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Exception;
-using Gemini.Core.WinForms.Classes.Enum;
-using Gemini.Core.WinForms.Classes.Messaging;
 using Gemini.Core.WinForms.Controls;
 using DevExpress.XtraEditors;
 
-using LORLARIA.FM.N000.Base.WinForms.Classes.Const.View;
-using LORLARIA.FM.N000.Base.WinForms.Classes.Const.Event;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.CM.N213.CSS.BL;
 using LORLARIA.CM.N213.CSS.BL.BO;
-using LORLARIA.CM.N213.CSS.WinForms.Classes.Const.View;
-using LORLARIA.CM.N213.CSS.BL.Dictionary;
+using static LORLARIA.CM.N213.CSS.BL.Dictionary;
 
 #pragma warning disable 1591
 

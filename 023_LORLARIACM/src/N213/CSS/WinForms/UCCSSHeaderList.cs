@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.BL.Data;
 using LORLARIA.CM.N213.CSS.BL;
 using LORLARIA.CM.N213.CSS.BL.BO;
 using Gemini.Core.WinForms.Controls;

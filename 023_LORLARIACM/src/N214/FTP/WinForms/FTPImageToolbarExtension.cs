@@ -8,7 +8,6 @@ using MSDN.Html.Editor;
 using LORLARIA.FM;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Ribbon;
-using LORLARIA.FM.N999.Base.WinForms.Extensions;
 
 namespace LORLARIA.CM.N214.FTP.WinForms
 {

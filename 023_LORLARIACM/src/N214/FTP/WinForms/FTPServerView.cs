@@ -3,8 +3,6 @@ using Gemini.Core.BL.Interface.BO;
 using LORLARIA.CM.N214.FTP.BL.BO;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Exceptions;
-using Gemini.Core.BL.Exceptions;
 
 #pragma warning disable 1591
 

@@ -1,12 +1,11 @@
 using System;
 using Gemini.Core.BL.Base;
-using Gemini.Core.BL.Classes;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.CM.N214.FTP.BL;
 using LORLARIA.CM.N214.FTP.BL.BO;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 
 namespace LORLARIA.CM.N214.FTP.WinForms

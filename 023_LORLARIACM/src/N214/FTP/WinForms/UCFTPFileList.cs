@@ -2,19 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Extensions;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Controls.Extension;
 using Gemini.Core.WinForms.Controls.Interface;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms;
-using LORLARIA.FM.N000.Base.WinForms.Extension;
-using LORLARIA.FM.N000.Base.WinForms.Utils;
-using LORLARIA.FM.N000.Base.WinForms.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using LORLARIA.CM.N214.FTP.Lib;
 using LORLARIA.CM.N214.FTP.BL;
 using LORLARIA.CM.N214.FTP.BL.BO;
 using LORLARIA.CM.N214.FTP.WinForms.Dialog;

@@ -3,7 +3,7 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using LORLARIA.CM.N214.FTP.WinForms.Dialog;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using FTPBL = LORLARIA.CM.N214.FTP.BL.FTP;
 using FTPServer = LORLARIA.CM.N214.FTP.BL.BO.FTPServer;

@@ -13,7 +13,7 @@ namespace LORLARIA.CM.N214.FTP.BL.BO
 			/// These numbers are stored in TypeID, so existing values must keep their numbers.
 			/// </summary>
 			Documnet = 1,
-			Images = 2,
+			Images = 2, Image = Images,
 			Audio = 3,
 			Video = 4,
 			Executable = 5

@@ -9,7 +9,6 @@ using Gemini.Lib.FTP;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 
-using LORLARIA.CM.N102.File.WinForms.Module;
 using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.CM.N214.FTP.BL;
 using LORLARIA.CM.N214.FTP.BL.BO;

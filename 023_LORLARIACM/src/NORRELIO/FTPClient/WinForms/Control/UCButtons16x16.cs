@@ -1,6 +1,5 @@
 using System;
 using Gemini.Core.WinForms.Controls;
-using Common = LORLARIA.CM.Gemini.Lib.Common;
 
 namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control
 {

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.CM.NORRELIO.FTPClient.BL;
-using LORLARIA.CM.NORRELIO.FTPClient.BL.Dictionary;
+using static LORLARIA.CM.NORRELIO.FTPClient.BL.Dictionary;
 using LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog;
 using System.IO;
 using System.Diagnostics;

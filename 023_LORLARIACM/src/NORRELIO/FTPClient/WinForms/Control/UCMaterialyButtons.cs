@@ -5,10 +5,8 @@ using DevExpress.XtraEditors;
 using Gemini.Core;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Controls;
-using LORLARIA.CM.BL;
 using LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control;
 using LORLARIA.CM.Properties;
-using LORLARIA.FM.WinForms;
 
 namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control
 {
@@ -40,9 +38,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control
 
             // The translator skips both labels, so their text stays as set here or through
             // LabelText.
-            _lblBaner.Tag = Gemini.Core.WinForms.Environment.WinFormsTranslator.TAG_SKIP_TRANSLATION;
+            _lblBaner.Tag = Environment.WinFormsTranslator.TAG_SKIP_TRANSLATION;
 
-            _lblBanerStatus.Tag = Gemini.Core.WinForms.Environment.WinFormsTranslator.TAG_SKIP_TRANSLATION;
+            _lblBanerStatus.Tag = Environment.WinFormsTranslator.TAG_SKIP_TRANSLATION;
         }
         #endregion
 

@@ -43,7 +43,7 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
 			this._txtOut = new Gemini.Core.WinForms.Controls.GMemoEdit( this.components );
 			this._lblPlik = new Gemini.Core.WinForms.Controls.GLabel( this.components );
 			this._txtFile = new Gemini.Core.WinForms.Controls.GTextBox( this.components );
-			this._pboxFTP.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this._pboxFTP).BeginInit();
 			this._tlpFtp.SuspendLayout();
 			this._tlpButtons.SuspendLayout();
 			this._txtOut.Properties.BeginInit();
@@ -178,7 +178,7 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
 			this.Name = "FFtpDeleteFile";
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Ftp - usuwanie pliku";
-			this._pboxFTP.EndInit();
+			((System.ComponentModel.ISupportInitialize)this._pboxFTP).EndInit();
 			this._tlpFtp.ResumeLayout( false );
 			this._tlpFtp.PerformLayout();
 			this._tlpButtons.ResumeLayout( false );

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.CM.NORRELIO.FTPClient.BL;
 using Gemini.Lib.FTP;
-using LORLARIA.FM.N000.Base.BL.Service;
-using LORLARIA.FM.N000.Base.WinForms.Service;
 namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
 {
     /// <summary>

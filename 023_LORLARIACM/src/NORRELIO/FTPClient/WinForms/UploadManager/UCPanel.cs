@@ -476,7 +476,7 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
         {
             SHFILEINFO fInfo = new SHFILEINFO();
 
-            Win32.SHGetFileInfo(FileName, 0, ref fInfo, (uint)Marshal.SizeOf(fInfo), (uint)(Win32.SHGFI.Icon | Win32.SHGFI.SmallIcon));
+            Win32.SHGetFileInfo(FileName, 0, ref fInfo, (uint)Marshal.SizeOf(fInfo), (uint)(Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON));
 
             // A zero handle means no icon was returned, and null is passed back.
             if (fInfo.hIcon.ToInt32() > 0)

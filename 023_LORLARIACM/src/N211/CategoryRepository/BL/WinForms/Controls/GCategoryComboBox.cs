@@ -108,7 +108,7 @@ namespace LORLARIA.CM.N211.CategoryRepository.BL.WinForms.Controls
 
                 // With Standard the user can type text that Save turns into a new value.
                 // DisableTextEditor limits the choice to existing items.
-                if ((_category.Flags & Enums.CategoryFlags.DisableInsertUpdateOnWeb) == Enums.CategoryFlags.DisableInsertUpdateOnWeb)
+                if ((_category.Flags & BO.Category.FlagsType.DisableInsertUpdateOnWeb) == BO.Category.FlagsType.DisableInsertUpdateOnWeb)
                     ((RepositoryItemButtonEdit)Properties).TextEditStyle = TextEditStyles.Standard;
                 else
                     ((RepositoryItemButtonEdit)Properties).TextEditStyle = TextEditStyles.DisableTextEditor;

@@ -1,0 +1,26 @@
+namespace LORLARIA.CM.N213.CSS.WinForms
+{
+    partial class UCCSSList
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "UCCSSList";
+            this.Size = new System.Drawing.Size(782, 493);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -166,9 +166,9 @@ namespace LORLARIA.CM.N211.CategoryRepository.BL.WinForms.Controls
                 get
                 {
                     long? ret = null;
-                    // Every item must be a BO.Value for this cast to work. Typed text that matches
-                    // no item gives null.
-                    BO.Value value = (BO.Value)SelectedItem;
+                    // Typed text that matches no item is the edit value itself, a string: it gives
+                    // null.
+                    BO.Value value = SelectedItem as BO.Value;
 
                     if (value != null)
                         ret = value.ID;
@@ -217,7 +217,7 @@ namespace LORLARIA.CM.N211.CategoryRepository.BL.WinForms.Controls
         /// <returns>Zapisana warto<74><61></returns>
         public BO.Value Save()
         {
-            BO.Value value = (BO.Value)SelectedItem;
+            BO.Value value = SelectedItem as BO.Value;
 
             // Whitespace-only text with no selection returns null and creates nothing.
             if (value == null && Text.Trim().Length > 0)

@@ -1298,10 +1298,18 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// Track bar; EditValue (an int) is the value.
+    /// Track bar; EditValue (an int) is the value. The designer brackets it with BeginInit/EndInit.
     /// </summary>
-    public class TrackBarControl : BaseEdit
+    public class TrackBarControl : BaseEdit, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly TrackBar _bar;
         private readonly ToolTip _toolTip = new ToolTip();
         private bool _syncing;

@@ -8,7 +8,7 @@ using Gemini.Core.BL.Interface.Crypto;
 namespace Gemini.Core.BL.Crypto {
     public static class CryptoFactory {
         #region Private Varibale
-        private static Dictionary<string, ICrypto> _cryptDictionary = new Dictionary<string, ICrypto>();
+        private static System.Collections.Concurrent.ConcurrentDictionary<string, ICrypto> _cryptDictionary = new System.Collections.Concurrent.ConcurrentDictionary<string, ICrypto>();
         #endregion
 
         #region Public Methods
@@ -38,7 +38,7 @@ namespace Gemini.Core.BL.Crypto {
                                     // leaves nothing cached and the next call tries again.
                                     CryptoInstance.Init(Environment, CryptoDescription);
                                     
-                                    _cryptDictionary.Add(MethodName, CryptoInstance);
+                                    _cryptDictionary.TryAdd(MethodName, CryptoInstance);
 
                                 } else {
                                     throw new Core.BL.Base.Exception(string.Format(Dictionary.Text.ErrorLoadAssemblyType.Value, CryptoDescription.Assembly, CryptoDescription.Class));
@@ -56,7 +56,7 @@ namespace Gemini.Core.BL.Crypto {
                 }
             }
             // This read happens outside the lock while other threads may be adding to the
-            // dictionary.
+            // dictionary, which is a concurrent one for that.
             return _cryptDictionary[MethodName];
         }
         #endregion

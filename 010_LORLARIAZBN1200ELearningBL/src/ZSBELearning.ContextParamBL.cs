@@ -1,9 +1,10 @@
 using System;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using System.Collections.Generic;
 using BL = LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {
@@ -134,6 +135,11 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 _statisticContextID = StatisticContextID;
 
             }
+
+            /// <summary>
+            /// A context of an object and a course only (the learner's next step), in the plain mode.
+            /// </summary>
+            public ContextParam(ZSBELearning BL, long? ContextObjectID, long? CourseID) : this(BL, ContextObjectID, CourseID, null, (ModeType)0) { }
 
             public ContextParam(ZSBELearning BL, long? ContextObjectID, long? CourseID, long? StatisticContextID, ModeType Mode) : base(BL)
             {

@@ -55,3 +55,8 @@ BEGIN
         t || '_Delete', q);
 END
 $f$;
+
+-- The function name that stands for a procedure name longer than PostgreSQL's 63-byte identifiers
+-- (stubs/SqlServer/README.md): its first 54 characters, '_' and 8 hex digits of its MD5.
+CREATE OR REPLACE FUNCTION proc_name(name text) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT CASE WHEN octet_length(name) > 63 THEN left(name, 54) || '_' || left(md5(name), 8) ELSE name END $$;

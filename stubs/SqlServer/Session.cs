@@ -246,12 +246,17 @@ namespace SqlServerStandIn
             RegexOptions.IgnoreCase);
         private static readonly Regex UseDatabase = new Regex(@"^\s*USE\s+\[?([^\]\s;]+)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
 
+        /// <summary>
+        /// A procedure name longer than PostgreSQL's 63-byte identifiers stands for the function named
+        /// by its first 54 characters, '_' and the first 8 hex digits of the MD5 of the whole name.
+        /// </summary>
         private const string LookupSql =
+            "WITH q(name) AS (SELECT CASE WHEN octet_length($1) > 63 THEN left($1, 54) || '_' || left(md5($1), 8) ELSE $1 END) " +
             "SELECT n.nspname, p.proname, p.prokind::text, p.proretset, p.prorettype::regtype::text, " +
             "coalesce(p.proargnames, '{}'::text[]), coalesce(p.proargmodes::text[], '{}'::text[]), p.pronargdefaults " +
-            "FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace " +
-            "WHERE lower(p.proname) = lower($1) AND n.nspname = ANY (current_schemas(false)) " +
-            "ORDER BY (p.proname = $1) DESC, array_position(current_schemas(false), n.nspname), p.oid LIMIT 1";
+            "FROM q, pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace " +
+            "WHERE lower(p.proname) = lower(q.name) AND n.nspname = ANY (current_schemas(false)) " +
+            "ORDER BY (p.proname = q.name) DESC, array_position(current_schemas(false), n.nspname), p.oid LIMIT 1";
 
         private readonly Connection _conn;
         private readonly PacketPipe _pipe;

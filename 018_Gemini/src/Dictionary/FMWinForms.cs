@@ -53,7 +53,7 @@ namespace Gemini.Dictionary
         /// <summary>
         /// Column captions of the lists.
         /// </summary>
-        public class Grid
+        public partial class Grid
         {
             public static Translation ID = New("Grid_ID", "ID");
             public static Translation Name = New("Grid_Name", "Nazwa");

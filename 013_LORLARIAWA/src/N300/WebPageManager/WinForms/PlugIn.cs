@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
+using static LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
 using Gemini.Core.WinForms.Base;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms

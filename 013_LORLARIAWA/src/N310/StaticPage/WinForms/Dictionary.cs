@@ -50,5 +50,13 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             public static string StaticPage_RemoveFailed = "Dictionary_StaticPage_RemoveFailed";
             public static string StaticPage_RemoveFailedFixedComponent = "StaticPage_RemoveFailedFixedComponent";
         } // class Strings
+
+        /// <summary>
+        /// IDs of the screens' own toolbar actions (the ActionID of their ControlActionKey).
+        /// </summary>
+        public static class Actions
+        {
+            public static int StaticPage_Save = 1;
+        }
     } // class Dictionary
 }

@@ -101,9 +101,9 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
                 _gComboBoxStaticPageClientID.Visible = false;
                 _gLabelStaticPageClientID.Visible = false;
 
-                for (int i = 0; i < _gComboBoxStaticPageClientID.Items.Count; i++)
+                for (int i = 0; i < _gComboBoxStaticPageClientID.ItemsCount; i++)
                 {
-                    if (((LORLARIA.WA.N310.StaticPage.BL.StaticPage.ClientDescription)_gComboBoxStaticPageClientID.Items[i]).ID == _clientID && _clientID != null)
+                    if (((LORLARIA.WA.N310.StaticPage.BL.StaticPage.ClientDescription)((System.Collections.IList)_gComboBoxStaticPageClientID.Items)[i]).ID == _clientID && _clientID != null)
                     {
                         _gComboBoxStaticPageClientID.ItemIndex = i;
                         break;

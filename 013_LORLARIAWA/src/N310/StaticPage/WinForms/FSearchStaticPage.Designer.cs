@@ -174,7 +174,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             // 
             // _gPictureBox
             // 
-            this._gPictureBox.BackgroundImage = global::LORLARIA.WA.N310.StaticPage.WinForms.Resources.zoom_128;
+            this._gPictureBox.BackgroundImage = global::LORLARIA.WA.Resources.zoom_128;
             this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this._gPictureBox.Location = new System.Drawing.Point(3, 3);

@@ -3,7 +3,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
     #region
 
     using LORLARIA.FM.N000.Base.WinForms.Controls;
-    using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+    using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 
     #endregion
 
@@ -63,7 +63,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             LoadDateRange(Search.CreateDate, _gucDataRangeCreate, _gCheckBoxCreateDate);
             LoadDateRange(Search.EditDate, _gucDataRangeModyfi, _gCheckBoxEditDate);
             LoadDateRange(Search.PublishDate, _gucDataRangePublish, _gCheckBoxPublishDate);
-            LoadEnum<BL.BO.StaticPage.StatusType>(Search.StatusID, _gComboBoxStatus, _gCheckBoxStatus, BStaticPage.Name);
+            LoadEnum<BL.BO.StaticPage.StatusType>(Search.StatusID, _gComboBoxStatus, _gCheckBoxStatus, s => new Gemini.Core.BL.Base.Translation(BStaticPage.Name, BL.Dictionary.TranslationKey.GetTranslationKeyStatus(s), s.ToString(), "POL"));
 
             LoadLong(Search.ID, _gTextBoxID, _gCheckBoxID);
 

@@ -1,6 +1,5 @@
 using System.IO;
 
-using Gemini.Core.BL.BO.Base;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Base;
 using LORLARIA.WA.N310.StaticPage.BL;

@@ -7,11 +7,9 @@ using Gemini.Core.WinForms.Interface;
 
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N001.Account.BL.BO;
-using LORLARIA.FM.N404.ClientSolutions.BL;
-using LORLARIA.FM.N404.ClientSolutions.BL.BO;
 using LORLARIA.WA.N310.StaticPage.BL;
 using LORLARIA.WA.N310.StaticPage.BL.BO;
-using LORLARIA.WA.N310.StaticPage.BL.Dictionary;
+using static LORLARIA.WA.N310.StaticPage.BL.Dictionary;
 
 namespace LORLARIA.WA.N310.StaticPage.WinForms
 {

@@ -14,9 +14,8 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Utilities;
-using Gemini.Utility.Lang;
-using Gemini.Dictionary.Text;
+using static Gemini.Dictionary.Text;
+using Gemini.Core.WinForms.Controls.Type;
 using LORLARIA.WA.N310.StaticPage.BL;
 using LORLARIA.WA.N310.StaticPage.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
@@ -72,7 +71,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             BaseView<LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView, BL.StaticPage>.Translator = Environment.Translator; 
 
 			// Search and Remove are not offered when editing a static page.
-			DataManager.AllowedActions = ControlActionType.All - ControlActionType.Search - ControlActionType.Remove;
+			DataManager.AllowedActions = ControlActionType.All &~ControlActionType.Search &~ControlActionType.Remove;
 		}
 
 		/// <summary>

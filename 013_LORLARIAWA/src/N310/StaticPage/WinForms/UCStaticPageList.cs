@@ -6,7 +6,6 @@ using Gemini.Core.BL;
 using Gemini.Core.BL.BO;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.Classes;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
@@ -15,7 +14,6 @@ using Gemini.Core.WinForms.Interface;
 using Gemini.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.WA.BL;
 using LORLARIA.WA.N310.StaticPage.BL;
 using LORLARIA.WA.N310.StaticPage.BL.BO;
 
@@ -89,8 +87,8 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             base.InitAll();
             // These are static, so every StaticPageView shares the BL and translator of the list
             // that ran InitAll most recently.
-            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView.ParrentBL = BLStaticPage;
-            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView.Translator = Environment.Translator;
+            LORLARIA.WA.N310.StaticPage.WinForms.StaticPageView.ParrentBL = BLStaticPage;
+            LORLARIA.WA.N310.StaticPage.WinForms.StaticPageView.Translator = Environment.Translator;
 
             // New rows come only from OnCreate; the grid adds no blank object on its own.
             DataManager.AppendNewObject = false;

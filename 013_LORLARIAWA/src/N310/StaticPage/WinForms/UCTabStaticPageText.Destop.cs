@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Interface;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using MSDN.Html.Editor;
 

@@ -1,7 +1,6 @@
-using Gemini.Core.BL.BO.Base;
 using Gemini.Core.BL.Base;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.WA.N310.StaticPage.BL.BO;

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.WA.N312.Rotator.BL.Dictionary;
+using static LORLARIA.WA.N312.Rotator.BL.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 namespace LORLARIA.WA.N312.Rotator.WinForms

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.FM.N000.Base.WinForms.Interface;
-using LORLARIA.WA.N315.TopWebPages.BL.Dictionary;
+using static LORLARIA.WA.N315.TopWebPages.BL.Dictionary;
 using LORLARIA.WA.N315.TopWebPages.WinForms.TopWebPages;
 using BL = LORLARIA.WA.N315.TopWebPages.BL;
 

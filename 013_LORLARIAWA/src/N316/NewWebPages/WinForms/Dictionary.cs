@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using Gemini.Core.WinForms.MultiLanguage.Base;
-using Gemini.Core.WinForms.MultiLanguage.Dictionary;
 
 namespace LORLARIA.WA.N316.NewWebPages.WinForms
 {

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms;
-using LORLARIA.FM.N000.Base.WinForms.Enums;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Configuration;
 using LORLARIA.FM.N000.Base.BL.BO;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.BL;
-using LORLARIA.FM.N000.Base.BL.Interface;
-using Gemini.Core.WinForms.Type;
+using Gemini.Core.WinForms.Controls.Type;
 using LORLARIA.WA.N322.Html.BL.BO;
-using LORLARIA.WA.N300.WebPageManager.BL.Manager;
+using LORLARIA.WA.N300.WebPageManager.BL;
 
 namespace LORLARIA.WA.N322.Html.WinForms
 {

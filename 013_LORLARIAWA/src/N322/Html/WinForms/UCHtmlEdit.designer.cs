@@ -137,7 +137,7 @@ namespace LORLARIA.WA.N322.Html.WinForms
 			// 
 			// _gPictureBox
 			// 
-			this._gPictureBox.BackgroundImage = global::LORLARIA.WA.N322.Html.WinForms.Resources.plus_128;
+			this._gPictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
 			this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._gPictureBox.Location = new System.Drawing.Point(3, 3);

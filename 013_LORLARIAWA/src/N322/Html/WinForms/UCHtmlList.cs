@@ -7,7 +7,6 @@ using Gemini.Core.WinForms.Interface;
 using LORLARIA.WA.N322.Html.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Popup;
 
 namespace LORLARIA.WA.N322.Html.WinForms
 {

@@ -1,6 +1,5 @@
 using Gemini.Core.WinForms.Controls;
 
-using Resources = LORLARIA.WA.N300.WebPageManager.WinForms.Resources;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.Domain
 {

@@ -4,13 +4,11 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using Gemini.Core.BL.BO.Base;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
-using Resources = LORLARIA.WA.N300.WebPageManager.WinForms.Resources;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.Domain
 {

@@ -5,7 +5,6 @@ using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Utility.Lang;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using LORLARIA.WA.N300.WebPageManager.BL.BO.View;

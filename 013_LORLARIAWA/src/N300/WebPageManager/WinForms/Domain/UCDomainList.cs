@@ -3,10 +3,9 @@ using System.Collections.Generic;
 
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Base.UI;
 using Gemini.Core.WinForms.Controls.Type;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.Domain

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Interface;
 
-using LORLARIA.WA.BL;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.Domain
 {

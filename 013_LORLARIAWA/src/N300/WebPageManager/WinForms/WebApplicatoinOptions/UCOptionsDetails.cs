@@ -3,19 +3,18 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Gemini.Core.BL.BO.Base;
 using Gemini.Core.BL.Base;
 
 using Gemini.Core.WinForms.Interface;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebApplicatoinOptions
 {
-	public class UCOptionsDetails : UCBODetails<WebSiteTemplate, Search>
+	public class UCOptionsDetails : UCBODetails<BL.BO.WebSiteTemplate, Search>
 	{
 		#region Variables
 

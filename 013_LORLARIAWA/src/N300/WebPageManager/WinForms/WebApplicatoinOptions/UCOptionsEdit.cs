@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Gemini.Core.BL.BO.Base;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
+using static LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebApplicatoinOptions
 {

@@ -87,7 +87,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
         	// _pictureBox
         	// 
         	this._pictureBox.Anchor = System.Windows.Forms.AnchorStyles.None;
-        	this._pictureBox.BackgroundImage = global::LORLARIA.WA.N300.WebPageManager.WinForms.WebPage.Resources.plus_128;
+        	this._pictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
         	this._pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
         	this._pictureBox.Location = new System.Drawing.Point(0, 4);
         	this._pictureBox.Margin = new System.Windows.Forms.Padding(0);

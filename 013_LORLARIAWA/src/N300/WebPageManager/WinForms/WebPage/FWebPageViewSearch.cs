@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LORLARIA.WA.N300.WebPageManager.BL;
-using LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using static LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 {

@@ -8,20 +8,21 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Utility.Functions;
 using Gemini.Utility.Collections;
 
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 
-using LORLARIA.WA.N300.WebPageManager.Dictionary;
+using static LORLARIA.WA.N300.WebPageManager.WinForms.Dictionary;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N300.WebPageManager.BL.Manager;
-using LORLARIA.WA.N300.WebPageManager.WinForms.Connection;
-using LORLARIA.WA.N300.WebPageManager.WinForms.CMS.CmsContent;
+using static LORLARIA.WA.N300.WebPageManager.BL.Manager;
 
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 {
+	using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
+	using WebPageTemplate = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPageTemplate;
+	using WebSite = LORLARIA.WA.N300.WebPageManager.BL.BO.WebSite;
+
 	/// <summary>
 	/// A details tab for one web page. It binds the page fields and lists the template slots with
 	/// the content assigned to each.
@@ -433,7 +434,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 			this._gGroupBoxWebPageComponents.AppearanceCaption.Options.UseForeColor = true;
 			this._gGroupBoxWebPageComponents.AutoSize = true;
 			this._gGroupBoxWebPageComponents.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this._gGroupBoxWebPageComponents.CaptionImage = global::LORLARIA.WA.N300.WebPageManager.WinForms.Resources.Status_Flag_Green;
+			this._gGroupBoxWebPageComponents.CaptionImage = global::LORLARIA.WA.Resources.Status_Flag_Green;
 			this._gGroupBoxWebPageComponents.CaptionImageLocation = DevExpress.Utils.GroupElementLocation.BeforeText;
 			this._gTableLayoutPanelWebPageDetails.SetColumnSpan(this._gGroupBoxWebPageComponents, 3);
 			this._gGroupBoxWebPageComponents.Controls.Add(this._gListViewComponents);

@@ -2,6 +2,7 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using System;
 using System.Windows.Forms;

@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Configuration.XML.BL.BO;
-using Gemini.Configuration.XML.BL.Dictionary;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Manager;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.FM.N000.Base.BL.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using Gemini.Core.WinForms.Popup;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 {

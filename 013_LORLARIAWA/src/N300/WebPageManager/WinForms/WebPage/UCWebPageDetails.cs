@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.FM.N000.Base.BL.Interface;
-using LORLARIA.FM.N000.Base.Managers;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;

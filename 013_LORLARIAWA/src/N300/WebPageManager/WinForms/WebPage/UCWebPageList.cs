@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Gemini.Core.BL.BO;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
-using LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using static LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Core.WinForms.Controls.Type;
@@ -63,7 +63,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 
 			// Search, Edit, Save and Validate are removed from the toolbar; search still runs
 			// through OnSearch when the base calls it.
-			DataManager.AllowedActions = ControlActionType.All - ControlActionType.Search - ControlActionType.Edit - ControlActionType.Save - ControlActionType.Validate;
+			DataManager.AllowedActions = ControlActionType.All &~ControlActionType.Search &~ControlActionType.Edit &~ControlActionType.Save &~ControlActionType.Validate;
 			
 			// Column names must match WebPageView properties, and the captions below must keep the
 			// same order and count.

@@ -7,11 +7,9 @@ using Gemini.Core.WinForms.Interface;
 
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N001.Account.BL.BO;
-using LORLARIA.FM.N404.ClientSolutions.BL;
-using LORLARIA.FM.N404.ClientSolutions.BL.BO;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
+using static LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 {

@@ -4,11 +4,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using LORLARIA.FM.N000.Base.BL.BO.Base;
+    using static LORLARIA.FM.N000.Base.BL.BO.Base;
     using LORLARIA.FM.N000.Base.WinForms.Classes;
     using LORLARIA.FM.N000.Base.WinForms.Controls;
     using LORLARIA.WA.N300.WebPageManager.BL.BO;
-    using LORLARIA.WA.N300.WebPageManager.WinForms.WebPage.WebComponent;
 
     public class WebPageTree : LORLARIA.FM.N000.Base.WinForms.Controls.UserControl<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage.Search>
     {
@@ -385,7 +384,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
                 // Pages flagged WebPageIfHasChildrenIsLoaded load their children with
                 // WebPageType.All on every expand. All other folders use Standard.
                 var _webPageType = BL.Manager.WebPageType.Standard;
-                if (_treeNodeTag.WebPage.Flags.HasFlag(LORLARIA.WA.Manager.WebPage.Flags.WebPageIfHasChildrenIsLoaded))
+                if (_treeNodeTag.WebPage.Flags.HasFlag(BL.BO.WebPage.FlagsType.IsAutomateLoadChildInTreeView))
                 {
                     _webPageType = BL.Manager.WebPageType.All;
                 }
@@ -1246,7 +1245,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
                 {
                     // Offered only for folders that are not already loaded with WebPageType.All on
                     // expand.
-                    if (_internalCommand.WebPageTemplate.IsFolder.GetValueOrDefault() && !_internalCommand.WebPage.Flags.HasFlag(LORLARIA.WA.Manager.WebPage.Flags.WebPageIfHasChildrenIsLoaded))
+                    if (_internalCommand.WebPageTemplate.IsFolder.GetValueOrDefault() && !_internalCommand.WebPage.Flags.HasFlag(BL.BO.WebPage.FlagsType.IsAutomateLoadChildInTreeView))
                     {
                         var _expandWebPageChildren = default(ToolStripMenuItem);
                         _expandWebPageChildren = new ToolStripMenuItem(Parent.Environment.Translator[Parent.Plugin.Name, Dictionary.TranslationKeys.WebPageTree.ExpandChildren], Resources.ShowSubPages_16);
@@ -1443,7 +1442,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
             {
                 if (TreeNodeTag.WebPageTemplate != null)
                 {
-                    if (TreeNodeTag.WebPageTemplate.IsFolder.GetValueOrDefault() && !TreeNodeTag.WebPage.Flags.HasFlag(LORLARIA.WA.Manager.WebPage.Flags.WebPageIfHasChildrenIsLoaded))
+                    if (TreeNodeTag.WebPageTemplate.IsFolder.GetValueOrDefault() && !TreeNodeTag.WebPage.Flags.HasFlag(BL.BO.WebPage.FlagsType.IsAutomateLoadChildInTreeView))
                     {
                         Control.ControlActionContainer.Add(ToolbarName, new Gemini.Core.WinForms.Base.ControlActionDescription("ExpandChildren", new Gemini.Core.WinForms.Base.ControlActionKey(Gemini.Core.WinForms.Controls.Type.ControlActionType.Tree, 103), null, Gemini.Core.WinForms.Controls.Type.ControlActionVisibilityType.All, Resources.Folder_Open, new InternalCommand(TreeNodeTag, CommandType.ExpandWebPageChildren), ExtendControlAction_ToolstripItemClick));
                     }

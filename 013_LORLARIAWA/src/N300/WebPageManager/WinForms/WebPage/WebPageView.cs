@@ -3,9 +3,6 @@ using System;
 
 using Gemini.Core.BL.Base;
 using Gemini.Utility.Collections;
-using Gemini.Utility.Converters;
-using LORLARIA.FM.N000.Base.BL.Interface;
-using LORLARIA.FM.N000.Base.Managers;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 #endregion
 

@@ -155,7 +155,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
             // _pictureBox
             // 
             this._pictureBox.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this._pictureBox.BackgroundImage = global::LORLARIA.WA.N300.WebPageManager.WinForms.Resources.plus_128;
+            this._pictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
             this._pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._pictureBox.Location = new System.Drawing.Point(0, 1);
             this._pictureBox.Margin = new System.Windows.Forms.Padding(0);

@@ -79,7 +79,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
       // _pictureBox
       // 
       this._pictureBox.Anchor = AnchorStyles.None;
-      this._pictureBox.BackgroundImage = global::LORLARIA.WA.N300.WebPageManager.WinForms.Resources.plus_128;
+      this._pictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
       this._pictureBox.BackgroundImageLayout = ImageLayout.Center;
       this._pictureBox.Location = new System.Drawing.Point(0, 7);
       this._pictureBox.Margin = new Padding(0);

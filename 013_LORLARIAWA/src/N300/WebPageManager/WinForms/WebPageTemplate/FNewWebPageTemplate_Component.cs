@@ -14,7 +14,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
   public partial class FNewWebPageTemplate_Component : LORLARIA.FM.N000.Base.WinForms.Controls.Form
   {
     private WebPageTemplate_Component _WebPageTemplate_Component = null;
-    private WebPageTemplate _WebPageTemplate = null;
+    private BL.BO.WebPageTemplate _WebPageTemplate = null;
     /// <summary>
     /// Creates and saves the component on the first read only, then returns the cached one; it
     /// returns null until Initialize has set a template and all three fields are filled.
@@ -56,7 +56,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
       InitializeComponent();
     }
 
-    public void Initialize(IPlugIn ParentPlugIn, IEnvironment Environment, WebPageTemplate WebPageTemplate)
+    public void Initialize(IPlugIn ParentPlugIn, IEnvironment Environment, BL.BO.WebPageTemplate WebPageTemplate)
     {
       base.Initialize(ParentPlugIn, Environment);
 

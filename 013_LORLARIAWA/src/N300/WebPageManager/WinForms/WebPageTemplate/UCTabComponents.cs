@@ -7,7 +7,7 @@ using Gemini.Core.WinForms.Controls.Type;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Gemini.Dictionary.Text;
+using static Gemini.Dictionary.Text;
 
 #endregion
 
@@ -94,7 +94,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
             // Success follows the result of Swap.
             Args.Success = UCDetails.BLManager.WebPageTemplate.Component.Swap(Args.Object, Args.ObjectTo);
             // Reloads the list so the new order shows. This runs even when the swap fails.
-            this.DataManagerComponent.Refresh();
+            this.DataManagerComponent.Refresh(null, null);
         }
       
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Gemini.Dictionary;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Core.WinForms.Controls;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
@@ -67,10 +67,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
         /// </summary>
         private IList<WebSiteWebPageTemplateView> OnLoadData(GDataManagerArgs Args)
         {
-            List<WebSite> lstWebSite = this.UCDetails.BLManager.WebSite.Restore();
+            List<BL.BO.WebSite> lstWebSite = this.UCDetails.BLManager.WebSite.Restore();
             List<WebSiteWebPageTemplateView> lstWebSiteView = new List<WebSiteWebPageTemplateView>();
 
-            foreach (WebSite objWebSite in lstWebSite)
+            foreach (BL.BO.WebSite objWebSite in lstWebSite)
             {
                 lstWebSiteView.Add(new WebSiteWebPageTemplateView(objWebSite, this.UCDetails.DataManager.Current));
             }

@@ -6,7 +6,6 @@ using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Base;
 using LORLARIA.WA.N300.WebPageManager.BL;
-using Gemini.Plugin.XML.BL.BO;
 
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
@@ -33,8 +32,8 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
             // WebSite reads its business logic and translator from static members, so this
             // assignment affects every WebSite record in the process; the last list to initialize
             // wins.
-            WA.N300.WebPageManager.BL.BO.WebSite.ParrentBL = this.BLManager;
-            WA.N300.WebPageManager.BL.BO.WebSite.Translator = this.Environment.Translator;
+            WebSiteWebPageTemplateView.ParrentBL = this.BLManager;
+            WebSiteWebPageTemplateView.Translator = this.Environment.Translator;
             DataManager.AllowedActions = Gemini.Core.WinForms.Controls.Type.ControlActionType.SaveNewDelete
                 | Gemini.Core.WinForms.Controls.Type.ControlActionType.Save
                 | Gemini.Core.WinForms.Controls.Type.ControlActionType.NewCustom

@@ -5,12 +5,12 @@ using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
 {
-    public class WebSiteWebPageTemplateView : BaseView<WebSite, Manager>
+    public class WebSiteWebPageTemplateView : BaseView<BL.BO.WebSite, Manager>
     {
         private BL.BO.WebPageTemplate _WebPageTemplate;
         private bool _isEnabled;
 
-        public WebSiteWebPageTemplateView(WebSite WebSite, BL.BO.WebPageTemplate WebPageTemplate) : base(WebSite)
+        public WebSiteWebPageTemplateView(BL.BO.WebSite WebSite, BL.BO.WebPageTemplate WebPageTemplate) : base(WebSite)
         {
             _WebPageTemplate = WebPageTemplate;
             // Assignment state is read once here; a non-null Restore result means the template is

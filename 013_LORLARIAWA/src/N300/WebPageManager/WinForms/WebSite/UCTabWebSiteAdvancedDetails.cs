@@ -1,17 +1,10 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Gemini.Base;
-using LORLARIA.WA.BL;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using DevExpress.XtraEditors;
-using LORLARIA.WA.N300.WebPageManager.BL.N005.PWM.Details.DataSetComplexProcesses;
-using LORLARIA.WA.Common;
-using LORLARIA.FM.BL;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Dictionary;
-using LORLARIA.FM.BL.N900.LC;
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
 {

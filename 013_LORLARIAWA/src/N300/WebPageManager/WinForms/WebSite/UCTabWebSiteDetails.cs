@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using static LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 
 
@@ -90,7 +90,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
         private Gemini.Core.BL.Interface.BO.IBaseUnique<long?> AddDefaultWebPage()
         {
             FM.N000.Base.WinForms.Classes.Param param = new Param(Gemini.Core.WinForms.Interface.ShowMode.Choose);
-            WebPage.Search search = new WebPage.Search();
+            BL.BO.WebPage.Search search = new BL.BO.WebPage.Search();
             // Limits the page search to the loaded site's pages. Assumes DataManager.Current is
             // set.
             search.WebSiteID = UCDetails.DataManager.Current.ID;

@@ -61,8 +61,8 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
 
             // These are static members of WebSite, so every WebSite instance uses this list's
             // manager and translator, and the last list to initialise sets them.
-            WebPageManager.BL.BO.WebSite.ParrentBL = BLManager;
-            WebPageManager.BL.BO.WebSite.Translator = Environment.Translator;
+            WebSiteView.ParrentBL = BLManager;
+            WebSiteView.Translator = Environment.Translator;
 
             // Insert, update and delete are all allowed on this list.
             DataManager.AllowedActions = Gemini.Core.WinForms.Controls.Type.ControlActionType.INSERT
@@ -70,10 +70,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
                 | Gemini.Core.WinForms.Controls.Type.ControlActionType.DELETE;
 
             DataManager.InitColumns(
-                 WebPageManager.BL.BO.WebSite.PropertyName.ID
-                 , WebPageManager.BL.BO.WebSite.PropertyName.Name
-                 , WebPageManager.BL.BO.WebSite.PropertyName.Domain
-                 , WebPageManager.BL.BO.WebSite.PropertyName.CreateDate
+                 WebSiteView.PropertyName.ID
+                 , WebSiteView.PropertyName.Name
+                 , WebSiteView.PropertyName.Domain
+                 , WebSiteView.PropertyName.CreateDate
             );
             // Captions are matched to the columns set just above by position, so both lists must
             // stay in the same order and have the same length.

@@ -16,6 +16,21 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
 
         #endregion
 
+        #region PropertyName
+
+        /// <summary>
+        /// Names of the view's properties, as the list binds its columns.
+        /// </summary>
+        public static class PropertyName
+        {
+            public const string ID = "ID";
+            public const string Name = "Name";
+            public const string Domain = "Domain";
+            public const string CreateDate = "CreateDate";
+        }
+
+        #endregion
+
 		#region Properties
 
         /// <summary>

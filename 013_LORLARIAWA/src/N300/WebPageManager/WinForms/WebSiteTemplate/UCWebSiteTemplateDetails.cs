@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.FM.N000.Base.WinForms.Config;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Gemini.Core.BL.Base;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using Gemini.Core.BL;
-using Gemini.Core.WinForms.Translation;
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.CM.N000.BL;
-using LORLARIA.CM.N000.WinForms;
-using Gemini.Core.WinForms.Controls.Actions;
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSiteTemplate
 {
     /// <summary>

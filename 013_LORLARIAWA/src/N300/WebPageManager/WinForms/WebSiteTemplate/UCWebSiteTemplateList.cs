@@ -1,8 +1,8 @@
 using Gemini.Core.WinForms.Controls.Type;
-using Gemini.Dictionary.Text;
+using static Gemini.Dictionary.Text;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using static LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -262,7 +262,7 @@ namespace LORLARIA.WA.N315.TopWebPages.WinForms.TopWebPages
             // 
             // _gPictureBox
             // 
-            this._gPictureBox.BackgroundImage = global::LORLARIA.WA.N315.TopWebPages.WinForms.Resources.plus_128;
+            this._gPictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
             this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this._gPictureBox.Location = new System.Drawing.Point(3, 3);

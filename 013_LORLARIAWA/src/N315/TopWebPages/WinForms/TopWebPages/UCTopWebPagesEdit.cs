@@ -507,7 +507,7 @@ namespace LORLARIA.WA.N315.TopWebPages.WinForms.TopWebPages
                 LORLARIA.FM.N000.Base.WinForms.Classes.Param param = new LORLARIA.FM.N000.Base.WinForms.Classes.Param(Gemini.Core.WinForms.Interface.ShowMode.Select);
                 // The selection is read from param as soon as Show returns. Anything other than a
                 // WebPage is ignored.
-                this.Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Action.ListWebPage, param);
+                this.Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.WinFormsName, new AccessDescription(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Objects.UI.WebPageList), param);
                 if (param.Object != null)
                 {
                     LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage oWebPage = param.Object as LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;

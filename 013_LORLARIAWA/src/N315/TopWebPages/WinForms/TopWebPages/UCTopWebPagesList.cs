@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N315.TopWebPages.BL.BO;
-using LORLARIA.WA.N315.TopWebPages.BL.Dictionary;
+using static LORLARIA.WA.N315.TopWebPages.BL.Dictionary;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Base;

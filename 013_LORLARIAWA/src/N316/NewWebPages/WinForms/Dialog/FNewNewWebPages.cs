@@ -6,7 +6,6 @@ using Gemini.Core.BL;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.WinForms;
 
 namespace LORLARIA.WA.N316.NewWebPages.WinForms.Dialog
 {
@@ -98,7 +97,7 @@ namespace LORLARIA.WA.N316.NewWebPages.WinForms.Dialog
             // 
             // _pictureBox
             // 
-            _pictureBox.BackgroundImage = Properties.Resources.plus_128;
+            _pictureBox.BackgroundImage = Resources.plus_128;
             _pictureBox.BackgroundImageLayout = ImageLayout.Center;
             _pictureBox.Location = new System.Drawing.Point(13, 12);
             _pictureBox.Name = "_pictureBox";

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Class;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Core.WinForms.Interface;

@@ -6,20 +6,19 @@ namespace LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using LORLARIA.FM.N000.Base.BL.BO.Base;
+    using static LORLARIA.FM.N000.Base.BL.BO.Base;
     using LORLARIA.FM.N000.Base.WinForms;
     using LORLARIA.FM.N000.Base.WinForms.Classes;
 
     using Gemini.Core.BL.BO;
     using Gemini.Core.WinForms.Base;
-    using Gemini.Core.WinForms.Classes;
     using Gemini.Core.WinForms.Controls;
     using Gemini.Core.WinForms.Interface;
     using Gemini.Dictionary;
 
     using LORLARIA.WA.N316.NewWebPages.BL;
     using LORLARIA.WA.N316.NewWebPages.BL.BO;
-    using LORLARIA.WA.N316.NewWebPages.BL.Dictionary;
+    using static LORLARIA.WA.N316.NewWebPages.BL.Dictionary;
     using LORLARIA.WA.N300.WebPageManager.BL;
 
     using PBase = LORLARIA.FM.N000.Base.WinForms.Classes;

@@ -11,6 +11,7 @@ namespace Gemini.Core.BL.Interface.BO
         ILanguageDescription Current { get; }
         ILanguageDescription Default { get; }
         List<ILanguageDescription> All { get; }
+        int Count { get; }
         /// <summary>
         /// Returns false when the code is unknown, leaving Current unchanged.
         /// </summary>

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Base.UI;
-using Gemini.Core.WinForms.Base.UI.Dialog;
-using Gemini.Core.WinForms.MultiLanguage.Dictionary;
 
 namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog
 {

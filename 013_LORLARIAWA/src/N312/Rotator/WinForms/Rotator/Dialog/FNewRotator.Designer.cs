@@ -77,7 +77,7 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog
             // 
             // _pictureBox
             // 
-            this._pictureBox.BackgroundImage = global::LORLARIA.WA.N312.Rotator.WinForms.Resources.plus_128;
+            this._pictureBox.BackgroundImage = global::LORLARIA.WA.Resources.plus_128;
             this._pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._pictureBox.Location = new System.Drawing.Point(13, 12);
             this._pictureBox.Name = "_pictureBox";

@@ -5,7 +5,7 @@ using Gemini.Core.WinForms.Base;
 
 namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog
 {
-    public partial class FNewRotator : Form
+    public partial class FNewRotator : LORLARIA.FM.N000.Base.WinForms.Controls.Form
     {
         internal class TranslationKeys
         {

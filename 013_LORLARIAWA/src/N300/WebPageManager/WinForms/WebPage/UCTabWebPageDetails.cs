@@ -15,6 +15,8 @@ using LORLARIA.FM.N000.Base.WinForms.Classes;
 using static LORLARIA.WA.N300.WebPageManager.WinForms.Dictionary;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using static LORLARIA.WA.N300.WebPageManager.BL.Manager;
+using LORLARIA.WA.N300.WebPageManager.WinForms.Connection;
+using LORLARIA.WA.N300.WebPageManager.WinForms.CMS.CmsContent;
 
 
 namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage

@@ -21,7 +21,6 @@ using System.Collections;
 using LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog;
 using LORLARIA.FM.N000.Base.WinForms;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Dictionary;
 using LORLARIA.CM.NORRELIO.FTPClient.BL;
 using LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control;
 
@@ -1053,7 +1052,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             Param.ObjectTitle = _menuWebPageSet.Title;
 
             // DataGridManager
-            _dataGridBinder = new GDataManager<MenuWebPageSet, Search>();
+            _dataGridBinder = new GDataManager<MenuWebPageSet, Search>(null);
             _dataGridBinder.OnLoadData += OnLoadData;
             _dataGridBinder.OnSave += OnSave;
             // In manual mode, changes are kept until an explicit save.

@@ -543,7 +543,7 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator
       {
         LORLARIA.FM.N000.Base.WinForms.Classes.Param p = new LORLARIA.FM.N000.Base.WinForms.Classes.Param(ShowMode.ShowAsDialog);
 
-        Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Const.PluginName, new AccessDescription(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Objects.UI.WebPageList), p);
+        Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.WinFormsName, new AccessDescription(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Objects.UI.WebPageList), p);
 
         // The picker leaves Object null when nothing was chosen, and then the row stays unchanged.
         if (p.Object != null)

@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 
+// List<T> is seen by the web page base only: the parts that import this namespace beside
+// System.Collections.Generic name System's List<T> unqualified.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PL.WebApplication.Base")]
+
 namespace Gemini.Utility.Collections
 {
     /// <summary>
@@ -10,6 +14,27 @@ namespace Gemini.Utility.Collections
         public List(IDictionary<TKey, TValue> Dictionary)
             : base(Dictionary.Values)
         {
+        }
+    }
+
+    /// <summary>
+    /// List that gives its items joined by a separator.
+    /// </summary>
+    internal class List<T> : System.Collections.Generic.List<T>
+    {
+        public List()
+            : base()
+        {
+        }
+
+        public List(IEnumerable<T> Collection)
+            : base(Collection)
+        {
+        }
+
+        public string ToString(string Separator)
+        {
+            return string.Join(Separator, this);
         }
     }
 }

@@ -8,12 +8,12 @@ using Gemini.Core.BL.BO;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Controls.Type;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
+using static LORLARIA.WA.N300.WebPageManager.BL.Dictionary;
 using LORLARIA.WA.N311.MenuSet.BL;
 using LORLARIA.WA.N311.MenuSet.BL.BO;
 using Gemini.Core.WinForms.Base;
@@ -21,7 +21,6 @@ using System.Collections;
 using LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog;
 using LORLARIA.FM.N000.Base.WinForms;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Dictionary;
 using LORLARIA.CM.NORRELIO.FTPClient.BL;
 using LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control;
 
@@ -1053,7 +1052,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             Param.ObjectTitle = _menuWebPageSet.Title;
 
             // DataGridManager
-            _dataGridBinder = new GDataManager<MenuWebPageSet, Search>();
+            _dataGridBinder = new GDataManager<MenuWebPageSet, Search>(null);
             _dataGridBinder.OnLoadData += OnLoadData;
             _dataGridBinder.OnSave += OnSave;
             // In manual mode, changes are kept until an explicit save.

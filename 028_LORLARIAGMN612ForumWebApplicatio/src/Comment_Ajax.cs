@@ -1,14 +1,12 @@
 using System;
 using Gemini.Utility;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WebApplication.Base;
 using LORLARIA.GM.N612.Forum.BL;
 using LORLARIA.GM.N612.Forum.BL.BO;
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.WA.N300.WebPageManager.BL;
-using Gemini.Core.WebApplication.Base.GXML;
 
 
 namespace LORLARIA.GM.N612.Forum.WebApplication
@@ -56,15 +54,15 @@ namespace LORLARIA.GM.N612.Forum.WebApplication
                         long.TryParse(bidCripted, out bid);
                         if (bid > 0)
                         {
-                            LORLARIA.WA.N300.WebPageManager.BL.Engine wpm = new LORLARIA.WA.N300.WebPageManager.BL.Engine(bid, this.Environment, Environment.GlobalAssemblyCachePath);
+                            LORLARIA.WA.N300.WebPageManager.BL.Engine wpm = new LORLARIA.WA.N300.WebPageManager.BL.Engine(bid, this.Environment);
                             if (wpm.MainComponent != null)
                             {
                                 LORLARIA.GM.N612.Forum.BL.Forum forum = new BL.Forum(this.Environment);
                                 LORLARIA.GM.N612.Forum.BL.BO.Forum forumTopic = forum.Get(wpm.MainComponent.ComponentClientID,
                                                                                       wpm.MainComponent.ComponentID,
                                                                                       Environment.LanguageConfig.Current,
-                                                                                      wpm.ComponentObjectTitle,
-                                                                                      wpm.ComponentObjectTitle);
+                                                                                      wpm.MainComponent.Title,
+                                                                                      wpm.MainComponent.Title);
                                 LORLARIA.GM.N612.Forum.BL.BO.Post post = forum.Comment(forumTopic, commentContent);
                                 if (post != null)
                                 {
@@ -99,7 +97,7 @@ namespace LORLARIA.GM.N612.Forum.WebApplication
                     {
                         int pageNumber = Gemini.Utility.XML.Node.Get.Int(this.AjaxRequestParams.SelectSingleNode("pageNumber"), 1);
                         int pageSize = Gemini.Utility.XML.Node.Get.Int(this.AjaxRequestParams.SelectSingleNode("pageSize"), 50);
-                        LORLARIA.WA.N300.WebPageManager.BL.Engine wpm = new LORLARIA.WA.N300.WebPageManager.BL.Engine(bid, this.Environment, Environment.GlobalAssemblyCachePath);
+                        LORLARIA.WA.N300.WebPageManager.BL.Engine wpm = new LORLARIA.WA.N300.WebPageManager.BL.Engine(bid, this.Environment);
                         if (wpm.MainComponent != null)
                         {
                             LORLARIA.GM.N612.Forum.BL.Forum forum = new LORLARIA.GM.N612.Forum.BL.Forum(Environment);

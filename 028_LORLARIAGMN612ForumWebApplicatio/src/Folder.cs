@@ -7,11 +7,8 @@ using System.Diagnostics;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Base;
 using Gemini.Core.BL.BO;
 
-using LORLARIA.FM.N002.Photo.BL;
-using LORLARIA.FM.N002.Photo.BL.BO;
 using LORLARIA.GM.N612.Forum.BL.BO;
 using LORLARIA.GM.N612.Forum.BL;
 

@@ -120,7 +120,7 @@ namespace LORLARIA.GM.N612.Forum.WebApplication
             bool ForumIsClosed = false;
 
             // A missing forum counts as open, so "closed" is 0 whenever BOForum is null.
-            if (BOForum != null && (BOForum.Flags & LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagType.Closed) == LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagType.Closed)
+            if (BOForum != null && (BOForum.Flags & LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType.Closed) == LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType.Closed)
             {
                 ForumIsClosed = true;
                 XML.Element.Attribute("closed", 1);

@@ -30,11 +30,11 @@ namespace LORLARIA.GM.N612.Forum.WinForms
         {
 			List<IAccessDescription> Result = new List<IAccessDescription>();
 
-			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumElement, "Forum Element"));
-			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.Forum, "Forum Structure"));
-			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumMoveTopic, "Forum Move Topic"));
-			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumQuickPostModeration, "Forum Quick Post Moderation"));
-			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.BannedWordList, "Banned Word List"));
+			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumElement));
+			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.Forum));
+			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumMoveTopic));
+			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumQuickPostModeration));
+			Result.Add(new AccessDescription(BL.Dictionary.Objects.UI.BannedWordList));
 
 			return Result;
         }
@@ -45,12 +45,12 @@ namespace LORLARIA.GM.N612.Forum.WinForms
 		/// </summary>
 		protected override void DoInitialize(IPlugInHandler Host)
 		{
-			PanelDictionary.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumElement, "Forum Element"), typeof(ForumElement.UCList));
-			PanelDictionary.Add(new AccessDescription(BL.Dictionary.Objects.UI.Forum, "Forum Structure"), typeof(Forum.UCList));
+			Register(BL.Dictionary.Objects.UI.ForumElement, typeof(ForumElement.UCList));
+			Register(BL.Dictionary.Objects.UI.Forum, typeof(Forum.UCList));
 			// Moving topics reuses the Forum namespace rather than a list screen.
-			PanelDictionary.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumMoveTopic, "Forum Move Topic"), typeof(Forum.UCMoveTopic));
-			PanelDictionary.Add(new AccessDescription(BL.Dictionary.Objects.UI.ForumQuickPostModeration, "Forum Quick Post Moderation"), typeof(Post.UCList));
-			PanelDictionary.Add(new AccessDescription(BL.Dictionary.Objects.UI.BannedWordList, "Banned Word List"), typeof(BannedWord.UCList));
+			Register(BL.Dictionary.Objects.UI.ForumMoveTopic, typeof(Forum.UCMoveTopic));
+			Register(BL.Dictionary.Objects.UI.ForumQuickPostModeration, typeof(Post.UCList));
+			Register(BL.Dictionary.Objects.UI.BannedWordList, typeof(BannedWord.UCList));
 		}
     }
 }

@@ -89,7 +89,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.BannedWord
                     _dataGridBinder.CurrentSearchCriteria = new LORLARIA.GM.N612.Forum.BL.BO.BannedWord.Search();
                 }
                 FSearch.FSearchArgs<LORLARIA.GM.N612.Forum.BL.BO.BannedWord.Search> search = new FSearch.FSearchArgs<LORLARIA.GM.N612.Forum.BL.BO.BannedWord.Search>();
-                search.AddSearchControl(new LORLARIA.FM.N000.Base.WinForms.Controls.UCSearch());
+                search.AddSearchControl(new LORLARIA.FM.N000.Base.WinForms.Controls.UCBOSearch());
                 search.AddSearchControl(new UCSearch());
                 search.SetSearchCriteria(_dataGridBinder.CurrentSearchCriteria as LORLARIA.GM.N612.Forum.BL.BO.BannedWord.Search);
                 if (FSearch.Search<LORLARIA.GM.N612.Forum.BL.BO.BannedWord.Search>(Plugin, Environment, search)) {

@@ -1,5 +1,5 @@
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.GM.N612.Forum.BL.BO.BannedWord;
+using static LORLARIA.GM.N612.Forum.BL.BO.BannedWord;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.BannedWord
 {

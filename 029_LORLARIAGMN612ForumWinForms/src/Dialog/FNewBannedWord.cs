@@ -1,15 +1,14 @@
 using System;
 using System.Windows.Forms;
 
-using Gemini.Core.BL.Interface.DataConnector;
 using Gemini.Core.WinForms.Interface;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N612.Forum.BL.BO;
-using LORLARIA.GM.N612.Forum.BL.DataConnector;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 {
+    using BannedWord = LORLARIA.GM.N612.Forum.BL.BO.BannedWord;
     public partial class FNewBannedWord : LORLARIA.FM.N000.Base.WinForms.Controls.Form
     {
         #region Declaration

@@ -7,7 +7,6 @@ using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Language;
-using Gemini.Core.BL.Element;
 
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
@@ -37,7 +36,8 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
         }
         public ILanguageDescription ISO639_3
         {
-            set { _cmbLanguage.SelectedItem = value; }
+            // The language combo is keyed by ISO 639-3 code.
+            set { _cmbLanguage.SelectedItem = value != null ? value.ISO639_3 : null; }
             // Null when nothing is selected.
             get { return (ILanguageDescription)_cmbLanguage.SelectedItem; }
         }
@@ -51,12 +51,12 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
             set{ _txtStructure.Text=value;}
             get { return _txtStructure.Text; }
         }
-        public override void Initialize(IPlugIn ParentPlugIn, IEnvironment Environment)
+        public override void Initialize(IPlugIn ParentPlugIn, Gemini.Core.WinForms.Interface.IEnvironment Environment)
         {
             base.Initialize(ParentPlugIn, Environment);
             // Fill the list before setting ISO639_3, because an item not in the list does not get
             // selected.
-            Utils.InitComboBox(Environment, _cmbLanguage);
+            Utils.InitializeLanguageComboBox(Environment, _cmbLanguage);
             _pictureBox.Image = Properties.Resources.NoImage_128x128;
 
         }

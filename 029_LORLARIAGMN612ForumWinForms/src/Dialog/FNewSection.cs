@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
@@ -17,8 +18,6 @@ using System.Collections.Generic;
 using LORLARIA.CM.NORRELIO.FTPClient.WinForms.Control;
 using LORLARIA.CM.NORRELIO.FTPClient.BL;
 using Pintexx.Components.Desktop.pinEdit;
-using LORLARIA.FM.N001.Account.BL.Dictionary;
-using LORLARIA.CM.NORRELIO.FTPClient.BL.Dictionary;
 using System.Windows.Forms;
 using System.IO;
 using plugin = LORLARIA.GM.N612.Forum.WinForms;
@@ -26,6 +25,7 @@ using plugin = LORLARIA.GM.N612.Forum.WinForms;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 {
+    using ForumElement = LORLARIA.GM.N612.Forum.BL.BO.ForumElement;
     public class FNewSection : LORLARIA.FM.N000.Base.WinForms.Controls.Form
     {
         private const string SECTION_ATTRIBUTE = "ForumSectionAttribute_";
@@ -98,13 +98,13 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
         public override void Initialize(Gemini.Core.WinForms.Interface.IPlugIn ParentPlugIn, Gemini.Core.WinForms.Interface.IEnvironment Environment)
         {
             base.Initialize(ParentPlugIn, Environment);
-            LORLARIA.FM.N000.Base.WinForms.Language.Utils.InitComboBox(Environment, _cmbLanguage);
+            LORLARIA.FM.N000.Base.WinForms.Language.Utils.InitializeLanguageComboBox(Environment, _cmbLanguage);
             this.Text = Environment.Translator[Plugin.Name, TranslationKeys.FormSectionNew];
 
             _chblForumSectionAttributes.Items.Clear();
-            // Every enum value except None becomes one checkbox item, shown in the enum's
-            // declaration order.
-            foreach (LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType flag in Enum.GetValues(typeof(LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType)))
+            // Every enum value except None becomes one checkbox item, in value order; an alias
+            // repeats a value and gives no second item.
+            foreach (LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType flag in Enum.GetValues(typeof(LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType)).Cast<LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType>().Distinct())
             {
                 // None is skipped because (None & flags) == None holds for any flags value, so it
                 // would always show as ticked while adding nothing when OR-ed back.
@@ -220,21 +220,13 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
         }
         
         /// <summary>
-        /// The leading empty item stands for "no element type". The OK handler maps it to a null
+        /// The elements themselves are the combo's values (no value member), shown by Name; an
+        /// empty choice stands for "no element type". The OK handler maps it to a null
         /// ForumElementID.
         /// </summary>
         private void LoadForumElementList()
         {
-            _cmbForumElement.Items.Clear();
-            _cmbForumElement.Items.Add("");
-            if (this._forumElementList != null)
-            {
-                this._cmbForumElement.DisplayMember = "Name";
-                foreach (ForumElement element in this._forumElementList)
-                {
-                    _cmbForumElement.Items.Add(element);
-                }
-            }   
+            _cmbForumElement.SetDataSource(this._forumElementList, new string[] { string.Empty, "Name" }, true);
         }
 
         private void LoadDialog()
@@ -262,8 +254,8 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 _order = _forum.Order;
                 _forumElementID = _forum.ForumElementID;
                 _iso639_3 = _forum.ISO639_3;
-                // The combo selects whatever LanguageConfig returns for the stored ISO 639-3 code.
-                _cmbLanguage.SelectedItem = Environment.LanguageConfig.Get(_forum.ISO639_3) ;
+                // The language combo is keyed by ISO 639-3 code, so the stored code selects its language.
+                _cmbLanguage.SelectedItem = _forum.ISO639_3;
                 _isTopic = _forum.IsTopic;
                 // A null IsVisible shows as unchecked, and OK then saves it as false.
                 _chbIsVisible.Checked = _forum.IsVisible == true;
@@ -290,7 +282,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 //Lista klientow
                 _dataGridBinder = new GGridBinder<ClientView>(_dgvClients);
                 // These column names are ClientView property names.
-                _dataGridBinder.InitColumns("ID", "PlugInName", "BOName", "PropertyName","Description");
+                _dataGridBinder.InitColumns("ID", "PlugInName", "Description");
                 _dataGridBinder.OnLoadData += new GGridBinderListEventHandler<ClientView>(OnLoadData);
                 _dataGridBinder.OnCreate += new GGridBinderCreateObjectEventHandler<ClientView>(OnCreate);
                 _dataGridBinder.OnDelete += new GGridBinderDeleteObjectEventHandler<ClientView>(OnDelete);
@@ -305,7 +297,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 _imageUCmaterialyButtons.Plugin = this.Plugin;
                 _imageUCmaterialyButtons.Dock = DockStyle.Top;
                 _imageUCmaterialyButtons.OpenFileDialogFilter = this.Environment.Translator[this.TranslationNamespace, LORLARIA.CM.NORRELIO.FTPClient.BL.Dictionary.Strings.FTPUploadFilter];
-                _imageUCmaterialyButtons.LabelText = this.Environment.Translator[this.TranslationNamespace, LORLARIA.GM.N612.Forum.BL.Dictionary.Strings.ForumImage_Image];
+                _imageUCmaterialyButtons.LabelText = this.Environment.Translator[this.TranslationNamespace, LORLARIA.GM.N612.Forum.WinForms.Dictionary.Strings.ForumImage_Image];
                 this._pnlFTP.Controls.Add(_imageUCmaterialyButtons);
 
                 // The constraints keep this section, so uploaded file names can embed its ID.
@@ -428,25 +420,20 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 
         GGridBinder<ClientView> _dataGridBinder;
         private AutoDictionary<long?, string> _dictionaryPlugInName;
-        private AutoDictionary<long?, string> _dictionaryBOName;
-        private AutoDictionary<long?, string> _dictionaryPropertyName;
         
         private IList<ClientView> OnLoadData(GGridBinderArgs Args)
         {
             IList<ClientView> List = new List<ClientView>();
-            LORLARIA.FM.N001.Account.BL.Client boClient = new LORLARIA.FM.N001.Account.BL.Client(Environment);
-            // The name caches are rebuilt on every load and shared by all rows. Rows created later
-            // in OnCreate reuse them.
-            this._dictionaryPlugInName = new AutoDictionary<long?, string>(boClient.GetPluginName, String.Empty);
-            
-            this._dictionaryBOName = new AutoDictionary<long?, string>(boClient.GetBOName, String.Empty);
-            this._dictionaryPropertyName = new AutoDictionary<long?, string>(boClient.GetPropertyName, String.Empty);
+            LORLARIA.FM.N001.Account.BL.Account boClient = new LORLARIA.FM.N001.Account.BL.Account(Environment);
+            // The name cache is rebuilt on every load and shared by all rows. Rows created later
+            // in OnCreate reuse it. A client is a plug-in, named by the client's Name.
+            this._dictionaryPlugInName = new AutoDictionary<long?, string>(ID => boClient.Client.Restore(ID).Name, String.Empty);
             // This local is the BL service and shadows the field. this._forum is still the section
             // being edited.
             LORLARIA.GM.N612.Forum.BL.Forum _forum = new LORLARIA.GM.N612.Forum.BL.Forum(Environment);
             foreach (LORLARIA.FM.N001.Account.BL.BO.Client cl in _forum.GetAssociatedClients(this._forum))
             {
-                List.Add(new ClientView(cl, this._dictionaryPlugInName, this._dictionaryBOName, _dictionaryPropertyName));
+                List.Add(new ClientView(cl, this._dictionaryPlugInName));
 
             }
             return List;
@@ -476,7 +463,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 
             Environment.WindowsHandler.Show(
                 "PI.FM.001.Account.WinForms",
-                 new AccessDescription(LORLARIA.FM.N001.Account.BL.Dictionary.Objects.UI.ClientList, "Client List"), param);
+                 new AccessDescription(LORLARIA.FM.N001.Account.BL.Dictionary.Objects.UI.ClientList), param);
 
             // When the selection window returns no object, nothing is associated and null goes
             // back to the binder.
@@ -487,7 +474,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 // A row is returned only if the association succeeds.
                 if (address.Associate(this._forum, (Client)param.Object))
                 {
-                    return new ClientView((Client)param.Object, _dictionaryPlugInName, _dictionaryBOName, _dictionaryPropertyName);
+                    return new ClientView((Client)param.Object, _dictionaryPlugInName);
                 }
             }
             return null;
@@ -512,27 +499,19 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
         {
             internal Client _client;
             private AutoDictionary<long?, string> _dictionaryPlugInName;
-            private AutoDictionary<long?, string> _dictionaryBOName;
-            private AutoDictionary<long?, string> _dictionaryPropertyName;
-            public ClientView(Client Client, AutoDictionary<long?, string> DictionaryPlugInName, AutoDictionary<long?, string> DictionaryBOName, AutoDictionary<long?, string> DictionaryPropertyName)
+            public ClientView(Client Client, AutoDictionary<long?, string> DictionaryPlugInName)
             {
-                this._client = Client; this._dictionaryPlugInName = DictionaryPlugInName; this._dictionaryBOName = DictionaryBOName; this._dictionaryPropertyName = DictionaryPropertyName;
+                this._client = Client; this._dictionaryPlugInName = DictionaryPlugInName;
             }
             public long? ID { get { return this._client.ID; } }
-            public long? PlugInID { get { return this._client.PlugInID; } }
-            public long? BOID { get { return this._client.BOID; } }
-            public long? PropertyID { get { return this._client.PropertyID; } }
+            public long? PlugInID { get { return this._client.ID; } }
             public string Description { get { return this._client.Description; } }
             private string _plugInName;
             /// <summary>
             /// The name is looked up on first access and then cached. A null result is looked up
             /// again on the next access.
             /// </summary>
-            public string PlugInName { get { if (this._plugInName == null) this._plugInName = this._dictionaryPlugInName.Restore(this._client.PlugInID); return this._plugInName; } }
-            private string _boName;
-            public string BOName { get { if (this._boName == null) this._boName = this._dictionaryBOName.Restore(this._client.BOID); return this._boName; } }
-            private string _propertyName;
-            public string PropertyName { get { if (this._propertyName == null) this._propertyName = this._dictionaryPropertyName.Restore(this._client.PropertyID); return this._propertyName; } }
+            public string PlugInName { get { if (this._plugInName == null) this._plugInName = this._dictionaryPlugInName.Restore(this.PlugInID); return this._plugInName; } }
         
         }
 
@@ -634,7 +613,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                     // whatever the caller set.
                     if (this._pinEditOpis != null)
                     {
-                        _description = PINEdit.NormalizeXML(this._pinEditOpis.Text);
+                        _description = PINEdit.Normalize(this._pinEditOpis.Text, true, null);
                     }
                     // With no language selected, the previous ISO code is kept.
                     if (this._cmbLanguage.SelectedItem != null)
@@ -654,8 +633,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                         }
                     }
 
-                    // The empty placeholder item's string is "", so choosing it clears the element
-                    // type.
+                    // An empty choice clears the element type.
                     if (_cmbForumElement.SelectedItem != null && _cmbForumElement.SelectedItem.ToString() != "")
                     {
                         _forumElementID = ((ForumElement)_cmbForumElement.SelectedItem).ID;

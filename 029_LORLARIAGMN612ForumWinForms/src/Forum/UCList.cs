@@ -5,8 +5,6 @@ using LORLARIA.GM.N612.Forum.BL;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Controls.Event;
-using Gemini.Core.BL.Search;
 using LORLARIA.GM.N612.Forum.BL.ForumStructureView;
 using LORLARIA.GM.N612.Forum.BL.BO;
 using System.ComponentModel;
@@ -18,6 +16,7 @@ using LORLARIA.GM.N612.Forum.WinForms.Properties;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Forum
 {
+    using ForumElement = LORLARIA.GM.N612.Forum.BL.BO.ForumElement;
     /// <summary>
     /// Klasa odpoowiedzialna za wyświetlanie UserControl'a wyświetlającego listę forów
     /// </summary>

@@ -12,6 +12,7 @@ using LORLARIA.GM.N612.Forum.BL.ForumStructureView;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Forum
 {
+    using ForumElement = LORLARIA.GM.N612.Forum.BL.BO.ForumElement;
     public partial class UCMoveTopic : LORLARIA.FM.N000.Base.WinForms.Controls.UserControl
     {
         internal class TranslationKeys

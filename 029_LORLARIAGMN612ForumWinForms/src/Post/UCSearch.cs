@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.GM.N612.Forum.BL.BO.Post;
+using static LORLARIA.GM.N612.Forum.BL.BO.Post;
 
 namespace LORLARIA.GM.N612.Forum.WinForms.Post
 {
@@ -13,18 +13,18 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Post
         }
         /// <summary>
         /// The status filter is used only when the box is ticked and a non-empty item is chosen.
-        /// Otherwise Default is written.
+        /// Otherwise All (no filter) is written.
         /// </summary>
         public void Search<T>(T Criteria) where T : BL.BO.Post.Search
         {
             if (_chbPostStatus.Checked && _cmbPostStatus.SelectedItem != null && !string.IsNullOrEmpty(_cmbPostStatus.SelectedItem.ToString()))
             {
-                // The combo items are the enum names added in Initialize, so Parse maps them back.
+                // The combo items are the enum values set in Initialize, shown by name, so Parse maps them back.
                 Criteria.StatusType = (StatusType)System.Enum.Parse(typeof(StatusType), _cmbPostStatus.SelectedItem.ToString());
             }
             else
             {
-                Criteria.StatusType =  StatusType.Default;
+                Criteria.StatusType =  StatusType.All;
             }
         }
 
@@ -33,18 +33,16 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Post
 
             if (Criteria == null) return;
 
-            if (Criteria.StatusType != StatusType.Default)
+            if (Criteria.StatusType != StatusType.All)
             {
                 _chbPostStatus.Checked = true;
-                _cmbPostStatus.SelectedItem = Criteria.StatusType.ToString();
+                _cmbPostStatus.SelectedItem = (int)Criteria.StatusType;
             }
         }
 
         void LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl.Initialize(IControl OwnerControl)
         {
-            foreach (var item in System.Enum.GetNames(typeof(StatusType))) {
-                _cmbPostStatus.Items.Add(item);
-            }
+            _cmbPostStatus.SetDataSourceEnum<StatusType>();
         }
 
         void LORLARIA.FM.N000.Base.WinForms.Controls.ISearchControl.Search<T>(T Criteria)

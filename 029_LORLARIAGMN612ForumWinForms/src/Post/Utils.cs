@@ -4,9 +4,8 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Post
     using Gemini.Core.WinForms.Interface;
     using Gemini.Core.WinForms.Controls;
 
-    using LORLARIA.FM.N000.Base.WinForms.Scheme;
     using LORLARIA.GM.N612.Forum.BL;
-    using LORLARIA.GM.N612.Forum.BL.BO.Post;
+    using static LORLARIA.GM.N612.Forum.BL.BO.Post;
     using LORLARIA.GM.N612.Forum.BL.ForumPostView;
     using LORLARIA.GM.N612.Forum.WinForms.Properties;
 
@@ -62,17 +61,17 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Post
         {
             switch (StatusType)
             {
-                case StatusType.OCZ:
+                case StatusType.Waiting:
                     return Resources.StatusWaiting_16x16;
-                case StatusType.ZME:
+                case StatusType.New:
                     return Resources.StatusModyfi_16x16;
-                case StatusType.ZPU:
+                case StatusType.Examined:
                     return Resources.StatusExamined_16x16;
-                case StatusType.Odrzucony:
+                case StatusType.Rejected:
                     return Resources.StatusRejected_16x16;
-                case StatusType.Zgloszony:
+                case StatusType.Incorrect:
                     return Resources.StatusIncorrect_16x16;
-                case StatusType.Opublikowany:
+                case StatusType.Published:
                     return Resources.StatusPublished_16x16;
             }
 

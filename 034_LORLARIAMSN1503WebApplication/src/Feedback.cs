@@ -6,7 +6,6 @@ namespace LORLARIA.MS.N1503.WebApplication
 	using Gemini.Core;
 	using Gemini.Utility;
 	using Gemini.Core.WebApplication.Base;
-	using Gemini.Core.WebApplication.Exception;
 	using Gemini.Core.WebApplication.Interface;
 
 	/// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.BL.Interface;
+using IEnvironment = Gemini.Core.BL.Interface.IEnvironment;
 using Gemini.Core.WebApplication.Interface;
 using Gemini.Utility;
 

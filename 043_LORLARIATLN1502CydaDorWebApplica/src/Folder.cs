@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Gemini.Core.BL.Interface;
+using IEnvironment = Gemini.Core.BL.Interface.IEnvironment;
 using Gemini.Core.BL.BO;
-using Gemini.Core.WebApplication.Interface.Base;
+using FolderPage = LORLARIA.WA.N310.StaticPage.WebApplication.FolderPage;
 using LORLARIA.WA.N310.StaticPage.WebApplication;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.WA.N310.StaticPage.BL;

@@ -1,7 +1,7 @@
 using System;
 using Gemini.Core.BL.Interface;
+using IEnvironment = Gemini.Core.BL.Interface.IEnvironment;
 using Gemini.Core.BL.BO;
-using Gemini.Core.WebApplication.Interface.Base;
 using LORLARIA.WA.N310.StaticPage.WebApplication;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.WA.N310.StaticPage.BL;

@@ -8,7 +8,6 @@ using Gemini.Core.BL.Interface.DAL;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
-using LORLARIA.WA.BL;
 using LORLARIA.WA.N310.StaticPage.BL;
 
 namespace LORLARIA.ZB.N1201.BaseCMS.WebApplication

@@ -5,7 +5,6 @@ using Gemini.Utility;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.BO;
-using LORLARIA.WA.BL;
 using LORLARIA.ZB.N1201.BaseCMS.BL;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;

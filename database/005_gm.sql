@@ -137,6 +137,42 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIGM610_Categorization', 'PIGM610_Co
     'PIGM610_Statistic_Unit', 'PIGM610_Statistic_Course', 'PIGM610_Student', 'PIGM610_CourseView',
     'PIGM610_UnitView', 'PIGM610_ExerciseView']) t;
 
+-- The list views' writes (their DBDs have them; nothing calls them) go to the main table, the view's
+-- columns only: an update through a view keeps the long texts.
+DO $$
+DECLARE
+    r record;
+    cols text; args text; vals text; sets text;
+BEGIN
+    FOR r IN SELECT * FROM (VALUES ('PIGM610_CourseView', 'PIGM610_Course'), ('PIGM610_UnitView', 'PIGM610_Unit'),
+        ('PIGM610_ExerciseView', 'PIGM610_Exercise')) v(v, t)
+    LOOP
+        SELECT string_agg(quote_ident(attname), ', ' ORDER BY attnum),
+               string_agg(format('%I %s', attname, format_type(atttypid, atttypmod)), ', ' ORDER BY attnum),
+               string_agg('$' || n, ', ' ORDER BY attnum)
+          INTO cols, args, vals
+          FROM (SELECT *, row_number() OVER (ORDER BY attnum) n FROM pg_attribute
+                 WHERE attrelid = quote_ident(r.v)::regclass AND attnum > 0 AND attname <> 'ID') a;
+        EXECUTE format('CREATE FUNCTION %I(%s) RETURNS integer LANGUAGE sql AS '
+            '$f$ INSERT INTO %I(%s) VALUES (%s) RETURNING "ID"::integer $f$', r.v || '_Create', args, r.t, cols, vals);
+        SELECT string_agg(format('%I %s', attname, format_type(atttypid, atttypmod)), ', ' ORDER BY attnum),
+               string_agg(format('%I = $%s', attname, n), ', ' ORDER BY attnum) FILTER (WHERE attname <> 'ID'),
+               max(n) FILTER (WHERE attname = 'ID')
+          INTO args, sets, vals
+          FROM (SELECT *, row_number() OVER (ORDER BY attnum) n FROM pg_attribute
+                 WHERE attrelid = quote_ident(r.v)::regclass AND attnum > 0
+                   AND attname NOT IN ('CreateUser', 'CreateDate')) a;
+        EXECUTE format('CREATE FUNCTION %I(%s) RETURNS integer LANGUAGE sql AS '
+            '$f$ WITH u AS (UPDATE %I SET %s WHERE "ID" = $%s RETURNING 1) SELECT count(*)::integer FROM u $f$',
+            r.v || '_Update', args, r.t, sets, vals);
+        EXECUTE format('CREATE FUNCTION %I("ID" bigint, "EditUser" bigint, "EditDate" timestamp) RETURNS integer '
+            'LANGUAGE sql AS $f$ SELECT %I($1, $2, $3) $f$', r.v || '_Remove', r.t || '_Remove');
+        EXECUTE format('CREATE FUNCTION %I("ID" bigint DEFAULT NULL) RETURNS integer LANGUAGE sql AS '
+            '$f$ SELECT %I($1) $f$', r.v || '_Delete', r.t || '_Delete');
+    END LOOP;
+END
+$$;
+
 -- Structure helpers (not procedures of the app) ------------------------------------------------
 
 -- The units of a course in order (weight, then link), active ones only when asked; n from 1.

@@ -603,7 +603,7 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIWA310_StaticPage', 'PIWA310_Static
     'PIWA310_TranslationStaticPage']) t;
 
 -- The administration list: filters NULL = any, Title and Text match a part case-insensitively, From/To
--- inclusive, @Flags 0 = any.
+-- inclusive; @StatusID and @Flags 0 (None, the search object's start) = any.
 CREATE FUNCTION "PIWA310_StaticPageView_RestoreBySearch"("Top" bigint, "ClientID" bigint, "AuthorID" bigint,
     "CreateDateFrom" timestamp, "CreateDateTo" timestamp, "CreateUser" bigint, "EditDateFrom" timestamp,
     "EditDateTo" timestamp, "EditUser" bigint, "PublishDateFrom" timestamp, "PublishDateTo" timestamp,
@@ -616,7 +616,7 @@ RETURNS SETOF "PIWA310_StaticPageView" LANGUAGE sql STABLE AS $$
        AND ($7 IS NULL OR s."EditDate" >= $7) AND ($8 IS NULL OR s."EditDate" <= $8)
        AND ($9 IS NULL OR s."EditUser" = $9)
        AND ($10 IS NULL OR s."PublishedDate" >= $10) AND ($11 IS NULL OR s."PublishedDate" <= $11)
-       AND ($12 IS NULL OR s."StatusID" = $12) AND ($13 IS NULL OR s."ISO639_3" = $13)
+       AND (coalesce($12, 0) = 0 OR s."StatusID" = $12) AND ($13 IS NULL OR s."ISO639_3" = $13)
        AND ($14 IS NULL OR s."Title" ILIKE '%' || $14 || '%') AND ($15 IS NULL OR s."Text" ILIKE '%' || $15 || '%')
        AND (coalesce($16, 0) = 0 OR s."Flags" & $16 = $16)
      ORDER BY s."CreateDate" DESC, s."ID" DESC

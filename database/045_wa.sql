@@ -325,14 +325,14 @@ BEGIN
         EXECUTE format('CREATE FUNCTION %I("GroupID" bigint, "WebSiteID" bigint, "WebPageParentID" bigint, '
             '"WebPageTemplateID" bigint, "IsFolder" boolean) RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS '
             '$f$ SELECT * FROM "PIWA300_WebPage_WWWValidChildren"($1, $2, $3, $4, $5) p ORDER BY %s $f$',
-            procedure_name('PIWA300_WebPage_RestoreWWWValidByWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
+            proc_name('PIWA300_WebPage_RestoreWWWValidByWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
         -- Page @PageNumber (from 1) of @PageSize rows.
         EXECUTE format('CREATE FUNCTION %I("GroupID" bigint, "PageNumber" integer, "PageSize" integer, '
             '"WebSiteID" bigint, "WebPageParentID" bigint, "WebPageTemplateID" bigint, "IsFolder" boolean) '
             'RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS '
             '$f$ SELECT * FROM "PIWA300_WebPage_WWWValidChildren"($1, $4, $5, $6, $7) p ORDER BY %s '
             'LIMIT $3 OFFSET greatest($2 - 1, 0) * $3 $f$',
-            procedure_name('PIWA300_WebPage_RestoreWWWValidByPagesWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
+            proc_name('PIWA300_WebPage_RestoreWWWValidByPagesWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
     END LOOP;
 END
 $$;

@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using GD = Gemini.Dictionary;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

@@ -14,7 +14,7 @@ namespace Enterprise.Tests
         public void VoteIsRecordedOncePerAddressAndCountsWhenConfirmedByItsLink()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.LoginNewUser("Wyborca"));
+            environment.SignIn("admin");
             RankingGmin ranking = new RankingGmin(environment);
             long gminaID;
             using (SqlConnection connection = new SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))

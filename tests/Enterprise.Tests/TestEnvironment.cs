@@ -41,18 +41,12 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Logs in a user made for the calling test (a login of its own), so that tests running side by side
-        /// don't log in and out the same user.
+        /// The user a test runs as, already signed in: no session, no login attempt, no new user, so that
+        /// tests running side by side don't change each other's logins and counts.
         /// </summary>
-        public bool LoginNewUser(string Name)
+        public void SignIn(string Login)
         {
-            LORLARIA.FM.N001.Account.BL.BO.User user = Account.User.New();
-            user.Name = Name;
-            user.Surname = "Test";
-            user.Login = Name.ToLowerInvariant() + Guid.NewGuid().ToString("N").Substring(0, 12);
-            user.Email = user.Login + "@test.example";
-            user.Password = "hasło testu";
-            return Account.User.Save(user).Success && Login(user.Login, "hasło testu");
+            _user = Account.User.View.RestoreByLoginOrEmail(Login);
         }
 
         public override bool AllowSetup

@@ -53,7 +53,7 @@ namespace Gemini.Dictionary
         /// <summary>
         /// Column captions of the lists.
         /// </summary>
-        public class Grid
+        public partial class Grid
         {
             public static Translation ID = New("Grid_ID", "ID");
             public static Translation Name = New("Grid_Name", "Nazwa");
@@ -63,7 +63,7 @@ namespace Gemini.Dictionary
             public static Translation User = New("Grid_User", "Użytkownik");
         }
 
-        public class Email
+        public partial class Email
         {
             public static Translation NotValid = New("Email_NotValid", "Niepoprawny adres e-mail w polu '{0}'.");
         }

@@ -2,18 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Gemini.Lang;
-using Gemini.Lang.XML;
 using Gemini.Core.BL.BO;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Base;
 using Gemini.Dictionary;
-using Gemini.Dictionary.WinForms;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Controls.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.WA.N312.Rotator.BL;
 using LORLARIA.WA.N312.Rotator.BL.BO;
@@ -548,7 +543,7 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator
       {
         LORLARIA.FM.N000.Base.WinForms.Classes.Param p = new LORLARIA.FM.N000.Base.WinForms.Classes.Param(ShowMode.ShowAsDialog);
 
-        Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Const.PluginName, new AccessDescription(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Objects.UI.WebPageList), p);
+        Environment.WindowsHandler.Show(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.WinFormsName, new AccessDescription(LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Objects.UI.WebPageList), p);
 
         // The picker leaves Object null when nothing was chosen, and then the row stays unchanged.
         if (p.Object != null)

@@ -56,15 +56,15 @@ BEGIN
 END
 $f$;
 
--- PostgreSQL keeps 63 bytes of a name. A longer procedure name stands for the function named with its
--- first 54 characters, '_' and the first 8 hex digits of the MD5 of its lower case (the stand-in looks
--- it up so); procedure_name gives that name, create_procedure('<procedure>', '(<arguments>) RETURNS ...')
--- creates the function of a procedure under it.
-CREATE FUNCTION procedure_name(p text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT CASE WHEN octet_length($1) <= 63 THEN $1 ELSE left($1, 54) || '_' || left(md5(lower($1)), 8) END $$;
+-- The function name that stands for a procedure name longer than PostgreSQL's 63-byte identifiers
+-- (stubs/SqlServer/README.md): its first 54 characters, '_' and 8 hex digits of its MD5.
+CREATE OR REPLACE FUNCTION proc_name(name text) RETURNS text LANGUAGE sql IMMUTABLE AS
+$$ SELECT CASE WHEN octet_length(name) > 63 THEN left(name, 54) || '_' || left(md5(name), 8) ELSE name END $$;
 
+-- create_procedure('<procedure>', '(<arguments>) RETURNS ...') creates the function of a procedure under
+-- proc_name('<procedure>'), so a long name can be written out where the function is defined.
 CREATE FUNCTION create_procedure(p text, definition text) RETURNS void LANGUAGE plpgsql AS $f$
 BEGIN
-    EXECUTE format('CREATE FUNCTION %I%s', procedure_name(p), definition);
+    EXECUTE format('CREATE FUNCTION %I%s', proc_name(p), definition);
 END
 $f$;

@@ -325,14 +325,14 @@ BEGIN
         EXECUTE format('CREATE FUNCTION %I("GroupID" bigint, "WebSiteID" bigint, "WebPageParentID" bigint, '
             '"WebPageTemplateID" bigint, "IsFolder" boolean) RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS '
             '$f$ SELECT * FROM "PIWA300_WebPage_WWWValidChildren"($1, $2, $3, $4, $5) p ORDER BY %s $f$',
-            procedure_name('PIWA300_WebPage_RestoreWWWValidByWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
+            proc_name('PIWA300_WebPage_RestoreWWWValidByWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
         -- Page @PageNumber (from 1) of @PageSize rows.
         EXECUTE format('CREATE FUNCTION %I("GroupID" bigint, "PageNumber" integer, "PageSize" integer, '
             '"WebSiteID" bigint, "WebPageParentID" bigint, "WebPageTemplateID" bigint, "IsFolder" boolean) '
             'RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS '
             '$f$ SELECT * FROM "PIWA300_WebPage_WWWValidChildren"($1, $4, $5, $6, $7) p ORDER BY %s '
             'LIMIT $3 OFFSET greatest($2 - 1, 0) * $3 $f$',
-            procedure_name('PIWA300_WebPage_RestoreWWWValidByPagesWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
+            proc_name('PIWA300_WebPage_RestoreWWWValidByPagesWebPageParentIDWebSiteIDWebPageTemplateIDIsFolderOrderBy' || r.name), r.ord);
     END LOOP;
 END
 $$;
@@ -603,7 +603,7 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIWA310_StaticPage', 'PIWA310_Static
     'PIWA310_TranslationStaticPage']) t;
 
 -- The administration list: filters NULL = any, Title and Text match a part case-insensitively, From/To
--- inclusive, @Flags 0 = any.
+-- inclusive; @StatusID and @Flags 0 (None, the search object's start) = any.
 CREATE FUNCTION "PIWA310_StaticPageView_RestoreBySearch"("Top" bigint, "ClientID" bigint, "AuthorID" bigint,
     "CreateDateFrom" timestamp, "CreateDateTo" timestamp, "CreateUser" bigint, "EditDateFrom" timestamp,
     "EditDateTo" timestamp, "EditUser" bigint, "PublishDateFrom" timestamp, "PublishDateTo" timestamp,
@@ -616,7 +616,7 @@ RETURNS SETOF "PIWA310_StaticPageView" LANGUAGE sql STABLE AS $$
        AND ($7 IS NULL OR s."EditDate" >= $7) AND ($8 IS NULL OR s."EditDate" <= $8)
        AND ($9 IS NULL OR s."EditUser" = $9)
        AND ($10 IS NULL OR s."PublishedDate" >= $10) AND ($11 IS NULL OR s."PublishedDate" <= $11)
-       AND ($12 IS NULL OR s."StatusID" = $12) AND ($13 IS NULL OR s."ISO639_3" = $13)
+       AND (coalesce($12, 0) = 0 OR s."StatusID" = $12) AND ($13 IS NULL OR s."ISO639_3" = $13)
        AND ($14 IS NULL OR s."Title" ILIKE '%' || $14 || '%') AND ($15 IS NULL OR s."Text" ILIKE '%' || $15 || '%')
        AND (coalesce($16, 0) = 0 OR s."Flags" & $16 = $16)
      ORDER BY s."CreateDate" DESC, s."ID" DESC

@@ -22,7 +22,9 @@ namespace WebHost
                 return 2;
             }
 
-            string application = Path.GetFullPath(args[0]);
+            // With the separator at its end, as IIS gives it: the application's code adds file names to
+            // AppDomain.BaseDirectory.
+            string application = Path.GetFullPath(args[0]).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
 
             // ApplicationHost creates the host in the application's domain by assembly name, which that

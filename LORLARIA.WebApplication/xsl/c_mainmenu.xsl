@@ -26,6 +26,6 @@
   </xsl:template>
 
   <xsl:template name="active">
-    <xsl:if test="translate(@isActive, 'TRUE', 'true') = 'true'"><xsl:attribute name="class">active</xsl:attribute></xsl:if>
+    <xsl:if test="@isActive = 1"><xsl:attribute name="class">active</xsl:attribute></xsl:if>
   </xsl:template>
 </xsl:stylesheet>

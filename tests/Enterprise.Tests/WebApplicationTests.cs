@@ -1,0 +1,163 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The web application (LORLARIA.WebApplication) as a visitor reaches it: served by the host stand-in
+    /// (stubs/WebHost) on a free port of 127.0.0.1, on the seeded site of database/045_wa_seed.sql.
+    /// </summary>
+    public class WebApplicationTests : IClassFixture<WebApplicationTests.Site>
+    {
+        public class Site : IDisposable
+        {
+            private readonly Process _host;
+            public readonly string Address;
+
+            public Site()
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(root, "LORLARIA.WebApplication")))
+                {
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                }
+                string configuration = Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                Address = "http://127.0.0.1:" + port;
+
+                ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" {2}",
+                    Path.Combine(root, "stubs", "WebHost", "bin", configuration, "WebHost.exe"), Path.Combine(root, "LORLARIA.WebApplication"), port));
+                start.UseShellExecute = false;
+                start.EnvironmentVariables["MONO_IOMAP"] = "all";
+                _host = Process.Start(start);
+
+                for (int i = 0; i < 600 && !Answers(); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+
+            private bool Answers()
+            {
+                try
+                {
+                    using (TcpClient client = new TcpClient("127.0.0.1", new Uri(Address).Port))
+                    {
+                        return true;
+                    }
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }
+
+            public void Dispose()
+            {
+                _host.Kill();
+                _host.WaitForExit();
+            }
+        }
+
+        private readonly Site _site;
+
+        public WebApplicationTests(Site Site)
+        {
+            _site = Site;
+        }
+
+        private string Request(string Path, string Body, out HttpStatusCode Status, out string ContentType)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
+            request.Timeout = 120000;
+            if (Body != null)
+            {
+                byte[] body = Encoding.UTF8.GetBytes(Body);
+                request.Method = "POST";
+                request.ContentType = "text/xml";
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(body, 0, body.Length);
+                }
+            }
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                Status = response.StatusCode;
+                ContentType = response.ContentType;
+                return reader.ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void TheHomePageShowsItsStaticPageWithTheMainMenuAndTheBreadCrumbInTheSiteView()
+        {
+            HttpStatusCode status;
+            string contentType;
+            string html = Request("/", null, out status, out contentType);
+
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.StartsWith("<!DOCTYPE html><html>", html);
+            Assert.Contains("<title>Strona główna</title>", html);
+            Assert.Contains("<h1>Witamy</h1><p>Witamy na stronie.", html);
+            Assert.Contains("<ul class=\"mainmenu\"><li class=\"active\"><a href=\"" + _site.Address + "\">Strona główna</a></li><li><a href=\"" + _site.Address + "/o-serwisie.html\">O serwisie</a>", html);
+            Assert.Contains("<nav class=\"path\"><span>Strona główna</span></nav>", html);
+        }
+
+        [Fact]
+        public void AFriendlyAddressServesItsPage()
+        {
+            HttpStatusCode status;
+            string contentType;
+            string html = Request("/o-serwisie.html", null, out status, out contentType);
+
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("<title>O serwisie</title>", html);
+            Assert.Contains("<h1>O serwisie</h1><p>Serwis prowadzi <strong>Account</strong>.", html);
+            Assert.Contains("<li class=\"active\"><a href=\"" + _site.Address + "/o-serwisie.html\">O serwisie</a></li>", html);
+        }
+
+        [Fact]
+        public void AnAddressOfNoPageGetsTheSiteDefaultPage()
+        {
+            HttpStatusCode status;
+            string contentType;
+            string html = Request("/nie-ma-takiej-strony.html", null, out status, out contentType);
+
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("<title>Strona główna</title>", html);
+        }
+
+        [Fact]
+        public void AnAjaxCallAnswersThroughItsComponentAndItsView()
+        {
+            HttpStatusCode status;
+            string contentType;
+            string xml = Request("/ajax.aspx", "<Request><ComponentName>StaticPage_Ajax</ComponentName><FunctionName>f1</FunctionName></Request>", out status, out contentType);
+
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.StartsWith("text/xml", contentType);
+            Assert.Equal("<ComponentXML><FunctionName>f1</FunctionName><Result /></ComponentXML>", xml);
+        }
+
+        [Fact]
+        public void AnAjaxCallOfNoConfiguredComponentGetsTheModuleErrorPage()
+        {
+            HttpStatusCode status;
+            string contentType;
+            string html = Request("/ajax.aspx", "<Request><ComponentName>Brak</ComponentName><FunctionName>f1</FunctionName></Request>", out status, out contentType);
+
+            Assert.Contains("<title>Gemini Error Page</title>", html);
+            Assert.Contains("Link strony: " + _site.Address + "/ajax.aspx", html);
+        }
+    }
+}

@@ -11,7 +11,7 @@
             <h2><xsl:value-of select="Title" /></h2>
             <ul>
               <xsl:for-each select="WebPages/WebPage">
-                <li><a href="{URL}"><xsl:value-of select="Title" /></a><xsl:text> </xsl:text><small><xsl:value-of select="Date" /></small></li>
+                <li><a href="{URL}"><xsl:value-of select="Title" /></a><xsl:text>&#160;</xsl:text><small><xsl:value-of select="Date" /></small></li>
               </xsl:for-each>
             </ul>
           </section>

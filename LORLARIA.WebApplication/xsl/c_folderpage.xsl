@@ -38,7 +38,7 @@
                     </a>
                   </xsl:otherwise>
                 </xsl:choose>
-                <xsl:text> </xsl:text>
+                <xsl:text>&#160;</xsl:text>
               </xsl:for-each>
             </p>
           </xsl:if>

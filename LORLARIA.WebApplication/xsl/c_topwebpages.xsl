@@ -13,7 +13,7 @@
               <xsl:for-each select="WebPages/WebPage">
                 <li>
                   <a href="{URL}" title="{FullTitle}"><xsl:value-of select="Title" /></a>
-                  <xsl:text> </xsl:text><small><xsl:value-of select="Date" /></small>
+                  <xsl:text>&#160;</xsl:text><small><xsl:value-of select="Date" /></small>
                   <xsl:if test="Summary"><div class="lead"><xsl:copy-of select="Summary/node()" /></div></xsl:if>
                 </li>
               </xsl:for-each>

@@ -335,7 +335,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
 
                 // The names the school edition uses: the owl before the exercise, after saving
                 // (checking) and after solving; Popup has no code of its own.
-                OnStart = Load, Popup = Check, Solution = Resolve, AfterSolve = Resolve
+                OnStart = Load, Popup = Check, Solution = Resolve, AfterSolve = Resolve, Solve = Resolve
             }
             /// <summary>
             /// The numbers may be stored, so keep them fixed. Text.ExerciseType builds translation

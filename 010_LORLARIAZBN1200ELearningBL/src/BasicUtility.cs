@@ -16,7 +16,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 		/// <summary>
 		/// Any null input gives 0 instead of an exception.
 		/// </summary>
-		public static int PointPercent(int? Point, int? MaxPoint)
+		public static int PointPercent(this int? Point, int? MaxPoint)
 		{
 			if (Point != null && MaxPoint != null)
 			{

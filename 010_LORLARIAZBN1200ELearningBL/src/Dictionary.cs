@@ -92,7 +92,17 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 CompetenceTheory = 4,
                 Case = 5,
 
-                Undefined = None
+                Undefined = None,
+
+                // The names the learning panels use: the competence part's case study (knowledge)
+                // and course (practice), the theory a finished course repeats.
+                none = None, knowledge = Case, practice = CompetenceCourse, Repeat = CompetenceTheory,
+
+                // The coursetype request codes of the four tests (the valid context's links).
+                StartKnowledgeTest = 10,
+                StartAdvancedTest = 11,
+                EndKnowledgeTest = 12,
+                EndAdvancedTest = 13
             }
 
             /// <summary>
@@ -135,7 +145,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
             NoExercises = -8,
 
             // The other names of the plain exercise page and of the course menu.
-            None = _NONE, none = _NONE, Normal = _NONE, Nostandard = _NONE, Exercise = _NONE, Menu = CourseMenu
+            None = _NONE, none = _NONE, Normal = _NONE, Nostandard = _NONE, Exercise = _NONE, Menu = CourseMenu, Info = StartSummary
         }
 
         #endregion

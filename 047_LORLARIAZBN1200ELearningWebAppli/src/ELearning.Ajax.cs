@@ -1,25 +1,15 @@
 using System;
-using Gemini.Utility.Normalize;
-using Gemini.Utility.XML.Node;
+using static Gemini.Utility.Normalize;
+using static Gemini.Utility.XML.Node;
 using Gemini.Core.WebApplication.Interface;
-using LORLARIA.FM.N001.Account.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Interface.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Category;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Category;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Competence;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Competence.Behavior;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Competence.Child;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Exercise;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Exercise.Answer.Behavior;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Exercise.Answer.Child;
-using Gemini.Core.WebApplication.Interface.Base;
-using LORLARIA.GM.N610.ELearning.BL.ELearning;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.ELearning;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.BL.Interface;
-using LORLARIA.ZB.N1200.ELearning.BL.Base;
 using Gemini.Core.WebApplication.Base;
 
 namespace LORLARIA.ZB.N1200.ELearning.WebApplication

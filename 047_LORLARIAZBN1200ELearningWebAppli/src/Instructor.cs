@@ -98,9 +98,9 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
                     if (user != null)
                     {
                         XML.Element.Start("User");
-                        XML.Element.Attribute<int?>("CountLogin", new int?(user.CountLogin));
-                        XML.Element.Attribute<DateTime?>("DateLastInvalidLogin", user.DateLastInvalidLogin, Gemini.Utility.Normalize.DateTimeFormatType.USFormatAndTime);
-                        XML.Element.Attribute<DateTime?>("DateLastLogin", user.DateLastLogin, Gemini.Utility.Normalize.DateTimeFormatType.USFormatAndTime);
+                        XML.Element.Attribute<int?>("CountLogin", user.CountLogin);
+                        XML.Element.Attribute("DateLastInvalidLogin", user.DateLastInvalidLogin, Gemini.Utility.Normalize.DateTimeFormatType.USFormatAndTime);
+                        XML.Element.Attribute("DateLastLogin", user.DateLastLogin, Gemini.Utility.Normalize.DateTimeFormatType.USFormatAndTime);
                         XML.Element.End();
                     }
 

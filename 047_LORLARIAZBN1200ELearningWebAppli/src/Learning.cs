@@ -5,7 +5,7 @@ using Gemini.Core.WebApplication.Interface;
 using Gemini.Core.WebApplication;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Utility;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.FM.N001.Account.BL.BO;
@@ -25,9 +25,9 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
         private ZSBELearning _blZSBELearning;
         private VariableRepository _blVariableRepository;
         private bool _instructorRestored = false;
-        private Instructor _instructor;
+        private BL.BO.Instructor _instructor;
         private bool _studentrestored = false;
-        private Student _student;
+        private BL.BO.Student _student;
         private Class _class;
         #endregion
 
@@ -66,7 +66,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
       /// Restored lazily once per component. The flag caches a null result too, so a user who is
       /// not an instructor is not looked up again.
       /// </summary>
-      public Instructor BOInstructor
+      public BL.BO.Instructor BOInstructor
       {
           get
           {
@@ -81,7 +81,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
       /// <summary>
       /// Same once-only lazy restore as BOInstructor, including caching a null result.
       /// </summary>
-      Student BOStudent
+      BL.BO.Student BOStudent
       {
           get
           {
@@ -162,7 +162,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
                         XML.Element.Attribute("Town", s.Town);
                         XML.Element.End();
 
-                        Instructor i = ZSBELearning.Instructor.Restore(_class.InstructorID);
+                        BL.BO.Instructor i = ZSBELearning.Instructor.Restore(_class.InstructorID);
                         XML.Element.Start("Instructor");
                         XML.Element.Attribute("Email", i.Email);
                         XML.Element.Attribute("Forename", i.Forename);

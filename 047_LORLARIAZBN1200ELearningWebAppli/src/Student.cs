@@ -1,7 +1,6 @@
 using System;
-using Gemini.Utility.Normalize;
+using static Gemini.Utility.Normalize;
 using Gemini.Core.WebApplication.Interface;
-using LORLARIA.FM.N001.Account.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 

@@ -295,7 +295,12 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.BO
             {
                 SalarySurnameName = 1,
                 GameCashSurnameName = 2,
-                CurrentAdvancedLevelIDSurnameName = 3
+                CurrentAdvancedLevelIDSurnameName = 3,
+
+                // The names the statistics panels use, ranking 1 to 3 (salary, fenleDex cash,
+                // positions).
+                SinceVisited = SalarySurnameName, ProblemsUsed = GameCashSurnameName, EvaluationSum = CurrentAdvancedLevelIDSurnameName,
+                AchievedAdvancedLevelCountDesc = SalarySurnameName, AdvancedLevelAvgCountDesc = GameCashSurnameName, AchievedCompetenceCountAvgDecimal = CurrentAdvancedLevelIDSurnameName
             }
 
             public long? UserID { get; set; }

@@ -172,7 +172,8 @@ namespace Gemini.Utility {
             Time,
             Date,
             Full,
-            MainCountry = Full, ISODTZ = Full, system_date = Date, DateAndTime = Full, YYYYMMDD = Date
+            MainCountry = Full, ISODTZ = Full, system_date = Date, DateAndTime = Full, YYYYMMDD = Date,
+            YYYY_MM_DD_HH_MM_SS = Full, USFormatAndTime = Full, SQLStandardDateTimeNoMiliseconds = Full
         }
 
         public static string DateTimeFormat(DateTime? DateTime) {

@@ -3,12 +3,14 @@ using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.FM.N005.VariableRepository.BL;
 
 namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts
 {
+    using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
+
     /// <summary>
     /// Web page component for login management
     /// </summary>

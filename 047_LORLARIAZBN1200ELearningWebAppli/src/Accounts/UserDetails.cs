@@ -6,6 +6,9 @@ using Gemini.Core.BL;
 
 namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts
 {
+    using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
+    using Instructor = LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor;
+
     public class UserDetails : BaseComponent
     {
         public UserDetails(IWebPageComponentParam WebPageComponentParam)

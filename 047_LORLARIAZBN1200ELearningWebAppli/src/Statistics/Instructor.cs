@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using Gemini.Core.WebApplication.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Base;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Competence;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Competence.Child;
 using Gemini.Core.BL.Interface;
-using Gemini.Utility.Normalize;
+using static Gemini.Utility.Normalize;
 
 namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 {

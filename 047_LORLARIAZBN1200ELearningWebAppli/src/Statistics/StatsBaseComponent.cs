@@ -2,8 +2,6 @@
 
 using System;
 
-using LORLARIA.FM.BL;
-
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 
@@ -12,10 +10,6 @@ using Gemini.Core.BL;
 using Gemini.Core.BL.DAL;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
-
-using Gemini.Core.BL.Plugin.Loader;
-
-using Gemini.Core.DBUtility.Interface;
 
 using Gemini.Core.WebApplication;
 using Gemini.Core.WebApplication.Base;

@@ -72,6 +72,105 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     ContextParam.ExerciseOut = Exercise;
                     return ContextParam;
                 }
+
+                /// <summary>
+                /// The page after the current one, by the navigation of the context (as its
+                /// BreadcrumbsMenu offers it): free navigation (a theory course, a user who is not a
+                /// student) moves to the next exercise of the unit; a student browsing his finished
+                /// course moves on in his history and back to the course summary after its end; a
+                /// student's run draws the next exercise and ends on the summary, where the results
+                /// of the course are saved.
+                /// </summary>
+                public ContextParam RestoreNext(ContextParam ContextParam)
+                {
+                    if (ContextParam.CourseType == Dictionary.Category.CourseType.CompetenceTheory || ContextParam.Group != Dictionary.GroupType.Student)
+                    {
+                        if (ContextParam.ExerciseIn == null)
+                            return Navigated(RestoreStartExercise_NormalMode(ContextParam));
+
+                        return Navigated(ContextParam, ContextParam.UnitIn, BLP.BLELearning.Exercise.RestoreNextExercise(ContextParam.UnitIn, ContextParam.ExerciseIn), Dictionary.AuxyliaryPagesType.Error);
+                    }
+
+                    if (ContextParam.Mode == Dictionary.ModeType.FinishedCourse)
+                    {
+                        LORLARIA.GM.N610.ELearning.BL.BO.Statistic_Exercise History;
+                        if (ContextParam.ExerciseIn == null)
+                            History = BLP.BLELearning.Statistic.History.RestoreFirst(BLP.Environment.User, ContextParam.ContextObjectID, ContextParam.Course);
+                        else
+                            History = BLP.BLELearning.Statistic.History.RestoreNext(BLP.Environment.User, ContextParam.ContextObjectID, ContextParam.Course, ContextParam.UnitIn, ContextParam.ExerciseIn);
+
+                        return Navigated(ContextParam, History);
+                    }
+
+                    ContextParam = Navigated(Restore_RandomMode(Navigated(ContextParam, null, null, Dictionary.AuxyliaryPagesType.Normal)));
+                    if (ContextParam.AuxyliaryPages == Dictionary.AuxyliaryPagesType.Summary)
+                        BLP.Statistic.Save(ContextParam);
+
+                    return ContextParam;
+                }
+
+                /// <summary>
+                /// The page before the current one: the previous exercise of the unit where
+                /// navigation is free, the previous one of the history (the course summary before
+                /// its first) for a finished course; a student's run does not go back, so its page
+                /// stays.
+                /// </summary>
+                public ContextParam RestorePrevious(ContextParam ContextParam)
+                {
+                    if (ContextParam.CourseType == Dictionary.Category.CourseType.CompetenceTheory || ContextParam.Group != Dictionary.GroupType.Student)
+                    {
+                        if (ContextParam.ExerciseIn == null)
+                            return Navigated(RestoreStartExercise_NormalMode(ContextParam));
+
+                        return Navigated(ContextParam, ContextParam.UnitIn, BLP.BLELearning.Exercise.RestorePrevExercise(ContextParam.UnitIn, ContextParam.ExerciseIn), Dictionary.AuxyliaryPagesType.Error);
+                    }
+
+                    if (ContextParam.Mode == Dictionary.ModeType.FinishedCourse && ContextParam.ExerciseIn != null)
+                        return Navigated(ContextParam, BLP.BLELearning.Statistic.History.RestorePrev(BLP.Environment.User, ContextParam.ContextObjectID, ContextParam.Course, ContextParam.UnitIn, ContextParam.ExerciseIn));
+
+                    return ContextParam;
+                }
+
+                /// <summary>
+                /// The exercise of a history entry, or the course summary where there is none.
+                /// </summary>
+                private ContextParam Navigated(ContextParam ContextParam, LORLARIA.GM.N610.ELearning.BL.BO.Statistic_Exercise History)
+                {
+                    if (History == null)
+                        return Navigated(ContextParam, null, null, Dictionary.AuxyliaryPagesType.StartSummary);
+
+                    return Navigated(ContextParam, BLP.BLELearning.Unit.Restore(History.UnitID), BLP.BLELearning.Exercise.Restore(History.ExerciseID), Dictionary.AuxyliaryPagesType.StartSummary);
+                }
+
+                /// <summary>
+                /// The exercise to show next, or the page NoExercise when there is none.
+                /// </summary>
+                private ContextParam Navigated(ContextParam ContextParam, LORLARIA.GM.N610.ELearning.BL.BO.Unit Unit, LORLARIA.GM.N610.ELearning.BL.BO.Exercise Exercise, Dictionary.AuxyliaryPagesType NoExercise)
+                {
+                    if (Exercise == null)
+                    {
+                        ContextParam.AuxyliaryPages = NoExercise;
+                        ContextParam.UnitOut = null;
+                        ContextParam.ExerciseOut = null;
+                    }
+                    else
+                    {
+                        ContextParam.AuxyliaryPages = Dictionary.AuxyliaryPagesType.Normal;
+                        ContextParam.UnitOut = Unit;
+                        ContextParam.ExerciseOut = Exercise;
+                    }
+
+                    return Navigated(ContextParam);
+                }
+
+                /// <summary>
+                /// Page numbers and buttons are worked out again for the new page.
+                /// </summary>
+                private ContextParam Navigated(ContextParam ContextParam)
+                {
+                    ContextParam.Refresh();
+                    return ContextParam;
+                }
             }
         }
     }

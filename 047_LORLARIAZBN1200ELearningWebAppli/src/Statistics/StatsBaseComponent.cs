@@ -423,11 +423,11 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 					Component.XML.Element.Attribute<Nullable<long>>("ID", Student.ID);
 					Component.XML.Element.Attribute<int>("Salary", Student.SalaryValue);
 					Component.XML.Element.Attribute<string>("Surename", Student.Surename);
-					Component.XML.Element.Attribute<string>("DisplayValue", Student.DisplayValue);
+					Component.XML.Element.Attribute<string>("Name", Student.DisplayValue);
 					Component.XML.Element.Attribute<Nullable<long>>("CurrentAdvancedLevelID", Student.CurrentAdvancedLevelID);
-					Component.XML.Element.Attribute<Nullable<long>>("CurrentEvaluationSheetID", Student.CurrentEvaluationSheetID);
+					Component.XML.Element.Attribute<Nullable<long>>("PositionID", Student.CurrentEvaluationSheetID);
 					// An empty string is written when the student has no current evaluation sheet.
-					Component.XML.Element.Attribute<string>("CurrentEvaluationSheetName", GetEvaluationName(Student.CurrentEvaluationSheetID));
+					Component.XML.Element.Attribute<string>("PositionName", GetEvaluationName(Student.CurrentEvaluationSheetID));
 					Component.XML.Element.Attribute<double>("CompetencePartDoneAvg", Student.CompetencePartDoneAvg);
 				}
 				else
@@ -662,11 +662,11 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 
 				foreach (ZB.N1200.ELearning.BL.BO.EvaluationSheet curEvaluationSheet in ListEvaluationSheet)
 				{
-					Component.XML.Element.Start("EvaluationSheet");
+					Component.XML.Element.Start("Position");
 					Component.XML.Element.Attribute<Nullable<long>>("ID", curEvaluationSheet.ID);
 					Component.XML.Element.Attribute<string>("Name", curEvaluationSheet.Name);
 					Component.XML.Element.Attribute<string>("Abbreviation", curEvaluationSheet.Abbreviation);
-					Component.XML.Element.Attribute<Nullable<int>>("Weight", curEvaluationSheet.Weight);
+					Component.XML.Element.Attribute<Nullable<int>>("Order", curEvaluationSheet.Weight);
 					Component.XML.Element.End();
 				}
 

@@ -3,11 +3,10 @@ using System.Windows.Forms;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using Gemini.Core.BL.Util;
-
 using LORLARIA.RG.N1504.BL;
 using LORLARIA.RG.N1504.BL.BO;
-using LORLARIA.RG.N1504.BL.BO.Gmina;
+using RankingGmin = LORLARIA.RG.N1504.BL.RankingGmin;
+using static LORLARIA.RG.N1504.BL.BO.Gmina;
 
 namespace LORLARIA.RG.N1504.WinForms.Gmina
 {

@@ -1,4 +1,3 @@
-using Gemini.Core.WinForms.Controls.Core;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.RG.N1504.BL.BO;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using Gemini.Core.BL;
 using LORLARIA.RG.N1504.BL;
-using LORLARIA.RG.N1504.BL.Dictionary;
+using static LORLARIA.RG.N1504.BL.Dictionary;
 
 #endregion
 

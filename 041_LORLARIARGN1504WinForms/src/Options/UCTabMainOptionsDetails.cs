@@ -1,7 +1,7 @@
 namespace LORLARIA.RG.N1504.WinForms.Options
 {
     using Gemini.Core.WinForms.Controls;
-    using LORLARIA.FM.N000.Base.BL.BO.Base;
+    using static LORLARIA.FM.N000.Base.BL.BO.Base;
     using LORLARIA.FM.N000.Base.WinForms.Controls;
     using LORLARIA.RG.N1504.BL;
     using LORLARIA.RG.N1504.BL.BO;

@@ -2,17 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Gemini.Core.BL.Interface;
 
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Plugin;
 using Gemini.Core.WinForms.Controls;
 
 
-using LORLARIA.FM.WinForms;
-using LORLARIA.FM.N000.Base.BL.BO.Base;
-using LORLARIA.WinForms;
+using static LORLARIA.FM.N000.Base.BL.BO.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using LORLARIA.WA.N300.WebPageManager;

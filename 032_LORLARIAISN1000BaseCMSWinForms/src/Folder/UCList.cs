@@ -1,7 +1,7 @@
 using System;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.WA.N310.StaticPage.WinForms;
-using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 using LORLARIA.IS.N1000.BaseCMS.BL;
 
 namespace LORLARIA.IS.N1000.BaseCMS.WinForms.Folder

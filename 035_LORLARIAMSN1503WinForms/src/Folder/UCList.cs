@@ -1,6 +1,5 @@
 using System;
-using LORLARIA.FM.WinForms;
-using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 using LORLARIA.WA.N310.StaticPage.WinForms;
 
 namespace LORLARIA.MS.N1503.WinForms.Folder

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.FM.WinForms;
 using LORLARIA.WA.N310.StaticPage.WinForms;
 
 namespace LORLARIA.MS.N1503.WinForms.StaticPage

@@ -1,5 +1,5 @@
 using System;
-using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 using LORLARIA.WA.N310.StaticPage.WinForms;
 
 namespace LORLARIA.QO.N1400.BaseCMS.WinForms.Folder

@@ -1,6 +1,6 @@
 using System;
 using LORLARIA.WA.N310.StaticPage.BL;
-using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 using LORLARIA.WA.N310.StaticPage.WinForms;
 
 namespace LORLARIA.QO.N1400.BaseCMS.WinForms.StaticPage
@@ -15,7 +15,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.WinForms.StaticPage
             {
                 // Created on first access and then reused, so every read in this screen goes
                 // through one instance bound to the current Environment.
-                if (object.ReferenceEquals(_blStaticPage, null)) _blStaticPage = new LORLARIA.WA.N310.StaticPage.BL.StaticPage(Environment);
+                if (object.ReferenceEquals(_blStaticPage, null)) _blStaticPage = new LORLARIA.QO.N1400.BaseCMS.BL.StaticPage(Environment);
                 return _blStaticPage;
             }
         }

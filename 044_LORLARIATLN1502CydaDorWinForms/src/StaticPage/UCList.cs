@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Application;
-using Gemini.Core.WinForms.Extension;
 using LORLARIA.WA.N310.StaticPage.WinForms;
-using LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
+using static LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView;
 
 namespace LORLARIA.TL.N1502.CydaDor.WinForms.StaticPage
 {

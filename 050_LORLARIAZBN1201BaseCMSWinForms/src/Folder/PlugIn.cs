@@ -31,7 +31,7 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.Folder
       List<IAccessDescription> menu = new List<IAccessDescription>();
       // Uses the page list identifier, so rights granted on page lists also govern this menu
       // entry.
-      menu.Add(new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageList, "List"));
+      menu.Add(new AccessDescription(BL.Dictionary.Objects.UI.PageList));
 
       return menu;
     }
@@ -39,10 +39,10 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.Folder
     protected override void DoInitialize(IPlugInHandler Host)
     {
       // Same page identifiers as the static page plug-in but mapped to the folder panel types.
-      this.PanelDictionary.Add(
-        new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageEdit, "Folder Edit"), typeof(Folder.UCEdit));
-      this.PanelDictionary.Add(
-        new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageList, "Folder List"), typeof(Folder.UCList));
+      this.Register(
+        BL.Dictionary.Objects.UI.PageEdit, typeof(Folder.UCEdit));
+      this.Register(
+        BL.Dictionary.Objects.UI.PageList, typeof(Folder.UCList));
       this.DoInitializeCommonControls();
     }
     #endregion

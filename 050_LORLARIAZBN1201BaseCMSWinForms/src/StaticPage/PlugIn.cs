@@ -30,7 +30,7 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.StaticPage
       List<IAccessDescription> menu = new List<IAccessDescription>();
       // The menu offers only the list entry; the edit panel is reached through the list rather
       // than from the menu.
-      menu.Add(new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageList, "List"));
+      menu.Add(new AccessDescription(BL.Dictionary.Objects.UI.PageList));
 
       return menu;
     }
@@ -39,10 +39,10 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.StaticPage
     {
       // Panels are keyed by access description; the edit and list identifiers must differ or the
       // second add may clash.
-      this.PanelDictionary.Add(
-        new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageEdit, "StaticPage Edit"), typeof(StaticPage.UCEdit));
-      this.PanelDictionary.Add(
-        new AccessDescription((Int64)BL.Dictionary.Objects.UI.PageList, "StaticPage List"), typeof(StaticPage.UCList));
+      this.Register(
+        BL.Dictionary.Objects.UI.PageEdit, typeof(StaticPage.UCEdit));
+      this.Register(
+        BL.Dictionary.Objects.UI.PageList, typeof(StaticPage.UCList));
       // Runs after the panels are registered so the shared controls see both entries.
       this.DoInitializeCommonControls();
     }

@@ -5,16 +5,14 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.StaticPage
   using Gemini.Core.WinForms.Base;
   using Gemini.Core.BL.Interface;
   using Gemini.Core.BL.Base;
-  using Gemini.Core.WinForms.Base.Structures;
-  using LORLARIA.WA.BL;
   using System.Windows.Forms;
-  using LORLARIA.ZB.N1201.BaseCMS.BL.Dictionary;
+  using static LORLARIA.ZB.N1201.BaseCMS.BL.Dictionary;
 
   /// <summary>
   /// List panel for static pages that reuses the shared list panel and only swaps in this module's
   /// static page business object.
   /// </summary>
-  public class UCList : LORLARIA.WA.N310.StaticPage.WinForms.UCList
+  public class UCList : LORLARIA.WA.N310.StaticPage.WinForms.UCStaticPageList<LORLARIA.WA.N310.StaticPage.WinForms.UCStaticPageDetails, LORLARIA.WA.N310.StaticPage.BL.BO.StaticPageView.Search>
   {
     #region constructor
 
@@ -26,7 +24,20 @@ namespace LORLARIA.ZB.N1201.BaseCMS.WinForms.StaticPage
 
     #region override methods
 
-    protected override LORLARIA.WA.N310.StaticPage.BL.StaticPage CreateBL()
+    private LORLARIA.WA.N310.StaticPage.BL.StaticPage _blStaticPage = null;
+    protected override LORLARIA.WA.N310.StaticPage.BL.StaticPage BLStaticPage
+    {
+      get { if (_blStaticPage == null) { _blStaticPage = CreateBL(); } return _blStaticPage; }
+    }
+
+    protected override void InitAll()
+    {
+      base.InitAll();
+      // Lists only this plug-in's pages: the search carries the client of its business object.
+      DataManager.CurrentSearchCriteria.ClientID = BLStaticPage.ClientID;
+    }
+
+    protected LORLARIA.WA.N310.StaticPage.BL.StaticPage CreateBL()
     {
       // The return type is the shared static page type, so this module's object must derive from
       // it.

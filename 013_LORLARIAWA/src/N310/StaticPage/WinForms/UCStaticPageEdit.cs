@@ -42,7 +42,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
 		#region Properties
         
         private LORLARIA.WA.N310.StaticPage.BL.StaticPage _blStaticPage;
-		protected LORLARIA.WA.N310.StaticPage.BL.StaticPage BLStaticPage
+		protected virtual LORLARIA.WA.N310.StaticPage.BL.StaticPage BLStaticPage
 		{
 			get
 			{

@@ -4,7 +4,9 @@
      the plug-ins) with the web sections below added, so the two share one connection string.
      The web sections: the page components (assembly, namespace and class the engine creates, file the
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
-     components (api.aspx). -->
+     components (api.aspx): those of part 046 with the views of xsl/, those of the school e-learning
+     (047) with the compiled views of 053-062; 047's login, student, instructor and account
+     components have no view in the tree. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="yes" encoding="utf-8" />
   <xsl:strip-space elements="*" />
@@ -32,11 +34,22 @@
         <webpagecomponent name="RelatedWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N320.RelatedWebPages.WebApplication" class="RelatedWebPages" file="c_relatedwebpages" />
         <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
         <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
+        <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
+        <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
+        <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
+        <webpagecomponent name="StatisticsStudent" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Student" file="c_stats_s" />
+        <webpagecomponent name="Login" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login" />
+        <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" />
+        <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" />
+        <webpagecomponent name="Account" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accouts" class="Account" />
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
+        <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
       </ajaxcomponents>
-      <apicomponents />
+      <apicomponents>
+        <apicomponent name="Login_API" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login_API" />
+      </apicomponents>
     </xsl:copy>
   </xsl:template>
 </xsl:stylesheet>

@@ -10,38 +10,38 @@ using System.Xml.Xsl.Runtime;
 /// (whose globals are built as in c_apimobile), the choice list, the links, and
 /// AdministrationTemplates.xsl, built once: the third and fourth copies in the dispatcher reach the
 /// first through one-line forwarders. The names are those of the XML the ELearning_Ajax component
-/// writes: FunctionName, Config, the exercise (Exercise with its sections, questions, answers,
-/// boxes, notes and layout sizes), the course menu, and the user and class data of the
-/// administration tables.
+/// writes: FunctionName, Config, the exercise document of the engine (005/010: EXERCISE with its
+/// texts, sections, questions, boxes, areas, notes and layout sizes, the breadcrumbs and the summary
+/// figures), the course menu (UNITS), and the user and class data of the administration tables.
 /// </summary>
 public static partial class c_ajax_elearning {
     private static readonly string[] names = {
         "Data", "", "Class", "ID", "Student",  // 0-4
-        "Exercise", "Height", "Width", "CalcWidth", "CalcWidthLimit",  // 5-9
-        "CalcHeight", "AreaWidth", "AreaHeight", "MatchingItem", "ItemWidth",  // 10-14
-        "StudentDoc", "ImageCanvas", "HeightCanvas", "FunctionName", "Config",  // 15-19
-        "Courses", "Values", "Value", "Name", "Domain",  // 20-24
-        "ProjectPath", "Percent", "URL", "", "",  // 25-29
-        "", "", "", "", "Section",  // 30-34
+        "EXERCISE", "bh", "bw", "mwl", "mwr",  // 5-9
+        "mh", "aw", "ah", "MatchingItem", "width",  // 10-14
+        "StudentDoc", "imageURL", "imageHeight", "FunctionName", "Config",  // 15-19
+        "Config", "Domain", "ProjectPath", "Name", "Domain",  // 20-24
+        "ProjectPath", "start", "URL", "", "",  // 25-29
+        "", "", "", "", "URL",  // 30-34
         "Title", "Forename", "Surename", "Email", "Tel",  // 35-39
         "AddressLine1", "AddressLine2", "PostCode", "Town", "Fax",  // 40-44
         "SchoolYear", "Sex", "IndexNr", "Classes", "ClassID",  // 45-49
         "StudentDocs", "", "Link", "EvaluationSheet", "EvaluationSheetItem",  // 50-54
-        "State", "MaxPoints", "PointsTitle", "Decimal", "Probe",  // 55-59
-        "", "Level", "NameChild", "Score", "Greeting",  // 60-64
-        "Passed", "Total", "", "", "",  // 65-69
-        "", "", "", "", "",  // 70-74
-        "Child", "Attributes", "Attribute", "Alt", "Href",  // 75-79
-        "FirstMenu", "Menu", "MenuItem", "ItemLast", "Target",  // 80-84
-        "List", "", "", "", "",  // 85-89
-        "", "", "Label", "Selected", "Group",  // 90-94
-        "Row", "SecondMenu", "Banner", "ItemExtra", "Canvas",  // 95-99
-        "Answers", "ID", "DropLeft", "DropTop", "DragList",  // 100-104
-        "Correct", "AreaGroup", "Question", "Item", "Menus",  // 105-109
-        "Questions", "Time", "Entry", "MatchingSection", "Body",  // 110-114
-        "LeftColumn", "RightColumn", "Answer", "Option", "Sections",  // 115-119
-        "Notes", "Note", "Show", "SelectedLoad", "SelectedCheck",  // 120-124
-        "SelectedResolve", "Order", "Error", "Exception", "Information",  // 125-129
+        "State", "MaxPoints", "PointsTitle", "Decimal", "oo",  // 55-59
+        "height", "Level", "NameChild", "pointsPercent", "Greeting",  // 60-64
+        "points", "maxPoints", "evaluationSheetProgress", "evaluationSheetEnd", "evaluationSheetStart",  // 65-69
+        "salary", "salaryTotal", "advancedLevelProgress", "advancedLevelEnd", "advancedLevelStart",  // 70-74
+        "advancedLevel", "BREADCRUMBS_MENU", "contextObjectID", "title", "isPrev",  // 75-79
+        "courseID", "unitID", "exerciseID", "modeID", "isNext",  // 80-84
+        "BREADCRUMBS_NAVIGATION", "", "", "", "",  // 85-89
+        "", "", "index", "isCurrent", "UNITS",  // 90-94
+        "UNIT", "courseId", "unitId", "exerciseId", "AREA",  // 95-99
+        "BOX", "id", "x", "y", "PARKING_BOX",  // 100-104
+        "isAnswerCorrect", "AREAS", "TEXT", "EXERCISE_TEXT", "QUESTIONS",  // 105-109
+        "QUESTION", "Time", "SECTIONS", "SECTION", "MATCHING",  // 110-114
+        "MATCHING_LEFT", "MATCHING_RIGHT", "answerID", "VALUE", "SIMPLE_SECTIONS",  // 115-119
+        "NOTES", "NOTE", "isMainText", "isOnLoad", "isOnCheck",  // 120-124
+        "isOnResolve", "EXERCISE_ORDER", "Error", "Exception", "Information",  // 125-129
         "Errors", "Exceptions", "Informations", "Messages", "School",  // 130-134
         "Instructor",  // 135-135
     };
@@ -77,7 +77,8 @@ public static partial class c_ajax_elearning {
 
     /// <summary>
     /// The answer of the exercise call in a Result block: the checked or the resolved exercise,
-    /// the course menu of exercise links, or the exercise to solve for the load calls.
+    /// the course menu (a row per unit of the menu document), or the exercise to solve for the
+    /// load calls.
     /// </summary>
     private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
@@ -95,7 +96,7 @@ public static partial class c_ajax_elearning {
                 WriteResolvedExercise(runtime, node);
                 break;
             case "loadCourseMenu":
-                fa(runtime, node);
+                da(runtime, node);
                 break;
             default:
                 WriteExercise(runtime, node);

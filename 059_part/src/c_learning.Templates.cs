@@ -27,8 +27,8 @@ public static partial class c_learning {
         "", "", "", "", "", "", "",                                                     // 60-66
         "Forename", "Surename", "Email", "Tel", "AddressLine1",                         // 67-71
         "AddressLine2", "PostCode", "Town", "Fax", "SchoolYear",                        // 72-76
-        "Sex", "IndexNr", "Classes", "ClassID", "Certificates",                         // 77-81
-        "Certificate", "Path", "EvaluationSheet", "EvaluationSheetItem", "PercentFrom", // 82-86
+        "Sex", "IndexNr", "Classes", "ClassID", "StudentDocs",                          // 77-81
+        "StudentDoc", "Path", "EvaluationSheet", "EvaluationSheetItem", "PercentFrom", // 82-86
         "PercentTo", "Label", "Percent", "Error", "Exception",                          // 87-91
         "Information", "Errors", "Exceptions", "Informations", "Messages",              // 92-96
         "School",                                                                       // 97

@@ -11,13 +11,15 @@ using System.Xml.Xsl.Runtime;
 /// column width). The names are those of the XML the student statistics component writes: Config
 /// (IUA, AreaValue, Area and the paths), the competence, part and student statistic lists with
 /// their AdvancedLevelList, the ranking students and positions, the EvaluationSheet bands, Class,
-/// Student, StudentDocs and Messages.
+/// Student, StudentDocs and Messages; the size globals of ELearning_Utils.xsl read the layout
+/// attributes of the engine's exercise document (EXERCISE bh, bw, mwl, mwr, mh, aw), as in
+/// c_ajax_elearning.
 /// </summary>
 public static partial class c_stats_s {
     private static readonly string[] names = {
         "Data", "", "Config", "IUA", "AreaValue",                                       // 0-4
-        "Class", "ID", "Student", "Layout", "Height",                                   // 5-9
-        "Width", "MinWidth", "MaxWidth", "MinHeight", "MaxHeight",                      // 10-14
+        "Class", "ID", "Student", "EXERCISE", "bh",                                     // 5-9
+        "bw", "mwl", "mwr", "mh", "aw",                                                 // 10-14
         "Name", "Domain", "ProjectPath", "ResoursesVersion", "Name",                    // 15-19
         "Area", "CompetencePartStatisticList", "CompetenceStatisticList", "StatisticList", "AdvancedLevel", // 20-24
         "CountPercent", "URL", "Forename", "Surename", "RankingStudent",                // 25-29

@@ -43,6 +43,11 @@ namespace LORLARIA.WinForms
             layout.ColumnCount = 2;
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            layout.RowCount = 4;
+            layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
+            layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
+            layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
+            layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 34F));
             layout.Dock = DockStyle.Fill;
             layout.Padding = new Padding(10);
             layout.Controls.Add(new GLabel() { Text = Dictionary.Text.Login.Value, Anchor = AnchorStyles.Left }, 0, 0);
@@ -60,6 +65,7 @@ namespace LORLARIA.WinForms
             _txtPassword.Dock = DockStyle.Fill;
             _txtPassword.Properties.PasswordChar = '*';
             _lblMessage.Name = "_lblMessage";
+            _lblMessage.Dock = DockStyle.Fill;
             _lblMessage.Appearance.ForeColor = Color.Red;
             _btnOk.Name = "_btnOk";
             _btnOk.Text = Dictionary.Text.LogIn.Value;

@@ -909,8 +909,8 @@ namespace DevExpress.XtraGrid.Columns
                 {
                     try
                     {
-                        _width = column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
-                        column.Width = Math.Max(column.MinimumWidth, _width);
+                        _width = Math.Max(column.Width, column.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true));
+                        column.Width = _width;
                     }
                     catch (Exception)
                     {

@@ -211,7 +211,7 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
             this.Enabled = false;
         }   
 
-        public virtual void Initialize(IPlugIn ParentPlugIn, IEnvironment Environment)
+        public override void Initialize(IPlugIn ParentPlugIn, IEnvironment Environment)
         {
             base._plugin = ParentPlugIn;
             _environment = Environment;           

@@ -70,8 +70,8 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
             base.InitAll();
 
             // Plain assignment replaces the whole mask, including the MultiSearch removal made
-            // when the manager was created. The result is exactly these two actions.
-            DataManager.AllowedActions = ControlActionType.FilterAndSearch | ControlActionType.Search;
+            // when the manager was created. Save is the only way to OnSave, which saves the details.
+            DataManager.AllowedActions = ControlActionType.FilterAndSearch | ControlActionType.Search | ControlActionType.Save;
         }
         #region Methods
 

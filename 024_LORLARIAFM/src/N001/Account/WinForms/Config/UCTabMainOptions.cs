@@ -40,7 +40,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Config
 			b = UCDetails.BLVariableRepository.Set(_Setting.SystemName, (long)Clients.PlugIn, _gTextBoxSystemName.Text);
 			// "&=" does not short-circuit, so this Set runs even if the first failed; true only
 			// when both succeed.
-			b &= UCDetails.BLVariableRepository.Set(_Setting.PasswordMinLength, (long)Clients.PlugIn, _gTextBoxPasswordMinLength.Text);
+			b &= UCDetails.BLVariableRepository.Set(_Setting.PasswordMinLength, (long)Clients.PlugIn, _gTextBoxPasswordMinLength.Integer);
 			return b;
 		}
 		public override void DoRestore()

@@ -44,7 +44,9 @@ namespace LORLARIA.FM.N001.Account.WinForms.Group
 		{
 			base.InitAll();
 
-			DataManager.AllowedActions = ControlActionType.MultyDelete | ControlActionType.Filter | ControlActionType.Copy | ControlActionType.Restore | ControlActionType.Print;
+			// New and Save reach OnCreate (the new-group dialog) and OnSave (the details); none of the
+			// other names stands for them.
+			DataManager.AllowedActions = ControlActionType.New | ControlActionType.Save | ControlActionType.MultyDelete | ControlActionType.Filter | ControlActionType.Copy | ControlActionType.Restore | ControlActionType.Print;
 
 			DataManager.InitColumns(new[]
 										{

@@ -85,7 +85,7 @@ namespace LORLARIA.WinForms
 
         protected override ISessionManager CreateSessionManager()
         {
-            return new Session(this) { ClientName = System.Environment.MachineName, ClientType = SESSION_CLIENT_TYPE };
+            return new Session(this) { IP = System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName())[0].ToString(), ClientName = System.Environment.MachineName, ClientType = SESSION_CLIENT_TYPE };
         }
 
         /// <summary>

@@ -108,7 +108,7 @@ namespace LORLARIA.WinForms
             {
                 if (SelectedControl != null)
                 {
-                    SelectedControl.CloseControl();
+                    TryRun(SelectedControl.CloseControl);
                 }
             });
             window.DropDownItems.Add(Dictionary.Text.MenuLicence.Value, null, delegate { TryRun(ShowLicence); });
@@ -158,6 +158,8 @@ namespace LORLARIA.WinForms
             {
                 if (page.Tag == Control)
                 {
+                    // The focus leaves the page first, else the tabs take it while the page goes.
+                    ActiveControl = null;
                     _tabs.TabPages.Remove(page);
                     page.Dispose();
                     break;

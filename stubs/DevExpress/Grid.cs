@@ -54,6 +54,14 @@ namespace DevExpress.XtraGrid
                     SelectionChanged(this, e);
                 }
             };
+            // A check box posts its value as it is clicked, as the check editor of a grid does.
+            Grid.CellContentClick += delegate
+            {
+                if (Grid.CurrentCell is DataGridViewCheckBoxCell)
+                {
+                    Grid.EndEdit();
+                }
+            };
             Footer = new FooterStrip(this) { Dock = DockStyle.Bottom, Height = 22, Visible = false };
             Controls.Add(Footer);
             Controls.Add(Grid);

@@ -1,0 +1,374 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Controls;
+using Gemini.Core.WinForms.Interface;
+using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
+using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
+using LORLARIA.WinForms;
+using Xunit;
+using Account = LORLARIA.FM.N001.Account.BL;
+using Environment = LORLARIA.WinForms.Environment;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The admin client as a user drives it: the login window, the main window's menu and ribbon,
+    /// the screens it opens and the dialogs they ask in, against the database behind the stand-in.
+    /// </summary>
+    public class AdminClientTests : IDisposable
+    {
+        private readonly List<string> _messages = new List<string>();
+        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
+        private readonly List<IDisposable> _opened = new List<IDisposable>();
+
+        public AdminClientTests()
+        {
+            Application.Idle += Answer;
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
+            _opened.ForEach(o => o.Dispose());
+            Assert.Empty(_messages);
+        }
+
+        #region Helpers
+
+        private static string Unique(string Prefix)
+        {
+            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>
+        /// Dialogs are answered by the first waiting answer that takes them; a message box or a
+        /// screen's message is noted (the test fails) and closed.
+        /// </summary>
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
+                if (answer != null)
+                {
+                    _answers.Remove(answer);
+                }
+                else if (form is FDefaultMessage || form.GetType().DeclaringType == typeof(MessageBox))
+                {
+                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        private void When<T>(Action<T> Act) where T : Form
+        {
+            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
+        }
+
+        private static IEnumerable<Control> All(Control Root)
+        {
+            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static T Find<T>(Control Root, string Name) where T : Control
+        {
+            return (T)Root.Controls.Find(Name, true).First();
+        }
+
+        private static void Click(Form Form, string ButtonName)
+        {
+            Find<Button>(Form, ButtonName).PerformClick();
+        }
+
+        private Environment LogIn(string Login, string Password)
+        {
+            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
+            LoginWindow login = new LoginWindow(environment);
+            _opened.Add(login);
+            login.Show();
+            Find<GTextBox>(login, "_txtLogin").Text = Login;
+            Find<GTextBox>(login, "_txtPassword").Text = Password;
+            Click(login, "_btnOk");
+            return login.DialogResult == DialogResult.OK ? environment : null;
+        }
+
+        private MainWindow Open(Environment Environment)
+        {
+            MainWindow main = new MainWindow(Environment);
+            _opened.Add(main);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static ToolStripMenuItem[] Screens(MainWindow Main)
+        {
+            return Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripMenuItem>().ToArray();
+        }
+
+        /// <summary>
+        /// Opens a screen from the menu by its caption and gives the screen in front.
+        /// </summary>
+        private static T Show<T>(MainWindow Main, string Caption) where T : IControl
+        {
+            Screens(Main).First(i => i.Text == Caption).PerformClick();
+            Application.DoEvents();
+            return (T)Main.SelectedControl;
+        }
+
+        /// <summary>
+        /// Clicks the ribbon button of the screen's action (its title key shows as the hint).
+        /// </summary>
+        private static void Ribbon(MainWindow Main, string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IList<object> Rows(Control Screen)
+        {
+            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
+        }
+
+        #endregion
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndLetsTheAdministratorIn()
+        {
+            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
+            LoginWindow login = new LoginWindow(environment);
+            _opened.Add(login);
+            login.Show();
+            Find<GTextBox>(login, "_txtLogin").Text = "admin";
+            Find<GTextBox>(login, "_txtPassword").Text = "wrong";
+
+            Click(login, "_btnOk");
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Assert.Equal(LORLARIA.WinForms.Dictionary.Text.LoginFailed.Value, Find<GLabel>(login, "_lblMessage").Text);
+            Assert.Null(environment.User);
+
+            Find<GTextBox>(login, "_txtPassword").Text = "admin";
+            Click(login, "_btnOk");
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("Administrator System", environment.User.DisplayName);
+            Assert.Equal(new[] { "Konfiguracja systemu", "Klienci", "Ekrany WinForms", "Grupy", "Użytkownicy", "Sesje" }, Screens(Open(environment)).Select(i => i.Text));
+        }
+
+        [Fact]
+        public void SystemConfigurationIsEditedSavedAndShownAgain()
+        {
+            MainWindow main = Open(LogIn("admin", "admin"));
+            string name = Unique("System ");
+            Control screen = Show<IControl>(main, "Konfiguracja systemu").WindowsFormsControl;
+            Find<GTextBox>(screen, "_gTextBoxSystemName").Text = name;
+            MailTab(screen);
+            Find<GTextBox>(screen, "_gTextBoxServer").Text = "127.0.0.1";
+            Find<GTextBox>(screen, "_gTextBoxPort").Text = "2525";
+            Ribbon(main, "Save");
+            ((IControl)screen).CloseControl();
+
+            screen = Show<IControl>(main, "Konfiguracja systemu").WindowsFormsControl;
+            Assert.Equal(name, Find<GTextBox>(screen, "_gTextBoxSystemName").Text);
+            MailTab(screen);
+            Assert.Equal("127.0.0.1", Find<GTextBox>(screen, "_gTextBoxServer").Text);
+            Assert.Equal(2525, Find<GTextBox>(screen, "_gTextBoxPort").Integer);
+        }
+
+        /// <summary>
+        /// The e-mail settings are read when their tab is first shown.
+        /// </summary>
+        private static void MailTab(Control Screen)
+        {
+            All(Screen).OfType<GTabControl>().First().SelectedTabPageIndex = 1;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ClientIsListedEditedAndSaved()
+        {
+            MainWindow main = Open(LogIn("admin", "admin"));
+            Control screen = Show<IControl>(main, "Klienci").WindowsFormsControl;
+            Assert.Contains(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == 1001);
+            string description = Unique("Konta ");
+
+            Find<GTextBox>(screen, "_gTextBoxDescription").Text = description;
+            Ribbon(main, "Save");
+
+            Assert.Equal(description, new TestEnvironment().Account.Client.Restore(1001).Description);
+        }
+
+        [Fact]
+        public void GroupIsCreatedGivenARightRenamedSavedAndRemoved()
+        {
+            MainWindow main = Open(LogIn("admin", "admin"));
+            var screen = Show<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(main, "Grupy");
+            string name = Unique("Grupa ");
+            When<LORLARIA.FM.N001.Account.WinForms.Group.FNew>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GComboBox>(f, "_gComboBoxClient").EditValue = 1001L;
+                Find<GCheckBox>(f, "_gCheckBoxIsWinForms").Checked = true;
+                Click(f, "_buttonOK");
+            });
+            Ribbon(main, "New");
+
+            var details = (LORLARIA.FM.N001.Account.WinForms.Group.UCGroupDetails)screen.ControlList[0];
+            Assert.Equal(name, details.CurrentBO.Name);
+            long? id = details.CurrentBO.ID;
+            details.TabGroupDetails.TextBoxName.Text = name + " 2";
+            details.DataManagerGroup_WinFormsPlugin.GetObjectCollection().First(r => r.WinFormsPluginObjectID == 102).IsView = true;
+            Ribbon(main, "Save");
+
+            Account.Account account = new TestEnvironment().Account;
+            Assert.Equal(name + " 2", account.Group.Restore(id).Name);
+            Assert.Equal(new long?[] { 102 }, account.WinForms.Restore(account.Group.View_Restore(id)).Where(r => r.IsView == true).Select(r => r.WinFormsPluginObjectID));
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(account.Group.Restore(id));
+        }
+
+        [Fact]
+        public void UserIsCreatedWithAMailedPasswordThatLogsInThenEditedAndRemoved()
+        {
+            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            Task<string> mail = Task.Run(() => Receive(smtp));
+            Account.Account account = new TestEnvironment().Account;
+            LORLARIA.FM.N005.VariableRepository.BL.VariableRepository options = new LORLARIA.FM.N005.VariableRepository.BL.VariableRepository(new TestEnvironment());
+            options.Set(Account.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            options.Set(Account.Dictionary.Options.Email.Port, 1001, (int?)((IPEndPoint)smtp.LocalEndpoint).Port);
+            options.Set(Account.Dictionary.Options.Email.From, 1001, "noreply@example.com");
+            options.Set(Account.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+            options.Set(Account.Dictionary.Options.Email.IsEmailValid, 1001, (bool?)true);
+            Account.BO.Group group = account.Group.New();
+            group.Name = Unique("Grupa ");
+            group.ClientID = 1001;
+            group.IsWinForms = true;
+            account.Group.Save(group);
+
+            MainWindow main = Open(LogIn("admin", "admin"));
+            var screen = Show<LORLARIA.FM.N001.Account.WinForms.User.UCUserList>(main, "Użytkownicy");
+            string login = Unique("jan");
+            When<LORLARIA.FM.N001.Account.WinForms.User.FNewUser>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = "Jan";
+                Find<GTextBox>(f, "_gTextBoxSurname").Text = "Kowalski";
+                Find<GTextBox>(f, "_gTextBoxEmail").Text = login + "@example.com";
+                Find<GTextBox>(f, "_gTextBoxLogin").Text = login;
+                Find<GComboBox>(f, "_gComboBoxGroup").EditValue = group.ID;
+                Click(f, "_buttonOK");
+            });
+            Ribbon(main, "New");
+
+            string password = Regex.Match(mail.Result, @"to: (\S+)").Groups[1].Value;
+            Assert.NotNull(LogIn(login, password));
+            Find<GTextBox>(screen, "_gTextBoxSurename").Text = "Nowak";
+            Ribbon(main, "Save");
+            Account.BO.View.User user = account.User.View.RestoreByLogin(login);
+            Assert.Equal("Nowak", user.Surname);
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(account.User.View.RestoreByLogin(login));
+            Assert.Null(LogIn(login, password));
+        }
+
+        /// <summary>
+        /// One message received as an SMTP server does; its text body is given decoded.
+        /// </summary>
+        private static string Receive(TcpListener Listener)
+        {
+            using (TcpClient client = Listener.AcceptTcpClient())
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(client.GetStream()))
+            using (System.IO.StreamWriter writer = new System.IO.StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                StringBuilder data = new StringBuilder();
+                writer.WriteLine("220 test");
+                for (string line = reader.ReadLine(); line != null && !line.StartsWith("QUIT"); line = reader.ReadLine())
+                {
+                    if (line == "DATA")
+                    {
+                        writer.WriteLine("354 go");
+                        for (line = reader.ReadLine(); line != "."; line = reader.ReadLine())
+                        {
+                            data.Append(line).Append("\r\n");
+                        }
+                    }
+                    writer.WriteLine("250 ok");
+                }
+                writer.WriteLine("221 bye");
+                string body = data.ToString().Split(new[] { "\r\n\r\n" }, 2, StringSplitOptions.None)[1];
+                return Encoding.UTF8.GetString(Convert.FromBase64String(body.Replace("\r\n", string.Empty)));
+            }
+        }
+
+        [Fact]
+        public void SessionsAndTheRegisteredScreensAreListedAndAClosedSessionLeavesTheList()
+        {
+            MainWindow main = Open(LogIn("admin", "admin"));
+            Control screens = Show<IControl>(main, "Ekrany WinForms").WindowsFormsControl;
+            Assert.Subset(new HashSet<string>(Rows(screens).Cast<LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin.WinFormsPluginView>().Select(v => v.Name)),
+                new HashSet<string> { "UCGroupList", "UCUserList", "UCClientList", "UCWinFormsPluginList", "UCSessionList", "UCConfigEdit" });
+
+            Environment other = LogIn("admin", "admin");
+            long? session = other.SessionManager.Current.ID;
+            Control sessions = Show<IControl>(main, "Sesje").WindowsFormsControl;
+            Assert.Contains(Rows(sessions).Cast<Account.BO.View.SessionView>(), s => s.Source.ID == session);
+
+            other.Logout();
+            Ribbon(main, "Refresh");
+            Assert.DoesNotContain(Rows(sessions).Cast<Account.BO.View.SessionView>(), s => s.Source.ID == session);
+        }
+
+        [Fact]
+        public void UserWithoutTheRunRightCannotOpenTheScreenAndCanOnceItIsGiven()
+        {
+            Account.Account account = new TestEnvironment().Account;
+            Open(LogIn("admin", "admin"));
+            Account.BO.Group group = account.Group.New();
+            group.Name = Unique("Grupa ");
+            group.ClientID = 1001;
+            group.IsWinForms = true;
+            account.Group.Save(group);
+            Account.BO.User user = account.User.New();
+            user.Login = Unique("ewa");
+            user.Email = user.Login + "@example.com";
+            user.Password = "hasło ewy";
+            user.GroupID = group.ID;
+            account.User.Save(user);
+            List<Account.BO.View.Group_WinFormsPlugin> rights = account.WinForms.Restore(account.Group.View_Restore(group.ID));
+            rights.ForEach(r => r.IsView = r.WinFormsPluginObjectID == 102);
+            account.WinForms.Save(rights);
+
+            Assert.Equal(new[] { "Użytkownicy" }, Screens(Open(LogIn(user.Login, "hasło ewy"))).Select(i => i.Text));
+
+            rights.First(r => r.WinFormsPluginObjectID == 101).IsView = true;
+            account.WinForms.Save(rights);
+            MainWindow main = Open(LogIn(user.Login, "hasło ewy"));
+            Assert.IsType<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(Show<IControl>(main, "Grupy"));
+        }
+
+        [Fact]
+        public void LicenceWindowOpensFromTheMenuWithTheShippedLicence()
+        {
+            MainWindow main = Open(LogIn("admin", "admin"));
+            string shown = null;
+            When<PL.WinForms.Base.Licence.LicenceWindow>(f => { shown = string.Join("|", All(f).Select(c => c.Text)); f.DialogResult = DialogResult.OK; });
+
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Last().DropDownItems.Cast<ToolStripItem>().Last().PerformClick();
+
+            Assert.Contains("Enterprise: klient administracyjny tej instalacji", shown);
+            Assert.Contains("bezterminowo", shown);
+        }
+    }
+}

@@ -3,8 +3,10 @@ using Gemini.Core.BL.Base;
 using System;
 using System.Linq;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
+using View = LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Utility;
+using Exception = System.Exception;
 
 namespace LORLARIA.ZB.N1200.ELearning.BL
 {

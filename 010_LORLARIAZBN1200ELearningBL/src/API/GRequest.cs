@@ -1,15 +1,15 @@
 namespace LORLARIA.ZB.N1200.ELearning.BL.API
 {
   using System;
-  using Gemini.Core.BL.Exceptions;
   using Gemini.Core.BL.Base;
-  using Gemini.Core.JSON.LitJson;
+  using LitJson;
   using Gemini.Core.BL.Interface;
   using LORLARIA.ZB.N1200.ELearning.BL.API.Utils;
   using LORLARIA.ZB.N1200.ELearning.BL.API.Model;
   using System.IO;
   using System.Net;
   using System.Text;
+  using Exception = System.Exception;
 
   /// <summary>
   /// Sends one signed POST to the remote learning service and maps the JSON reply.

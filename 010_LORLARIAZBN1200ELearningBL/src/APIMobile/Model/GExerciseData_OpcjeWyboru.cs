@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
-using Gemini.Utility.XML;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static Gemini.Utility.XML;
 using ExerciseBO = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
 using ExerciseDictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using NodeGet = Gemini.Utility.XML.Node.Get;
@@ -64,10 +64,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseOut.Type)
                 {
-                    case Exercise.Types.ABCDLive:
+                    case ExerciseDictionary.Types.ABCDLive:
                         break;
 
-                    case Exercise.Types.ABCDQuestions:
+                    case ExerciseDictionary.Types.ABCDQuestions:
                         Questions_ABCDLoad(ContextParam.ExerciseOut);
                         break;
                 }
@@ -80,10 +80,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             {
                 switch (ContextParam.ExerciseIn.Type)
                 {
-                    case Exercise.Types.ABCDLive:
+                    case ExerciseDictionary.Types.ABCDLive:
                         break;
 
-                    case Exercise.Types.ABCDQuestions:
+                    case ExerciseDictionary.Types.ABCDQuestions:
                         Questions_ABCDCheck(ContextParam.ExerciseIn, ListExerciseDataSave);
                         break;
                 }

@@ -281,6 +281,7 @@ namespace Enterprise.Tests
             Ribbon(main, "Delete");
             Assert.Null(account.User.View.RestoreByLogin(login));
             Assert.Null(LogIn(login, password));
+            account.Group.View_Remove(account.Group.View_Restore(group.ID));
         }
 
         /// <summary>
@@ -356,6 +357,8 @@ namespace Enterprise.Tests
             account.WinForms.Save(rights);
             MainWindow main = Open(LogIn(user.Login, "hasło ewy"));
             Assert.IsType<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(Show<IControl>(main, "Grupy"));
+            account.User.Remove(user, null);
+            account.Group.View_Remove(account.Group.View_Restore(group.ID));
         }
 
         [Fact]

@@ -203,7 +203,11 @@ namespace Enterprise.Tests
             Find<GTextBox>(screen, "_gTextBoxDescription").Text = description;
             Ribbon(main, "Save");
 
-            Assert.Equal(description, new TestEnvironment().Account.Client.Restore(1001).Description);
+            Account.Account account = new TestEnvironment().Account;
+            Account.BO.Client client = account.Client.Restore(1001);
+            Assert.Equal(description, client.Description);
+            client.Description = "Account";
+            account.Client.Save(client);
         }
 
         [Fact]

@@ -83,6 +83,9 @@ namespace LORLARIA.WinForms
 
         #region Login
 
+        /// <summary>
+        /// A session is kept with this machine's address and name, which its check compares.
+        /// </summary>
         protected override ISessionManager CreateSessionManager()
         {
             return new Session(this) { IP = System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName())[0].ToString(), ClientName = System.Environment.MachineName, ClientType = SESSION_CLIENT_TYPE };

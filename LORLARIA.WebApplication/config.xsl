@@ -13,6 +13,9 @@
     <xsl:copy><xsl:apply-templates select="@*|node()" /></xsl:copy>
   </xsl:template>
 
+  <!-- The admin client's page components (its screens per component) stay out of the site's. -->
+  <xsl:template match="/config/webpagecomponents" />
+
   <xsl:template match="/config">
     <xsl:copy>
       <xsl:apply-templates select="@*|node()" />

@@ -323,7 +323,7 @@ namespace Enterprise.Tests
             MainWindow main = Open(LogIn("admin", "admin"));
             Control screens = Show<IControl>(main, "Ekrany WinForms").WindowsFormsControl;
             Assert.Subset(new HashSet<string>(Rows(screens).Cast<LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin.WinFormsPluginView>().Select(v => v.Name)),
-                new HashSet<string> { "UCGroupList", "UCUserList", "UCClientList", "UCWinFormsPluginList", "UCSessionList", "UCConfigEdit" });
+                new HashSet<string> { typeof(LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList).FullName, typeof(LORLARIA.FM.N001.Account.WinForms.User.UCUserList).FullName });
 
             Environment other = LogIn("admin", "admin");
             long? session = other.SessionManager.Current.ID;

@@ -117,14 +117,17 @@ namespace LORLARIA.FM.N000.Base.WinForms.Classes
         }
 
         /// <summary>
-        /// Records the screen with the account BL under this client, using the plug-in name
+        /// Records the screen with the account BL under this client, under the full name of the type
+        /// registered for its ID (a menu entry carries the ID alone, and screens of one plug-in may
+        /// share a class name in different namespaces), using the plug-in name
         /// translated in the screen's namespace.
         /// </summary>
         public override void RegisterWinFormsPlugIn(Gemini.Core.WinForms.Interface.IAccessDescription ControlDescription)
         {
+            IAccessDescription registered;
             BasePlugin.AccountLogic.WinForms.RegisterWinFormsPlugIn(ClientID,
                                                                     ControlDescription.ObjectBID,
-                                                                    ControlDescription.ObjectName,
+                                                                    _panelDictionary.TryGetValue(ControlDescription.ObjectBID, out registered) ? registered.ObjectType.FullName : ControlDescription.ObjectName,
                                                                     Environment.Translator[Name, ControlDescription.TranslationNamespace]);
         }
 

@@ -48,7 +48,7 @@ namespace LORLARIA.WinForms
 
         private void InitializeComponent()
         {
-            _menu = new MenuStrip();
+            _menu = new MenuStrip { LayoutStyle = ToolStripLayoutStyle.Flow };
             _ribbon = new RibbonControl();
             _tabs = new TabControl();
             StatusStrip statusStrip = new StatusStrip();

@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.BL;
 using LORLARIA.ZB.N1200.ELearning.WinForms;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using Gemini.Core.BL.GeminiException;
-using LORLARIA.FM.N000.Base.WinForms.Controls.Base;
 using DevExpress.XtraEditors.Repository;
 using Gemini.Core.WinForms.Controls.Interface;
 

@@ -9,8 +9,6 @@ using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Model;
-using Gemini.Core.Utils;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Class
 {

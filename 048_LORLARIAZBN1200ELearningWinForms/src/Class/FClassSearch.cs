@@ -2,8 +2,7 @@ using System;
 using Gemini.Core.BL.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
-using LORLARIA.CM.N200_1.Base.WinForms;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.BL.Interface.BO;
 

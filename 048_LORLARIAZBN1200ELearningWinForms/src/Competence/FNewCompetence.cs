@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.BO;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.BL.Collections;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Utility.Collections;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using Gemini.Core.BL.Data;
 using Gemini.Core.BL.Interface;
-using LORLARIA.FM.BL.ZI.BL;
-using LORLARIA.FM.N000.Base.WinForms.Enum;
 using Gemini.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence

@@ -6,12 +6,11 @@ using Gemini.Core.BL;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 	using CompetencePart = LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;

@@ -4,17 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LORLARIA.FM.MD010.BL;
-using LORLARIA.ZB.MD1200.ELearning.BL;
-using LORLARIA.CM.MD020.BL;
-using LORLARIA.CM.MD021.BL;
-using LORLARIA.CM.MD022.BL;
 
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Connectivity.ClickOnce;
 using LORLARIA.CM.N214.FTP.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {

@@ -1,5 +1,4 @@
 using Gemini.Core.BL.BO;
-using Gemini.Core.BL.Collections;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Utility.Collections;
 using LORLARIA.ZB.N1200.ELearning.BL;

@@ -7,11 +7,8 @@ using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using Gemini.Resources;
-using Gemini.Core.BL.Entity;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.BL.Interface;
-using Gemini.Core.WinForms.Model;
 #endregion
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart

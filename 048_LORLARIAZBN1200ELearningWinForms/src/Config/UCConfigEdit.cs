@@ -1,4 +1,3 @@
-using LORLARIA.ZB.N1200.ELearning.WinForms.Base;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Base;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Dictionary;
 using LORLARIA.CM.N214.FTP.WinForms;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
 {

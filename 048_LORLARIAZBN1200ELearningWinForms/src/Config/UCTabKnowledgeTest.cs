@@ -1,12 +1,10 @@
 using System.Windows.Forms;
-using Gemini.Core.BL.DTO;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using Gemini.Base.BL.BO;
 using Gemini.Core.WinForms.Controls;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.EvaluationSheet

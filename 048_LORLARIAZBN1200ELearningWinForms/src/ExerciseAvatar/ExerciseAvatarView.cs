@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 //--------------------------------------------------------
 using Gemini.Core.BL.BO;
-using Gemini.Dictionary.Logging;
 //--------------------------------------------------------
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using DictExercise = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using GMText = LORLARIA.GM.N610.ELearning.BL.Dictionary.Text;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Gemini.Core.WinForms.Components;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Controls;

@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Type;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
 {

@@ -8,7 +8,6 @@ using Gemini.Core.WinForms.Controls.Interface;
 
 using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Interface;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
 {

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects;
 
 using Gemini.Core.WinForms.Base;
 

@@ -4,11 +4,11 @@ using System.IO;
 
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Interface;
+using IEnvironment = Gemini.Core.WinForms.Interface.IEnvironment;
 
-using LORLARIA.FM.N000.Base.WinForms.Interface;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.School;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.School;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects;
 using LORLARIA.ZB.N1200.ELearning.WinForms.Instructor;
 
 using Gemini.Dictionary;

@@ -3,7 +3,7 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Text;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Text;
 using LORLARIA.FM.N001.Account.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Instructor

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using global::Gemini.Core.BL.Base;
-using global::Gemini.Core.BL.Enum;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
 

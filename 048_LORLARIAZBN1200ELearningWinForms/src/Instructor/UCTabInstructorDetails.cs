@@ -8,6 +8,8 @@ using LORLARIA.FM.N001.Account.BL;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Instructor
 {
+    using School = LORLARIA.ZB.N1200.ELearning.BL.BO.School;
+
     public partial class UCTabInstructorDetails : TabPageContainerControl
     {
         #region Metody

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 
 using Gemini.Core.WinForms.Controls;
 
-using LORLARIA.ZB.N1200.ELearning.BL.BO.School;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.School;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using LORLARIA.ZB.N1200.ELearning.BL.BO.School;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.School;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
 {

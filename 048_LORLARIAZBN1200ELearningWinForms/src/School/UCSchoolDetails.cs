@@ -9,7 +9,6 @@ using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Resources;
 using BO = LORLARIA.ZB.N1200.ELearning.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.School

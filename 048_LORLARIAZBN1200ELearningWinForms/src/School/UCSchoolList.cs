@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using Gemini.Core.Utils;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 
@@ -11,7 +10,6 @@ using LORLARIA.FM.N000.Base.BL.BO;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
-using LORLARIA.ZB.N1200.ELearning.WinForms.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.FM.N005.VariableRepository.BL;

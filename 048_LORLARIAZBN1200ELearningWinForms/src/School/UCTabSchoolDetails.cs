@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.WinForms;
-using LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm;
+using static LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 
 using Gemini.Core.WinForms.Controls;

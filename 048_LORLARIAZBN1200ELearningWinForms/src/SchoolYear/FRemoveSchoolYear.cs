@@ -2,7 +2,7 @@ using System;
 using LORLARIA.FM.N001.Account.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.DAL;
 using Gemini.Dictionary;

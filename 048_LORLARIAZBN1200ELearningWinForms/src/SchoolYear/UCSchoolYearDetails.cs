@@ -5,7 +5,7 @@ using Gemini.Core.BL.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.WinForms.Instructor;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using Gemini.Core.Utils;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 
@@ -11,11 +10,10 @@ using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 
-using LORLARIA.ZB.N1200.ELearning.WinForms.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.FM.N005.VariableRepository.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear
 {

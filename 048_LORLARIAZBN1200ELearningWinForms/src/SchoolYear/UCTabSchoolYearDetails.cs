@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Resources;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear

@@ -1,6 +1,5 @@
 using Gemini.Core.BL.Interface.BO;
 using System.Windows.Forms;
-using LORLARIA.FM.N000.Base.BL.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using BLClass = LORLARIA.ZB.N1200.ELearning.BL.BO.Class;

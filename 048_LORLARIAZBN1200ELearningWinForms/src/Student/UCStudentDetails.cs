@@ -7,7 +7,6 @@ using Gemini.Core.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.WinForms.Student;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
 using LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear;
-using LORLARIA.ZB.N1200.ELearning.WinForms.Invitation;
 using Gemini.Core.BL.Base;
 using Gemini.Core.BL.Interface;
 

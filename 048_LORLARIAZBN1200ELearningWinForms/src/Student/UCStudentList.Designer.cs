@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.FM.N005.VariableRepository.BL.BO;
-using LORLARIA.FM.N005.VariableRepository.BL.BO.View;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
@@ -13,9 +12,9 @@ using LORLARIA.ZB.N1200.ELearning.WinForms.Dialog;
 
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
-using Gemini.Dictionary.Text;
+using static Gemini.Dictionary.Text;
 
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Text;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Text;
 
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student

@@ -353,6 +353,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 
             public static class Panel
             {
+                public static Translation Competence = new Translation(PLUGIN_NAME, "Panel_Competence", "Kompetencja", "POL");
                 public static Translation CompetencePart = new Translation(PLUGIN_NAME, "Panel_CompetencePart", "Część kompetencji", "POL");
             }
 

@@ -26,7 +26,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PI.ZB.N1200.ELearning.WinForms.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new PngResourceManager("PI.ZB.N1200.ELearning.WinForms.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -445,7 +445,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.AdvancedLevel
         {
             if (UCDetails.DataManager.Current != null)
             {
-                _gTextBoxDificulty.Text = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)EnumTeamlader.DifficultyEnum.Trudnosc, UCDetails.DataManager.Current.DifficultyEnumID).Value;
+                _gTextBoxDificulty.Text = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.Difficulty, UCDetails.DataManager.Current.DifficultyEnumID).Value;
                 // Neighbours are found by Weight minus and plus one. Weight must be set, or .Value
                 // throws.
                 _previousAdvancedLevel = UCDetails.BLZSBELearning.AdvancedLevel.RestoreByWeight(UCDetails.DataManager.Current.Weight.Value - 1);

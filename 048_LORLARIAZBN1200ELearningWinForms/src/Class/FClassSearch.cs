@@ -5,6 +5,7 @@ using Gemini.Core.WinForms.Base;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.BL.Interface.BO;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Class
 {

@@ -148,7 +148,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 			// so the data manager saves nothing itself.
 			DataManagerCompetenceParts.SaveMode = GDataManagerSaveMode.DoNotSave;
 			DataManagerCompetenceParts.AllowedActions = 
-				Actions.CanInsert | Actions.CanDelete | Actions.CanChange | Actions.CanMove | Actions.CanRefresh |
+				ControlActionType.Add | ControlActionType.Delete | ControlActionType.Edit | ControlActionType.Move | ControlActionType.Refresh |
 					Gemini.Core.WinForms.Controls.Type.ControlActionType.Find;
 
 			DataManagerCompetenceParts.InitColumns("Weight", "ID", "Name");
@@ -170,7 +170,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 		/// <param name="e"></param>
 		private void CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
 			Environment.WindowsHandler.Show(Plugin.Name,
-				new LORLARIA.FM.N000.Base.WinForms.Classes.AccessDescription(
+				new Gemini.Core.WinForms.Base.AccessDescription(
 				LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.CompetencePartEdit),
 				new LORLARIA.FM.N000.Base.WinForms.Classes.Param(
 				(LORLARIA.FM.N000.Base.BL.BO.Base)DataManagerCompetenceParts.Current));

@@ -60,10 +60,10 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart
 
             DataManager.SaveMode = GDataManagerSaveMode.List;
 
-            DataManager.AllowedActions = Base.AddAction | Base.DeleteAction | Base.EditAction | Base.ViewAction | Base.CurrentRefreshAction;
+            DataManager.AllowedActions = ControlActionType.Add | ControlActionType.Delete | ControlActionType.Edit | ControlActionType.View | ControlActionType.RefreshCurrent;
             // In selection mode only refresh is allowed, replacing the full action set above.
             if (Param.ShowMode == ShowMode.SelectList)
-                DataManager.AllowedActions =  Base.CurrentRefreshAction;
+                DataManager.AllowedActions =  ControlActionType.RefreshCurrent;
 
 
             // Five columns pair by position with five captions. IsActive is shown under the

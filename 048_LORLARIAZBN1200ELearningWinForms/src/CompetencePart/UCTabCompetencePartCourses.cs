@@ -15,6 +15,7 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.BL.Interface.BO;
 using Gemini.Core.WinForms.Base;
 using Gemini.Dictionary;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart
 {
@@ -259,7 +260,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart
 			search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum(7, 4).ID;
 
 			// The chosen course is read from param once Show returns in select mode.
-			Environment.WindowsHandler.Show("PI.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
+			Environment.WindowsHandler.Show("LORLARIA.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
 
 			return param.Object;
 		}
@@ -270,7 +271,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart
 			GM.N610.ELearning.BL.BO.Course.Search search = new GM.N610.ELearning.BL.BO.Course.Search();
 			search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum(7, 3).ID;
 
-			Environment.WindowsHandler.Show("PI.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
+			Environment.WindowsHandler.Show("LORLARIA.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
 
 			return param.Object;
 		}
@@ -281,7 +282,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart
 			GM.N610.ELearning.BL.BO.Course.Search search = new GM.N610.ELearning.BL.BO.Course.Search();
 			search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum(7, 5).ID;
 
-			Environment.WindowsHandler.Show("PI.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
+			Environment.WindowsHandler.Show("LORLARIA.GM.610.ELearning.WinForms", new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList), param, search);
 
 			return param.Object;
 		}

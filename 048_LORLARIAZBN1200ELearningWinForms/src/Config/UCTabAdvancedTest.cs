@@ -9,12 +9,14 @@ using LORLARIA.FM.N000.Base.WinForms.Classes;
 using static LORLARIA.GM.N610.ELearning.BL.BO.Course;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using Dictionary = LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
 {
@@ -189,9 +191,9 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
             GM.N610.ELearning.BL.BO.Course.Search search = new GM.N610.ELearning.BL.BO.Course.Search();
 
             // Restricts the list to courses in the simple course categorization.
-            search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.Data.Type, (int)LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.Categorization.Course.Simple).ID;
+            search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.CourseType, (int)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Category.CourseType.AdvancedTest).ID;
             Environment.WindowsHandler.Show(
-                "PI.GM.610.ELearning.WinForms",
+                "LORLARIA.GM.610.ELearning.WinForms",
                 new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList),
                 param,
                 search);

@@ -5,6 +5,7 @@ using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
 {
@@ -203,8 +204,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
             var paromodułu = new Course.Search ();
             // The `.ID` is taken straight from RestoreByEnum's result, so a missing category
             // throws here.
-            paromodułu.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.FM.N000.Base.BL.Dictionary.Categories.DataPart, (int)LORLARIA.GM.N610.ELearning.BL.Dictionary.Categories.DataPartELearning.Course).ID;
-            Environment.WindowsHandler.Show(LORLARIA.GM.N610.ELearning.BL.Dictionary.Modules.ELearning, 
+            paromodułu.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.CourseType, (int)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Category.CourseType.KnowledgeTest).ID;
+            Environment.WindowsHandler.Show(LORLARIA.GM.N610.ELearning.BL.Dictionary.WinFormsName, 
                                             new AccessDescription(LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList),
                                             paramwyboru, 
                                             paromodułu);

@@ -35,7 +35,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
                 // Later reads return the same avatar even if the selection changes, and return
                 // null while either value is missing.
                 if(this._newExerciseAvatar == null && _gComboBoxExerciseType.GetSelectedObjectValue() != null && _gComboBoxExerciseEvent.GetSelectedObjectValue() != null)
-                    this._newExerciseAvatar = BLZSBELearning.Avatar.Create(_gComboBoxExerciseType.GetSelectedEnum<Exercise.Types>(), _gComboBoxExerciseEvent.GetSelectedEnum<Exercise.EventType>()); 
+                    this._newExerciseAvatar = BLZSBELearning.Avatar.Create(_gComboBoxExerciseType.GetSelectedEnum<Exercise.Types>(default(Exercise.Types)), _gComboBoxExerciseEvent.GetSelectedEnum<Exercise.EventType>(default(Exercise.EventType))); 
                 
                 return this._newExerciseAvatar; 
             }

@@ -75,7 +75,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
             Gemini.Core.BL.BO.BaseView<BL.BO.ExerciseAvatar, ZSBELearning>.Translator = Environment.Translator;
 
 
-            DataManager.AllowedActions =  Base.AddAction | Base.DeleteAction | Base.EditAction | Base.ViewAction |Base.CurrentRefreshAction;
+            DataManager.AllowedActions =  ControlActionType.Add | ControlActionType.Delete | ControlActionType.Edit | ControlActionType.View |ControlActionType.RefreshCurrent;
             // Captions pair with the column names by position, so both arrays must keep the same
             // order and length.
             DataManager.InitColumns(new string[] {"Exercise", "Event"});

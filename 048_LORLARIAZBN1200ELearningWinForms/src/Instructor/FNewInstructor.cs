@@ -16,6 +16,7 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Instructor
 {

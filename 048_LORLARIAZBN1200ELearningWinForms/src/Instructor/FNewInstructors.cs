@@ -11,7 +11,6 @@ using static LORLARIA.ZB.N1200.ELearning.BL.BO.School;
 using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects;
 using LORLARIA.ZB.N1200.ELearning.WinForms.Instructor;
 
-using Gemini.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Instructor
 {

@@ -154,7 +154,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Instructor
 
                 // Progress total is one step per student, one per class, and one for the
                 // instructor. For example, 4 students and 1 class give 6 steps.
-                ProcessStart(2, listStudents.Count + listClass.Count + 1);
+                ProcessStart(ProcessingType.Remove, listStudents.Count + listClass.Count + 1);
                 foreach (LORLARIA.ZB.N1200.ELearning.BL.BO.Student student in listStudents)
                 {
                     mrResult.Add(BLZSBELearning.Student.Remove(student));

@@ -65,7 +65,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
             // 
             // _gPictureBox
             // 
-            this._gPictureBox.BackgroundImage = global::LORLARIA.ZB.N1200.ELearning.WinForms.Properties.Resources.plus_48;
+            this._gPictureBox.BackgroundImage = global::LORLARIA.ZB.N1200.ELearning.WinForms.Resources.plus_48;
             this._gPictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this._gPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this._gPictureBox.Location = new System.Drawing.Point(0, 0);

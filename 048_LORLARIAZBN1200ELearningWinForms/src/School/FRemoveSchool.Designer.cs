@@ -65,7 +65,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
         // 
         // _pictureBox
         // 
-        this._pictureBox.BackgroundImage = global::Resources.trash_128;
+        this._pictureBox.BackgroundImage = global::LORLARIA.ZB.N1200.ELearning.WinForms.Resources.trash_128;
         this._pictureBox.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
         this._pictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
         this._pictureBox.Location = new System.Drawing.Point(3, 3);

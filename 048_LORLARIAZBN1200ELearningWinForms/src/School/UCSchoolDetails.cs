@@ -236,7 +236,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
 
         // One step per dependent plus one for the school, e.g. 3 students, 2 classes and 1
         // instructor give 7 steps.
-        ProcessStart((int)ProcessType.Remove, studentsList.Count + classesList.Count + instructorList.Count+1);
+        ProcessStart(ProcessingType.Remove, studentsList.Count + classesList.Count + instructorList.Count+1);
         foreach ( BO.Student item in studentsList )
         {
           result.Add( BLZSBELearning.Student.Remove( item ) );

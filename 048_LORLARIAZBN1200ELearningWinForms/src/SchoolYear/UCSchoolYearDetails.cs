@@ -166,7 +166,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear
 
                 // One progress step per student, per class, and one for the school year itself.
                 // For example, 3 students and 2 classes give 6 steps.
-                ProcessStart(2, listStudents.Count + listClasses.Count + 1);
+                ProcessStart(ProcessingType.Remove, listStudents.Count + listClasses.Count + 1);
                 foreach (LORLARIA.ZB.N1200.ELearning.BL.BO.Student student in listStudents)
                 {
                     mrResult.Add(BLZSBELearning.Student.Remove(student));

@@ -17,6 +17,8 @@ using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear
 {
+    using Student = LORLARIA.ZB.N1200.ELearning.BL.BO.Student;
+
     /// <summary>
     /// List of school years showing name, active flag and closed flag, with a custom toolbar action
     /// that closes a year.

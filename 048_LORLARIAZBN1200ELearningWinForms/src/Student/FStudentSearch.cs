@@ -164,7 +164,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student
         {
             Param param = new Param(Gemini.Core.WinForms.Interface.ShowMode.Select);
             BLSchool.Search search = new BLSchool.Search();
-            base.Environment.WindowsHandler.Show("PI.ZB.1200.ELearning.WinForms",
+            base.Environment.WindowsHandler.Show("LORLARIA.ZB.1200.ELearning.WinForms",
                                                  new Gemini.Core.WinForms.Base.AccessDescription(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.SchoolList),
                                                  param, search);
             // The chosen row is read from param.Object as soon as Show returns.
@@ -182,7 +182,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student
             // Uses the school control's ID even when its checkbox is cleared, so a school picked
             // earlier still narrows the instructor list.
             search.SchoolID = _gButtonEditDALSchoolID.ID;
-            base.Environment.WindowsHandler.Show("PI.ZB.1200.ELearning.WinForms",
+            base.Environment.WindowsHandler.Show("LORLARIA.ZB.1200.ELearning.WinForms",
                                                  new Gemini.Core.WinForms.Base.AccessDescription(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.InstructorList),
                                                  param, search);
             return (IBaseUnique<long?>)param.Object;
@@ -201,7 +201,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student
             search.SchoolID = _gButtonEditDALSchoolID.ID;
             search.InstructorID = _gButtonEditDALInstructorID.ID;
             search.SchoolYearID = _gComboBoxSchoolYear.GetSelectedID();
-            base.Environment.WindowsHandler.Show("PI.ZB.1200.ELearning.WinForms", new Gemini.Core.WinForms.Base.AccessDescription(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.ClassList), param, search);
+            base.Environment.WindowsHandler.Show("LORLARIA.ZB.1200.ELearning.WinForms", new Gemini.Core.WinForms.Base.AccessDescription(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.ClassList), param, search);
             return (IBaseUnique<long?>)param.Object;
         }
 

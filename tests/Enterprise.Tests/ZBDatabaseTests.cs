@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using LORLARIA.ZB.N1200.ELearning.BL;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The school e-learning plug-in (010) through its BL against the database, as DatabaseTests
+    /// reaches it (the stand-in on 127.0.0.1:1433 in front of the database create.sh loads).
+    /// </summary>
+    public class ZBDatabaseTests
+    {
+        [Fact]
+        public void SchoolInstructorClassAndStudentAreCreatedListedAndCountedInTheClassStatisticsAndASecondStudentUnderTheSameNumberIsRefused()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            Assert.True(environment.Login("admin", "admin"));
+            ZSBELearning zb = new ZSBELearning(environment);
+            string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+            LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(zb.School.Save(school));
+
+            // A new student starts on the first post (evaluation sheet); the class gets its own band of each.
+            LORLARIA.ZB.N1200.ELearning.BL.BO.EvaluationSheet sheet = zb.EvaluationSheet.New();
+            sheet.Name = name;
+            sheet.Salary = 1000m;
+            sheet.From = 0;
+            sheet.To = 100;
+            sheet.Weight = zb.EvaluationSheet.Count() + 1;
+            Saved(zb.EvaluationSheet.Save(sheet));
+
+            // A class is led by an instructor (his account gets its password by e-mail).
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor instructor = zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(zb.Instructor.Save(instructor));
+
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Class cls = zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = name;
+            Saved(zb.Class.Save(cls));
+            Assert.Equal(new int?[] { 0, 100 }, zb.EvaluationSheet.Class.Restore(cls).Where(x => x.EvaluationSheetID == sheet.ID).Select(x => new[] { x.From, x.To }).Single());
+
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Student student = NewStudent(zb, cls, name + "@zb-szkola.pl");
+            Saved(zb.Student.Save(student));
+            Assert.NotNull(student.UserID);
+
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Student sameNumber = NewStudent(zb, cls, name + "b@zb-szkola.pl");
+            Assert.False(zb.Student.Save(sameNumber).Success);
+
+            LORLARIA.ZB.N1200.ELearning.BL.BO.View.Student listed = Assert.Single(zb.Student.View.Restore(new LORLARIA.ZB.N1200.ELearning.BL.BO.Student.Search { ClassID = cls.ID }));
+            Assert.Equal(new[] { "Nowak", name, name, "Kowalska" }, new[] { listed.Surename, listed.ClassName, listed.SchoolName, listed.InstructorSurename });
+
+            // The class row of the statistics carries the number of its students in ID.
+            LORLARIA.ZB.N1200.ELearning.BL.BO.View.StatisticStudent statistic = Assert.Single(zb.Statistic.StudentStatistic.Restore(cls));
+            Assert.Equal(1L, statistic.ID);
+            Assert.Equal(cls.ID, statistic.ClassID);
+        }
+
+        private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
+        {
+            Assert.True(Result.Success, Result.GetAllText());
+        }
+
+        private static LORLARIA.ZB.N1200.ELearning.BL.BO.Student NewStudent(ZSBELearning ZB, LORLARIA.ZB.N1200.ELearning.BL.BO.Class Class, string Email)
+        {
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Student student = ZB.Student.New();
+            student.ClassID = Class.ID;
+            student.IndexNr = 1;
+            student.Email = Email;
+            student.Forename = "Jan";
+            student.Surename = "Nowak";
+            return student;
+        }
+    }
+}

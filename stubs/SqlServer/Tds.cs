@@ -224,6 +224,9 @@ namespace SqlServerStandIn
                         UsVarChar();
                     }
                     break;
+                case 0x62:
+                    t.Length = (int)U32();
+                    break;
                 case 0x24: case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
                 case 0x25: case 0x27: case 0x2D: case 0x2F:
                     t.Length = U8();
@@ -260,6 +263,8 @@ namespace SqlServerStandIn
                     uint length = U32();
                     raw = length == 0xFFFFFFFF ? null : Bytes((int)length);
                     break;
+                case 0x62:
+                    return Variant();
                 default:
                     if (t.Plp)
                     {
@@ -314,6 +319,50 @@ namespace SqlServerStandIn
                     return new DateTimeOffset(utc.Add(offset), offset);
             }
             throw new NotSupportedException(string.Format("parameter data type 0x{0:X2} is not supported by the stand-in", t.Type));
+        }
+
+        /// <summary>
+        /// A sql_variant value: its length (0 for NULL), the base type, the base type's properties
+        /// and the value, read as a parameter of the base type.
+        /// </summary>
+        private object Variant()
+        {
+            uint total = U32();
+            if (total == 0)
+            {
+                return null;
+            }
+            ParamType b = new ParamType { Type = U8() };
+            byte[] props = Bytes(U8());
+            byte[] data = Bytes((int)total - 2 - props.Length);
+            List<byte> value = new List<byte>();
+            switch (b.Type)
+            {
+                case 0x30: case 0x32: case 0x34: case 0x38: case 0x7F: case 0x3B: case 0x3E:
+                case 0x3C: case 0x7A: case 0x3D: case 0x3A:
+                    break;
+                case 0xA5: case 0xA7: case 0xAD: case 0xAF: case 0xE7: case 0xEF:
+                    if (b.Type == 0xA7 || b.Type == 0xAF || b.Type == 0xE7 || b.Type == 0xEF)
+                    {
+                        b.CodePage = CodePageOf(props);
+                    }
+                    value.AddRange(BitConverter.GetBytes((ushort)data.Length));
+                    break;
+                case 0x29: case 0x2A: case 0x2B:
+                    b.Scale = props[0];
+                    value.Add((byte)data.Length);
+                    break;
+                case 0x37: case 0x3F: case 0x6A: case 0x6C:
+                    b.Precision = props[0];
+                    b.Scale = props[1];
+                    value.Add((byte)data.Length);
+                    break;
+                default:
+                    value.Add((byte)data.Length);
+                    break;
+            }
+            value.AddRange(data);
+            return new TdsReader(value.ToArray()).Value(b);
         }
 
         private byte[] Plp()

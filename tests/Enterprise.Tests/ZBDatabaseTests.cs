@@ -12,11 +12,16 @@ namespace Enterprise.Tests
     public class ZBDatabaseTests
     {
         [Fact]
-        public void SchoolInstructorClassAndStudentAreCreatedListedAndCountedInTheClassStatisticsAndASecondStudentUnderTheSameNumberIsRefused()
+        public void SchoolInstructorClassAndStudentAreCreatedListedOfferedANewCompetencePartAndCountedInTheClassStatisticsAndASecondStudentUnderTheSameNumberIsRefused()
         {
             TestEnvironment environment = new TestEnvironment();
-            Assert.True(environment.Login("admin", "admin"));
+            environment.SignIn("admin");
             ZSBELearning zb = new ZSBELearning(environment);
+            // New accounts get their passwords by e-mail: the local SMTP server .ci/run starts.
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
             string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
             LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
@@ -33,7 +38,7 @@ namespace Enterprise.Tests
             sheet.Weight = zb.EvaluationSheet.Count() + 1;
             Saved(zb.EvaluationSheet.Save(sheet));
 
-            // A class is led by an instructor (his account gets its password by e-mail).
+            // A class is led by an instructor.
             LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor instructor = zb.Instructor.New();
             instructor.SchoolID = school.ID;
             instructor.Email = name + "i@zb-szkola.pl";
@@ -57,6 +62,13 @@ namespace Enterprise.Tests
 
             LORLARIA.ZB.N1200.ELearning.BL.BO.View.Student listed = Assert.Single(zb.Student.View.Restore(new LORLARIA.ZB.N1200.ELearning.BL.BO.Student.Search { ClassID = cls.ID }));
             Assert.Equal(new[] { "Nowak", name, name, "Kowalska" }, new[] { listed.Surename, listed.ClassName, listed.SchoolName, listed.InstructorSurename });
+
+            // A new competence part is offered to every class, not available until it is active and complete.
+            LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart part = zb.CompetencePart.New(name, zb.Competence.New(name));
+            LORLARIA.ZB.N1200.ELearning.BL.BO.View.CompetencePart_Class offer = Assert.Single(zb.CompetencePart.Class.View.Restore(
+                new LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart_Class.Search { ClassID = cls.ID, CompetencePartID = part.ID }));
+            Assert.Equal(name, offer.CompetenceName);
+            Assert.False(offer.IsAvailable);
 
             // The class row of the statistics carries the number of its students in ID.
             LORLARIA.ZB.N1200.ELearning.BL.BO.View.StatisticStudent statistic = Assert.Single(zb.Statistic.StudentStatistic.Restore(cls));

@@ -1399,10 +1399,18 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// Track bar with two thumbs; EditValue is a TrackBarRange. Drawn here, since WinForms has no
-    /// range track bar.
+    /// range track bar. The designer brackets it with BeginInit/EndInit.
     /// </summary>
-    public class RangeTrackBarControl : BaseEdit
+    public class RangeTrackBarControl : BaseEdit, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private const int ThumbWidth = 10;
         private int _dragging = -1;
 

@@ -122,6 +122,9 @@ namespace LORLARIA.FM.N000.Base.WinForms.Classes
         /// </summary>
         public override void RegisterWinFormsPlugIn(Gemini.Core.WinForms.Interface.IAccessDescription ControlDescription)
         {
+            // A description made of the ID alone (a plug-in's own menu list) stands for the screen
+            // registered under that ID, whose name the rights are kept under.
+            if (_panelDictionary.ContainsKey(ControlDescription.ObjectBID)) ControlDescription = _panelDictionary[ControlDescription.ObjectBID];
             BasePlugin.AccountLogic.WinForms.RegisterWinFormsPlugIn(ClientID,
                                                                     ControlDescription.ObjectBID,
                                                                     ControlDescription.ObjectName,

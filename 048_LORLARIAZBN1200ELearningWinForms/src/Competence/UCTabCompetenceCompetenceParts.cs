@@ -6,12 +6,11 @@ using Gemini.Core.BL;
 using Gemini.Core.WinForms;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Controls.Type;
 using Gemini.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.BL.BO.View;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
+using static LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 	using CompetencePart = LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart;
@@ -149,7 +148,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 			// so the data manager saves nothing itself.
 			DataManagerCompetenceParts.SaveMode = GDataManagerSaveMode.DoNotSave;
 			DataManagerCompetenceParts.AllowedActions = 
-				Actions.CanInsert | Actions.CanDelete | Actions.CanChange | Actions.CanMove | Actions.CanRefresh |
+				ControlActionType.Add | ControlActionType.Delete | ControlActionType.Edit | ControlActionType.Move | ControlActionType.Refresh |
 					Gemini.Core.WinForms.Controls.Type.ControlActionType.Find;
 
 			DataManagerCompetenceParts.InitColumns("Weight", "ID", "Name");
@@ -171,7 +170,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Competence {
 		/// <param name="e"></param>
 		private void CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
 			Environment.WindowsHandler.Show(Plugin.Name,
-				new LORLARIA.FM.N000.Base.WinForms.Classes.AccessDescription(
+				new Gemini.Core.WinForms.Base.AccessDescription(
 				LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI.CompetencePartEdit),
 				new LORLARIA.FM.N000.Base.WinForms.Classes.Param(
 				(LORLARIA.FM.N000.Base.BL.BO.Base)DataManagerCompetenceParts.Current));

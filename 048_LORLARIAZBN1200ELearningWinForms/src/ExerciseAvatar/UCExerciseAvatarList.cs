@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Gemini.Core.BL.Interface.BO;
-using Gemini.Core.BL.Interface.BO.Type;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Controls.Type;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.ZB.N1200.ELearning.BL;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
 {
@@ -76,7 +75,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
             Gemini.Core.BL.BO.BaseView<BL.BO.ExerciseAvatar, ZSBELearning>.Translator = Environment.Translator;
 
 
-            DataManager.AllowedActions =  Base.AddAction | Base.DeleteAction | Base.EditAction | Base.ViewAction |Base.CurrentRefreshAction;
+            DataManager.AllowedActions =  ControlActionType.Add | ControlActionType.Delete | ControlActionType.Edit | ControlActionType.View |ControlActionType.RefreshCurrent;
             // Captions pair with the column names by position, so both arrays must keep the same
             // order and length.
             DataManager.InitColumns(new string[] {"Exercise", "Event"});

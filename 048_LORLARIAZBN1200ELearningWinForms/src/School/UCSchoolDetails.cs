@@ -9,7 +9,6 @@ using LORLARIA.ZB.N1200.ELearning.BL.BO;
 using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Resources;
 using BO = LORLARIA.ZB.N1200.ELearning.BL.BO;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
@@ -237,7 +236,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.School
 
         // One step per dependent plus one for the school, e.g. 3 students, 2 classes and 1
         // instructor give 7 steps.
-        ProcessStart((int)ProcessType.Remove, studentsList.Count + classesList.Count + instructorList.Count+1);
+        ProcessStart(ProcessingType.Remove, studentsList.Count + classesList.Count + instructorList.Count+1);
         foreach ( BO.Student item in studentsList )
         {
           result.Add( BLZSBELearning.Student.Remove( item ) );

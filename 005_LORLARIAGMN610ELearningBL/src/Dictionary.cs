@@ -276,6 +276,10 @@ namespace LORLARIA.GM.N610.ELearning.BL
             {
                 public static char CorrectAnswer = '@';
                 public static char FalseAnswer  = '#';
+                // The exercise editor's text marks a box by these two around the box's text:
+                // "Ala ma [kota]." holds the box "kota".
+                public static char BoxStart = '[';
+                public static char BoxEnd = ']';
             }
             // <summary> Przechowuje informacje o wartościach boxa (popupa)</summary>
             public class BoxValue
@@ -384,7 +388,38 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 WyrazySluchanie2 = UzupelnianieLukIII, WyrazySluchanie3 = UzupelnianieLukIII_Blad, WyrazySluchanieC2 = UzupelnianieLukIII_Wybor,
                 OpenGapSection = UzupelnianieLukIII, OpenGapText = UzupelnianieLukIII_Blad, OpenGapQuestions = UzupelnianieLukIII_Wybor,
                 DokonczZdania = Pytanie_WybierzOdpIProstaPetla, ABCDQuestions = Pytanie_WybierzOdpIProstaPetla,
-                LaczenieKolumn = LaczeniePar, PytaniezObrazkiem = PytanieZObrazkiem, Prezentacja = Slajd, Slide = Slajd
+                LaczenieKolumn = LaczeniePar, PytaniezObrazkiem = PytanieZObrazkiem, Prezentacja = Slajd, Slide = Slajd,
+
+                // The names the exercise editor (WinForms) uses for the types above. The type
+                // pictures (Exercise_NN_...) and the editor's components per type show which type
+                // each name is; within one family of box sizes and for the moving-box identifiers
+                // the order of the names is the editor's own.
+                Section_with_sorted_combo = ComboBox_Section, Section_with_insertion = OpenGap_Section, Section_with_permutation = MovingBox_Section,
+                Text_with_sorted_combo = ComboBox_Text, Text_with_insertion = OpenGap_Text, Text_with_permutation = MovingBox_Text,
+                Section_with_insertion_question = Questions_OpenGap, Section_with_permutation_question = Questions_MovingBox,
+                Section_with_multiple_selection_question = Questions_ComboBox, Text_with_missing_section = Text,
+                Text_with_missing_section_with_sorted_combo = Text_MissingSection, Section_with_closed_test_question = Questions_ABCD,
+                Simple_section_with_insertion_question = SimpleSection_Questions_OpenGap, Simple_section_with_permutation_question = SimpleSection_Questions_MovingBox,
+                Simple_section_with_multiple_selection_question = SimpleSection_Questions_ComboBox, Simple_section_with_closed_test_question = SimpleSection_Questions_ABCD,
+                Simple_static_section = SimpleSection, Section_with_permutation_of_areas = MovingBox_Areas, Section_with_matching = Matching,
+                Section_with_permutation_of_points = MovingBox_Points,
+                Arrows = ComboBox_Section, Dragging = OpenGap_Section, LesterTest = MovingBox_Section, TextInText = ComboBox_Text,
+                NumberAndTextInTextMix = OpenGap_Text, QuestionWithOneAnswerInTextMix = MovingBox_Text, QuestionWithSeveralAnswers = Questions_OpenGap,
+                QuestionWithOneAnswer = Questions_MovingBox, OpenQuestion = Questions_ComboBox, General = Text, NumberInText = Text_MissingSection,
+                QuestionAndAnswerTableDragging = Questions_ABCD, QuestionTableWithSeveralCorrectAnswers = SimpleSection_Questions_OpenGap,
+                QuestionTableWithOneCorrectAnswer = SimpleSection_Questions_MovingBox, QuestionTableWithOneCorrectAnswerPerRow = SimpleSection_Questions_ComboBox,
+                AnswerTableDragging = SimpleSection_Questions_ABCD, AssociationBetweenBoxes = SimpleSection, AssociationInBoxes = MovingBox_Areas,
+                AssociationBetweenBoxesMatching = Matching, AreaSelectionsInSchema = MovingBox_Points,
+                InsertPhrases = OpenGap_Section, InsertPhrasesNotList = OpenGap_Text, InsertPhrasesNL = Questions_OpenGap, InsertPhrasesStandard = SimpleSection_Questions_OpenGap,
+                Combobox = ComboBox_Section, Standard = ComboBox_Text, ComboboxNL = Questions_ComboBox, ComboboxStandard = SimpleSection_Questions_ComboBox,
+                MovingPhrases = MovingBox_Section, HorizontalOrdering = MovingBox_Text, MovingPhrasesNL = Questions_MovingBox,
+                MovingPhrasesNLSingleLineAnswer = SimpleSection_Questions_MovingBox, NonLinearNotList = Text_MissingSection, NonLinear = MovingBox_Points,
+                Separation = MovingBox_Areas, MultipleAnswers = Questions_ABCD,
+                Puzzle = MovingBox_Section, FlashcardsMixedLists = MovingBox_Text, FallingColumns = Questions_MovingBox, FlashcardsFlippingCards = Text_MissingSection,
+                SynonymsAndAntonyms = SimpleSection_Questions_MovingBox, TrueOrFalse = MovingBox_Areas, SentenceFormation = MovingBox_Points,
+                DragAndDropIntoBox = MovingBox_Text, DragAndDropOntoBox = Text_MissingSection, DragAndDropIntoOntoBox = MovingBox_Text,
+                DragAndDropPictureOnText = MovingBox_Text, DragAndDropPresentationTypeQuiz = MovingBox_Text,
+                Drag = MovingBox_Section, DropDelete = MovingBox_Section, Dropdown = MovingBox_Section, SwitchPlace = MovingBox_Section
             }
             
             
@@ -608,7 +643,11 @@ namespace LORLARIA.GM.N610.ELearning.BL
             Difficulty = 1 << 0,
             Branch = 1 << 1,
             Subject = 1 << 2,
-            CourseType = 7
+            CourseType = 7,
+
+            // The names the category screens use: the course type, and the start of the type
+            // picker before a type is chosen.
+            Type = CourseType, EducationCategoryType = CourseType, PathOfUse = None
         }
         /// <summary>
         /// The numbers 1 to 3 identify which kind of object a category entry is attached to.

@@ -262,6 +262,54 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 }
                 return O;
             }
+
+            /// <summary>
+            /// Writes the category: a category without an ID is created, one with an ID updated.
+            /// </summary>
+            public Gemini.Core.BL.Base.MethodResult Save(Categorization Category)
+            {
+                var Result = new Gemini.Core.BL.Base.MethodResult();
+                if (Category == null)
+                    Result.SetSuccess = false;
+                else if (Category.ID != null)
+                    Result.SetSuccess = this.BLP.DAL.Categorization.Update(Category);
+                else
+                    Result.SetSuccess = this.BLP.DAL.Categorization.Create(Category);
+                return Result;
+            }
+
+            /// <summary>
+            /// A category may be removed while no course, unit or exercise uses it: a course type
+            /// is counted on the courses, a difficulty and a branch on the courses, units and
+            /// exercises, a subject on the units and exercises.
+            /// </summary>
+            public bool IsRemovable(Categorization Category)
+            {
+                var CourseSearch = new Course.Search();
+                var UnitSearch = new Unit.Search();
+                var ExerciseSearch = new Exercise.Search();
+                switch (Category.Type)
+                {
+                    case Dictionary.CategoryType.CourseType:
+                        CourseSearch.TypeID = Category.ID;
+                        return this.BLP.Course.Count(CourseSearch) == 0;
+                    case Dictionary.CategoryType.Difficulty:
+                        CourseSearch.DifficultyID = Category.ID;
+                        UnitSearch.DifficultyID = Category.ID;
+                        ExerciseSearch.DifficultyID = Category.ID;
+                        return this.BLP.Course.Count(CourseSearch) == 0 && this.BLP.Unit.Count(UnitSearch) == 0 && this.BLP.Exercise.Count(ExerciseSearch) == 0;
+                    case Dictionary.CategoryType.Branch:
+                        CourseSearch.BranchID = Category.ID;
+                        UnitSearch.BranchID = Category.ID;
+                        ExerciseSearch.BranchID = Category.ID;
+                        return this.BLP.Course.Count(CourseSearch) == 0 && this.BLP.Unit.Count(UnitSearch) == 0 && this.BLP.Exercise.Count(ExerciseSearch) == 0;
+                    case Dictionary.CategoryType.Subject:
+                        UnitSearch.SubjectID = Category.ID;
+                        ExerciseSearch.SubjectID = Category.ID;
+                        return this.BLP.Unit.Count(UnitSearch) == 0 && this.BLP.Exercise.Count(ExerciseSearch) == 0;
+                }
+                return true;
+            }
         }
     }
 }

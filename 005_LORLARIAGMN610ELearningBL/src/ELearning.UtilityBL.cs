@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 using Gemini.Core.BL.Base;
@@ -311,6 +312,72 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     Text.Append(Value.Text);
                 }
                 return Text.ToString();
+            }
+
+            /// <summary>
+            /// The editor's HTML text as the exercise stores it: a Exercise_Text element (returned
+            /// as XML text) whose children, in the order of the text, are Text elements with the
+            /// HTML between the boxes and Box elements with the text of each box. A box is the text
+            /// between Delimiter.BoxStart and Delimiter.BoxEnd, so "Ala ma [kota]." gives the text
+            /// "Ala ma ", the box "kota" and the text "."; the box text is kept without tags and
+            /// with its HTML entities decoded. A start mark with no end mark after it is text.
+            /// </summary>
+            public string SetMarkerFormatetBoxText(string HtmlText)
+            {
+                XmlDocument XmlText = XML.Document.New(Dictionary.Exercise.XMLNodes.Exercise_Text);
+                string Html = HtmlText ?? string.Empty;
+                int Position = 0;
+                while (Position < Html.Length)
+                {
+                    int Start = Html.IndexOf(Dictionary.Exercise.Delimiter.BoxStart, Position);
+                    int End = (Start < 0) ? -1 : Html.IndexOf(Dictionary.Exercise.Delimiter.BoxEnd, Start + 1);
+                    if (End < 0)
+                    {
+                        Start = Html.Length;
+                    }
+
+                    if (Start > Position)
+                    {
+                        XmlNode XmlTextPart = XML.Node.Add(XmlText, XmlText.DocumentElement, Dictionary.Exercise.XMLNodes.Text, false);
+                        XML.Node.Set.CDATA(XmlText, XmlTextPart, Html.Substring(Position, Start - Position));
+                    }
+
+                    if (End < 0)
+                    {
+                        break;
+                    }
+
+                    string BoxHtml = Html.Substring(Start + 1, End - Start - 1);
+                    string BoxText = System.Web.HttpUtility.HtmlDecode(Regex.Replace(BoxHtml, "<[^<>]*>", string.Empty)).Replace('\u00A0', ' ').Trim();
+                    XmlNode XmlBox = XML.Node.Add(XmlText, XmlText.DocumentElement, Dictionary.Exercise.XMLNodes.Box, false);
+                    XML.Node.Set.CDATA(XmlText, XmlBox, BoxText);
+                    Position = End + 1;
+                }
+                return XmlText.OuterXml;
+            }
+
+            /// <summary>
+            /// The editor's HTML text of a stored text, section or question (the reverse of
+            /// SetMarkerFormatetBoxText): the HTML of its Text elements, and the text of each Box
+            /// element, HTML-encoded, between Delimiter.BoxStart and Delimiter.BoxEnd.
+            /// </summary>
+            public string GetMarkerFormatetBoxText(XmlNode Parent)
+            {
+                StringBuilder Html = new StringBuilder();
+                foreach (XmlNode XmlChild in Parent.ChildNodes)
+                {
+                    if (XmlChild.Name == Dictionary.Exercise.XMLNodes.Text)
+                    {
+                        Html.Append(XML.Node.Get.CDATA(XmlChild, string.Empty));
+                    }
+                    else if (XmlChild.Name == Dictionary.Exercise.XMLNodes.Box)
+                    {
+                        Html.Append(Dictionary.Exercise.Delimiter.BoxStart);
+                        Html.Append(System.Web.HttpUtility.HtmlEncode(XML.Node.Get.CDATA(XmlChild, string.Empty)));
+                        Html.Append(Dictionary.Exercise.Delimiter.BoxEnd);
+                    }
+                }
+                return Html.ToString();
             }
 
             #endregion Editor notation

@@ -5,6 +5,6 @@ namespace LORLARIA.GM.N610.ELearning.WinForms
         /// <summary>
         /// Public static, not const or readonly, so any code can reassign it.
         /// </summary>
-        public static string PluginName = "PI.GM.610.ELearning.WinForms";
+        public static string PluginName = "LORLARIA.GM.610.ELearning.WinForms";
     }
 }

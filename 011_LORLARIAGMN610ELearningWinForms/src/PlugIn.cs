@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Base;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise;
 using Gemini.Core.BL.Interface;
 using LORLARIA.GM.N610.ELearning.WinForms.Unit;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Gemini.Utility.Objects;
@@ -202,14 +203,15 @@ namespace Gemini.Core.WinForms.Controls
         }
         
         /// <summary>
-        /// Skips values whose integer form is zero or less, so a "none" member never appears. Items
+        /// Skips values whose integer form is zero or less, so a "none" member never appears, and
+        /// lists a value its enum spells several ways (aliases) once. Items
         /// are sorted by translated text; a duplicate text gets "_" appended to its sort key only,
         /// so two items both labelled "Open" sort as "Open" and "Open_" and both show "Open".
         /// </summary>
         public void SetDataSourceEnum<EN>(TranslateEnum<EN> Translate) where EN : struct
         {
             SortedList<string, EnumContainer<EN>> tempsorted = new SortedList<string, EnumContainer<EN>>();
-            foreach (EN i in Enum.GetValues(typeof(EN)))
+            foreach (EN i in Enum.GetValues(typeof(EN)).Cast<EN>().Distinct())
             {
                 // Unboxing to int throws for enums whose values do not fit in an int.
                 int possibleInt = (int) Convert.ChangeType(i, typeof(int));
@@ -243,7 +245,7 @@ namespace Gemini.Core.WinForms.Controls
         public void SetDataSourceEnum<EN>() where EN : struct
         {
             SortedList<string, EnumContainer<EN>> tempsorted = new SortedList<string, EnumContainer<EN>>();
-            foreach (EN i in Enum.GetValues(typeof(EN)))
+            foreach (EN i in Enum.GetValues(typeof(EN)).Cast<EN>().Distinct())
             {
                 int possibleInt = (int)Convert.ChangeType(i, typeof(int));
                 if (possibleInt > 0)

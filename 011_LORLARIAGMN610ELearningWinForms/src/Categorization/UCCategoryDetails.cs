@@ -5,7 +5,6 @@ using Gemini.Core.BL.Attributes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.BO.Saleability.Task;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
 {
@@ -167,7 +166,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
                 {
                     // A removable category still needs confirmation in the removal dialog; only
                     // the OK result allows deletion.
-                    FRemoveCategory removeCategory = Form.Create<FRemoveCategory>(Plugin, Environment);
+                    FRemoveCategory removeCategory = Gemini.Core.WinForms.Base.Form.Create<FRemoveCategory>(Plugin, Environment);
                     removeCategory.Initialize(DataManager.Current);
                     if ( System.Windows.Forms.DialogResult.OK == removeCategory.ShowDialog())
                         isConfirm = true;

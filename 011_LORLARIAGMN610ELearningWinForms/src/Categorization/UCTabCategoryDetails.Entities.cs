@@ -6,7 +6,6 @@ using DevExpress.Utils.Menu;
 using Gemini.Core.BL;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Forms;
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
 
@@ -14,6 +13,9 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
 {
     using CategoryType = BL.Dictionary.CategoryType;
     using Text = BL.Dictionary.Text;
+    using Course = BL.BO.Course;
+    using Unit = BL.BO.Unit;
+    using Exercise = BL.BO.Exercise;
 
     public partial class UCTabCategoryDetails 
     {
@@ -46,7 +48,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
         {
             if (UCDetails.DataManager.Current != null) {
                 // The read-only type box shows the kind's display text rather than the enum value.
-                _gTextBoxType.Text = Text.Category(UCDetails.DataManager.Current.Type).Value;
+                _gTextBoxType.Text = BL.Dictionary.Text.Category(UCDetails.DataManager.Current.Type).Value;
 
                 // Each block runs only for its own kind, so a Type category gets just a course
                 // count.

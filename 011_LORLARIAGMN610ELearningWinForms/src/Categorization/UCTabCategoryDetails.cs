@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.N000.Base.WinForms.Forms;
 namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
 {
     public partial class UCTabCategoryDetails 

@@ -7,6 +7,7 @@ using LORLARIA.GM.N610.ELearning.BL.BO;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Config
 {
+    using Exercise = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
     public partial class UCConfigEdit : FM.N000.Base.WinForms.Controls.UCBOEditDummy<UCOptionsDetails>
     {
         /// <summary>

@@ -5,9 +5,6 @@ using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Interface;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.FM.WinForms.Base;
-using LORLARIA.GM.N002.Common.WinForms.Base;
-using LORLARIA.GM.N610.ELearning.BL.Resx.Permission;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Config
 {

@@ -1,4 +1,4 @@
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 
-using LORLARIA.FM.N000.Base.BL.Core.Model;
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO.View;
 

@@ -8,7 +8,7 @@ using Gemini.Core.WinForms.Controls;
 
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 using LORLARIA.FM.N000.Base.WinForms.Language;
 

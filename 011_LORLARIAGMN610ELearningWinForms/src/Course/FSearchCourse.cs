@@ -6,6 +6,7 @@ using LORLARIA.GM.N610.ELearning.BL;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 {
+    using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
     public partial class FSearchCourse : FM.N000.Base.WinForms.Controls.FSearchTemplate
     {
         private BL.ELearning _blELearning;

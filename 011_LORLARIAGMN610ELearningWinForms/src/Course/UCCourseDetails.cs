@@ -15,6 +15,8 @@ using LORLARIA.GM.N610.ELearning.BL.BO;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 {
+    using Exercise = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
+    using Unit = LORLARIA.GM.N610.ELearning.BL.BO.Unit;
     /// <summary>
     /// Kontrolka szczegółów danych dla obiektu 'Kurs'
     /// </summary>
@@ -261,7 +263,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 
                     // The progress total is one step per unit plus one per exercise. For example,
                     // 3 units and 5 exercises give 8 steps.
-                    this.ProcessStart(2, _exercises.Count + 
+                    this.ProcessStart(ProcessingType.Remove, _exercises.Count + 
                         _units.Count);
 
                     // Units are handled before exercises.
@@ -357,7 +359,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
             // Data actions for the exercise sets are added only while that tab is selected.
             if (TabControl.SelectedTabPageIndex == _IndexTabCourseExercise)
             {
-                TabCourseUnits.DoCreateToolbarActions(FormatToolbarName(ControlActionContainer.GROUP_DATA, 
+                TabCourseUnits.DoCreateToolbarActions(FormatToolbarName(Gemini.Core.WinForms.Base.ControlActionContainer.GROUP_DATA, 
                     TabCourseUnits.DataManagerExercise));
 
                 this.ControlActionDefineGroups(TabCourseUnits.DataManagerExercise);

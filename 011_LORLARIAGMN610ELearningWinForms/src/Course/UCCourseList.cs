@@ -4,20 +4,16 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using Gemini.Core.BL.Plugin;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Base;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N000.Base.BL.BO;
 
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.EN;
 
-using LORLARIA.CM.BL.Dictionary.EN;
 using Gemini.Core.WinForms.Interface;
 
 using BLELearning = LORLARIA.GM.N610.ELearning.BL.BO.View.Course;
-using BLCommon = LORLARIA.CM.BL.BO.View.Branch;
 using BO = LORLARIA.GM.N610.ELearning.BL.BO.Course;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course

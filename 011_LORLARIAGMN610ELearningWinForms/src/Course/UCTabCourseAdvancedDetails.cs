@@ -4,8 +4,6 @@ using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.BO.IProperties.Course;
-using LORLARIA.FM.N000.Base.BL.WinForms.Controls;
 
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course

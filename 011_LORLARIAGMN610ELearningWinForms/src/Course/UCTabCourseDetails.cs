@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.GM.N610.ELearning.BL.Exceptions;
-using LORLARIA.GM.N610.ELearning.BL.Structures;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 {
     public partial class UCTabCourseDetails : TabPageContainerControl

@@ -3,17 +3,16 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Gemini.Core.BL.Base;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.WinForms.Classes;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Controls.Type;
-using Gemini.Dictionary.Text;
+using static Gemini.Dictionary.Text;
 using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects;
 using LORLARIA.GM.N610.ELearning.WinForms.Unit;
 using UnitSearch = LORLARIA.GM.N610.ELearning.BL.BO.Unit.Search;
 using Search_Exercise = LORLARIA.GM.N610.ELearning.BL.BO.Statistic_Exercise.Search;
@@ -165,7 +164,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
             paramSearch.NotInCourseID = UCDetails.DataManager.Current.ID;
             Param param = new Param(ShowMode.Select);
             param.IsMultiSelectEnabled = true;
-            Environment.WindowsHandler.Show(UCBODetails.Plugin.OriginNameSpace, new AccessDescription(UI.UnitList), param, paramSearch);
+            Environment.WindowsHandler.Show(UCBODetails.Plugin.Name, new AccessDescription(UI.UnitList), param, paramSearch);
 
             // Nothing is attached or reloaded unless the selection returned a list. Items that are
             // not units are skipped.

@@ -5,13 +5,12 @@ using LORLARIA.GM.N610.ELearning.BL.BO;
 using Gemini.Core.BL.BO;
 using LORLARIA.GM.N610.ELearning.BL.BO.View;
 using Unit = LORLARIA.GM.N610.ELearning.BL.BO.View.Unit;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Enum;
 namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 {
     /// <summary>
     /// Definicja widoku lekcji.
     /// </summary>
-    public class UnitView : BaseView<Unit, BL.ELearning>
+    public class UnitView : BaseView<BL.BO.View.Unit, BL.ELearning>
     {
         BL.BO.Course _Course;
         Course_Unit _Course_Unit;
@@ -63,7 +62,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
         /// </summary>
         /// <param name="Course">Kurs lekcji.</param>
         /// <param name="UnitView">Instancja widoku lekcji do przypisania.</param>
-        public UnitView(BL.BO.Course Course, Unit UnitView)
+        public UnitView(BL.BO.Course Course, BL.BO.View.Unit UnitView)
             : base(UnitView) 
         {
             _Course = Course;

@@ -7,7 +7,7 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N005.VariableRepository.BL;
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise

@@ -4,11 +4,11 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
-using LORLARIA.GM.N610.ELearning.BL.BO.Unit;
-using LORLARIA.GM.N610.ELearning.BL.BO.Course;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Unit;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Course;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.BL.Interface;
 
@@ -20,6 +20,10 @@ using Gemini.Core.WinForms.Base;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
 {
+    using Unit = LORLARIA.GM.N610.ELearning.BL.BO.Unit;
+    using Course = LORLARIA.GM.N610.ELearning.BL.BO.Course;
+    using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
     public partial class FSearchExercise : FM.N000.Base.WinForms.Controls.FSearchTemplate
     {
         /// <summary>

@@ -150,13 +150,13 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
         }
         /// <summary>
         /// Saves each tab into the current exercise first, then stores the exercise, then drops
-        /// shared editing state; the six steps match ProcessStart(1, 6).
+        /// shared editing state; the six steps match ProcessStart(ProcessingType.Save, 6).
         /// </summary>
         protected override MethodResult DoSave()
         {
             MethodResult mrResult = new MethodResult();
 
-            this.ProcessStart(1, 6);
+            this.ProcessStart(ProcessingType.Save, 6);
 
             this.TabExerciseDetails.Save();
             this.Process();

@@ -14,7 +14,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
     using Gemini.Core.WinForms.Controls.Type;
     using LORLARIA.FM.N000.Base.WinForms.Controls;
     using N610 = LORLARIA.GM.N610.ELearning.BL;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
     using LORLARIA.GM.N610.ELearning.BL.BO;
     using DevExpress.Data;
     using Gemini.Core.BL;

@@ -9,11 +9,12 @@ using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.BO.Unit;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Unit;
 using LORLARIA.GM.N610.ELearning.WinForms.Unit;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
 {
+    using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
     /// <summary>
     /// Advanced-details tab of the exercise editor. It binds points, estimated time, statistics,
     /// answer shuffling and language to the current exercise, and embeds the list of units that use

@@ -44,13 +44,13 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
         {
             base.OnInitialize();
             // Each category combo gets its dynamic and required flags for the Exercise context.
-            _gComboBoxCategoryBranch.Initialize(UCDetails.BLELearning.Categorizatoin, (long)BL.Dictionary.CategoryType.Branch,
+            _gComboBoxCategoryBranch.Initialize(UCDetails.BLELearning.Categorizatoin, (int)BL.Dictionary.CategoryType.Branch,
                                                 UCDetails.BLELearning.Categorizatoin.IsCategoryDynamic((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Branch),
                                                 UCDetails.BLELearning.Categorizatoin.IsCategoryRequired((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Branch, (BL.Dictionary.CategoryContextType)BL.Dictionary.CategoryContextType.Exercise));
-            _gComboBoxCategoryDifficulty.Initialize(UCDetails.BLELearning.Categorizatoin, (long)BL.Dictionary.CategoryType.Difficulty,
+            _gComboBoxCategoryDifficulty.Initialize(UCDetails.BLELearning.Categorizatoin, (int)BL.Dictionary.CategoryType.Difficulty,
                                                     UCDetails.BLELearning.Categorizatoin.IsCategoryDynamic((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Difficulty),
                                                     UCDetails.BLELearning.Categorizatoin.IsCategoryRequired((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Difficulty, (BL.Dictionary.CategoryContextType)BL.Dictionary.CategoryContextType.Exercise));
-            _gComboBoxCategorySubject.Initialize(UCDetails.BLELearning.Categorizatoin, (long)BL.Dictionary.CategoryType.Subject,
+            _gComboBoxCategorySubject.Initialize(UCDetails.BLELearning.Categorizatoin, (int)BL.Dictionary.CategoryType.Subject,
                                                  UCDetails.BLELearning.Categorizatoin.IsCategoryDynamic((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Subject),
                                                  UCDetails.BLELearning.Categorizatoin.IsCategoryRequired((BL.Dictionary.CategoryType)BL.Dictionary.CategoryType.Subject, (BL.Dictionary.CategoryContextType)BL.Dictionary.CategoryContextType.Exercise));
             // Title and IsActive go through DataManager bindings. The category IDs are not bound

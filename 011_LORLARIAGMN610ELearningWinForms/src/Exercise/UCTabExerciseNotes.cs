@@ -1,17 +1,13 @@
 using Gemini;
-using Gemini.Utility.XML;
-using LORLARIA.FM.N000.Base.WinForms.Forms;
+using static Gemini.Utility.XML;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components;
-using LORLARIA.GM.N610.ELearning.BL.Data;
 using Gemini.Core.WinForms.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using Gemini.Core.BL.ApplicationUpgrade;
-using LORLARIA.GM.N610.ELearning.WinForms.Managers;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
 {

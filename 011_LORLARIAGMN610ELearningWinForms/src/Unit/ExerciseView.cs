@@ -3,7 +3,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
     using System;
     using Gemini.Core.BL.BO;
     using LORLARIA.GM.N610.ELearning.BL;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
     using N610 = LORLARIA.GM.N610.ELearning.BL.BO;
     using N000 = LORLARIA.FM.N000.Base.BL.BO;
     using LORLARIA.GM.N610.ELearning.WinForms.Properties;

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 {

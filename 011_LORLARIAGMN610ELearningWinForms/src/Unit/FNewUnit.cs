@@ -4,19 +4,15 @@ using System;
 using System.Collections.Generic;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
-using Gemini.Core.WinForms.Interface.Message;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using System.Windows.Forms;
 using LORLARIA.GM.N610.ELearning.BL;
 using LORLARIA.GM.N610.ELearning.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Query;
-using LORLARIA.FM.N000.Base.WinForms.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.FM.N000.Base.WinForms.Dictionary;
 using LORLARIA.FM.N000.Base.WinForms.Language;
-using LORLARIA.GM.N610.ELearning.WinForms.Dictionary;
+using static LORLARIA.GM.N610.ELearning.WinForms.Dictionary;
 using Gemini.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.BO.Extensions;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.BO;
 
 #endregion
 
@@ -79,10 +75,10 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 
 	public void Initialize( IPlugIn parentPlugIn, IEnvironment environment )
 	{
-	    Initialize( (Course)null, parentPlugIn, environment );
+	    Initialize( (BL.BO.Course)null, parentPlugIn, environment );
 	}
 
-	public void Initialize( Course course, IPlugIn parentPlugIn, IEnvironment environment )
+	public void Initialize( BL.BO.Course course, IPlugIn parentPlugIn, IEnvironment environment )
 	{
 	    // Cleared so a reused dialog creates and saves a fresh unit instead of handing back the
 	    // previous one.
@@ -100,8 +96,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 	    // course.
 	    if ( course != null )
 	    {
-		_gComboBoxCategoryBranch.SetSelectedID<Categorization>( course.BranchID );
-		_gComboBoxCategoryDifficulty.SetSelectedID<Categorization>( course.DifficultyID );
+		_gComboBoxCategoryBranch.SetSelectedID<BL.BO.Categorization>( course.BranchID );
+		_gComboBoxCategoryDifficulty.SetSelectedID<BL.BO.Categorization>( course.DifficultyID );
 		Utils.SelectLanguageComboBox( _gComboBoxLanguage, course.ISO639_3 );
 	    }
 	}

@@ -17,7 +17,6 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 	using Gemini.Core.BL.Interface;
 	using Gemini.Core.WinForms.Controls;
 	using Gemini.Core.WinForms.Interface;
-	using Gemini.Core.WinForms.Message;
 	
 	using LORLARIA.FM.N000.Base.WinForms.Classes;
 	

@@ -1,5 +1,5 @@
 using Gemini.Core.WinForms.Controls;
-using LORLARIA.GM.N610.ELearning.BL.BO.Course;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Course;
 using LORLARIA.GM.N610.ELearning.WinForms.Course;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Unit

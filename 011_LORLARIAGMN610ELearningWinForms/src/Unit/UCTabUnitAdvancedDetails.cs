@@ -1,18 +1,18 @@
 using System;
-using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls.Interface;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.GM.N610.ELearning.BL.BO.Course;
-using LORLARIA.GM.N610.ELearning.BL.BO.Statistic_Exercise;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Course;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Statistic_Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.WinForms.Course;
 using Search = LORLARIA.GM.N610.ELearning.BL.BO.Course.Search;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 {
+    using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
   public partial class UCTabUnitAdvancedDetails : TabPageContainerControl
   {
     public UCTabUnitAdvancedDetails()
@@ -50,7 +50,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
     public override void DoRestore()
     {
       //statystyka
-      var s = new Statistic_Exercise.Search {UnitID = UCDetails.DataManager.Current.ID};
+      var s = new BL.BO.Statistic_Exercise.Search {UnitID = UCDetails.DataManager.Current.ID};
       // Shown in a read-only box; counts statistics entries whose UnitID matches the current unit.
       _gTextBoxUnit_Exercise_UserCount.Integer = UCDetails.BLELearning.Statistic.Exercise.Count(s);
 

@@ -5,7 +5,6 @@ using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms.Ribbon;
 
-using Gemini.Core.Common.Runtime;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 {

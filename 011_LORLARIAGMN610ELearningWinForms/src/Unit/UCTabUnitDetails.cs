@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using LORLARIA.FM.BL;
 using Gemini.Core.WinForms.Controls.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 #region << 1.1. Added - „GM-591.1. ELearning.WinForms : Delivery of final source code version” 29.01.2013. >>

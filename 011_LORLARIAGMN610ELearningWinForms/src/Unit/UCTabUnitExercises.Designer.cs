@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Gemini.Core.WinForms.Controls;
 
-using FrameworkUI = Gemini.Dictionary.UI.Control;
 using FrameworkText = Gemini.Dictionary.Text;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 

@@ -7,14 +7,12 @@ using System.Collections;
 
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.EN;
 
 using BOExercise = LORLARIA.GM.N610.ELearning.BL.BO.Exercise;
 
 
 using BLELearning = LORLARIA.GM.N610.ELearning.BL.BO.View;
 
-using FrameworkUI = Gemini.Dictionary.UI.Control;
 using FrameworkText = Gemini.Dictionary.Text;
 using Gemini.Core.WinForms.Controls;
 
@@ -191,8 +189,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
             {
                 foreach (object Obj in P.ObjectList)
                 {
-                    BOExercise.Exercise BO =
-                        Obj as BOExercise.Exercise;
+                    BL.BO.Exercise BO =
+                        Obj as BL.BO.Exercise;
                     if (BO != null)
                         UCDetails.BLELearning.Unit.ExerciseRelation.Add(UCDetails.DataManager.Current, BO);
                 }

@@ -153,7 +153,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 
                     // The progress total is the number of linked exercises. Process() runs once
                     // per exercise, including exercises kept because other units still use them.
-                    ProcessStart(LORLARIA.FM.N000.Base.WinForms.Classes.IUCBODetails.ProcessStepType._Remove, Exercises.Count);
+                    ProcessStart(ProcessingType.Remove, Exercises.Count);
 
                     foreach (LORLARIA.GM.N610.ELearning.BL.BO.Exercise Exercise in Exercises)
                     {
@@ -264,7 +264,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
             // manager.
             if (TabControl.SelectedTabPageIndex == _IndexTabUnitExercise)
             {
-                TabUnitExercises.DoCreateToolbarActions(FormatToolbarName(ControlActionContainer.GROUP_DATA, TabUnitExercises.DataManagerExercise));
+                TabUnitExercises.DoCreateToolbarActions(FormatToolbarName(Gemini.Core.WinForms.Base.ControlActionContainer.GROUP_DATA, TabUnitExercises.DataManagerExercise));
 
                 ControlActionDefineGroups(TabUnitExercises.DataManagerExercise);
             }

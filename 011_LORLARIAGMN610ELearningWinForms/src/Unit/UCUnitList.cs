@@ -11,9 +11,9 @@ using Gemini.Core.WinForms.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.BO.Unit;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Unit;
 using LORLARIA.GM.N610.ELearning.BL.BO.View;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects;
 using Gemini.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
@@ -199,7 +199,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 			Param.ObjectID = DataManager.Current.Source.ID;
             Param.IsObjectValid = true;
             Param.ClientID = BLELearning.ClientID;
-            Param.ObjectList = DataManager.GetSelectedObjects().Select(x => x.Unit).ToList();
+            Param.ObjectList = DataManager.GetSelectedObjects().Select<UnitView, LORLARIA.FM.N000.Base.BL.BO.Base>(x => x.Unit).ToList();
         }
 		#endregion DialogResultOK
         #endregion Object Changed Events

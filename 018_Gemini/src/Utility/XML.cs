@@ -1081,7 +1081,7 @@ namespace Gemini.Utility
                 /// Same rules as Int with a default. The nullable return lets a caller pass null as
                 /// the Default, so that absent and unparseable values come back as null.
                 /// </summary>
-                public static int? IntNullable(XmlNode XmlNode, string AttributeName, int? Default)
+                public static int? IntNullable(XmlNode XmlNode, string AttributeName, int? Default = null)
                 {
                     if (XmlNode.Attributes != null && XmlNode.Attributes[AttributeName] != null)
                     {

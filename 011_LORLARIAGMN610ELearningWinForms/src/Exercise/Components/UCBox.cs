@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise;
 using System.Xml;
 using Gemini.Core.WinForms.Controls;

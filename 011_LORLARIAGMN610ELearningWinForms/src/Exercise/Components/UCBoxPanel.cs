@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.GM.N610.ELearning.WinForms.Controls;
 using System.Xml;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components

@@ -1,14 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using Gemini;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using System.Xml;
 using Gemini.Core.WinForms.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using Gemini.Core.BL.ApplicationUpgrade;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {

@@ -4,14 +4,10 @@ using System.Windows.Forms;
 
 using Gemini.Utility;
 
-using LORLARIA.FM.N000.Base.BL.Core.Exception;
-using LORLARIA.FM.N000.Base.BL.Core.Model;
 using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.Logical;
-using LORLARIA.GM.N610.ELearning.BL.WCF.ExerciseValidator;
 
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components {

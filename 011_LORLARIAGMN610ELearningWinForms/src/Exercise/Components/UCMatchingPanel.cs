@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using BE = LORLARIA.GM.N610.ELearning.BL.BusinessEntity;
-using Gemini.Utility.BL;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {
@@ -12,7 +10,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
     /// Two matching columns, each half the width. Save, load and clear go to the left panel first,
     /// then the right.
     /// </summary>
-    internal class UCMatchingPanel : BaseExercisePanel, LORLARIA.GM.N610.ELearning.WinForms.IExerciseComponent
+    internal class UCMatchingPanel : BaseExercisePanel, IExerciseComponent
     {
         private UCMatchingPanelLeft _matchingPanelLeft;
         private UCMatchingPanelRight _matchingPanelRight;

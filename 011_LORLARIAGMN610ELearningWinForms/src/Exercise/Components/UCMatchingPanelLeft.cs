@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using System.Xml;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components;
 using XMLNodes = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise.XMLNodes;
 

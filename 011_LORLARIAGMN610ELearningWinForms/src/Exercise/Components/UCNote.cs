@@ -6,7 +6,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 
 	using DevExpress.Utils;
 
-	using Gemini.Utility.XML;
+	using static Gemini.Utility.XML;
 
 	using LORLARIA.FM.N000.Base.WinForms;
 	using LORLARIA.GM.N610.ELearning.BL;
@@ -387,7 +387,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 				}
 				else
 				{
-					this._gTableLayoutPanel.BackColor = BaseExerciseElement.MarkBackgroundColor;
+					this._gTableLayoutPanel.BackColor = base.MarkBackgroundColor;
 				}
 			}
 		}

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using Gemini.Utility.XML;
-using BE = LORLARIA.GM.N610.ELearning.BL.BusinessEntity;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static Gemini.Utility.XML;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {
@@ -11,7 +10,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
     /// Holds the exercise notes, saved to and loaded from the Notes node of the exercise XML. After
     /// any LoadContent at least one note is shown.
     /// </summary>
-    internal class UCNotePanel : UCPanel, LORLARIA.GM.N610.ELearning.WinForms.IExerciseComponent
+    internal class UCNotePanel : UCPanel, IExerciseComponent
     {
 
         #region Constructor(s) -------------------------------------------------

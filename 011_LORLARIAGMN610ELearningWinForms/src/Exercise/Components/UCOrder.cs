@@ -3,7 +3,7 @@ using System.Xml;
 using DevExpress.XtraEditors;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.FM.N000.Base.WinForms;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {
@@ -92,7 +92,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
                 }
             }
 
-            HtmlEditor.SetHtml(_htmlEditor, html,ExerciseWinFormsBL.GetCSS(Config.CSS.Order), string.Empty);
+            HtmlEditor.SetHtml(_htmlEditor, html,ExerciseWinFormsBL.GetCSS(BL.Dictionary.Config.CSS.Order), string.Empty);
             return true;
         }
 

@@ -3,18 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Base;
-using Gemini.Core.BL.Attributes;
-using LORLARIA.FM.N000.Base.BL.ComponentModel;
-using LORLARIA.FM.N000.Base.BL.BO.Comparator;
 using LORLARIA.GM.N610.ELearning.BL;
-using LORLARIA.GM.N610.ELearning.BL.ComponentModel;
-using LORLARIA.GM.N610.ELearning.BL.BO.View.Saleility;
 using Gemini.Core.BL.Base;
-using LORLARIA.GM.N610.ELearning.WinForms.Course.Components;
 using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.GM.N610.ELearning.BL.BO.Saleability;
 using LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components;
-using LORLARIA.GM.N610.ELearning.WinForms.Saleability.Components;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {

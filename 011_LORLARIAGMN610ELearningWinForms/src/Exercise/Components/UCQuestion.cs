@@ -8,12 +8,13 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components {
     using System.Xml;
 
     using Gemini.Core.WinForms.Controls;
-    using Gemini.Utility.XML;
+    using static Gemini.Utility.XML;
 
     using LORLARIA.GM.N610.ELearning.BL;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
     using LORLARIA.GM.N610.ELearning.WinForms.Properties;
     using LORLARIA.FM.N000.Base.WinForms;
+    using Dictionary = LORLARIA.GM.N610.ELearning.BL.Dictionary;
 
 
     /// <summary>

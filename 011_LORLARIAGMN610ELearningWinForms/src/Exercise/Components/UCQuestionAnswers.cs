@@ -1,7 +1,7 @@
 using System.Xml;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary.Text;
-using Gemini.Utility.XML;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Text;
+using static Gemini.Utility.XML;
 
 namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 {

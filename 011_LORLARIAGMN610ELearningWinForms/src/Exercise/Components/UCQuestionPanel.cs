@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using Gemini.Core.BL.Interface;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using Attribute = Gemini.Utility.XML.Attribute;
 using XMLNodes = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise.XMLNodes;
 using XMLAttributes = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise.XMLAttributes;

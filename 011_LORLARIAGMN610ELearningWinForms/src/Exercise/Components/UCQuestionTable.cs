@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Gemini.Core.WinForms.Controls;
-using Gemini.Utility.XML;
+using static Gemini.Utility.XML;
 using LORLARIA.FM.N000.Base.WinForms;
 using LORLARIA.GM.N610.ELearning.BL;
 #endregion

@@ -8,11 +8,11 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 
     using Gemini.Core.WinForms;
     using Gemini.Core.WinForms.Controls;
-    using Gemini.Utility.XML;
+    using static Gemini.Utility.XML;
 
     using LORLARIA.FM.N000.Base.WinForms;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary.Config;
-    using LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Config;
+    using static LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise;
 
     using Attribute = Gemini.Utility.XML.Attribute;
     using TextPanel = LORLARIA.GM.N610.ELearning.BL.Dictionary.Text.Panel;

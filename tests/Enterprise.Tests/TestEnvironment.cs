@@ -40,6 +40,15 @@ namespace Enterprise.Tests
             get { return _account ?? (_account = new LORLARIA.FM.N001.Account.BL.Account(this)); }
         }
 
+        /// <summary>
+        /// The user a test runs as, already signed in: no session, no login attempt, no new user, so that
+        /// tests running side by side don't change each other's logins and counts.
+        /// </summary>
+        public void SignIn(string Login)
+        {
+            _user = Account.User.View.RestoreByLoginOrEmail(Login);
+        }
+
         public override bool AllowSetup
         {
             get { return false; }

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Gemini.Core.BL.Interface;
+using Gemini.Core.BL.Interface.DAL;
+using LORLARIA.GM.N610.ELearning.WinForms.Exercise;
+using LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components;
+using Xunit;
+using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The e-learning plug-in's exercise editor (011): what an editor component writes into the
+    /// exercise is what the checker of 005 reads. No database: nothing is saved or recorded.
+    /// </summary>
+    public class GMWinFormsTests
+    {
+        /// <summary>
+        /// The Windows Forms environment over the shipped configuration, with nobody signed in.
+        /// </summary>
+        private class EditorEnvironment : Gemini.Configuration.XML.WinForms.Base.Environment
+        {
+            public EditorEnvironment()
+                : base("Enterprise", TestEnvironment.Directory, false, false, TestEnvironment.LoadConfig())
+            {
+            }
+
+            public override IChangeLog ChangeLog { get { return null; } }
+
+            protected override IUserGroup DoLogin(string Login, string Pwd) { return null; }
+        }
+
+        /// <summary>
+        /// The editor's logic with its style sheets as the variable repository gives none, so
+        /// that no database is asked.
+        /// </summary>
+        private class Editor : ExerciseWinFormsBL
+        {
+            public Editor()
+                : base(new EditorEnvironment(), null)
+            {
+                _cssDictionary = new Dictionary<string, string>() { { ELearningBL.Dictionary.Config.CSS.Text, string.Empty } };
+            }
+        }
+
+        [Fact]
+        public void TextWithMarkedGapsIsSavedAsBoxesTheCheckerScoresAndReopensAsWritten()
+        {
+            Editor editor = new Editor();
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
+            editor.Exercise = exercise;
+
+            UCText text = new UCText(editor, true);
+            FindEditor(text).InnerHtml = "<p>Ala ma [kota#psa] i [#rybki @ryby ] &amp; [<b>ptaka</b>].</p>";
+            Assert.True(text.SaveContent(exercise.XML));
+
+            XmlNode saved = exercise.XML.DocumentElement.SelectSingleNode("EXERCISE_TEXT");
+            Assert.Equal(new[] { "TEXT", "BOX", "TEXT", "BOX", "TEXT", "BOX", "TEXT" }, saved.ChildNodes.Cast<XmlNode>().Select(n => n.Name).ToArray());
+            Assert.Equal("<p>Ala ma ", saved.FirstChild.InnerText);
+            Assert.Equal(3, editor.MaxPoints);
+            string[] boxes = saved.SelectNodes("BOX").Cast<XmlNode>().Select(b => b.Attributes["id"].Value).ToArray();
+
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE>" +
+                "<BOX id=\"" + boxes[0] + "\"><![CDATA[Kota]]></BOX>" +
+                "<BOX id=\"" + boxes[1] + "\"><![CDATA[rybki]]></BOX>" +
+                "<BOX id=\"" + boxes[2] + "\"><![CDATA[ptaka]]></BOX></CHECK_EXERCISE></RESPONSE>");
+            XmlDocument result = editor.BLELearning.Exercise.Render.Check(null, null, null, exercise, null,
+                ELearningBL.Dictionary.ModeType.None, response.DocumentElement, false);
+
+            Assert.Equal("2", result.DocumentElement.GetAttribute("points"));
+            Assert.Equal(new[] { "1", "0", "1" }, boxes.Select(id => result.SelectSingleNode("//BOX[@id='" + id + "']").Attributes["isAnswerCorrect"].Value).ToArray());
+
+            UCText reopened = new UCText(editor, true);
+            reopened.LoadContent(exercise.XML);
+            Assert.Equal("<p>Ala ma [@kota#psa] i [#rybki@ryby] &amp; [@ptaka].</p>", FindEditor(reopened).InnerHtml);
+        }
+
+        private static MSDN.Html.Editor.HtmlEditorControl FindEditor(Control Parent)
+        {
+            foreach (Control child in Parent.Controls)
+            {
+                MSDN.Html.Editor.HtmlEditorControl editor = child as MSDN.Html.Editor.HtmlEditorControl ?? FindEditor(child);
+                if (editor != null)
+                {
+                    return editor;
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -112,9 +112,13 @@ namespace Gemini.Core.WinForms.Base
             get { return this._plugin; }
         }
 
+        /// <summary>
+        /// A screen that keeps its own environment (the details screens set only the plug-in here)
+        /// has its plug-in's.
+        /// </summary>
         public IEnvironment Environment
         {
-            get { return this._environment; }
+            get { return this._environment ?? (this._plugin != null ? this._plugin.Environment : null); }
         }
 
         public IControlList ControlList

@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
-using LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.BL;
 using LORLARIA.ZB.N1200.ELearning.WinForms;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using Gemini.Core.BL.GeminiException;
-using LORLARIA.FM.N000.Base.WinForms.Controls.Base;
 using DevExpress.XtraEditors.Repository;
 using Gemini.Core.WinForms.Controls.Interface;
 
@@ -448,7 +445,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.AdvancedLevel
         {
             if (UCDetails.DataManager.Current != null)
             {
-                _gTextBoxDificulty.Text = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)EnumTeamlader.DifficultyEnum.Trudnosc, UCDetails.DataManager.Current.DifficultyEnumID).Value;
+                _gTextBoxDificulty.Text = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.Difficulty, UCDetails.DataManager.Current.DifficultyEnumID).Value;
                 // Neighbours are found by Weight minus and plus one. Weight must be set, or .Value
                 // throws.
                 _previousAdvancedLevel = UCDetails.BLZSBELearning.AdvancedLevel.RestoreByWeight(UCDetails.DataManager.Current.Weight.Value - 1);

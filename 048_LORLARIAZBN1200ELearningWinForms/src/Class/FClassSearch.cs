@@ -2,10 +2,10 @@ using System;
 using Gemini.Core.BL.Interface;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
 using Gemini.Core.WinForms.Base;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
-using LORLARIA.CM.N200_1.Base.WinForms;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.BL.Interface.BO;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Class
 {

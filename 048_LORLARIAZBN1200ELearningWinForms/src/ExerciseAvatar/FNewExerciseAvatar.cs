@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using LORLARIA.FM.N000.Base.WinForms.Controls;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using static LORLARIA.GM.N610.ELearning.BL.Dictionary;
 using GMText = LORLARIA.GM.N610.ELearning.BL.Dictionary.Text;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
@@ -35,7 +35,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar
                 // Later reads return the same avatar even if the selection changes, and return
                 // null while either value is missing.
                 if(this._newExerciseAvatar == null && _gComboBoxExerciseType.GetSelectedObjectValue() != null && _gComboBoxExerciseEvent.GetSelectedObjectValue() != null)
-                    this._newExerciseAvatar = BLZSBELearning.Avatar.Create(_gComboBoxExerciseType.GetSelectedEnum<Exercise.Types>(), _gComboBoxExerciseEvent.GetSelectedEnum<Exercise.EventType>()); 
+                    this._newExerciseAvatar = BLZSBELearning.Avatar.Create(_gComboBoxExerciseType.GetSelectedEnum<Exercise.Types>(default(Exercise.Types)), _gComboBoxExerciseEvent.GetSelectedEnum<Exercise.EventType>(default(Exercise.EventType))); 
                 
                 return this._newExerciseAvatar; 
             }

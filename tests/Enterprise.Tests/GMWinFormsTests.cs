@@ -49,6 +49,8 @@ namespace Enterprise.Tests
         public void TextWithMarkedGapsIsSavedAsBoxesTheCheckerScoresAndReopensAsWritten()
         {
             Editor editor = new Editor();
+            // The main window's ribbon, which the HTML editor's toolbar extensions fill.
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
             ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
             exercise.Type = ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
             editor.Exercise = exercise;

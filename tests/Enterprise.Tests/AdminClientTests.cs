@@ -193,7 +193,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ClientIsListedEditedAndSaved()
+        public void ClientIsListedEditedSavedCreatedAndRemoved()
         {
             MainWindow main = Open(LogIn("admin", "admin"));
             Control screen = Show<IControl>(main, "Klienci").WindowsFormsControl;
@@ -208,6 +208,19 @@ namespace Enterprise.Tests
             Assert.Equal(description, client.Description);
             client.Description = "Account";
             account.Client.Save(client);
+
+            Ribbon(main, "New");
+            Find<GTextBox>(screen, "_gTextBoxID").Text = "9901";
+            Find<GTextBox>(screen, "_gTextBoxName").Text = description;
+            Find<GTextBox>(screen, "_gTextBoxDescription").Text = description;
+            Ribbon(main, "Save");
+            Assert.Equal(description, account.Client.Restore(9901).Description);
+            Assert.True(Find<GTextBox>(screen, "_gTextBoxID").Properties.ReadOnly);
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(account.Client.Restore(9901));
+            Assert.DoesNotContain(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == 9901);
         }
 
         [Fact]

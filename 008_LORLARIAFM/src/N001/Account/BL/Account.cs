@@ -135,7 +135,8 @@ namespace LORLARIA.FM.N001.Account.BL
             }
 
             /// <summary>
-            /// Creates a client without ID, updates one with ID.
+            /// Creates a new client (under the ID it was given, the client number of its plug-in),
+            /// updates a stored one.
             /// </summary>
             public MethodResult Save(BO.Client Client)
             {
@@ -143,7 +144,25 @@ namespace LORLARIA.FM.N001.Account.BL
                 {
                     return new MethodResult(false);
                 }
-                return new MethodResult(Client.ID.HasValue ? BLP._dal.Client.Update(Client) : BLP._dal.Client.Create(Client));
+                return new MethodResult(Client.State != BaseStateType.Created ? BLP._dal.Client.Update(Client) : BLP._dal.Client.Create(Client));
+            }
+
+            /// <summary>
+            /// Soft delete. The Account plug-in's own client stays.
+            /// </summary>
+            public MethodResult Remove(BO.Client Client)
+            {
+                if (Client == null)
+                {
+                    return new MethodResult(false);
+                }
+
+                if (Client.ID == Dictionary.Clients.PlugIn)
+                {
+                    return new MethodResult(Gemini.Dictionary.Text.RemoveFailedObjectInUse.ValueFormat(Client.DisplayValue), false);
+                }
+
+                return new MethodResult(BLP._dal.Client.Remove(Client));
             }
 
             /// <summary>

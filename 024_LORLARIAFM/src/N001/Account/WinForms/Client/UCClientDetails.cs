@@ -70,6 +70,10 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
 
         protected override MethodResult DoSave()
         {
+            if (DataManager.Current.State == Gemini.Core.BL.Interface.BO.BaseStateType.Created)
+            {
+                TabClientDetails.Fill(DataManager.Current);
+            }
             return BLAccount.Client.Save(DataManager.Current);
         }
 
@@ -84,12 +88,26 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
                 return false;
             }
 
+            ShowClient(client);
+            return true;
+        }
+
+        /// <summary>
+        /// Shows a client, a new one too; only a new client's ID can be typed.
+        /// </summary>
+        internal void ShowClient(BL.BO.Client Client)
+        {
             // Loaded before the tabs restore, because they read DataManager.Current.
-            DataManager.LoadData(null, null, client);
+            DataManager.LoadData(null, null, Client);
+            TabClientDetails.SetNew(Client.State == Gemini.Core.BL.Interface.BO.BaseStateType.Created);
             TabClientDetails.Restore();
             CreateToolbarActions();
+            Enabled = true;
+        }
 
-            return true;
+        protected override MethodResult DoRemove()
+        {
+            return BLAccount.Client.Remove(DataManager.Current);
         }
     }
 }

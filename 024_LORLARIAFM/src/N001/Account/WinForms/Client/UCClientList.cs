@@ -11,8 +11,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
 {
     /// <summary>
     /// List of the clients (the modules the screens and groups belong to), with their details
-    /// beside it. Clients come with the plug-ins, so none is added or deleted here; their name and
-    /// description can be changed.
+    /// beside it. A new client takes the client number of its plug-in as its ID.
     /// </summary>
     public partial class UCClientList : UCBOList<BL.BO.Client, UCClientDetails, N000.Base.BL.BO.Base.Search>
     {
@@ -42,7 +41,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
         {
             base.InitAll();
 
-            DataManager.AllowedActions = ControlActionType.Refresh | ControlActionType.Save;
+            DataManager.AllowedActions = ControlActionType.New | ControlActionType.Refresh | ControlActionType.Save | ControlActionType.Delete;
 
             // The captions below are matched to these columns by position.
             DataManager.InitColumns(new string[] { "ID", "Name", "Description" });
@@ -68,12 +67,24 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
             return BLAccount.Client.Restore();
         }
 
-        /// <summary>
-        /// Returns null because clients are not added from here.
-        /// </summary>
         protected override BL.BO.Client OnCreate(GDataManagerArgs Args)
         {
-            return null;
+            return BLAccount.Client.New();
+        }
+
+        /// <summary>
+        /// A new client is not stored yet, so the details show the object itself.
+        /// </summary>
+        protected override void OnScroll(GDataManagerArgs<BL.BO.Client> Args)
+        {
+            if (Args.Object != null && Args.Object.State == BaseStateType.Created)
+            {
+                DetailsView.ShowClient(Args.Object);
+            }
+            else
+            {
+                base.OnScroll(Args);
+            }
         }
 
         /// <summary>

@@ -36,6 +36,8 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
             this._gTextBoxName = new Gemini.Core.WinForms.Controls.GTextBox(this.components);
             this._gLabelDescription = new Gemini.Core.WinForms.Controls.GLabel(this.components);
             this._gTextBoxDescription = new Gemini.Core.WinForms.Controls.GTextBox(this.components);
+            this._gLabelID = new Gemini.Core.WinForms.Controls.GLabel(this.components);
+            this._gTextBoxID = new Gemini.Core.WinForms.Controls.GTextBox(this.components);
             this._gTableLayoutPanelWebPageDetails.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._gGroupBoxWebPageDetails)).BeginInit();
             this._gGroupBoxWebPageDetails.SuspendLayout();
@@ -81,10 +83,13 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
             this.gTableLayoutPanel2.Controls.Add(this._gTextBoxName, 1, 0);
             this.gTableLayoutPanel2.Controls.Add(this._gLabelDescription, 0, 1);
             this.gTableLayoutPanel2.Controls.Add(this._gTextBoxDescription, 1, 1);
+            this.gTableLayoutPanel2.Controls.Add(this._gLabelID, 0, 2);
+            this.gTableLayoutPanel2.Controls.Add(this._gTextBoxID, 1, 2);
             this.gTableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gTableLayoutPanel2.Location = new System.Drawing.Point(2, 2);
             this.gTableLayoutPanel2.Name = "gTableLayoutPanel2";
-            this.gTableLayoutPanel2.RowCount = 2;
+            this.gTableLayoutPanel2.RowCount = 3;
+            this.gTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.gTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.gTableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.gTableLayoutPanel2.Size = new System.Drawing.Size(780, 52);
@@ -147,6 +152,19 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
             // 
             // UCTabClientDetails
             // 
+            // 
+            // _gLabelID
+            // 
+            this._gLabelID.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this._gLabelID.Name = "_gLabelID";
+            this._gLabelID.Text = "ID:";
+            // 
+            // _gTextBoxID
+            // 
+            this._gTextBoxID.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this._gTextBoxID.InputTypeMode = Gemini.Core.WinForms.Controls.GTextBox.InputType.Long;
+            this._gTextBoxID.Name = "_gTextBoxID";
+            this._gTextBoxID.Properties.ReadOnly = true;
             this.AutoScroll = true;
             this.Controls.Add(this._gTableLayoutPanelWebPageDetails);
             this.Name = "UCTabClientDetails";
@@ -173,5 +191,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Client
         private Gemini.Core.WinForms.Controls.GTableLayoutPanel gTableLayoutPanel2;
         private Gemini.Core.WinForms.Controls.GTextBox _gTextBoxName;
         private Gemini.Core.WinForms.Controls.GTextBox _gTextBoxDescription;
+        private Gemini.Core.WinForms.Controls.GLabel _gLabelID;
+        private Gemini.Core.WinForms.Controls.GTextBox _gTextBoxID;
     }
 }

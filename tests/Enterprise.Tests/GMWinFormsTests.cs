@@ -43,6 +43,11 @@ namespace Enterprise.Tests
             {
                 _cssDictionary = new Dictionary<string, string>() { { ELearningBL.Dictionary.Config.CSS.Text, string.Empty } };
             }
+
+            public Gemini.Core.WinForms.Interface.IEnvironment WinFormsEnvironment
+            {
+                get { return _environment; }
+            }
         }
 
         [Fact]
@@ -51,6 +56,7 @@ namespace Enterprise.Tests
             Editor editor = new Editor();
             // The main window's ribbon, which the HTML editor's toolbar extensions fill.
             LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.Environment = editor.WinFormsEnvironment;
             ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
             exercise.Type = ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
             editor.Exercise = exercise;

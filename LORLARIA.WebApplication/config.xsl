@@ -4,7 +4,9 @@
      the plug-ins) with the web sections below added, so the two share one connection string.
      The web sections: the page components (assembly, namespace and class the engine creates, file the
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
-     components (api.aspx). -->
+     components (api.aspx). Component params: FolderPage's page size, ContainerPage's map of a container's
+     category value to the component it embeds ("value|component"), Rotator's image file under the
+     project's folder (site/; {0} the image set's ID, {1} the image's). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="yes" encoding="utf-8" />
   <xsl:strip-space elements="*" />
@@ -18,11 +20,17 @@
       <xsl:apply-templates select="@*|node()" />
       <webpagecomponents>
         <webpagecomponent name="StaticPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage" file="c_staticpage" />
-        <webpagecomponent name="FolderPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="FolderPage" file="c_folderpage" />
-        <webpagecomponent name="ContainerPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="ContainerPage" file="c_containerpage" />
+        <webpagecomponent name="FolderPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="FolderPage" file="c_folderpage">
+          <params><param name="PageSize" value="2" /></params>
+        </webpagecomponent>
+        <webpagecomponent name="ContainerPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="ContainerPage" file="c_containerpage">
+          <params><param name="Component"><value>indeks|AlphabeticalIndex</value></param></params>
+        </webpagecomponent>
         <webpagecomponent name="AuthorTopStaticPage" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="AuthorTopStaticPage" file="c_authortopstaticpage" />
         <webpagecomponent name="MenuSet" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N311.MenuSet.WebApplication" class="MenuSet" file="c_menuset" />
-        <webpagecomponent name="Rotator" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N312.Rotator.WebApplication" class="Rotator" file="c_rotator" />
+        <webpagecomponent name="Rotator" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N312.Rotator.WebApplication" class="Rotator" file="c_rotator">
+          <params><param name="ContentImg" value="img/rotator/{{0}}_{{1}}.png" /></params>
+        </webpagecomponent>
         <webpagecomponent name="BreadCrumb" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N313.BreadCrumb.WebApplication" class="BreadCrumb" file="c_breadcrumb" />
         <webpagecomponent name="TopWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N315.TopWebPages.WebApplication" class="TopWebPages" file="c_topwebpages" />
         <webpagecomponent name="NewWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N316.NewWebPages.WebApplication" class="NewWebPages" file="c_newwebpages" />

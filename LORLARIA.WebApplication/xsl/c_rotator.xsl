@@ -1,5 +1,6 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- View of Rotator (046 N312): the images of the set, each linking to its page. -->
+<!-- View of Rotator (046 N312): the images of the set, each linking to its page; an image's address is the
+     configuration's ContentImg under the project's folder (Config/ProjectPath, where the component finds the file). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="no" omit-xml-declaration="yes" encoding="utf-8" />
 
@@ -12,7 +13,7 @@
               <a href="{TargetURL}">
                 <xsl:choose>
                   <xsl:when test="normalize-space(ImageURL)">
-                    <img src="{ImageURL}" alt="{ImageTitle}" width="{../../Rotator/@ImageWidth}" height="{../../Rotator/@ImageHeight}" />
+                    <img src="{/Data/Config/ProjectPath}{ImageURL}" alt="{ImageTitle}" width="{../../Rotator/@ImageWidth}" height="{../../Rotator/@ImageHeight}" />
                   </xsl:when>
                   <xsl:otherwise><xsl:value-of select="ImageTitle" /></xsl:otherwise>
                 </xsl:choose>

@@ -105,6 +105,12 @@ namespace WebHost
 
         #region Request
 
+        // The whole path is the file's: SimpleWorkerRequest keeps the page's first segment for the file and
+        // makes the rest path info, so a file in a subfolder (site/img/...) was not found.
+        public override string GetFilePath() { return "/" + Path(_request.RawUrl).TrimStart('/'); }
+        public override string GetPathInfo() { return string.Empty; }
+        public override string GetFilePathTranslated() { return System.IO.Path.Combine(GetAppPathTranslated(), Path(_request.RawUrl).TrimStart('/')); }
+
         public override string GetHttpVerbName() { return _request.Verb; }
         public override string GetHttpVersion() { return _request.Version; }
         public override string GetRawUrl() { return _request.RawUrl; }

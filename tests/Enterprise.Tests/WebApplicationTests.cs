@@ -18,6 +18,8 @@ namespace Enterprise.Tests
         {
             private readonly Process _host;
             public readonly string Address;
+            /// <summary>The repository's folder, holding LORLARIA.WebApplication.</summary>
+            public readonly string Root;
 
             public Site()
             {
@@ -26,6 +28,7 @@ namespace Enterprise.Tests
                 {
                     root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
                 }
+                Root = root;
                 string configuration = Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
 
                 TcpListener free = new TcpListener(IPAddress.Loopback, 0);

@@ -3,29 +3,20 @@ using Gemini.Core.BL.Interface;
 using Gemini.Core.WinForms.Base;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
-using LORLARIA.CM.N214.CFT.BL.Interface;
-using LORLARIA.CM.N214.CFT.BL.ParamSearch;
 using LORLARIA.CM.N214.FTP.BL.BO;
 using LORLARIA.CM.N214.FTP.WinForms;
-using LORLARIA.FM.N000.Base.BL.Interface.BO;
 using LORLARIA.FM.N000.Base.WinForms.Classes;
-using LORLARIA.GM.N410.Accessory.BL.BO.Settings;
-using LORLARIA.GM.N610.ELearning.BL.BO.Course;
+using static LORLARIA.GM.N610.ELearning.BL.BO.Course;
 using LORLARIA.ZB.N1200.ELearning.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Access.Variable;
-using LORLARIA.ZB.N1200.ELearning.BL.BO.Config;
-using LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
-using LORLARIA.ZB.N1200.ELearning.BL.ParamSearch.Acces;
-using LORLARIA.ZB.N1200.ELearning.BL.ParamSearch.Access;
-using LORLARIA.ZB.N1200.ELearning.BL.ParamSearch.Test;
-using LORLARIA.ZB.N1200.ELearning.WinForms.Test;
+using static LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
+using Dictionary = LORLARIA.ZB.N1200.ELearning.BL.Dictionary;
 using System;
 using System.Collections.Generic;
-using LORLARIA.CM.N214.CFT.WinForms.UI;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Param = LORLARIA.FM.N000.Base.WinForms.Classes.Param;
 
 namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
 {
@@ -200,9 +191,9 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Config
             GM.N610.ELearning.BL.BO.Course.Search search = new GM.N610.ELearning.BL.BO.Course.Search();
 
             // Restricts the list to courses in the simple course categorization.
-            search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.Data.Type, (int)LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.Categorization.Course.Simple).ID;
+            search.TypeID = UCDetails.BLZSBELearning.BLELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.CourseType, (int)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Category.CourseType.AdvancedTest).ID;
             Environment.WindowsHandler.Show(
-                "PI.GM.610.ELearning.WinForms",
+                "LORLARIA.GM.610.ELearning.WinForms",
                 new AccessDescription(GM.N610.ELearning.BL.Dictionary.Objects.UI.CourseList),
                 param,
                 search);

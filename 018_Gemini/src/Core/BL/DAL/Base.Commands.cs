@@ -83,44 +83,11 @@ namespace Gemini.Core.BL.DAL
         /// </summary>
         protected virtual int InternalExecuteNonQuery(ICommand Command, Gemini.Core.BL.Interface.DBD.CommandBehavior Behavior) {
 
-            try {
-
-                this._dalDriver.PrepareCommand(Command);
-
-                foreach (IParam param in Command) {
-                    this.AddProcedurerParam(param);
-                }
-
-                _dalDriver.OpenConnection();
-
-                int rowsaffected = _dalDriver.ExecuteNonQuery();
-
-                foreach (IParam param in Command) {
-                    if (param.ParameterDirection != ParameterDirection.Input) {
-
-                        var targetParam = _dalDriver.GetParameter(param.Name);
-                        if (targetParam != null) {
-                            param.Value = targetParam.Value;
-                        }
-                    }
-                }
-
-                return rowsaffected;
-
-            } catch (System.Exception) {
-                throw;
-            } finally {
-
-                this._dalDriver.FinalizeRead();
-
-            }
+            int rowsAffected;
+            InternalUpdate(0, null, Command, out rowsAffected);
+            return rowsAffected;
         }
 
-        /// <summary>
-        /// Removes or updates the rows a search selects: every parameter of the command takes the
-        /// value of the search property of the same name, where the search has one of a plain
-        /// value type; the others stay null. Success as for InternalUpdate.
-        /// </summary>
         protected virtual bool InternalRemoveOrUpdateBySearch(Enum CommandID, IParamSearch Search) {
 
             return InternalUpdate(Convert.ToInt32(CommandID), delegate(ICommand Command) {

@@ -281,10 +281,11 @@ namespace Gemini.Core.BL.DAL
 
         protected virtual bool InternalUpdate(int CommandID, CommandEventHandler DBDCommandEvent) {
 
-            return InternalUpdate(CommandID, DBDCommandEvent, null);
+            int rowsAffected;
+            return InternalUpdate(CommandID, DBDCommandEvent, null, out rowsAffected);
         }
 
-        private bool InternalUpdate(int CommandID, CommandEventHandler DBDCommandEvent, ICommand PreparedCommand) {
+        private bool InternalUpdate(int CommandID, CommandEventHandler DBDCommandEvent, ICommand PreparedCommand, out int RowsAffected) {
 
             try {
 
@@ -304,7 +305,7 @@ namespace Gemini.Core.BL.DAL
                 _dalDriver.OpenConnection();
 
                 var rowsaffected = _dalDriver.ExecuteNonQuery();
-
+                RowsAffected = rowsaffected;
 
                 // After execution, output and input-output values are copied back into the command
                 // parameters so the caller can read them.
@@ -372,7 +373,8 @@ namespace Gemini.Core.BL.DAL
 
             Before(boBaseObject, Command);
 
-            bool result = InternalUpdate(CommandID, DBDCommandEvent, Command);
+            int rowsAffected;
+            bool result = InternalUpdate(CommandID, DBDCommandEvent, Command, out rowsAffected);
 
             After(boBaseObject, Command);
 

@@ -8,31 +8,6 @@ namespace Enterprise.Tests
 {
     public class ControlTranslatorTests
     {
-        private const string CONTROL_TRANSLATORS =
-            "<controltranslators><controltranslator name='System' assembly='Gemini.PI.ControlTranslator.System.dll' " +
-            "namespace='Gemini.PI.ControlTranslator.System' class='ControlTranslator' /></controltranslators>";
-
-        /// <summary>
-        /// The smallest Windows Forms environment (017) over the shipped configuration, translator on.
-        /// </summary>
-        private class WinFormsEnvironment : Gemini.Configuration.XML.WinForms.Base.Environment
-        {
-            public WinFormsEnvironment(XmlNode Config)
-                : base("Enterprise", TestEnvironment.Directory, false, true, Config)
-            {
-            }
-
-            public override Gemini.Core.BL.Interface.DAL.IChangeLog ChangeLog
-            {
-                get { return null; }
-            }
-
-            protected override IUserGroup DoLogin(string Login, string Pwd)
-            {
-                return null;
-            }
-        }
-
         /// <summary>
         /// A dialog as the designer lays one out: a caption, a label, a button and a date label marked to skip translation.
         /// </summary>
@@ -61,10 +36,7 @@ namespace Enterprise.Tests
             File.WriteAllText(Path.Combine(folder, "CustomerDialog.eng.xml"),
                 "<translations><CustomerDialog>Customer</CustomerDialog><__lblName>Name:</__lblName>" +
                 "<__btnSave><![CDATA[Save]]></__btnSave><__lblDate>Date</__lblDate></translations>");
-            XmlNode config = TestEnvironment.LoadConfig();
-            config.InnerXml += CONTROL_TRANSLATORS;
-
-            WinFormsEnvironment environment = new WinFormsEnvironment(config);
+            LORLARIA.WinForms.Environment environment = new LORLARIA.WinForms.Environment(TestEnvironment.Directory, TestEnvironment.LoadConfig());
             environment.WinFormsTranslator.SetCurrentLanguage("eng");
             CustomerDialog dialog = new CustomerDialog();
             dialog.Initialize(null, environment);

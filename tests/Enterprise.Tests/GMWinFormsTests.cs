@@ -18,28 +18,13 @@ namespace Enterprise.Tests
     public class GMWinFormsTests
     {
         /// <summary>
-        /// The Windows Forms environment over the shipped configuration, with nobody signed in.
-        /// </summary>
-        private class EditorEnvironment : Gemini.Configuration.XML.WinForms.Base.Environment
-        {
-            public EditorEnvironment()
-                : base("Enterprise", TestEnvironment.Directory, false, false, TestEnvironment.LoadConfig())
-            {
-            }
-
-            public override IChangeLog ChangeLog { get { return null; } }
-
-            protected override IUserGroup DoLogin(string Login, string Pwd) { return null; }
-        }
-
-        /// <summary>
         /// The editor's logic with its style sheets as the variable repository gives none, so
         /// that no database is asked.
         /// </summary>
         private class Editor : ExerciseWinFormsBL
         {
             public Editor()
-                : base(new EditorEnvironment(), null)
+                : base(new LORLARIA.WinForms.Environment(TestEnvironment.Directory, TestEnvironment.LoadConfig()), null)
             {
                 _cssDictionary = new Dictionary<string, string>() { { ELearningBL.Dictionary.Config.CSS.Text, string.Empty } };
             }

@@ -209,18 +209,20 @@ namespace Enterprise.Tests
             client.Description = "Account";
             account.Client.Save(client);
 
+            // A client number no run has used before: the removed client's row stays (soft remove).
+            long id = 90000000 + (System.Environment.TickCount & 0x7FFFFF);
             Ribbon(main, "New");
-            Find<GTextBox>(screen, "_gTextBoxID").Text = "9901";
+            Find<GTextBox>(screen, "_gTextBoxID").Text = id.ToString();
             Find<GTextBox>(screen, "_gTextBoxName").Text = description;
             Find<GTextBox>(screen, "_gTextBoxDescription").Text = description;
             Ribbon(main, "Save");
-            Assert.Equal(description, account.Client.Restore(9901).Description);
+            Assert.Equal(description, account.Client.Restore(id).Description);
             Assert.True(Find<GTextBox>(screen, "_gTextBoxID").Properties.ReadOnly);
 
             When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
             Ribbon(main, "Delete");
-            Assert.Null(account.Client.Restore(9901));
-            Assert.DoesNotContain(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == 9901);
+            Assert.Null(account.Client.Restore(id));
+            Assert.DoesNotContain(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == id);
         }
 
         [Fact]

@@ -4,7 +4,9 @@ namespace Gemini.Core.WinForms.Controls.Type
 
     /// <summary>
     /// Actions a data manager or screen offers, as flags so a set of allowed actions fits in one
-    /// value. The names after All are other spellings the screens use for the same actions.
+    /// value. The names after All are other spellings the screens use for the same actions: a
+    /// list that allows Add offers New, one that leaves Add out (~Add) creates elsewhere, and Edit
+    /// is Save, so a grid that allows Edit alone saves its rows and adds none (UCGminaList).
     /// </summary>
     [Flags]
     public enum ControlActionType

@@ -62,9 +62,10 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIGM612_Forum', 'PIGM612_Post', 'PIG
 
 -- Sections and topics -------------------------------------------------------------------------------
 
+-- The tree of sections that the screens show; topics are listed by section (RestoreForumTopicsByParentID).
 CREATE FUNCTION "PIGM612_Forum_RestoreForumStructure"()
 RETURNS SETOF "PIGM612_Forum" LANGUAGE sql STABLE AS $$
-    SELECT * FROM "PIGM612_Forum" f WHERE NOT f."Archived" ORDER BY f."ParentID" NULLS FIRST, f."Order", f."ID" $$;
+    SELECT * FROM "PIGM612_Forum" f WHERE NOT f."Archived" AND f."IsTopic" IS NOT TRUE ORDER BY f."ParentID" NULLS FIRST, f."Order", f."ID" $$;
 
 -- The topics under a section (NULL = every topic).
 CREATE FUNCTION "PIGM612_Forum_RestoreForumTopicsByParentID"("ParentID" bigint)

@@ -32,6 +32,12 @@ namespace DevExpress.XtraGrid
 
         public event EventHandler SelectionChanged;
 
+        /// <summary>
+        /// Set while the view rebuilds the columns: clearing them clears the rows, which selects
+        /// nothing row by row; the suite's grid raises no selection change for that.
+        /// </summary>
+        internal bool IsSyncingColumns;
+
         public GridControl()
         {
             Grid = new DataGridView
@@ -49,7 +55,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.SelectionChanged += delegate(object s, EventArgs e)
             {
-                if (SelectionChanged != null)
+                if (SelectionChanged != null && !IsSyncingColumns)
                 {
                     SelectionChanged(this, e);
                 }
@@ -659,7 +665,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
+            GridControl.IsSyncingColumns = true;
             grid.Columns.Clear();
+            GridControl.IsSyncingColumns = false;
             PropertyDescriptorCollection properties = GridControl.DataSource == null ? null
                 : DxHelper.GetItemProperties(GridControl.List);
             foreach (GridColumn column in Columns.VisibleColumns)

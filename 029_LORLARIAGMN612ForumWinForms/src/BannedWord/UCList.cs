@@ -71,7 +71,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.BannedWord
         }
 
         private void OnDelete(Gemini.Core.WinForms.Controls.GGridBinderDeleteArgs<LORLARIA.GM.N612.Forum.BL.BO.BannedWord> Args) {
-            if (LORLARIA.FM.N000.Base.WinForms.MsgBox.QuestionYesNo(Environment, null, "QuestionRemoveData")) {
+            if (LORLARIA.FM.N000.Base.WinForms.MsgBox.QuestionYesNo(Environment, Gemini.Dictionary.Text.QuestionRemoveData)) {
                 // A row with no ID was never stored, so there is nothing to remove; success is
                 // still reported. If the user answers No, Success is left unset.
                 if (Args.Object.ID != null) {

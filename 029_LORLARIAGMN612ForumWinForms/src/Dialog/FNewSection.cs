@@ -112,7 +112,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 {
                     // The translation key is the prefix plus the enum name, e.g.
                     // "ForumSectionAttribute_" followed by the flag's name.
-                    _chblForumSectionAttributes.Items.Add(new DisplayedFlag(flag, Environment.Translator[Plugin.Name, String.Format("{0}{1}",SECTION_ATTRIBUTE, flag.ToString())]));   
+                    _chblForumSectionAttributes.Items.Add(new DisplayedFlag(flag, Environment.Translator[Plugin.Name, String.Format("{0}{1}",SECTION_ATTRIBUTE, Enum.GetName(typeof(LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType), flag))]));   
                 }
             }
         }
@@ -441,7 +441,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 
         private void OnDelete(GGridBinderDeleteArgs<ClientView> Args)
         {
-            if (MsgBox.QuestionYesNo(Environment, null, "QuestionRemoveData"))
+            if (MsgBox.QuestionYesNo(Environment, Gemini.Dictionary.Text.QuestionRemoveData))
             {
                 // A client with no ID has no stored association, so the row is removed without a
                 // call to the BL.

@@ -83,7 +83,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 // None gives no attribute, and an alias repeats a value already listed.
                 if (flag != LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType.None && !ContainsAttribute(flag))
                 {
-                    _chblAttributes.Items.Add(new EnumContainer<LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType>(flag, Environment.Translator[Plugin.Name, String.Format("{0}{1}", TOPIC_ATTRIBUTE, flag.ToString())]));
+                    _chblAttributes.Items.Add(new EnumContainer<LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType>(flag, Environment.Translator[Plugin.Name, String.Format("{0}{1}", TOPIC_ATTRIBUTE, Enum.GetName(typeof(LORLARIA.GM.N612.Forum.BL.BO.Forum.FlagsType), flag))]));
                 }
             }
         }

@@ -176,7 +176,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
         /// </summary>
         private void OnDelete(GGridBinderDeleteArgs<ForumStructureView> Args)
         {
-            if (MsgBox.QuestionYesNo(Environment, null, "QuestionRemoveData"))
+            if (MsgBox.QuestionYesNo(Environment, Gemini.Dictionary.Text.QuestionRemoveData))
             {
                 // Only topics that already have a database ID are removed; otherwise Success is
                 // left as it was.
@@ -230,6 +230,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
                 _tvForumStructure.SelectedNode.Expand();
                 //przypisanie rootowi menu kontekstowego
                 _tvForumStructure.Nodes[0].ContextMenuStrip = CreateForumContextMenuStrip(_tvForumStructure.Nodes[0]);
+                InitializeContextMenuStrips(_tvForumStructure.Nodes[0].Nodes);
                 _tvForumStructure.SelectedNode.EnsureVisible();
             }
         }        

@@ -111,7 +111,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.ForumElement
 
         private void OnDelete(GGridBinderDeleteArgs<BL.BO.ForumElement> Args)
         {
-            if (MsgBox.QuestionYesNo(Environment, null, "QuestionRemoveData"))
+            if (MsgBox.QuestionYesNo(Environment, Gemini.Dictionary.Text.QuestionRemoveData))
             {
                 // Only elements that have an ID are passed to the store. For the others, Success
                 // is not set here.

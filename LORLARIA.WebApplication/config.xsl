@@ -45,6 +45,17 @@
         <webpagecomponent name="RelatedWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N320.RelatedWebPages.WebApplication" class="RelatedWebPages" file="c_relatedwebpages" />
         <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
         <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
+        <webpagecomponent name="ForumFolder" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Folder" file="c_forum_folder" />
+        <webpagecomponent name="ForumFolderThreads" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="FolderThreads" file="c_forum_folderthreads" />
+        <webpagecomponent name="ForumThread" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Thread" file="c_forum_thread" />
+        <webpagecomponent name="ForumPostViewer" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="PostViewer" file="c_forum_postviewer" />
+        <webpagecomponent name="ForumPath" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="ForumPath" file="c_forum_path" />
+        <webpagecomponent name="ForumNewThreads" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="NewThreads" file="c_forum_newthreads" />
+        <webpagecomponent name="ForumTopicViewer" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="TopicViewer" file="c_forum_topicviewer" />
+        <webpagecomponent name="ForumPopularThreads" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="PopularThreads" file="c_forum_popularthreads" />
+        <webpagecomponent name="ForumComments" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comments" file="c_forum_comments" />
+        <!-- Comment_Ajax reads its params (AvatarImg) among the page components' under its own name. -->
+        <webpagecomponent name="Comment_Ajax" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comments" file="c_forum_comments" />
         <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
@@ -56,6 +67,7 @@
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
+        <ajaxcomponent name="Comment_Ajax" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comment_Ajax" file="c_forum_comment_ajax" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
       </ajaxcomponents>
       <apicomponents>

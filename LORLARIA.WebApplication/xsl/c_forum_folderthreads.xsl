@@ -15,7 +15,7 @@
                 <a href="?fid={@id}"><xsl:value-of select="@name" /></a>
                 <span class="author"><xsl:value-of select="@author" /></span>
                 <span class="posts"><xsl:value-of select="@numberOfPosts" /></span>
-                <xsl:for-each select="NewestPost"><span class="newest"><xsl:value-of select="@author" /> <xsl:value-of select="@createDate" /></span></xsl:for-each>
+                <xsl:for-each select="NewestPost"><span class="newest"><xsl:value-of select="@author" />, <xsl:value-of select="@createDate" /></span></xsl:for-each>
               </li>
             </xsl:for-each>
           </ul>

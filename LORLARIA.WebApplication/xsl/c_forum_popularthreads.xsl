@@ -8,7 +8,7 @@
       <HTMLInline name="{Config/Name}">
         <ul class="forum-popularthreads">
           <xsl:for-each select="ForumList/Forum">
-            <li><a href="?fid={@ID}"><xsl:value-of select="@name" /></a> <span class="author"><xsl:value-of select="@author" /></span></li>
+            <li><a href="?fid={@ID}"><xsl:value-of select="@name" /></a>, <span class="author"><xsl:value-of select="@author" /></span></li>
           </xsl:for-each>
         </ul>
       </HTMLInline>

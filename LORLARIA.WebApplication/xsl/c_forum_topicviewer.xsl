@@ -8,7 +8,7 @@
       <HTMLInline name="{Config/Name}">
         <ul class="forum-topicviewer">
           <xsl:for-each select="ForumList/Forum">
-            <li><a href="?fid={@id}"><xsl:value-of select="@name" /></a> <span class="author"><xsl:value-of select="@author" /></span></li>
+            <li><a href="?fid={@id}"><xsl:value-of select="@name" /></a>, <span class="author"><xsl:value-of select="@author" /></span></li>
           </xsl:for-each>
         </ul>
       </HTMLInline>

@@ -1,35 +1,50 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Xunit;
+using BL = LORLARIA.GM.N612.Forum.BL;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The forum's web components (028) as the site runs them through the host stand-in, as WebJobsTests.
+    /// A visitor on the seeded site's forum (database/045_wa_seed3.sql, /forum.html) and the page
+    /// comments over Ajax: the forum's web components (028) as the site runs them through the host
+    /// stand-in, as WebJobsTests.
     /// </summary>
     public class ForumWebTests : IClassFixture<WebApplicationTests.Site>
     {
         private readonly WebApplicationTests.Site _site;
+        private readonly BL.Forum _forum;
 
         public ForumWebTests(WebApplicationTests.Site Site)
         {
             _site = Site;
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            environment.OnCheckAccess += delegate { return true; };
+            _forum = new BL.Forum(environment);
         }
 
-        private string Ajax(string Body)
+        /// <summary>
+        /// GET, or POST of the form fields or of an XML body.
+        /// </summary>
+        private string Request(string Path, string Form = null, string Xml = null)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
             request.Timeout = 120000;
-            request.Method = "POST";
-            request.ContentType = "text/xml";
-            byte[] body = Encoding.UTF8.GetBytes(Body);
-            using (Stream stream = request.GetRequestStream())
+            if (Form != null || Xml != null)
             {
-                stream.Write(body, 0, body.Length);
+                byte[] body = Encoding.UTF8.GetBytes(Form ?? Xml);
+                request.Method = "POST";
+                request.ContentType = Form != null ? "application/x-www-form-urlencoded" : "text/xml";
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(body, 0, body.Length);
+                }
             }
             using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
@@ -38,16 +53,109 @@ namespace Enterprise.Tests
             }
         }
 
+        private static string Unique(string Prefix)
+        {
+            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>
+        /// The list of the given class in the page, from its start tag to its end.
+        /// </summary>
+        private static string List(string Html, string Class)
+        {
+            int start = Html.IndexOf("<ul class=\"" + Class + "\"");
+            return Html.Substring(start, Html.IndexOf("</ul>", start) + 5 - start);
+        }
+
+        private BL.BO.Forum Topic(string Name, BL.BO.Forum Section)
+        {
+            return _forum.CreateForumTopic(Name, null, Section, null, null, BL.BO.Forum.FlagsType.None, null, true, true, null, false);
+        }
+
+        [Fact]
+        public void TheBoardListsASectionAndItsTopicsAPageAtATimeAndTakesANewTopic()
+        {
+            string name = Unique("Dział ");
+            BL.BO.Forum section = _forum.CreateForumSection(name, "Opis", null, 1, null, BL.BO.Forum.FlagsType.None, null, false, true);
+            for (int i = 1; i <= 11; i++)
+            {
+                Topic(string.Format("{0} temat {1:00}", name, i), section);
+            }
+
+            Assert.Contains("<li><a href=\"?fid=" + section.ID + "\">" + name + "</a> (11)<div class=\"description\">Opis</div></li>", Request("/forum.html"));
+            string first = Request("/forum.html?fid=" + section.ID), second = Request("/forum.html?fid=" + section.ID + "&pno=2");
+            Assert.Equal(10, List(first, "forum-topics").Split(new[] { name + " temat " }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, List(second, "forum-topics").Split(new[] { name + " temat " }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("<p class=\"pager\"><strong>1</strong>\u00a0<a href=\"?fid=" + section.ID + "&amp;pno=2\">2</a>", first);
+            Assert.Contains("<p class=\"forum-path\"><a href=\"?fid=" + section.ID + "\">" + name + "</a></p>", first);
+
+            Request("/forum.html?fid=" + section.ID, "_topicTitle=" + Uri.EscapeDataString(name + " nowy") + "&_postMessage=Pierwszy+post");
+            BL.BO.Forum created = Assert.Single(_forum.RestoreForumTopicsByParentID(section.ID), t => t.Name == name + " nowy");
+            Assert.Equal("Pierwszy post", Assert.Single(_forum.RestorePostByTopicID(created)).Text);
+        }
+
+        [Fact]
+        public void AThreadShowsItsPublishedPostsAPageAtATimeAndTakesAPostAndAReplyModeratedForBannedWords()
+        {
+            string name = Unique("Wątek ");
+            BL.BO.Forum topic = Topic(name, _forum.CreateForumSection(name, null, null, 1, null, BL.BO.Forum.FlagsType.None, null, false, true));
+            for (int i = 1; i <= 11; i++)
+            {
+                BL.BO.Post post = _forum.CreatePost(string.Format("Post {0:00} {1}", i, name), topic, false);
+                post.StatusBID = BL.BO.Post.StatusType.Published;
+                _forum.SavePost(post);
+            }
+            _forum.CreatePost("Nieopublikowany " + name, topic, false);
+
+            string first = Request("/forum.html?fid=" + topic.ID), second = Request("/forum.html?fid=" + topic.ID + "&pno=2");
+            Assert.Equal(10, first.Split(new[] { "<div class=\"text\">Post " }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, second.Split(new[] { "<div class=\"text\">Post " }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain("Nieopublikowany", first + second);
+            Assert.Contains("<h2>" + name + "</h2>", first);
+
+            string banned = Unique("zakazane");
+            BL.BO.BannedWord word = _forum.CreateBannedWord(banned, 7);
+            try
+            {
+                Request("/forum.html?fid=" + topic.ID, "postMsg=Nowy+post");
+                BL.BO.Post added = _forum.RestorePostByTopicID(topic).Single(p => p.Text == "Nowy post");
+                Request("/forum.html?fid=" + topic.ID, "postMsg=Odpowied%C5%BA+" + banned + "&pid=" + added.ID);
+                BL.BO.Post reply = _forum.RestorePostByTopicID(topic).Single(p => p.ParentID == added.ID);
+
+                Assert.Equal(BL.BO.Post.StatusType.Published, added.StatusBID);
+                Assert.Equal(BL.BO.Post.StatusType.Incorrect, reply.StatusBID);
+                Assert.Contains("<div class=\"text\">Nowy post</div>", Request("/forum.html?fid=" + topic.ID + "&pno=2"));
+            }
+            finally
+            {
+                _forum.RemoveBannedWord(word);
+            }
+        }
+
+        [Fact]
+        public void TheBoardShowsTheNewestAndTheMostCommentedTopics()
+        {
+            string name = Unique("Najnowszy ");
+            BL.BO.Forum topic = Topic(name, _forum.CreateForumSection(name, null, null, 1, null, BL.BO.Forum.FlagsType.None, null, false, true));
+            BL.BO.Post post = _forum.CreatePost("Komentarz", topic, false);
+            post.StatusBID = BL.BO.Post.StatusType.Published;
+            _forum.SavePost(post);
+
+            string html = Request("/forum.html");
+            Assert.StartsWith("<ul class=\"forum-newthreads\"><li><a href=\"?fid=" + topic.ID + "\">" + name + "</a>", List(html, "forum-newthreads"));
+            Assert.Equal("<ul class=\"forum-popularthreads\">" + string.Concat(_forum.GetMostCommentedForumTopics(10)
+                .Select(t => "<li><a href=\"?fid=" + t.ID + "\">" + t.Name + "</a>, <span class=\"author\">" + _forum.GetAuthorName(t.AuthorID) + "</span></li>")) + "</ul>", List(html, "forum-popularthreads"));
+        }
+
         [Fact]
         public void APageCommentIsAddedAndListedOverAjax()
         {
-            TestEnvironment environment = new TestEnvironment();
-            WebPage page = new Manager(environment).WebPage.Search(new WebPage.Search { URL = "/o-serwisie.html" })[0];
+            WebPage page = new Manager(new TestEnvironment()).WebPage.Search(new WebPage.Search { URL = "/o-serwisie.html" })[0];
             string bid = Gemini.Utility.Cipher.Rindel.Encrypt(page.ID);
-            string text = "Komentarz " + Guid.NewGuid().ToString("N");
+            string text = Unique("Komentarz ");
 
-            string added = Ajax("<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>comment</FunctionName><BID>" + bid + "</BID><comment>" + text + "</comment></Request>");
-            string listed = Ajax("<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>getComments</FunctionName><BID>" + bid + "</BID><pageSize>1000</pageSize></Request>");
+            string added = Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>comment</FunctionName><BID>" + bid + "</BID><comment>" + text + "</comment></Request>");
+            string listed = Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>getComments</FunctionName><BID>" + bid + "</BID><pageSize>1000</pageSize></Request>");
 
             Assert.Contains("success=\"1\"", added);
             Assert.Contains(text, listed);

@@ -24,5 +24,18 @@ namespace Enterprise.Tests
             Assert.True(newsletter.Confirm(newsletter.GetHash(subscriber)));
             Assert.Equal(Subscriber.FlagsType.Confirmed, newsletter.GetSubscriberByHash(newsletter.GetHash(subscriber)).Flags);
         }
+
+        [Fact]
+        public void AHashOfNoSubscriberOrWithAWrongSignatureIsRefused()
+        {
+            Newsletter newsletter = new Newsletter(new TestEnvironment());
+            Subscriber subscriber = newsletter.AddSubscriber("czytelnik" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example", "127.0.0.1");
+            string hash = System.Web.HttpUtility.UrlDecode(newsletter.GetHash(subscriber));
+
+            Assert.False(newsletter.Confirm("A" + hash));
+            Assert.False(newsletter.Confirm(Gemini.Utility.Cipher.Rindel.Encrypt("0#" + subscriber.Extension.CreateDate)));
+            Assert.Null(newsletter.GetSubscriberByHash("nie-hash"));
+            Assert.Equal(Subscriber.FlagsType.New, newsletter.GetSubscriberByHash(newsletter.GetHash(subscriber)).Flags);
+        }
     }
 }

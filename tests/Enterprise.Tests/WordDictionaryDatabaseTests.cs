@@ -33,5 +33,34 @@ namespace Enterprise.Tests
             search.NotInDelimited = true;
             Assert.Empty(dictionary.Restore(search));
         }
+
+        [Fact]
+        public void MeaningCommentOfATypeIsSavedRestoredByMeaningAndByWordAndGoesWithTheRemovedWord()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            WordDictionary dictionary = new WordDictionary(environment);
+            Gemini.Core.BL.Interface.BO.ILanguageDescription polish = environment.LanguageConfig.Get("pol");
+            LORLARIA.GM.N611.WordDictionary.BL.BO.Word word = dictionary.New("słowo" + Guid.NewGuid().ToString("N").Substring(0, 12), polish);
+            LORLARIA.GM.N611.WordDictionary.BL.BO.Meaning meaning = dictionary.NewMeaning(word, polish);
+            LORLARIA.GM.N611.WordDictionary.BL.BO.MeaningCommentType type = dictionary.NewMeaningCommentType();
+            type.Name = "Przykład";
+            Assert.True(dictionary.CreateMeaningCommentType(type));
+            try
+            {
+                LORLARIA.GM.N611.WordDictionary.BL.BO.MeaningComment comment = dictionary.NewMeaningComment(meaning, type);
+                comment.Value = "<p>Ala ma kota.</p>";
+                Assert.True(dictionary.Update(comment));
+
+                Assert.Equal(comment.Value, Assert.Single(dictionary.RestoreMeaningComment(meaning)).Value);
+                Assert.Equal(type.ID, Assert.Single(dictionary.RestoreMeaningComment(word, polish)).MeaningCommentTypeID);
+                Assert.True(dictionary.Remove(word));
+                Assert.Null(dictionary.Restore(word.ID));
+            }
+            finally
+            {
+                dictionary.RemoveMeaningCommentType(type);
+            }
+        }
     }
 }

@@ -6,7 +6,8 @@
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
      components (api.aspx): those of part 046 with the views of xsl/, those of the school e-learning
      (047) with the compiled views of 053-062; 047's login, student, instructor and account
-     components have no view in the tree. Component params: FolderPage's page size, ContainerPage's map
+     components have no view in the tree; those of the site variants (049, 034, 037, 043), named with
+     the variant's prefix, on 046's page views and the feedback, login and account views. Component params: FolderPage's page size, ContainerPage's map
      of a container's category value to the component it embeds ("value|component"), Rotator's image
      file under the project's folder (site/; {0} the image set's ID, {1} the image's). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
@@ -53,10 +54,28 @@
         <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" />
         <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" />
         <webpagecomponent name="Account" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accouts" class="Account" />
+        <webpagecomponent name="ZB1201StaticPage" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="ZB1201Folder" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="ZB1201ContainerPage" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="ContainerPage" file="c_containerpage">
+          <params><param name="Component"><value>indeks|AlphabeticalIndex</value></param></params>
+        </webpagecomponent>
+        <webpagecomponent name="ZB1201Feedback" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="Feedback" file="c_feedback" />
+        <webpagecomponent name="MS1503StaticPage" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="MS1503Folder" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="MS1503Feedback" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="Feedback" file="c_feedback_phone" />
+        <webpagecomponent name="QO1400StaticPage" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="QO1400Folder" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="QO1400Feedback" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="Feedback" file="c_feedback" />
+        <webpagecomponent name="QO1400Login" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Login" file="c_login" />
+        <webpagecomponent name="QO1400Account" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Account" file="c_account" />
+        <webpagecomponent name="TL1502StaticPage" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="TL1502Folder" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="TL1502Feedback" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="Feedback" file="c_feedback" />
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
+        <ajaxcomponent name="Login_Ajax" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Login_Ajax" file="c_login_ajax" />
       </ajaxcomponents>
       <apicomponents>
         <apicomponent name="Login_API" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login_API" />

@@ -14,5 +14,13 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
             : base(Environment)
         {
         }
+
+        /// <summary>
+        /// The site's pages are made under the client of the list they are made in.
+        /// </summary>
+        public override System.Collections.Generic.List<ClientDescription> GetClientList()
+        {
+            return new System.Collections.Generic.List<ClientDescription> { new ClientDescription(this, ClientID) };
+        }
     }
 }

@@ -149,11 +149,11 @@ namespace LORLARIA.WA.N310.StaticPage.BL
             public string Name { get { return _name; } }
 
             /// <summary>
-            /// Constructor is used just in GetClientList
+            /// Constructor is used just in GetClientList (the site variants' too)
             /// </summary>
             /// <param name="Parent"></param>
             /// <param name="ClientID"></param>
-            internal ClientDescription(StaticPage Parent, long ClientID)
+            public ClientDescription(StaticPage Parent, long ClientID)
             {
                 _ID = ClientID;
                 _name = Parent.Environment.Translator[Parent.Name, Dictionary.TranslationKey.GetTranslationKeyClient(ClientID)];

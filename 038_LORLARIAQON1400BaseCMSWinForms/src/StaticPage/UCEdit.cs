@@ -4,10 +4,19 @@ using LORLARIA.WA.N310.StaticPage.WinForms;
 namespace LORLARIA.QO.N1400.BaseCMS.WinForms.StaticPage
 {
     /// <summary>
-    /// Static page editing screen; all behaviour comes from the generic base.
+    /// Static page editing screen: the generic base on the site's own business logic.
     /// </summary>
     public class UCEdit : UCStaticPageEdit<UCStaticPageDetails>
     {
+        /// <summary>
+        /// The site's own static page logic, so that its pages are made and kept under its client.
+        /// </summary>
+        private LORLARIA.QO.N1400.BaseCMS.BL.StaticPage _blStaticPage = null;
+        protected override LORLARIA.WA.N310.StaticPage.BL.StaticPage BLStaticPage
+        {
+            get { if (_blStaticPage == null) { _blStaticPage = new LORLARIA.QO.N1400.BaseCMS.BL.StaticPage((Gemini.Core.BL.Interface.IEnvironment)Environment); } return _blStaticPage; }
+        }
+
         public UCEdit()
         {
         }

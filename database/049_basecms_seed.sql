@@ -10,7 +10,7 @@
 --   /<prefix>.html                      the home page (the site's default page), a static page
 --   /<prefix>/aktualnosci.html          a folder (the variant's folder client) with one page under it
 --   /<prefix>/aktualnosci/witamy.html   a static page of the folder
---   /<prefix>/kontakt.html              a static page with the variant's feedback form
+--   /<prefix>/formularz.html            a static page with the variant's feedback form
 --   /zb1201/aktualnosci/indeks.html     ZB's container page in the folder (category 'indeks' of 045's seed)
 --   /qo1400/konto.html                  QO's customer page: login, registration, reminder and account
 -- Static pages carry the variant's clients (<base>001 static page, <base>002 folder; ZB's container page
@@ -115,7 +115,7 @@ BEGIN
     PERFORM pg_temp.site_page(site_id, prefix || ' strona', folder_id, '/' || prefix || '/aktualnosci/witamy.html', 'Witamy',
         false, 3, base + 1, pg_temp.site_static(base + 1, 'Witamy', '<p>Serwis ' || prefix || ' rusza.</p>',
         '<p>Dziś otwieramy serwis.</p>'));
-    PERFORM pg_temp.site_page(site_id, prefix || ' kontakt', NULL, '/' || prefix || '/kontakt.html', 'Kontakt', false, 2,
+    PERFORM pg_temp.site_page(site_id, prefix || ' kontakt', NULL, '/' || prefix || '/formularz.html', 'Kontakt', false, 2,
         base + 1, pg_temp.site_static(base + 1, 'Kontakt', NULL, '<p>Napisz do nas.</p>'));
 
     UPDATE "PIWA300_WebSite" SET "DefaultDomainID" = domain_id, "DefaultWebPageID" = home_id WHERE "ID" = site_id;

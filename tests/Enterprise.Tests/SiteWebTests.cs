@@ -110,8 +110,8 @@ namespace Enterprise.Tests
             string sender = Unique("jan");
             string text = Guid.NewGuid().ToString("N");
 
-            Assert.DoesNotContain("class=\"sent\"", Request("/" + Site + "/kontakt.html", Form: Name + "=Jan+Kowalski&" + Email + "=&" + Message + "=" + text + More));
-            Request("/" + Site + "/kontakt.html", Form: Name + "=Jan+Kowalski&" + Email + "=" + Uri.EscapeDataString(sender) + "&" + Message + "=" + text + More);
+            Assert.DoesNotContain("class=\"sent\"", Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=&" + Message + "=" + text + More));
+            Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=" + Uri.EscapeDataString(sender) + "&" + Message + "=" + text + More);
 
             string mail = Assert.Single(Mails(text));
             Assert.Contains("Cc: " + sender, mail);

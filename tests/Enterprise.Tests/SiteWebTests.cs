@@ -142,9 +142,10 @@ namespace Enterprise.Tests
         public void OverAjaxACustomerRegistersIsRefusedUntilConfirmedThenLogsInAndOut()
         {
             string email = Unique("adam");
+            string page = "http://" + new Uri(_site.Address).Host + "/qo1400/konto.html";
 
-            string registered = Ajax("register", "<name>Adam</name><surname>Nowak</surname><email>" + email + "</email><password>haslo2</password><url>http://127.0.0.1/qo1400/konto.html</url>");
-            string confirm = Regex.Match(registered, "confirmationemail=\"http://127.0.0.1/qo1400/konto.html(\\?confirm=[^\"]+)\"").Groups[1].Value;
+            string registered = Ajax("register", "<name>Adam</name><surname>Nowak</surname><email>" + email + "</email><password>haslo2</password><url>" + page + "</url>");
+            string confirm = Regex.Match(registered, "confirmationemail=\"" + Regex.Escape(page) + "(\\?confirm=[^\"]+)\"").Groups[1].Value;
             Assert.Contains("<Confirmation success=\"0\" />", Ajax("login", "<login_email>" + email + "</login_email><login_password>haslo2</login_password>"));
             Assert.Contains(Mails(email), m => m.Contains(confirm));
             Request("/qo1400/konto.html" + WebUtility.HtmlDecode(confirm));

@@ -45,6 +45,8 @@
         <webpagecomponent name="RelatedWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N320.RelatedWebPages.WebApplication" class="RelatedWebPages" file="c_relatedwebpages" />
         <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
         <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
+        <!-- The municipalities' voting panel (040), with its views of xsl/. -->
+        <webpagecomponent name="PanelGlosowania" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania" file="c_panelglosowania" />
         <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
@@ -56,6 +58,7 @@
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
+        <ajaxcomponent name="PanelGlosowania_Ajax" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania_Ajax" file="c_panelglosowania_ajax" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
       </ajaxcomponents>
       <apicomponents>

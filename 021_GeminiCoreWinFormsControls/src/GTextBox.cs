@@ -25,9 +25,9 @@ namespace Gemini.Core.WinForms.Controls
 			Integer,
 			Long,
 			// The screens' other names: digits only, or no limit on the typed characters.
-			Digit=Integer, NATURAL_NUMBER=Integer, NumberOnly=Integer, Numeric=Integer, OnlyDigits=Integer, NonZeroInteger=Integer, INT=Integer, InputDigit_MaskInteger=Integer,
+			Digit=Integer, NATURAL_NUMBER=Integer, NumberOnly=Integer, Numeric=Integer, OnlyDigits=Integer, NonZeroInteger=Integer, INT=Integer, InputDigit_MaskInteger=Integer, Mask=Integer,
 			NONE=None, Text=None, TEXT=None, String=None, STRING=None, Normal=None, Free=None, Default=None, Standard=None, GeneralText=None, General=None, Simple=None,
-			Any=None, ALL=None, NoControl=None, NoConditionsCheck=None, NotRestricted=None, InputString=None, AsString=None, InputTypeText=None, Regular=None, Mask=None, wzorzec=None,
+			Any=None, ALL=None, NoControl=None, NoConditionsCheck=None, NotRestricted=None, InputString=None, AsString=None, InputTypeText=None, Regular=None, wzorzec=None,
 			Alpha=None, Alfabetyczny=None, Alfanumeric=None, Alphanumeric=None, AlphaNumeric=None, ToUpper=None, Double=None, Binary=None
 		}
 		#region Fields

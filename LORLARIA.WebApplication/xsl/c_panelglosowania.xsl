@@ -12,7 +12,7 @@
           <xsl:if test="IsConfirmURL = 1">
             <xsl:choose>
               <xsl:when test="SuccessConfirm = 1">
-                <p class="potwierdzenie">Głos z adresu <xsl:value-of select="Email" /> na gminę <xsl:value-of select="Gmina/@Nazwa" /> (powiat <xsl:value-of select="Gmina/@Powiat" />) został potwierdzony. Głosy gminy: <xsl:value-of select="Gmina/@LiczbaGlosow" />.</p>
+                <p class="potwierdzenie">Głos z adresu <xsl:value-of select="Email" /> na gminę <xsl:value-of select="Gmina/@Nazwa" /><xsl:if test="Gmina/@Powiat != ''"> (powiat <xsl:value-of select="Gmina/@Powiat" />)</xsl:if> został potwierdzony. Głosy gminy: <xsl:value-of select="Gmina/@LiczbaGlosow" />.</p>
               </xsl:when>
               <xsl:otherwise>
                 <p class="potwierdzenie">Nie potwierdzono głosu: link jest nieważny lub głos był już potwierdzony.</p>

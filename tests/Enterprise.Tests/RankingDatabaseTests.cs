@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using LORLARIA.RG.N1504.BL;
 using Xunit;
@@ -37,6 +38,37 @@ namespace Enterprise.Tests
             Assert.True(ranking.Gmina.PotwierdzGlos(email, gminaID, glosID));
             Assert.False(ranking.Gmina.PotwierdzGlos(email, gminaID, glosID));
             Assert.Equal(1, ranking.ViewGmina.Restore(gminaID).LiczbaGlosow);
+        }
+
+        [Fact]
+        public void MunicipalitiesAreSearchedByProvinceAndKind()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            RankingGmin ranking = new RankingGmin(environment);
+            LORLARIA.RG.N1504.BL.BO.Gmina.Search search = new LORLARIA.RG.N1504.BL.BO.Gmina.Search();
+            search.WojewodztwoID = ranking.Wojewodztwo.Restore().First(w => w.Value == "małopolskie").ID;
+            search.RodzajGminyID = ranking.RodzajGminy.Restore().First(r => r.Value == "gmina wiejska").ID;
+
+            Assert.Equal(new[] { "Poronin", "Zielonki" }, ranking.Gmina.Restore(search).Select(g => g.Nazwa));
+        }
+
+        [Fact]
+        public void VotesMailedButNotConfirmedAreSetAsideSoTheirAddressesMayVoteAgain()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            RankingGmin ranking = new RankingGmin(environment);
+            LORLARIA.RG.N1504.BL.BO.Gmina gmina = ranking.Gmina.RestoreByNazwa("Skawina").Single();
+            string unconfirmed = "wyborca" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example";
+            string confirmed = "wyborca" + Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example";
+            ranking.Gmina.Glosuj(unconfirmed, gmina, null);
+            Assert.True(ranking.Gmina.PotwierdzGlos(confirmed, gmina.ID, ranking.Gmina.Glosuj(confirmed, gmina, null)));
+
+            ranking.Gmina.BackupNotConfirmed();
+
+            Assert.True(ranking.Gmina.Glosuj(unconfirmed, gmina, null) > 0);
+            Assert.Equal(-1, ranking.Gmina.Glosuj(confirmed, gmina, null));
         }
     }
 }

@@ -106,7 +106,8 @@ namespace LORLARIA.CM.N213.CSS.WinForms
 
             _dataGridManager = new GDataManager<CSSHeaderView, LORLARIA.FM.N000.Base.BL.BO.Base.Search>(DataGridView);
             _dataGridManager.SaveMode = GDataManagerSaveMode.Always;
-            _dataGridManager.AllowedActions = Gemini.Core.WinForms.Controls.Type.ControlActionType.General;
+            // General is Custom (the enum's aliases), which offers no Save: the edited header is saved from the ribbon.
+            _dataGridManager.AllowedActions = Gemini.Core.WinForms.Controls.Type.ControlActionType.General | Gemini.Core.WinForms.Controls.Type.ControlActionType.Save;
             _dataGridManager.InitColumns("ID", "WebSiteName");
             // Captions go in the same order as the columns in InitColumns: ID first, then
             // WebSiteName.

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
 using LORLARIA.WinForms;
+using LORLARIA.CM.N214.FTP.BL.BO;
 using Xunit;
 using Environment = LORLARIA.WinForms.Environment;
 
@@ -36,7 +40,7 @@ namespace Enterprise.Tests
 
         #region Helpers (as AdminClientTests)
 
-        private static string Unique(string Prefix)
+        internal static string Unique(string Prefix)
         {
             return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
@@ -114,6 +118,46 @@ namespace Enterprise.Tests
             return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
         }
 
+        /// <summary>
+        /// The configuration's FTP server (the upload manager's window params): the local one.
+        /// </summary>
+        internal static string FtpSetting(string Name)
+        {
+            return TestEnvironment.LoadConfig().SelectSingleNode("windows/window[@name='PI.CM.212.FTPClient.WinForms']/params/param[@name='" + Name + "']/@value").Value;
+        }
+
+        /// <summary>
+        /// A server definition for the configuration's FTP server, as a test of its own needs it.
+        /// </summary>
+        internal static FTPServer DefineServer(LORLARIA.CM.N214.FTP.BL.FTP Ftp)
+        {
+            FTPServer server = Ftp.Server.New();
+            server.Name = Unique("ftp");
+            server.Address = FtpSetting("server");
+            server.Port = int.Parse(FtpSetting("port"));
+            server.Path = FtpSetting("remote_dir");
+            server.HttpAccess = "ftp://" + server.Address + ":" + server.Port + "/" + server.Path + "/";
+            Ftp.Server.Save(server);
+            return server;
+        }
+
+        internal static string TempFile(string Name, bool Image)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Unique("cm") + Name);
+            if (Image)
+            {
+                using (Bitmap bitmap = new Bitmap(40, 30))
+                {
+                    bitmap.Save(file, ImageFormat.Png);
+                }
+            }
+            else
+            {
+                File.WriteAllText(file, "Plik " + Name);
+            }
+            return file;
+        }
+
         #endregion
 
         [Fact]
@@ -153,6 +197,84 @@ namespace Enterprise.Tests
             Find<GMemoEdit>(screen, "_gMemoEditHeader").Text = string.Empty;
             Ribbon(main, "Save");
             Assert.Null(css.CSSHeader.RestoreByWebSiteID(site));
+        }
+
+        [Fact]
+        public void FTPServerIsDefinedFromItsList()
+        {
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "PI.CM.214.FTP.WinForms", "Control_101").WindowsFormsControl;
+            string name = Unique("ftp");
+            When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FNewFTPServer>(f =>
+            {
+                Find<GTextBox>(f, "_textBoxFTPServerName").Text = name;
+                Find<Button>(f, "_buttonOK").PerformClick();
+            });
+            Ribbon(main, "New");
+            Find<GTextBox>(screen, "_gTextBoxFTPServerAddress").Text = FtpSetting("server");
+            Find<GTextBox>(screen, "_gTextBoxFTPServerPort").Text = FtpSetting("port");
+            Find<GTextBox>(screen, "_gTextBoxFTPServerPath").Text = FtpSetting("remote_dir");
+            Find<GTextBox>(screen, "_gTextBoxFTPServerUsername").Text = "anonymous";
+            Find<GTextBox>(screen, "_gTextBoxFTPServerPassword").Text = "cm@example.com";
+            Find<GTextBox>(screen, "_gTextBoxFTPServerHTTPAccess").Text = "ftp://" + FtpSetting("server") + "/" + FtpSetting("remote_dir") + "/";
+            Ribbon(main, "Save");
+
+            LORLARIA.CM.N214.FTP.BL.FTP ftp = new LORLARIA.CM.N214.FTP.BL.FTP(new TestEnvironment());
+            FTPServer server = ftp.Server.Restore().Single(s => s.Name == name);
+            Assert.Equal(FtpSetting("server"), server.Address);
+            Assert.Equal(int.Parse(FtpSetting("port")), server.Port);
+            Assert.Contains(Rows(screen).Cast<LORLARIA.CM.N214.FTP.WinForms.FTPServerView>(), v => v.Source.ID == server.ID);
+            Assert.True(ftp.Server.Remove(server).Success);
+        }
+
+        [Fact]
+        public void FileImageAndThumbnailAreUploadedAndListedWithAPreview()
+        {
+            MainWindow main = Open();
+            LORLARIA.CM.N214.FTP.BL.FTP ftp = new LORLARIA.CM.N214.FTP.BL.FTP(new TestEnvironment());
+            FTPServer server = DefineServer(ftp);
+            Control screen = Show<IControl>(main, "PI.CM.214.FTP.WinForms", "Control_102").WindowsFormsControl;
+            When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewFile>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = server.ID;
+                Find<GButtonEditFile>(f, "_gButtonEditFile").Text = TempFile(".pdf", false);
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "New");
+            var extension = new LORLARIA.CM.N214.FTP.WinForms.FTPImageToolbarExtension((LORLARIA.FM.N000.Base.WinForms.Classes.BasePlugin)((IControl)screen).Plugin);
+            When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewImageFile>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = server.ID;
+                Find<GButtonEditFile>(f, "_gButtonEditFile").Text = TempFile(".png", true);
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            string image = extension.GetImageInformation(true)[0];
+            When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewThumbnailFile>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = server.ID;
+                Find<GButtonEditFile>(f, "_gButtonEditFile").Text = TempFile(".png", true);
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            string[] thumbnail = extension.GetThumbnailInformation(true);
+
+            List<FTPFile> files = ftp.File.Restore().Where(f => f.FTPServerID == server.ID).ToList();
+            Assert.Equal(new[] { FTPFile.FileType.Documnet, FTPFile.FileType.Images, FTPFile.FileType.Images, FTPFile.FileType.Images }, files.Select(f => f.TypeID).ToArray());
+            Assert.Equal(new[] { image, thumbnail[1], thumbnail[0] }, files.Skip(1).Select(f => ftp.File.GetURL(f)));
+            Gemini.Lib.FTP.Client client = new Gemini.Lib.FTP.Client(server.Address, server.Port.Value, server.Path, null, null);
+            Assert.All(files, f => Assert.True(client.CheckFileExists(f.ServerName)));
+
+            Ribbon(main, "Refresh");
+            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
+            rows.Position = Rows(screen).Cast<LORLARIA.CM.N214.FTP.WinForms.FTPFileView>().ToList().FindIndex(v => v.Source.ID == files[1].ID);
+            Find<GCheckBox>(screen, "_gCheckBoxFTPFilePreview").Checked = true;
+            PictureBox preview = All(screen).OfType<LORLARIA.CM.N214.FTP.WinForms.UCTabFTPFileDetails>().First().PictureBox;
+            Assert.Equal(image, preview.ImageLocation);
+            for (int i = 0; i < 100 && preview.Image == null; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal(new Size(40, 30), preview.Image.Size);
         }
     }
 }

@@ -78,7 +78,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
         
         private void InitAll()
         {
-            _ftpServerSettings = new FtpServerSettings("203.0.113.10", 21, String.Concat("jdoe", "\\"), "jdoe", "PASSWORD_PLACEHOLDER", "");
+            // The server is the one the configuration gives in the params of the plug-in's window.
+            Gemini.Core.BL.Interface.IParamConfig settings = Plugin.Description.Params;
+            _ftpServerSettings = new FtpServerSettings(settings["server"].Value, Int32.Parse(settings["port"].Value), settings["remote_dir"].Value, settings["login"].Value, settings["password"].Value, "");
 
             this.SetToolBar(_dataNavigator);
 
@@ -476,7 +478,15 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
         {
             SHFILEINFO fInfo = new SHFILEINFO();
 
-            Win32.SHGetFileInfo(FileName, 0, ref fInfo, (uint)Marshal.SizeOf(fInfo), (uint)(Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON));
+            try
+            {
+                Win32.SHGetFileInfo(FileName, 0, ref fInfo, (uint)Marshal.SizeOf(fInfo), (uint)(Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON));
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // No shell32 (Mono on Linux): the application's icon, so each listed file still has its image.
+                return SystemIcons.Application;
+            }
 
             // A zero handle means no icon was returned, and null is passed back.
             if (fInfo.hIcon.ToInt32() > 0)

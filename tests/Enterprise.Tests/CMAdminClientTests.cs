@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
@@ -275,6 +276,33 @@ namespace Enterprise.Tests
                 System.Threading.Thread.Sleep(50);
             }
             Assert.Equal(new Size(40, 30), preview.Image.Size);
+        }
+
+        [Fact]
+        public void UploadManagerListsALocalFolderAndSendsAFileThenDownloadedAndDeleted()
+        {
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "PI.CM.212.FTPClient.WinForms", "Control_102").WindowsFormsControl;
+            string file = TempFile(".txt", false), name = Path.GetFileName(file);
+            TreeView tree = Find<TreeView>(screen, "_tree");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "/");
+            tree.SelectedNode = tree.SelectedNode.Nodes.Cast<TreeNode>().First(n => n.Text.Trim('/') == "tmp");
+            ListView files = Find<ListView>(screen, "_lstFiles");
+            files.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+            ListView transfers = Find<ListView>(screen, "_lstTransfer");
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(transfers,
+                new object[] { new DragEventArgs(new DataObject(files.SelectedItems), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            transfers.Items[0].Selected = true;
+            transfers.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Wyślij").PerformClick();
+            Assert.Equal("Wysłano", transfers.Items[0].SubItems[2].Text);
+
+            LORLARIA.CM.NORRELIO.FTPClient.BL.FtpTransfer ftp = (LORLARIA.CM.NORRELIO.FTPClient.BL.FtpTransfer)transfers.Items[0].Tag;
+            string copy = Path.GetTempFileName();
+            ftp.Download(name, copy);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
+            ftp.Delete(name);
+            Assert.True(ftp.Transfered);
+            Assert.False(ftp.Exists(name));
         }
     }
 }

@@ -450,7 +450,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
         }
 
         /// <summary>
-        /// Builds the path from the root down, skipping My Computer and always ending with "\". For
+        /// Builds the path from the root down, skipping My Computer and always ending with the
+        /// system's separator, once (Mono on Linux lists no folder of a path written with "\", and
+        /// takes "//" for a network path: its drive is "/"). For
         /// example, "System32" under "Windows" under "C:" gives "C:\Windows\System32\", so a file
         /// name can be appended directly.
         /// </summary>
@@ -468,10 +470,10 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
                 ti = (TreeItemType)Node.Tag;
                 if ((ti & TreeItemType.MyComputer) != TreeItemType.MyComputer)
                 {
-                    sPath = String.Format("{0}\\{1}",Node.Text, sPath);
+                    sPath = String.Format("{0}{1}{2}", Node.Text.TrimEnd(System.IO.Path.DirectorySeparatorChar), System.IO.Path.DirectorySeparatorChar, sPath);
                 }
             }
-            return String.Format("{0}\\", sPath);
+            return String.Format("{0}{1}", sPath.TrimEnd(System.IO.Path.DirectorySeparatorChar), System.IO.Path.DirectorySeparatorChar);
         }
 
         private System.Drawing.Icon GetFileIcon(String FileName)

@@ -165,7 +165,7 @@ namespace Enterprise.Tests
         public void CSSStyleIsCreatedEditedAndSavedFromItsList()
         {
             MainWindow main = Open();
-            Control screen = Show<IControl>(main, "PI.CM.213.CSS.WinForms", "Control_101").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "Style CSS", "Style").WindowsFormsControl;
             string name = Unique("styl");
             When<LORLARIA.CM.N213.CSS.WinForms.Dialog.FNewCSS>(f =>
             {
@@ -185,7 +185,7 @@ namespace Enterprise.Tests
         public void SiteStyleSheetHeaderIsEditedAndSavedFromTheSiteList()
         {
             MainWindow main = Open();
-            Control screen = Show<IControl>(main, "PI.CM.213.CSS.WinForms", "Control_102").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "Style CSS", "Nagłówki styli witryn").WindowsFormsControl;
             BindingSource sites = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
             sites.Position = Rows(screen).Cast<LORLARIA.CM.N213.CSS.WinForms.CSSHeaderView>().ToList().FindIndex(v => v.WebSiteName == "localhost");
             long? site = ((LORLARIA.CM.N213.CSS.WinForms.CSSHeaderView)sites.Current).Source.ID;
@@ -204,7 +204,7 @@ namespace Enterprise.Tests
         public void FTPServerIsDefinedFromItsList()
         {
             MainWindow main = Open();
-            Control screen = Show<IControl>(main, "PI.CM.214.FTP.WinForms", "Control_101").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "FTP", "Serwery FTP").WindowsFormsControl;
             string name = Unique("ftp");
             When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FNewFTPServer>(f =>
             {
@@ -234,7 +234,7 @@ namespace Enterprise.Tests
             MainWindow main = Open();
             LORLARIA.CM.N214.FTP.BL.FTP ftp = new LORLARIA.CM.N214.FTP.BL.FTP(new TestEnvironment());
             FTPServer server = DefineServer(ftp);
-            Control screen = Show<IControl>(main, "PI.CM.214.FTP.WinForms", "Control_102").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "FTP", "Pliki FTP").WindowsFormsControl;
             When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewFile>(f =>
             {
                 Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = server.ID;
@@ -282,7 +282,7 @@ namespace Enterprise.Tests
         public void UploadManagerListsALocalFolderAndSendsAFileThenDownloadedAndDeleted()
         {
             MainWindow main = Open();
-            Control screen = Show<IControl>(main, "PI.CM.212.FTPClient.WinForms", "Control_102").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "Klient FTP", "Menadżer wysyłania").WindowsFormsControl;
             string file = TempFile(".txt", false), name = Path.GetFileName(file);
             TreeView tree = Find<TreeView>(screen, "_tree");
             tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "/");

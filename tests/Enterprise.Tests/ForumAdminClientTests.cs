@@ -99,13 +99,15 @@ namespace Enterprise.Tests
             Find<Button>(Form, ButtonName).PerformClick();
         }
 
+        private static readonly string[] Captions = { "Elementy forum", "Struktura forum", "Przenoszenie tematów", "Szybka moderacja postów", "Zakazane słowa" };
+
         /// <summary>
         /// Opens the forum plug-in's screen of the given object ID from the main window's menu.
         /// </summary>
         private Control Show(int ObjectID)
         {
-            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "PI.GM.612.Forum.WinForms");
-            menu.DropDownItems[ObjectID - BL.Dictionary.Objects.UI.ForumElement].PerformClick();
+            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Forum");
+            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Captions[ObjectID - BL.Dictionary.Objects.UI.ForumElement]).PerformClick();
             Application.DoEvents();
             return _main.SelectedControl.WindowsFormsControl;
         }

@@ -4,7 +4,9 @@
      the plug-ins) with the web sections below added, so the two share one connection string.
      The web sections: the page components (assembly, namespace and class the engine creates, file the
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
-     components (api.aspx): those of part 046 with the views of xsl/, those of the school e-learning
+     components (api.aspx): those of part 046 with the views of xsl/, the course page and the exercise player
+     of the e-learning engine (025: Course with its view xsl/c_course.xsl, GM_ELearning_Ajax with the
+     exercise player c_ajax_elearning of 054, which draws the engine's exercise document), those of the school e-learning
      (047) with the compiled views of 053-062; 047's login, student, instructor and account
      components have no view in the tree. Component params: FolderPage's page size, ContainerPage's map
      of a container's category value to the component it embeds ("value|component"), Rotator's image
@@ -45,6 +47,7 @@
         <webpagecomponent name="RelatedWebPages" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N320.RelatedWebPages.WebApplication" class="RelatedWebPages" file="c_relatedwebpages" />
         <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
         <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
+        <webpagecomponent name="Course" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="Course" file="c_course" />
         <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
@@ -56,6 +59,7 @@
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
+        <ajaxcomponent name="GM_ELearning_Ajax" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
       </ajaxcomponents>
       <apicomponents>

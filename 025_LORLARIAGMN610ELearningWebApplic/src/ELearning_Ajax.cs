@@ -331,7 +331,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             Exercise.XMLValue = ExerciseXML.OuterXml;
             XML.Element.Start("ComponentXML");
             XML.Element.Start("content");
-            XML.Element.WriteRawXML(Exercise.PlainXMLValue);
+            XML.Element.WriteRawXML(ExerciseXML.DocumentElement.OuterXml);
             XML.Element.End();
             // All IDs are 0, which tells the client there is no real exercise to navigate from.
             XML.Element.Add<int>("contextObjectID", 0);
@@ -349,7 +349,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
                 XmlDocument menuXML = BLELearning.Course.GetXMLMenu(Param.Course, Param.ContextObjectID, Param.Mode, this.WebPageEngine.IsUserAuthorized);
                 XML.Element.Start("ComponentXML");
                 XML.Element.Start("content");
-                XML.Element.WriteRawXML(menuXML.OuterXml);
+                XML.Element.WriteRawXML(menuXML.DocumentElement.OuterXml);
                 XML.Element.End();
                 XML.Element.End();
             }

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Controls;
+using Gemini.Core.WinForms.Interface;
+using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
+using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
+using LORLARIA.WinForms;
+using Xunit;
+using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
+using Environment = LORLARIA.WinForms.Environment;
+using GM = LORLARIA.GM.N610.ELearning.WinForms;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The e-learning plug-in's screens (011) as the administrator drives them from the admin
+    /// client's menu, against the database behind the stand-in.
+    /// </summary>
+    public class GMAdminClientTests : IDisposable
+    {
+        private readonly List<string> _messages = new List<string>();
+        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
+        private readonly List<IDisposable> _opened = new List<IDisposable>();
+        private readonly ELearningBL.ELearning _bl = new ELearningBL.ELearning(new TestEnvironment());
+
+        public GMAdminClientTests()
+        {
+            Application.Idle += Answer;
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
+            _opened.ForEach(o => o.Dispose());
+            Assert.Empty(_messages);
+        }
+
+        #region Helpers
+
+        private static string Unique(string Prefix)
+        {
+            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>
+        /// Dialogs are answered by the first waiting answer that takes them; a message box or a
+        /// screen's message is noted (the test fails) and closed.
+        /// </summary>
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
+                if (answer != null)
+                {
+                    _answers.Remove(answer);
+                }
+                else
+                {
+                    _messages.Add(form.GetType().Name + ": " + string.Join(" ", All(form).Select(c => c.Text)));
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        private void When<T>(Action<T> Act) where T : Form
+        {
+            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
+        }
+
+        private static IEnumerable<Control> All(Control Root)
+        {
+            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static T Find<T>(Control Root, string Name) where T : Control
+        {
+            return (T)Root.Controls.Find(Name, true).First();
+        }
+
+        private MainWindow Open()
+        {
+            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
+            LoginWindow login = new LoginWindow(environment);
+            _opened.Add(login);
+            login.Show();
+            Find<GTextBox>(login, "_txtLogin").Text = "admin";
+            Find<GTextBox>(login, "_txtPassword").Text = "admin";
+            Find<Button>(login, "_btnOk").PerformClick();
+            MainWindow main = new MainWindow(environment);
+            _opened.Add(main);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>
+        /// Opens a screen from the e-learning menu by its caption and gives the screen in front.
+        /// </summary>
+        private static T Show<T>(MainWindow Main, string Caption) where T : IControl
+        {
+            Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "E-learning").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
+            Application.DoEvents();
+            return (T)Main.SelectedControl;
+        }
+
+        /// <summary>
+        /// Clicks the ribbon button of the screen's action (its title key shows as the hint).
+        /// </summary>
+        private static void Ribbon(MainWindow Main, string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IList<object> Rows(Control Screen)
+        {
+            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
+        }
+
+        /// <summary>
+        /// A tab of a details screen reads its object when it is first shown.
+        /// </summary>
+        private static void Tab(Control Details, int Index)
+        {
+            All(Details).OfType<GTabControl>().First().SelectedTabPageIndex = Index;
+            Application.DoEvents();
+        }
+
+        #endregion
+
+        [Fact]
+        public void CourseIsCreatedDescribedSavedAndFoundBySearch()
+        {
+            MainWindow main = Open();
+            var list = Show<GM.Course.UCCourseList>(main, "Kursy");
+            string title = Unique("Kurs ");
+            When<GM.Course.FNewCourse>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = title;
+                Find<Button>(f, "_buttonOK").PerformClick();
+            });
+            Ribbon(main, "New");
+
+            var details = (GM.Course.UCCourseDetails)list.ControlList[0];
+            Assert.Equal(title, details.DataManager.Current.Title);
+            long? id = details.DataManager.Current.ID;
+            Find<GTextBox>(details, "_gTextBoxTitle").Text = title + " 2";
+            Tab(details, 2);
+            Find<GTextBox>(details, "_gTextBoxMetaKeywords").Text = "kurs, test";
+            LORLARIA.FM.N000.Base.WinForms.HtmlEditor.SetHtml(Find<MSDN.Html.Editor.HtmlEditorControl>(details, "_htmlEditorControlDescription"), "<p>Opis kursu</p>");
+            Ribbon(main, "Save");
+
+            ELearningBL.BO.Course saved = _bl.Course.Restore(id);
+            Assert.Equal(title + " 2", saved.Title);
+            Assert.Equal("kurs, test", saved.MetaKeywords);
+            Assert.Contains("Opis kursu", saved.Description);
+            Assert.Equal("pol", saved.ISO639_3);
+
+            When<GM.Course.FSearchCourse>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = title + " 2";
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "Search");
+            Assert.Equal(new[] { id }, Rows(list.WindowsFormsControl).Cast<GM.Course.CourseView>().Select(v => v.Course.ID));
+        }
+
+        [Fact]
+        public void CourseWithStatisticsIsRemovedAfterTheWarning()
+        {
+            TestEnvironment learner = new TestEnvironment();
+            learner.SignIn("admin");
+            ELearningBL.ELearning bl = new ELearningBL.ELearning(learner);
+            ELearningBL.BO.Course course = bl.Course.New();
+            course.Title = Unique("Kurs ");
+            course.ISO639_3 = "pol";
+            bl.Course.Save(course);
+            ELearningBL.BO.Unit unit = bl.Unit.New();
+            unit.Title = course.Title;
+            bl.Unit.Save(unit);
+            bl.Course.UnitRelation.Add(course, unit);
+            ELearningBL.BO.Exercise exercise = bl.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text;
+            exercise.Title = course.Title;
+            bl.Exercise.Save(exercise);
+            bl.Unit.ExerciseRelation.Add(unit, exercise);
+            bl.Exercise.Render.Load(1, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, true);
+
+            MainWindow main = Open();
+            var list = Show<GM.Course.UCCourseList>(main, "Kursy");
+            When<GM.Course.FSearchCourse>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = course.Title;
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "Search");
+            string warning = null;
+            When<GM.Course.FRemoveCourse>(f =>
+            {
+                warning = Find<GLabel>(f, "_gLabelMessage").Text;
+                Find<Button>(f, "_buttonOK").PerformClick();
+            });
+            // The list offers no Delete (its actions leave it out); the details remove as a list's Delete would.
+            Assert.True(((GM.Course.UCCourseDetails)list.ControlList[0]).Remove());
+
+            Assert.Equal(string.Format(ELearningBL.Dictionary.Text.Course_ConfirmRemoveConnectedWithStatistic.Value, course.Title), warning);
+            Assert.Null(_bl.Course.Restore(course.ID));
+            Assert.NotNull(_bl.Unit.Restore(unit.ID));
+        }
+    }
+}

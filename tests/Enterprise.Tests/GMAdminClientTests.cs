@@ -23,10 +23,13 @@ namespace Enterprise.Tests
         private readonly List<string> _messages = new List<string>();
         private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
         private readonly List<IDisposable> _opened = new List<IDisposable>();
-        private readonly ELearningBL.ELearning _bl = new ELearningBL.ELearning(new TestEnvironment());
+        private readonly ELearningBL.ELearning _bl;
 
         public GMAdminClientTests()
         {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            _bl = new ELearningBL.ELearning(environment);
             Application.Idle += Answer;
         }
 
@@ -212,6 +215,105 @@ namespace Enterprise.Tests
             Assert.Equal(string.Format(ELearningBL.Dictionary.Text.Course_ConfirmRemoveConnectedWithStatistic.Value, course.Title), warning);
             Assert.Null(_bl.Course.Restore(course.ID));
             Assert.NotNull(_bl.Unit.Restore(unit.ID));
+        }
+
+        [Fact]
+        public void UnitIsGivenExercisesInTheOrderTheyArePicked()
+        {
+            ELearningBL.BO.Unit unit = _bl.Unit.New();
+            unit.Title = Unique("Lekcja ");
+            unit.ISO639_3 = "pol";
+            _bl.Unit.Save(unit);
+            long?[] exercises = new long?[2];
+            for (int i = 0; i < 2; i++)
+            {
+                ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
+                exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text;
+                exercise.Title = unit.Title + " " + i;
+                _bl.Exercise.Save(exercise);
+                exercises[i] = exercise.ID;
+            }
+
+            MainWindow main = Open();
+            var list = Show<GM.Unit.UCUnitList>(main, "Lekcje");
+            When<GM.Unit.FSearchUnit>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = unit.Title;
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "Search");
+            var details = (GM.Unit.UCUnitDetails)list.ControlList[0];
+            Assert.Equal(unit.ID, details.DataManager.Current.ID);
+            Tab(details, 1);
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
+            {
+                DataGridView grid = All(f).OfType<DataGridView>().First(g => !(g is GDataGridView));
+                grid.ClearSelection();
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    row.Selected = exercises.Contains(((GM.Exercise.ExerciseView)row.DataBoundItem).Exercise.ID);
+                }
+                Find<Button>(f, "_btnOK").PerformClick();
+            });
+            Ribbon(main, "Dolaczcwiczenie");
+
+            Assert.Equal(exercises, _bl.Exercise.Restore(unit).Select(e => e.ID));
+            Assert.Equal(exercises, Rows(All(details).OfType<GM.Unit.UCTabUnitExercises>().First()).Cast<GM.Unit.ExerciseView>().Select(v => v.Exercise.ID));
+        }
+
+        [Fact]
+        public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedPickedListedAndOfferedForRemovalOnceUnused()
+        {
+            MainWindow main = Open();
+            Control options = Show<IControl>(main, "Opcje modułu").WindowsFormsControl;
+            Find<GCheckBox>(options, "_gCheckBoxBranch_IsDynamic").Checked = true;
+            Ribbon(main, "Save");
+            Assert.True(_bl.Categorizatoin.IsCategoryDynamic(ELearningBL.Dictionary.CategoryType.Branch));
+
+            ELearningBL.BO.Course course = _bl.Course.New();
+            course.Title = Unique("Kurs ");
+            course.ISO639_3 = "pol";
+            _bl.Course.Save(course);
+            string branch = Unique("Dział ");
+            var courses = Show<GM.Course.UCCourseList>(main, "Kursy");
+            When<GM.Course.FSearchCourse>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = course.Title;
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "Search");
+            GComboBoxCategory combo = Find<GComboBoxCategory>((Control)courses.ControlList[0], "_gComboBoxCategoryBranch");
+            combo.Text = branch;
+            Find<GCheckBox>((Control)courses.ControlList[0], "_gCheckBoxIsActive").Checked = true;
+            Ribbon(main, "Save");
+            var category = (ELearningBL.BO.Categorization)_bl.Categorizatoin.RestoreByValue((int)ELearningBL.Dictionary.CategoryType.Branch, branch);
+            Assert.NotNull(category);
+
+            // Picked from the list (which now holds it) and saved with the course.
+            combo.SelectedIndex = combo.Properties.Items.Cast<Gemini.Core.BL.Interface.ICategorizationBO>().ToList().FindIndex(c => c.ID == category.ID);
+            Find<GCheckBox>((Control)courses.ControlList[0], "_gCheckBoxIsActive").Checked = false;
+            Ribbon(main, "Save");
+            Assert.Equal(category.ID, _bl.Course.Restore(course.ID).BranchID);
+
+            var categories = Show<GM.Categorization.UCCategoryList>(main, "Kategorie");
+            DataGridView grid = All(categories.WindowsFormsControl).OfType<DataGridView>().First(g => !(g is GDataGridView));
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((GM.Categorization.CategoryView)r.DataBoundItem).Source.ID == category.ID).Cells[0];
+            Application.DoEvents();
+            var details = (GM.Categorization.UCCategoryDetails)categories.ControlList[0];
+            Assert.Equal(branch, details.DataManager.Current.Value);
+            string refused = null;
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage>(f => { refused = string.Join(" ", All(f).Select(c => c.Text)); f.DialogResult = DialogResult.OK; });
+            Assert.False(details.Remove());
+            Assert.Contains(branch, refused);
+
+            Assert.True(_bl.Course.Remove(_bl.Course.Restore(course.ID)).Success);
+            // Unused now, it is offered for removal (the screen's DoRemove itself removes nothing).
+            bool asked = false;
+            When<GM.Categorization.FRemoveCategory>(f => { asked = true; Find<Button>(f, "_buttonOK").PerformClick(); });
+            Assert.True(details.Remove());
+            Assert.True(asked);
         }
     }
 }

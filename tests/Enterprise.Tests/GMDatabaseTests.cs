@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using Xunit;
 using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
 
@@ -33,6 +34,58 @@ namespace Enterprise.Tests
             Assert.Equal(unit.ID, Assert.Single(plugIn.Unit.Restore(restored)).ID);
             Assert.Equal(course.ID, Assert.Single(plugIn.Course.Restore(unit)).ID);
             Assert.Equal(1, plugIn.Unit.CountPositionInCourse(restored, unit));
+        }
+
+        /// <summary>
+        /// A signed-in learner's load, right and wrong checks and resolve of an exercise, as the
+        /// player records them: one row per user and exercise with its counters and scores (the
+        /// totals add up, the last score is the last check's) and one event row per check; an exercise that cannot be resolved records no scored check.
+        /// </summary>
+        [Fact]
+        public void LoadsChecksAndResolvesAreCountedAndScoredForTheLearner()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
+            ELearningBL.BO.Course course = plugIn.Course.New();
+            course.Title = "Kurs " + Guid.NewGuid().ToString("N").Substring(0, 12);
+            plugIn.Course.Save(course);
+            ELearningBL.BO.Unit unit = plugIn.Unit.New();
+            unit.Title = course.Title;
+            plugIn.Unit.Save(unit);
+            plugIn.Course.UnitRelation.Add(course, unit);
+            ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
+            exercise.Title = course.Title;
+            exercise.MaxPoints = 2;
+            exercise.IsResolveable = true;
+            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX>" +
+                "<BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX></EXERCISE_TEXT></EXERCISE>";
+            plugIn.Exercise.Save(exercise);
+            plugIn.Unit.ExerciseRelation.Add(unit, exercise);
+            ELearningBL.ELearning.ExerciseBL.BLRender render = plugIn.Exercise.Render;
+
+            render.Load(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, true);
+            render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(5, 6), true);
+            render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(6, 5), true);
+            render.Resolve(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(6, 5), true);
+
+            ELearningBL.BO.Statistic_Exercise row = plugIn.Statistic.Exercise.Restore(environment.User, 7, course, unit, exercise);
+            Assert.Equal(new int?[] { 1, 2, 1 }, new[] { row.CountLoad, row.CountCheck, row.CountResolve });
+            Assert.Equal(new int?[] { 0, 2, 2, 4 }, new[] { row.ScoreLast, row.ScoreTotal, row.ScoreMaxLast, row.ScoreMaxTotal });
+            Assert.Equal(2, plugIn.Statistic.ExerciseCheck.Restore(environment.User, 7, course, unit, exercise).Count);
+
+            exercise.IsResolveable = false;
+            render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(5, 6), true);
+            Assert.Equal(2, plugIn.Statistic.Exercise.Restore(environment.User, 7, course, unit, exercise).CountCheck);
+            Assert.Equal(2, plugIn.Statistic.ExerciseCheck.Restore(environment.User, 7, course, unit, exercise).Count);
+        }
+
+        private static XmlNode Answer(int First, int Second)
+        {
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE><BOX id=\"1\" answerID=\"" + First + "\" /><BOX id=\"2\" answerID=\"" + Second + "\" /></CHECK_EXERCISE></RESPONSE>");
+            return response.DocumentElement;
         }
     }
 }

@@ -78,5 +78,56 @@ namespace Enterprise.Tests
             Assert.Equal(string.Empty, result.SelectSingleNode("//BOX[@id='3']").Attributes["isAnswerCorrect"].Value);
             Assert.Equal(string.Empty, result.SelectSingleNode("//BOX[@id='4']").Attributes["isAnswerCorrect"].Value);
         }
+
+        private const string OpenBox = "<BOX id=\"1\"><VALUE id=\"11\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[kota]]></VALUE></BOX>";
+        private const string ComboBox = "<BOX id=\"1\"><VALUE id=\"11\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[kota]]></VALUE>" +
+            "<VALUE id=\"12\" isAnswerCorrect=\"False\" isAnswerCommon=\"False\"><![CDATA[psa]]></VALUE></BOX>";
+        private const string MovingBoxes = "<BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX><BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX>";
+
+        /// <summary>
+        /// Each kind of exercise the checker scores, by the family of its boxes: typed gaps, picked
+        /// values, boxes moved into place, pairs matched. The right answer earns a point a box; the
+        /// wrong one (another text, another value, the boxes swapped, another pair) none.
+        /// </summary>
+        [Theory]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.OpenGap_Text, "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>" + OpenBox + "</EXERCISE_TEXT>",
+            "<BOX id=\"1\"><![CDATA[kota]]></BOX>", "<BOX id=\"1\"><![CDATA[psa]]></BOX>", 1)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.OpenGap_Section, "<SECTIONS><SECTION>" + OpenBox + "</SECTION></SECTIONS>",
+            "<BOX id=\"1\"><![CDATA[kota]]></BOX>", "<BOX id=\"1\"><![CDATA[psa]]></BOX>", 1)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.ComboBox_Text, "<EXERCISE_TEXT>" + ComboBox + "</EXERCISE_TEXT>",
+            "<BOX id=\"1\" answerID=\"11\" />", "<BOX id=\"1\" answerID=\"12\" />", 1)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.ComboBox_Section, "<SECTIONS><SECTION>" + ComboBox + "</SECTION></SECTIONS>",
+            "<BOX id=\"1\" answerID=\"11\" />", "<BOX id=\"1\" answerID=\"12\" />", 1)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.Questions_ComboBox, "<QUESTIONS><QUESTION>" + ComboBox + "</QUESTION></QUESTIONS>",
+            "<BOX id=\"1\" answerID=\"11\" />", "<BOX id=\"1\" answerID=\"12\" />", 1)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.MovingBox_Text, "<EXERCISE_TEXT>" + MovingBoxes + "</EXERCISE_TEXT>",
+            "<BOX id=\"1\" answerID=\"5\" /><BOX id=\"2\" answerID=\"6\" />", "<BOX id=\"1\" answerID=\"6\" /><BOX id=\"2\" answerID=\"5\" />", 2)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.Text_MissingSection, "<EXERCISE_TEXT>" + MovingBoxes + "</EXERCISE_TEXT>",
+            "<BOX id=\"1\" answerID=\"5\" /><BOX id=\"2\" answerID=\"6\" />", "<BOX id=\"1\" answerID=\"6\" /><BOX id=\"2\" answerID=\"5\" />", 2)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.MovingBox_Section, "<SECTIONS><SECTION>" + MovingBoxes + "</SECTION></SECTIONS>",
+            "<BOX id=\"1\" answerID=\"5\" /><BOX id=\"2\" answerID=\"6\" />", "<BOX id=\"1\" answerID=\"6\" /><BOX id=\"2\" answerID=\"5\" />", 2)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.Questions_MovingBox, "<QUESTIONS><QUESTION>" + MovingBoxes + "</QUESTION></QUESTIONS>",
+            "<BOX id=\"1\" answerID=\"5\" /><BOX id=\"2\" answerID=\"6\" />", "<BOX id=\"1\" answerID=\"6\" /><BOX id=\"2\" answerID=\"5\" />", 2)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.MovingBox_Points, "<AREA><BOX id=\"1\" movingBoxID=\"5\" x=\"10\" y=\"20\"><![CDATA[kota]]></BOX>" +
+            "<BOX id=\"2\" movingBoxID=\"6\" x=\"30\" y=\"40\"><![CDATA[psa]]></BOX></AREA>",
+            "<BOX id=\"1\" answerID=\"5\" /><BOX id=\"2\" answerID=\"6\" />", "<BOX id=\"1\" answerID=\"6\" /><BOX id=\"2\" answerID=\"5\" />", 2)]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.Matching, "<MATCHING><MATCHING_LEFT><SECTION id=\"1\" answerID=\"21\"><![CDATA[kot]]></SECTION></MATCHING_LEFT>" +
+            "<MATCHING_RIGHT><SECTION id=\"21\"><![CDATA[cat]]></SECTION><SECTION id=\"22\"><![CDATA[dog]]></SECTION></MATCHING_RIGHT></MATCHING>",
+            "<SECTION id=\"1\" answerID=\"21\" />", "<SECTION id=\"1\" answerID=\"22\" />", 1)]
+        public void EachKindScoresTheRightAnswerAndNotAWrongOne(ELearningBL.Dictionary.Exercise.Types Type, string Content, string Right, string Wrong, int Points)
+        {
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(new TestEnvironment());
+            ELearningBL.BO.Exercise exercise = NewExercise(plugIn, Type, "<EXERCISE>" + Content + "</EXERCISE>");
+
+            XmlDocument right = plugIn.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                Response("<CHECK_EXERCISE>" + Right + "</CHECK_EXERCISE>"), false);
+            XmlDocument wrong = plugIn.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                Response("<CHECK_EXERCISE>" + Wrong + "</CHECK_EXERCISE>"), false);
+
+            Assert.Equal(Points.ToString(), right.DocumentElement.GetAttribute("points"));
+            Assert.Equal("0", wrong.DocumentElement.GetAttribute("points"));
+            Assert.Equal(Enumerable.Repeat("1", Points), right.SelectNodes("//*[@isAnswerCorrect]").Cast<XmlNode>().Select(n => n.Attributes["isAnswerCorrect"].Value));
+            Assert.Equal(Enumerable.Repeat("0", Points), wrong.SelectNodes("//*[@isAnswerCorrect]").Cast<XmlNode>().Select(n => n.Attributes["isAnswerCorrect"].Value));
+        }
     }
 }

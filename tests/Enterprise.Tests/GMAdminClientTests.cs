@@ -315,5 +315,49 @@ namespace Enterprise.Tests
             Assert.True(details.Remove());
             Assert.True(asked);
         }
+
+        [Fact]
+        public void ExerciseOrderAndTextWithGapsAreWrittenSavedAndReadBackOnTheExerciseScreen()
+        {
+            ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
+            exercise.Title = Unique("Ćwiczenie ");
+            _bl.Exercise.Save(exercise);
+
+            MainWindow main = Open();
+            Control details = Exercise(main, exercise.Title);
+            Find<GTextBox>(details, "_gTextBoxTitle").Text = exercise.Title + " 2";
+            All(All(details).OfType<GM.Exercise.Components.UCOrder>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml = "<p>Wpisz brakujące słowo.</p>";
+            Tab(details, 1);
+            All(All(details).OfType<GM.Exercise.UCTabExerciseContent>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml = "<p>Ala ma [kota#psa].</p>";
+            Ribbon(main, "Save");
+
+            ELearningBL.BO.Exercise saved = _bl.Exercise.Restore(exercise.ID);
+            Assert.Equal(exercise.Title + " 2", saved.Title);
+            Assert.Equal(new[] { "kota", "psa" }, saved.XML.SelectNodes("//EXERCISE_TEXT/BOX/VALUE").Cast<System.Xml.XmlNode>().Select(v => v.InnerText));
+            Assert.Equal(1, saved.MaxPoints);
+            Assert.Equal("<p>Wpisz brakujące słowo.</p>", saved.XML.SelectSingleNode("//EXERCISE_ORDER").InnerText);
+
+            ((IControl)main.SelectedControl).CloseControl();
+            details = Exercise(main, exercise.Title + " 2");
+            Tab(details, 1);
+            Assert.Equal("<p>Ala ma [@kota#psa].</p>", All(All(details).OfType<GM.Exercise.UCTabExerciseContent>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml);
+        }
+
+        /// <summary>
+        /// The exercise list found by the exercise's title, and the details it shows.
+        /// </summary>
+        private Control Exercise(MainWindow Main, string Title)
+        {
+            var list = Show<GM.Exercise.UCExerciseList>(Main, "Ćwiczenia");
+            When<GM.Exercise.FSearchExercise>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = Title;
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(Main, "Search");
+            return (Control)list.ControlList[0];
+        }
     }
 }

@@ -72,6 +72,39 @@ namespace Enterprise.Tests
             Assert.Equal("<p>Ala ma [@kota#psa] i [#rybki@ryby] &amp; [@ptaka].</p>", FindEditor(reopened).InnerHtml);
         }
 
+        /// <summary>
+        /// The editor's panels of sections (answers in the gap notation, as in the text) and of
+        /// notes (plain HTML): what is typed is saved in the nodes the player and the checker read,
+        /// and a new panel over the saved exercise shows it again.
+        /// </summary>
+        [Theory]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.OpenGap_Section, "<p>Ala ma [kota#psa].</p>", "//SECTIONS/SECTION/BOX/VALUE", "kota|psa", "<p>Ala ma [@kota#psa].</p>")]
+        [InlineData(ELearningBL.Dictionary.Exercise.Types.Text, "<p>Koty mruczą.</p>", "//NOTES/NOTE", "<p>Koty mruczą.</p>", "<p>Koty mruczą.</p>")]
+        public void SectionsAndNotesAreSavedWhereTheyAreReadAndReopenAsWritten(ELearningBL.Dictionary.Exercise.Types Type, string Typed, string Saved, string Values, string Reopened)
+        {
+            Editor editor = new Editor();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.Environment = editor.WinFormsEnvironment;
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = Type;
+            editor.Exercise = exercise;
+
+            IExerciseComponent panel = Panel(editor, Type);
+            panel.LoadContent(exercise.XML);
+            FindEditor((Control)panel).InnerHtml = Typed;
+            Assert.True(panel.SaveContent(exercise.XML));
+
+            Assert.Equal(Values.Split('|'), exercise.XML.SelectNodes(Saved).Cast<XmlNode>().Select(n => n.InnerText).ToArray());
+            IExerciseComponent reopened = Panel(editor, Type);
+            reopened.LoadContent(exercise.XML);
+            Assert.Equal(Reopened, FindEditor((Control)reopened).InnerHtml);
+        }
+
+        private static IExerciseComponent Panel(Editor Editor, ELearningBL.Dictionary.Exercise.Types Type)
+        {
+            return Type == ELearningBL.Dictionary.Exercise.Types.Text ? (IExerciseComponent)new UCNotePanel(Editor) : new UCSectionPanel(Editor, true);
+        }
+
         private static MSDN.Html.Editor.HtmlEditorControl FindEditor(Control Parent)
         {
             foreach (Control child in Parent.Controls)

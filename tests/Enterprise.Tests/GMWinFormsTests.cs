@@ -105,6 +105,45 @@ namespace Enterprise.Tests
             return Type == ELearningBL.Dictionary.Exercise.Types.Text ? (IExerciseComponent)new UCNotePanel(Editor) : new UCSectionPanel(Editor, true);
         }
 
+        /// <summary>
+        /// A matching pair: the left member names the right one it goes with by the number the
+        /// right one shows; saved, the checker scores that pair and not another.
+        /// </summary>
+        [Fact]
+        public void MatchingPairIsSavedAsTheCheckerScoresIt()
+        {
+            Editor editor = new Editor();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.Environment = editor.WinFormsEnvironment;
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Matching;
+            editor.Exercise = exercise;
+
+            UCMatchingPanel panel = new UCMatchingPanel(editor);
+            panel.LoadContent(exercise.XML);
+            Control right = All(panel).OfType<UCMatchingRight>().First();
+            Control left = All(panel).OfType<UCMatchingLeft>().First();
+            FindEditor(right).InnerHtml = "cat";
+            FindEditor(left).InnerHtml = "kot";
+            string pair = All(right).OfType<Gemini.Core.WinForms.Controls.GTextBox>().First().Text;
+            All(left).OfType<Gemini.Core.WinForms.Controls.GTextBox>().First().Text = pair;
+            Assert.True(panel.SaveContent(exercise.XML));
+
+            Assert.Equal(pair, exercise.XML.SelectSingleNode("//MATCHING_RIGHT/SECTION").Attributes["id"].Value);
+            XmlNode section = exercise.XML.SelectSingleNode("//MATCHING_LEFT/SECTION");
+            Assert.Equal(pair, section.Attributes["answerID"].Value);
+            Assert.Equal(1, editor.MaxPoints);
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE><SECTION id=\"" + section.Attributes["id"].Value + "\" answerID=\"" + pair + "\" /></CHECK_EXERCISE></RESPONSE>");
+            Assert.Equal("1", editor.BLELearning.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                response.DocumentElement, false).DocumentElement.GetAttribute("points"));
+        }
+
+        private static IEnumerable<Control> All(Control Root)
+        {
+            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         private static MSDN.Html.Editor.HtmlEditorControl FindEditor(Control Parent)
         {
             foreach (Control child in Parent.Controls)

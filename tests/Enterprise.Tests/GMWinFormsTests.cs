@@ -139,6 +139,41 @@ namespace Enterprise.Tests
                 response.DocumentElement, false).DocumentElement.GetAttribute("points"));
         }
 
+        /// <summary>
+        /// A question with an answer box: the question's text and the box's answer are saved as the
+        /// checker reads them, the typed answer scores, and a new panel shows both again.
+        /// </summary>
+        [Fact]
+        public void QuestionWithAnAnswerBoxIsSavedScoredAndReopened()
+        {
+            Editor editor = new Editor();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.Environment = editor.WinFormsEnvironment;
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Questions_OpenGap;
+            editor.Exercise = exercise;
+
+            UCQuestionPanel<UCQuestion> panel = new UCQuestionPanel<UCQuestion>(editor, true);
+            panel.LoadContent(exercise.XML);
+            FindEditor(panel).InnerHtml = "<p>Jak robi kot?</p>";
+            All(panel).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "miau";
+            Assert.True(panel.SaveContent(exercise.XML));
+
+            Assert.Equal("<p>Jak robi kot?</p>", exercise.XML.SelectSingleNode("//QUESTIONS/QUESTION/TEXT").InnerText);
+            XmlNode box = exercise.XML.SelectSingleNode("//QUESTIONS/QUESTION/BOX");
+            Assert.Equal("miau", box.SelectSingleNode("VALUE").InnerText);
+            Assert.Equal(1, editor.MaxPoints);
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE><BOX id=\"" + box.Attributes["id"].Value + "\"><![CDATA[Miau]]></BOX></CHECK_EXERCISE></RESPONSE>");
+            Assert.Equal("1", editor.BLELearning.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                response.DocumentElement, false).DocumentElement.GetAttribute("points"));
+
+            UCQuestionPanel<UCQuestion> reopened = new UCQuestionPanel<UCQuestion>(editor, true);
+            reopened.LoadContent(exercise.XML);
+            Assert.Equal("<p>Jak robi kot?</p>", FindEditor(reopened).InnerHtml);
+            Assert.Contains("miau", All(reopened).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text);
+        }
+
         private static IEnumerable<Control> All(Control Root)
         {
             return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

@@ -174,6 +174,37 @@ namespace Enterprise.Tests
             Assert.Contains("miau", All(reopened).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text);
         }
 
+        /// <summary>
+        /// A box to move onto a point of a picture: saved with its place and the moving box the
+        /// checker matches, scored when it is moved there, shown again by a new editor.
+        /// </summary>
+        [Fact]
+        public void PointBoxIsSavedWithItsPlaceScoredAndReopened()
+        {
+            Editor editor = new Editor();
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.MovingBox_Points;
+            editor.Exercise = exercise;
+
+            UCMovingBoxPoints points = new UCMovingBoxPoints(editor);
+            points.LoadContent(exercise.XML);
+            All(points).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "kota";
+            Assert.True(points.SaveContent(exercise.XML));
+
+            XmlNode box = exercise.XML.SelectSingleNode("//AREA/BOX");
+            Assert.Equal("kota", box.InnerText);
+            Assert.NotNull(box.Attributes["x"]);
+            Assert.Equal(1, editor.MaxPoints);
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE><BOX id=\"" + box.Attributes["id"].Value + "\" answerID=\"" + box.Attributes["movingBoxID"].Value + "\" /></CHECK_EXERCISE></RESPONSE>");
+            Assert.Equal("1", editor.BLELearning.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                response.DocumentElement, false).DocumentElement.GetAttribute("points"));
+
+            UCMovingBoxPoints reopened = new UCMovingBoxPoints(editor);
+            reopened.LoadContent(exercise.XML);
+            Assert.Equal("kota", All(reopened).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text);
+        }
+
         private static IEnumerable<Control> All(Control Root)
         {
             return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

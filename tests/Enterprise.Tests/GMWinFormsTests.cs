@@ -205,6 +205,50 @@ namespace Enterprise.Tests
             Assert.Equal("kota", All(reopened).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text);
         }
 
+        /// <summary>
+        /// An area with a box that belongs in it and an answer box that belongs in none: saved as
+        /// the checker reads them, the box scores when it is moved into its area, and a new editor
+        /// shows the area's text and box again.
+        /// </summary>
+        [Fact]
+        public void AreaWithItsBoxAndAnAnswerBoxAreSavedScoredAndReopened()
+        {
+            Editor editor = new Editor();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.RibbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            LORLARIA.FM.N000.Base.WinForms.Ribbon.Config.Environment = editor.WinFormsEnvironment;
+            ELearningBL.BO.Exercise exercise = editor.BLELearning.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.MovingBox_Areas;
+            editor.Exercise = exercise;
+
+            UCAreaPanel areas = new UCAreaPanel(editor);
+            areas.LoadContent(exercise.XML);
+            ((Button)areas.Controls.Find("_gButtonAddBox", true).First()).PerformClick();
+            FindEditor(areas).InnerHtml = "<p>Ssaki</p>";
+            All(areas).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "kot";
+            Assert.True(areas.SaveContent(exercise.XML));
+
+            XmlNode area = exercise.XML.SelectSingleNode("//AREAS/AREA");
+            XmlNode box = area.SelectSingleNode("BOX");
+            Assert.Equal("<p>Ssaki</p>", area.SelectSingleNode("TEXT").InnerText);
+            Assert.Equal("kot", box.InnerText);
+            Assert.Equal(1, editor.MaxPoints);
+            // The answer boxes beside the areas: one that belongs in none.
+            UCBoxPanel extra = new UCBoxPanel(editor);
+            extra.LoadContent(exercise.XML);
+            All(extra).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "pies";
+            Assert.True(extra.SaveContent(exercise.XML));
+            Assert.Equal("pies", exercise.XML.SelectSingleNode("//EXTRA_BOX/BOX").InnerText);
+            XmlDocument response = new XmlDocument();
+            response.LoadXml("<RESPONSE><CHECK_EXERCISE><BOX id=\"" + box.Attributes["movingBoxID"].Value + "\" answerID=\"" + area.Attributes["id"].Value + "\" /></CHECK_EXERCISE></RESPONSE>");
+            Assert.Equal("1", editor.BLELearning.Exercise.Render.Check(null, null, null, exercise, null, ELearningBL.Dictionary.ModeType.None,
+                response.DocumentElement, false).DocumentElement.GetAttribute("points"));
+
+            UCAreaPanel reopened = new UCAreaPanel(editor);
+            reopened.LoadContent(exercise.XML);
+            Assert.Equal("<p>Ssaki</p>", FindEditor(reopened).InnerHtml);
+            Assert.Equal("kot", All(reopened).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text);
+        }
+
         private static IEnumerable<Control> All(Control Root)
         {
             return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

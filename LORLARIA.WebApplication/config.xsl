@@ -8,7 +8,8 @@
      of the e-learning engine (025: Course with its view xsl/c_course.xsl, GM_ELearning_Ajax with the
      exercise player c_ajax_elearning of 054, which draws the engine's exercise document), those of the school e-learning
      (047) with the compiled views of 053-062; 047's login, student, instructor and account
-     components have no view in the tree. Component params: FolderPage's page size, ContainerPage's map
+     components have no view in the tree; those of the site variants (049, 034, 037, 043), named with
+     the variant's prefix, on 046's page views and the feedback, login and account views. Component params: FolderPage's page size, ContainerPage's map
      of a container's category value to the component it embeds ("value|component"), Rotator's image
      file under the project's folder (site/; {0} the image set's ID, {1} the image's). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
@@ -48,6 +49,8 @@
         <webpagecomponent name="TableOfContents" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N321.TableOfContents.WebApplication" class="TableOfContents" file="c_tableofcontents" />
         <webpagecomponent name="Html" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N322.Html.WebApplication" class="Html" file="c_html" />
         <webpagecomponent name="Course" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="Course" file="c_course" />
+        <!-- The municipalities' voting panel (040), with its views of xsl/. -->
+        <webpagecomponent name="PanelGlosowania" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania" file="c_panelglosowania" />
         <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
@@ -56,11 +59,30 @@
         <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" />
         <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" />
         <webpagecomponent name="Account" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accouts" class="Account" />
+        <webpagecomponent name="ZB1201StaticPage" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="ZB1201Folder" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="ZB1201ContainerPage" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="ContainerPage" file="c_containerpage">
+          <params><param name="Component"><value>indeks|AlphabeticalIndex</value></param></params>
+        </webpagecomponent>
+        <webpagecomponent name="ZB1201Feedback" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="Feedback" file="c_feedback" />
+        <webpagecomponent name="MS1503StaticPage" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="MS1503Folder" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="MS1503Feedback" assembly="LORLARIA.MS.N1503.WebApplication.dll" namespace="LORLARIA.MS.N1503.WebApplication" class="Feedback" file="c_feedback_phone" />
+        <webpagecomponent name="QO1400StaticPage" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="QO1400Folder" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="QO1400Feedback" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication" class="Feedback" file="c_feedback" />
+        <webpagecomponent name="QO1400Login" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Login" file="c_login" />
+        <webpagecomponent name="QO1400Account" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Account" file="c_account" />
+        <webpagecomponent name="TL1502StaticPage" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="StaticPage" file="c_staticpage" />
+        <webpagecomponent name="TL1502Folder" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="Folder" file="c_folderpage" />
+        <webpagecomponent name="TL1502Feedback" assembly="LORLARIA.TL.N1502.CydaDor.WebApplication.dll" namespace="LORLARIA.TL.N1502.CydaDor.WebApplication" class="Feedback" file="c_feedback" />
       </webpagecomponents>
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
         <ajaxcomponent name="GM_ELearning_Ajax" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
+        <ajaxcomponent name="PanelGlosowania_Ajax" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania_Ajax" file="c_panelglosowania_ajax" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
+        <ajaxcomponent name="Login_Ajax" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Login_Ajax" file="c_login_ajax" />
       </ajaxcomponents>
       <apicomponents>
         <apicomponent name="Login_API" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login_API" />

@@ -4,7 +4,9 @@
      the plug-ins) with the web sections below added, so the two share one connection string.
      The web sections: the page components (assembly, namespace and class the engine creates, file the
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
-     components (api.aspx): those of part 046 and of the forum (028) with the views of xsl/, those of the school e-learning
+     components (api.aspx): those of part 046 and of the forum (028) with the views of xsl/, the course page and the exercise player
+     of the e-learning engine (025: Course with its view xsl/c_course.xsl, GM_ELearning_Ajax with the
+     exercise player c_ajax_elearning of 054, which draws the engine's exercise document), those of the school e-learning
      (047) with the compiled views of 053-062; 047's login, student, instructor and account
      components have no view in the tree; those of the site variants (049, 034, 037, 043), named with
      the variant's prefix, on 046's page views and the feedback, login and account views. Component params: FolderPage's page size, ContainerPage's map
@@ -57,6 +59,7 @@
         <webpagecomponent name="ForumComments" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comments" file="c_forum_comments" />
         <!-- Comment_Ajax reads its params (AvatarImg) among the page components' under its own name. -->
         <webpagecomponent name="Comment_Ajax" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comments" file="c_forum_comments" />
+        <webpagecomponent name="Course" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="Course" file="c_course" />
         <!-- The municipalities' voting panel (040), with its views of xsl/. -->
         <webpagecomponent name="PanelGlosowania" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania" file="c_panelglosowania" />
         <webpagecomponent name="Learning" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Learning" file="c_learning" />
@@ -88,6 +91,7 @@
       <ajaxcomponents>
         <ajaxcomponent name="StaticPage_Ajax" assembly="LORLARIA.WA.WebApplication.dll" namespace="LORLARIA.WA.N310.StaticPage.WebApplication" class="StaticPage_Ajax" file="c_staticpage_ajax" />
         <ajaxcomponent name="Comment_Ajax" assembly="LORLARIA.GM.N612.Forum.WebApplication.dll" namespace="LORLARIA.GM.N612.Forum.WebApplication" class="Comment_Ajax" file="c_forum_comment_ajax" />
+        <ajaxcomponent name="GM_ELearning_Ajax" assembly="LORLARIA.GM.N610.ELearning.WebApplication.dll" namespace="LORLARIA.GM.N610.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
         <ajaxcomponent name="PanelGlosowania_Ajax" assembly="LORLARIA.RG.N1504.WebApplication.dll" namespace="LORLARIA.RG.N1504.WebApplication" class="PanelGlosowania_Ajax" file="c_panelglosowania_ajax" />
         <ajaxcomponent name="ELearning_Ajax" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="ELearning_Ajax" file="c_ajax_elearning" />
         <ajaxcomponent name="Login_Ajax" assembly="LORLARIA.QO.N1400.BaseCMS.WebApplication.dll" namespace="LORLARIA.QO.N1400.BaseCMS.WebApplication.Customer" class="Login_Ajax" file="c_login_ajax" />

@@ -227,7 +227,7 @@ public static partial class c_ajax_elearning {
                                 _iter13.Create(_iter12.Current, runtime.GetAtomizedName(94), runtime.GetAtomizedName(1));
                                 while (_value1 == null && _iter13.MoveNext()) {
                                     _napos5 = SyncToNavigator(_napos5, _iter13.Current);
-                                    if (_napos5.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1))) {
+                                    if (_napos5.MoveToAttribute(runtime.GetAtomizedName(96), runtime.GetAtomizedName(1))) {
                                         _value1 = _napos5.Value;
                                     }
                                 }

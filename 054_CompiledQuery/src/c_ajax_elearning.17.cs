@@ -200,7 +200,7 @@ public static partial class c_ajax_elearning {
                                 firstMenus.Create(firstSections.Current, runtime.GetAtomizedName(94), runtime.GetAtomizedName(1));
                                 while (!found && firstMenus.MoveNext()) {
                                     firstMenuNav = SyncToNavigator(firstMenuNav, firstMenus.Current);
-                                    if (firstMenuNav.MoveToAttribute(runtime.GetAtomizedName(80), runtime.GetAtomizedName(1))) {
+                                    if (firstMenuNav.MoveToAttribute(runtime.GetAtomizedName(96), runtime.GetAtomizedName(1))) {
                                         firstMenuValue = firstMenuNav.Value;
                                         found = true;
                                     }

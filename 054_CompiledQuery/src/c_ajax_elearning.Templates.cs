@@ -43,7 +43,7 @@ public static partial class c_ajax_elearning {
         "NOTES", "NOTE", "isMainText", "isOnLoad", "isOnCheck",  // 120-124
         "isOnResolve", "EXERCISE_ORDER", "Error", "Exception", "Information",  // 125-129
         "Errors", "Exceptions", "Informations", "Messages", "School",  // 130-134
-        "Instructor",  // 135-135
+        "Instructor", "exerciseType",  // 135-136
     };
 
     private static byte[] staticData = XslStaticData.Create(names,
@@ -76,9 +76,8 @@ public static partial class c_ajax_elearning {
     #region Root template
 
     /// <summary>
-    /// The answer of the exercise call in a Result block: the checked or the resolved exercise,
-    /// the course menu (a row per unit of the menu document), or the exercise to solve for the
-    /// load calls.
+    /// The answer of the exercise call in a Result block: the course menu (a row per unit of the
+    /// menu document), or the exercise in the view its type has for the call.
     /// </summary>
     private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
@@ -89,21 +88,48 @@ public static partial class c_ajax_elearning {
         output.WriteEndElement();
         output.WriteStartElementLocalName("Result");
         switch (function) {
-            case "checkExercise":
-                WriteCheckedExercise(runtime, node);
-                break;
-            case "resolveExercise":
-                WriteResolvedExercise(runtime, node);
-                break;
             case "loadCourseMenu":
                 da(runtime, node);
                 break;
             default:
-                WriteExercise(runtime, node);
+                WriteExerciseOfType(runtime, node, function, RootAttributeValue(runtime, node, 5, 136));
                 break;
         }
         output.WriteEndElement();
         output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The exercise by its type (EXERCISE/@exerciseType, the numbers of 005's Dictionary.Exercise.Types):
+    /// the checked view for checkExercise, the resolved one for resolveExercise, the one to solve for
+    /// the load calls. The simple-section types put their sections before the questions of their
+    /// family. A type whose templates are not in the class writes nothing.
+    /// </summary>
+    private static void WriteExerciseOfType(XmlQueryRuntime runtime, XPathNavigator node, string function, string type) {
+        int view = function == "checkExercise" ? 1 : (function == "resolveExercise" ? 2 : 0);
+        switch (type) {
+            case "1": WriteView(runtime, node, view, eh, ei, ej); break;
+            case "4": WriteView(runtime, node, view, null, null, eg); break;
+            case "7": WriteView(runtime, node, view, ek, WriteOpenGapQuestionsChecked, WriteOpenGapQuestionsResolved); break;
+            case "8": WriteView(runtime, node, view, WriteMovingBoxQuestions, eo, ep); break;
+            case "9": WriteView(runtime, node, view, eq, er, QuestionsComboBox); break;
+            case "11": WriteView(runtime, node, view, WriteExercise, WriteCheckedExercise, WriteResolvedExercise); break;
+            case "12": WriteView(runtime, node, view, writeHTMLex_CorrectWrong, writeHTMLex_Correct, writeHTMLex_Resolved); break;
+            case "13": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "7"); break;
+            case "14": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "8"); break;
+            case "15": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "9"); break;
+            case "16": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "12"); break;
+            case "17": SimpleSections(runtime, node); break;
+            case "18": WriteView(runtime, node, view, de, df, dg); break;
+            case "20": WriteView(runtime, node, view, db, dc, dd); break;
+        }
+    }
+
+    private static void WriteView(XmlQueryRuntime runtime, XPathNavigator node, int view, Action<XmlQueryRuntime, XPathNavigator> load, Action<XmlQueryRuntime, XPathNavigator> check, Action<XmlQueryRuntime, XPathNavigator> resolve) {
+        Action<XmlQueryRuntime, XPathNavigator> template = view == 1 ? check : (view == 2 ? resolve : load);
+        if (template != null) {
+            template(runtime, node);
+        }
     }
 
     #endregion
@@ -667,6 +693,23 @@ public static partial class c_ajax_elearning {
             elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1));
             if (elements.MoveNext()) {
                 return elements.Current.Value;
+            }
+        }
+        return "";
+    }
+
+    /// <summary>The attribute of the first /Data/{element} that has it, "" when there is none.</summary>
+    private static string RootAttributeValue(XmlQueryRuntime runtime, XPathNavigator node, int element, int attribute) {
+        XPathNavigator root = SyncToNavigator(null, node);
+        root.MoveToRoot();
+        ElementContentIterator documents = default(ElementContentIterator);
+        for (documents.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1)); documents.MoveNext(); ) {
+            ElementContentIterator elements = default(ElementContentIterator);
+            for (elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1)); elements.MoveNext(); ) {
+                string value = AttributeValue(runtime, elements.Current, attribute);
+                if (value.Length != 0) {
+                    return value;
+                }
             }
         }
         return "";

@@ -27,3 +27,16 @@ BEGIN
                             WHERE k."TypeID" = v."TypeID" AND k."EnumID" = v."EnumID" AND NOT k."Archived");
     END IF;
 END $$;
+
+-- A student starts on the first post of the evaluation sheets and a knowledge test puts him on the
+-- advanced level whose band (From..To, points in percent, bounds inclusive) holds his score: one
+-- post over the whole band, and the levels A, B and C (DifficultyEnumID) in their order (Weight).
+INSERT INTO "PIZB1200_EvaluationSheet"("Name", "Abbreviation", "Salary", "From", "To", "Weight",
+    "CreateUser", "CreateDate", "EditUser", "EditDate")
+VALUES ('Stażysta', 'S', 1000, 0, 100, 1, 0, localtimestamp, 0, localtimestamp);
+
+INSERT INTO "PIZB1200_AdvancedLevel"("Weight", "DifficultyEnumID", "Name", "From", "To", "PointsWeight",
+    "SalaryWeight", "ChangeFrom", "ChangeTo", "CreateUser", "CreateDate", "EditUser", "EditDate")
+VALUES (1, 1, 'Poziom A', 0, 39, 1, 1, 0, 39, 0, localtimestamp, 0, localtimestamp),
+       (2, 2, 'Poziom B', 40, 69, 1, 1, 40, 69, 0, localtimestamp, 0, localtimestamp),
+       (3, 3, 'Poziom C', 70, 100, 1, 1, 70, 100, 0, localtimestamp, 0, localtimestamp);

@@ -124,7 +124,42 @@ namespace Enterprise.Tests
 
         private static IList<T> Rows<T>(Control Screen)
         {
-            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<T>().ToList();
+            return List(Screen).List.Cast<T>().ToList();
+        }
+
+        private static BindingSource List(Control Screen)
+        {
+            return (BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource;
+        }
+
+        /// <summary>Puts the list on the first row that matches, as a click on the row does.</summary>
+        private void Select<T>(Control Screen, Func<T, bool> Row)
+        {
+            BindingSource list = List(Screen);
+            list.Position = list.List.Cast<T>().ToList().FindIndex(r => Row(r));
+            Application.DoEvents();
+        }
+
+        /// <summary>Shows each tab of the screen's details once, as a user looking through them does.</summary>
+        private static void Tabs(Control Screen)
+        {
+            foreach (GTabControl tabs in All(Screen).OfType<GTabControl>().ToList())
+            {
+                for (int i = 0; i < tabs.TabPages.Count; i++)
+                {
+                    tabs.SelectedTabPageIndex = i;
+                    Application.DoEvents();
+                }
+            }
+        }
+
+        /// <summary>Runs a screen's action that its menu offers (not on the ribbon).</summary>
+        private static void MenuAction(Control Screen, string TitleKey)
+        {
+            Gemini.Core.WinForms.Interface.IControl screen = (Gemini.Core.WinForms.Interface.IControl)Screen;
+            screen.CreateToolbarActions();
+            screen.ControlActionContainer.Groups.SelectMany(g => screen.ControlActionContainer.Get(g)).First(a => a.TitleKey == TitleKey).Action();
+            Application.DoEvents();
         }
 
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
@@ -192,6 +227,135 @@ namespace Enterprise.Tests
             Ribbon("NewInstructors");
             Assert.Equal(new[] { "Lis", "Wrona" }, _zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }).Select(i => i.Surename).OrderBy(s => s));
             Assert.Equal(new[] { "bez średników - niepoprawna liczba argumentów" }, File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Report_" + Path.GetFileName(csv))));
+        }
+
+        [Fact]
+        public void SchoolYearIsCreatedTheEarlierOneClosedTakingItsStudentsAccountsAndRemoved()
+        {
+            string first = Unique("Rok "), second = Unique("Rok ");
+            Control years = Show(UI.SchoolYear);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
+            Assert.Equal(first, year.Name);
+            BO.School school = _zb.School.New();
+            school.Name = first;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = first.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = first;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = first.Replace(" ", "") + "@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = "Nowak";
+            Saved(_zb.Student.Save(student));
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = second; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            Assert.Equal(second, _zb.SchoolYear.RestoreActive().Name);
+
+            Select<BO.SchoolYear>(years, y => y.ID == year.ID);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FCloseSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            MenuAction(years, "ArchiwizacjaRokuSzkolnego");
+            Assert.True(_zb.SchoolYear.Restore(year.ID).IsClosed);
+            Assert.Null(_zb.RBL.Account.User.RestoreByID(student.UserID));
+
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FRemoveSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            Ribbon("Delete");
+            Assert.Null(_zb.SchoolYear.Restore(year.ID));
+        }
+
+        [Fact]
+        public void CompetenceIsCreatedWithAPartThatIsGivenItsTheoryCourse()
+        {
+            string name = Unique("Kompetencja ");
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
+            course.Title = name;
+            course.ISO639_3 = "pol";
+            course.IsActive = true;
+            Saved(_zb.RBL.ELearning.Course.Save(course));
+            Show(UI.CompetenceList);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Competence.FNewCompetence>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = name; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            BO.Competence competence = _zb.Competence.Restore().Single(c => c.Name == name);
+
+            Control parts = Show(UI.CompetencePartList);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart.FNewCompetencePart>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GComboBox>(f, "_gComboBoxCompetence").SetSelectedID<BO.Competence>(competence.ID);
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            Tabs(parts);
+            Find<GButtonEditDAL>(parts, "_gButtonEditDALTheoryCourse").ID = course.ID;
+            Ribbon("Save");
+            BO.CompetencePart part = Assert.Single(_zb.CompetencePart.Restore(competence));
+            Assert.Equal(name, part.Name);
+            Assert.Equal(course.ID, part.CompetenceTheoryID);
+        }
+
+        [Fact]
+        public void ExerciseAvatarIsCreatedForATypeAndAnEventAndGivenItsText()
+        {
+            string text = Unique("Brawo ");
+            Control avatars = Show(UI.ExerciseAvatar);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar.FNewExerciseAvatar>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxExerciseType").ItemIndex = 1;
+                Find<GComboBox>(f, "_gComboBoxExerciseEvent").ItemIndex = 1;
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            Find<GMemoEdit>(avatars, "_gMemoEditText").Text = text;
+            Ribbon("Save");
+
+            Assert.NotNull(Assert.Single(_zb.Avatar.Restore(), a => a.Text == text).ExerciseTypeID);
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndShownAgain()
+        {
+            string address = Unique("http://zb.example/");
+            Control options = Show(UI.Config);
+            Tabs(options);
+            Find<GTextBox>(All(options).OfType<LORLARIA.ZB.N1200.ELearning.WinForms.Config.UCTabAdditionalConfig>().First(), "_gTextBoxAddress").Text = address;
+            Find<GTextBox>(options, "_gTextBoxAbbreviationStart").Text = "TW";
+            Ribbon("Save");
+
+            Assert.Equal(address, _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.AdditionalConfig.MainPortalAddress, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
+            Assert.Equal("TW", _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests.StartKnowledgeTest.Abbreviaton, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
+        }
+
+        [Fact]
+        public void AdvancedLevelsAndEvaluationSheetsAreListedWithTheirBandsAndASheetIsRemoved()
+        {
+            BO.EvaluationSheet sheet = _zb.EvaluationSheet.New();
+            sheet.Name = Unique("Posada ");
+            sheet.Salary = 2000m;
+            sheet.From = 101;
+            sheet.To = 101;
+            sheet.Weight = _zb.EvaluationSheet.Count() + 1;
+            Saved(_zb.EvaluationSheet.Save(sheet));
+
+            Assert.Equal(new[] { "Poziom A 0-39", "Poziom B 40-69", "Poziom C 70-100" },
+                Rows<BO.AdvancedLevel>(Show(UI.AdvancedLevelList)).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
+            Control sheets = Show(UI.EvaluationSheetList);
+            Assert.Contains(Rows<BO.EvaluationSheet>(sheets), s => s.Name == "Stażysta" && s.From == 0 && s.To == 100);
+            Select<BO.EvaluationSheet>(sheets, s => s.ID == sheet.ID);
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon("Delete");
+            Assert.Null(_zb.EvaluationSheet.Restore(sheet.ID));
         }
     }
 }

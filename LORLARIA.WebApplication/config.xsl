@@ -5,8 +5,8 @@
      The web sections: the page components (assembly, namespace and class the engine creates, file the
      XSL view it renders with, bin/xsl_<file>.dll), the Ajax components (ajax.aspx) and the API
      components (api.aspx): those of part 046 with the views of xsl/, those of the school e-learning
-     (047) with the compiled views of 053-062; 047's login, student, instructor and account
-     components have no view in the tree. Component params: FolderPage's page size, ContainerPage's map
+     (047) with the compiled views of 053-062 and its login, student and instructor components with
+     the views c_zb_* of xsl/ (its account component has none: no page shows it). Component params: FolderPage's page size, ContainerPage's map
      of a container's category value to the component it embeds ("value|component"), Rotator's image
      file under the project's folder (site/; {0} the image set's ID, {1} the image's). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
@@ -49,9 +49,9 @@
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
         <webpagecomponent name="StatisticsStudent" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Student" file="c_stats_s" />
-        <webpagecomponent name="Login" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login" />
-        <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" />
-        <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" />
+        <webpagecomponent name="Login" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login" file="c_zb_login" />
+        <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" file="c_zb_student" />
+        <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" file="c_zb_instructor" />
         <webpagecomponent name="Account" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accouts" class="Account" />
       </webpagecomponents>
       <ajaxcomponents>

@@ -357,5 +357,54 @@ namespace Enterprise.Tests
             Ribbon("Delete");
             Assert.Null(_zb.EvaluationSheet.Restore(sheet.ID));
         }
+
+        [Fact]
+        public void ClassesAndStudentsAreSearchedAndAStudentsDetailsShown()
+        {
+            string name = Unique("Klasa ");
+            BO.School school = _zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = name;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = name.Replace(" ", "") + "@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = name;
+            Saved(_zb.Student.Save(student));
+
+            Control classes = Show(UI.ClassList);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Class.FClassSearch>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxName").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Click(f, "_gButtonOK");
+            });
+            Ribbon("Search");
+            Assert.Equal(new[] { name + " " + name }, Rows<BO.View.Class>(classes).Select(c => c.Name + " " + c.SchoolName));
+
+            Control students = Show(UI.StudentList);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Student.FStudentSearch>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxSurename").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxSurename").Text = name;
+                Click(f, "_gButtonOK");
+            });
+            Ribbon("Search");
+            Assert.Equal(student.ID, Assert.Single(Rows<BO.View.Student>(students)).ID);
+            Assert.Equal(new[] { "Jan", name, name }, new[] { "_gTextBoxForename", "_gTextBoxClassName", "_gTextBoxSchoolName" }.Select(t => Find<GTextBox>(students, t).Text));
+        }
     }
 }

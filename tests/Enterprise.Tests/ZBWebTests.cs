@@ -2,24 +2,198 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Xml;
 using Gemini.Configuration.XML.WebApplication.Base;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
+using LORLARIA.WA.N300.WebPageManager.BL;
+using LORLARIA.WA.N300.WebPageManager.BL.BO;
+using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
+using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts;
 using Xunit;
+using BO = LORLARIA.ZB.N1200.ELearning.BL.BO;
 
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The school e-learning web components (047) where they answer without the database: the login
-    /// API as the site dispatches it from its configuration entry, and the user details page as the
-    /// engine renders it with its compiled view.
+    /// The school e-learning web components (047): on the site as the host stand-in serves it (two pages
+    /// of the seeded site, made once, hold them: the account page and the learning page), and where they
+    /// answer without the database, the login API as the site dispatches it from its configuration entry
+    /// and the user details page as the engine renders it with its compiled view.
     /// </summary>
-    public class ZBWebTests
+    public class ZBWebTests : IClassFixture<WebApplicationTests.Site>
     {
+        private const string AccountPage = "/zb/konto.html", LearningPage = "/zb/nauka.html";
+        private static readonly object _pages = new object();
+        private readonly WebApplicationTests.Site _site;
+        private readonly ZSBELearning _zb;
+
+        public ZBWebTests(WebApplicationTests.Site Site)
+        {
+            _site = Site;
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            _zb = new ZSBELearning(environment);
+            // New accounts and reminders go out by e-mail: the local SMTP server .ci/run starts.
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+            lock (_pages)
+            {
+                Page(environment, AccountPage, "Konto", "Login", "Student", "Instructor", "UserDetails");
+                Page(environment, LearningPage, "Nauka", "Login", "Learning", "StatisticsStudent", "StatisticsInstructor");
+            }
+        }
+
+        /// <summary>
+        /// A page of the seeded site on the static page view holding the components, seen by visitors and
+        /// by the school e-learning's students and instructors, made as the page screens make it.
+        /// </summary>
+        private void Page(TestEnvironment Environment, string URL, string Title, params string[] Components)
+        {
+            Manager manager = new Manager(Environment);
+            if (manager.WebPage.Search(new WebPage.Search { URL = URL }).Count > 0)
+            {
+                return;
+            }
+            WebPageTemplate template = manager.WebPageTemplate.New();
+            template.Name = "Szkoła: " + Title;
+            template.FileName = "t_static";
+            template.Value = "<webpagecomponents>" + string.Concat(Array.ConvertAll(Components, c => "<webpagecomponent name=\"" + c + "\" componentname=\"" + c + "\" ismandatory=\"0\" />")) + "</webpagecomponents>";
+            Assert.True(manager.WebPageTemplate.Save(template).Success);
+            WebPage page = manager.WebPage.New(template, manager.WebSite.RestoreByAddress("http://127.0.0.1"), null, "pol", Title, URL);
+            page.IsComponentsValid = true;
+            page.IsDisplayed = true;
+            Assert.True(manager.WebPage.Save(page).Success);
+            foreach (int group in new[] { 2, 3 })
+            {
+                WebPage_Group right = manager.WebPageGroup.New();
+                right.WebPageID = page.ID;
+                right.GroupID = _zb.RBL.Account.Group.Restore((long?)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, group).ID;
+                right.IsEnabled = true;
+                Assert.True(manager.WebPageGroup.Save(right));
+            }
+        }
+
+        private string Get(CookieContainer Cookies, string Path)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
+            request.Timeout = 120000;
+            request.CookieContainer = Cookies;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
+        {
+            Assert.True(Result.Success, Result.GetAllText());
+        }
+
+        /// <summary>A school with an instructor leading a class of one student, both with the password "Haslo123".</summary>
+        private BO.Student NewStudent(out BO.Instructor Instructor)
+        {
+            string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            BO.School school = _zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            Instructor = _zb.Instructor.New();
+            Instructor.SchoolID = school.ID;
+            Instructor.Email = name + "i@zb-szkola.pl";
+            Instructor.Forename = "Anna";
+            Instructor.Surename = name;
+            Saved(_zb.Instructor.Save(Instructor));
+            LORLARIA.FM.N001.Account.BL.BO.User user = _zb.RBL.Account.User.RestoreByID(Instructor.UserID);
+            user.Password = "Haslo123";
+            Saved(_zb.RBL.Account.User.Save(user));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = Instructor.ID;
+            cls.Name = name;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = name + "@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = name;
+            Saved(_zb.Student.Save(student));
+            student.TmpPassword = "Haslo123";
+            Saved(_zb.Student.Save(student));
+            return student;
+        }
+
+        [Fact]
+        public void AStudentIsRefusedAWrongPasswordLogsInSeesHisDataAndProfileFormAndLogsOut()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+
+            Assert.Contains("Błędny login lub hasło.", Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=zle"));
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            string page = Get(cookies, AccountPage);
+            Assert.Contains("Zalogowany: Jan " + student.Surename + " (uczeń)", page);
+            Assert.Contains("<dt>Klasa</dt><dd>" + student.Surename + "</dd>", page);
+            Assert.Contains("<dt>Nauczyciel</dt><dd>Anna " + student.Surename + "</dd>", page);
+            Assert.Contains("_saveStudent(" + student.ID + ")", page);
+
+            Assert.Contains("Wylogowano.", Get(cookies, AccountPage + "?login_op=2"));
+            Assert.Contains("name=\"login_password\"", Get(cookies, AccountPage));
+        }
+
+        [Fact]
+        public void AnInstructorGetsAPasswordReminderLogsInAndSeesHisDataAndTheClassPanel()
+        {
+            BO.Instructor instructor;
+            NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+
+            Assert.Contains("Przypomnienie hasła wysłano na adres konta.", Get(cookies, AccountPage + "?login_op=4&login_name=" + instructor.Email));
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + instructor.Email + "&login_password=Haslo123");
+            string page = Get(cookies, AccountPage);
+            Assert.Contains("Zalogowany: Anna " + instructor.Surename + " (nauczyciel)", page);
+            Assert.Contains("<dt>Szkoła</dt><dd>" + instructor.Surename + ", Kraków</dd>", page);
+            string panel = Get(cookies, LearningPage + "?area=InstructorClassListPanel");
+            Assert.Contains("<input type=\"hidden\" id=\"area\" name=\"area\" value=\"InstructorClassListPanel\" />", panel);
+            Assert.Contains("<td class=\"label\">Test wiedzy początkowy %</td>", panel);
+            Assert.Contains("teacheravatar.png", panel);
+        }
+
+        [Fact]
+        public void TheLearnerDashboardShowsAStudentHisCompetencesAndStatistics()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            string page = Get(cookies, LearningPage);
+
+            Assert.Contains("<table cellspacing=\"0\" cellpadding=\"0\" class=\"panelnauczania\">", page);
+            Assert.Contains("<th>Nazwa kompetencji</th><th>Średni wynik z ćwiczeń</th>", page);
+            Assert.Contains("<td class=\"label\">Pensja</td>", page);
+        }
+
+        [Fact]
+        public void TheLoginAPISavesTheMoneyOfACorrectCheck()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            long id = student.UserID.Value;
+            string check = LORLARIA.ZB.N1200.ELearning.BL.API.Utils.MD5.Generate(id + "_250");
+
+            Assert.Equal("success=true", Get(new CookieContainer(), "/api.aspx?ComponentName=Login_API&MethodName=savemoney&id=" + (id + 19) * 6 + "&money=" + (250 + 14) * 3 + "&check=" + check));
+            Assert.Equal(250m, _zb.Student.Restore(student.ID).GameCash);
+        }
         /// <summary>
         /// Stand-in of the web environment, the page engine and the user: answers the named members, null
         /// (or the member's default) to the rest.

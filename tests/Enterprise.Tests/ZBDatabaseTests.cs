@@ -76,6 +76,18 @@ namespace Enterprise.Tests
             Assert.Equal(cls.ID, statistic.ClassID);
         }
 
+        [Theory]
+        [InlineData(39, 100, "Poziom A")]
+        [InlineData(40, 100, "Poziom B")]
+        [InlineData(150, 100, "Poziom C")]
+        [InlineData(5, 0, "Poziom A")]
+        public void PointsGiveThePercentWhoseBandHoldsTheAdvancedLevel(int Points, int MaxPoints, string Level)
+        {
+            ZSBELearning zb = new ZSBELearning(new TestEnvironment());
+
+            Assert.Equal(Level, zb.AdvancedLevel.Restore(Points, MaxPoints).Name);
+        }
+
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
         {
             Assert.True(Result.Success, Result.GetAllText());

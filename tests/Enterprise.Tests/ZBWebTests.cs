@@ -268,5 +268,34 @@ namespace Enterprise.Tests
             Assert.Contains("Nie jesteś zalogowany.", page.OuterXml);
             Assert.DoesNotContain("Dane ucznia", page.OuterXml);
         }
+
+        [Fact]
+        public void TheCourseMenuOverAjaxOffersEachUnitOfTheCourse()
+        {
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
+            course.Title = "Kurs " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            course.ISO639_3 = "pol";
+            course.IsActive = true;
+            Saved(_zb.RBL.ELearning.Course.Save(course));
+            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit = _zb.RBL.ELearning.Unit.New();
+            unit.Title = "Lekcja " + course.Title;
+            unit.ISO639_3 = "pol";
+            unit.IsActive = true;
+            Saved(_zb.RBL.ELearning.Unit.Save(unit));
+            Assert.True(_zb.RBL.ELearning.Course.UnitRelation.Add(course, unit));
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
+            request.Method = "POST";
+            byte[] body = Encoding.UTF8.GetBytes("<Request><ComponentName>ELearning_Ajax</ComponentName><FunctionName>loadCourseMenu</FunctionName><CourseID>" + course.ID + "</CourseID><ContextObjectID>5</ContextObjectID></Request>");
+            request.GetRequestStream().Write(body, 0, body.Length);
+            string menu;
+            using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
+            {
+                menu = reader.ReadToEnd();
+            }
+
+            // A unit without exercises is entered at the course menu's own page (-3).
+            Assert.Contains("ub_" + unit.ID + ".jpg\" alt=\"" + unit.Title + "\"", menu);
+            Assert.Contains("'," + course.ID + "," + course.ID + "," + unit.ID + ",-3,0);", menu);
+        }
     }
 }

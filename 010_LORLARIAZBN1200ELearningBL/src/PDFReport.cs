@@ -208,7 +208,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 
               deb.Append("7");
 
-              cert.Save(generatedJpegFile, ImageFormat.Jpeg);
+              using (FileStream jpeg = new FileStream(generatedJpegFile, FileMode.Create))
+              {
+                cert.Save(jpeg, ImageFormat.Jpeg);
+              }
 
               deb.Append("8");
 

@@ -88,6 +88,60 @@ namespace Enterprise.Tests
             Assert.Equal(Level, zb.AdvancedLevel.Restore(Points, MaxPoints).Name);
         }
 
+        [Fact]
+        public void AClassGetsACertificateAsPDFForEachStudentOnHisWay()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            ZSBELearning zb = new ZSBELearning(environment);
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(zb.School.Save(school));
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Instructor instructor = zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(zb.Instructor.Save(instructor));
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Class cls = zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = name;
+            Saved(zb.Class.Save(cls));
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Student student = NewStudent(zb, cls, name + "@zb-szkola.pl");
+            Saved(zb.Student.Save(student));
+            // The certificate is drawn on the project's background (report/bg/cert.jpg).
+            string report = environment.ApplicationDirectory + environment.ProjectName + "/report/";
+            System.IO.Directory.CreateDirectory(report + "bg");
+            System.IO.Directory.CreateDirectory(report + "certyfikat");
+            using (System.Drawing.Bitmap background = new System.Drawing.Bitmap(842, 595))
+            using (System.IO.FileStream file = System.IO.File.Create(report + "bg/cert.jpg"))
+            {
+                background.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            // A student is on his way while a course awaits him: the opening knowledge test's.
+            string start = LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests.StartKnowledgeTest.CourseID;
+            long plugIn = LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn;
+            long? course = zb.RBL.VariableRepository.GetLong(start, plugIn);
+            zb.RBL.VariableRepository.Set(start, plugIn, (long?)1);
+            try
+            {
+                PDFReport.GenerateClassCert(cls, environment);
+            }
+            finally
+            {
+                zb.RBL.VariableRepository.Set(start, plugIn, course);
+            }
+
+            string path = "/report/certyfikat/certyfikat_" + student.ID + ".pdf";
+            Assert.Equal(path, zb.StudentDoc.Restore(student, "Certyfikat z zakresu przedsiębiorczości").Path);
+            Assert.StartsWith("%PDF", System.IO.File.ReadAllText(environment.ApplicationDirectory + environment.ProjectName + path));
+        }
+
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
         {
             Assert.True(Result.Success, Result.GetAllText());

@@ -297,5 +297,23 @@ namespace Enterprise.Tests
             Assert.Contains("ub_" + unit.ID + ".jpg\" alt=\"" + unit.Title + "\"", menu);
             Assert.Contains("'," + course.ID + "," + course.ID + "," + unit.ID + ",-3,0);", menu);
         }
+
+        [Fact]
+        public void AStudentSavesHisProfileFormAndLogsInWithTheNewPassword()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+
+            Get(cookies, AccountPage + "?editmode=1&Student_Email=" + student.Email + "&Student_Forename=Janek&Student_Surename=" + student.Surename
+                + "&Student_Password=Nowe1234&Student_PasswordRe=Nowe1234");
+            Get(cookies, AccountPage + "?login_op=2");
+
+            Assert.Equal("Janek", _zb.Student.Restore(student.ID).Forename);
+            Assert.Contains("Błędny login lub hasło.", Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123"));
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Nowe1234");
+            Assert.Contains("Zalogowany: Janek " + student.Surename + " (uczeń)", Get(cookies, AccountPage));
+        }
     }
 }

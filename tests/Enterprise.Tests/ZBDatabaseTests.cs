@@ -142,6 +142,23 @@ namespace Enterprise.Tests
             Assert.StartsWith("%PDF", System.IO.File.ReadAllText(environment.ApplicationDirectory + environment.ProjectName + path));
         }
 
+        [Fact]
+        public void TheMobileAPIAnswersTheSchoolsIndexInJSON()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            ZSBELearning zb = new ZSBELearning(environment);
+            LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
+            school.Name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            school.Town = "Kraków";
+            Saved(zb.School.Save(school));
+
+            string json = LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model.GResponse.ToJson(
+                new LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model.GResponseData_InnerData { InnerData = zb.APIMobile.GetGSchoolsIndexList() });
+
+            Assert.Contains("\"school_id\":" + school.ID + ",\"name\":\"" + school.Name + "\"", json);
+        }
+
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
         {
             Assert.True(Result.Success, Result.GetAllText());

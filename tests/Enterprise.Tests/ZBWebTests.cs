@@ -315,5 +315,21 @@ namespace Enterprise.Tests
             Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Nowe1234");
             Assert.Contains("Zalogowany: Janek " + student.Surename + " (uczeń)", Get(cookies, AccountPage));
         }
+
+        [Fact]
+        public void TheLoginAPIConfirmsTheSessionOfASignedInStudentUntilHeLogsOut()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            string session = Assert.Single(_zb.RBL.Account.Session.RestoreView(new LORLARIA.FM.N001.Account.BL.BO.View.Session.Search { UserID = student.UserID })).UID;
+            string query = "/api.aspx?ComponentName=Login_API&id=" + student.UserID + "&sessionuid=" + session;
+
+            Assert.Equal("&success=1", Get(new CookieContainer(), query + "&MethodName=checksession"));
+            Assert.Equal("&success=1", Get(new CookieContainer(), query + "&MethodName=checklogin&login=" + student.Email));
+            Get(cookies, AccountPage + "?login_op=2");
+            Assert.Equal("&success=0", Get(new CookieContainer(), query + "&MethodName=checksession"));
+        }
     }
 }

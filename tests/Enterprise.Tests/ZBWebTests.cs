@@ -331,5 +331,67 @@ namespace Enterprise.Tests
             Get(cookies, AccountPage + "?login_op=2");
             Assert.Equal("&success=0", Get(new CookieContainer(), query + "&MethodName=checksession"));
         }
+
+        private string Ajax(CookieContainer Cookies, string Body)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
+            request.Method = "POST";
+            request.CookieContainer = Cookies;
+            byte[] body = Encoding.UTF8.GetBytes("<Request><ComponentName>ELearning_Ajax</ComponentName>" + Body + "</Request>");
+            request.GetRequestStream().Write(body, 0, body.Length);
+            using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>An open-gap question exercise as the exercise editor stores it, the unit's next.</summary>
+        private LORLARIA.GM.N610.ELearning.BL.BO.Exercise NewExercise(LORLARIA.GM.N610.ELearning.BL.BO.Unit Unit, string Question, string Answer)
+        {
+            LORLARIA.GM.N610.ELearning.BL.BO.Exercise exercise = _zb.RBL.ELearning.Exercise.New();
+            exercise.Type = LORLARIA.GM.N610.ELearning.BL.Dictionary.Exercise.Types.Questions_OpenGap;
+            exercise.Title = Question;
+            exercise.IsActive = true;
+            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE version=\"2\" exerciseType=\"7\"><QUESTIONS><QUESTION id=\"3\"><TEXT><![CDATA[" + Question + "]]></TEXT>"
+                + "<BOX id=\"1\"><VALUE id=\"11\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[" + Answer + "]]></VALUE></BOX></QUESTION></QUESTIONS></EXERCISE>";
+            Saved(_zb.RBL.ELearning.Exercise.Save(exercise));
+            Assert.True(_zb.RBL.ELearning.Unit.ExerciseRelation.Add(Unit, exercise));
+            return exercise;
+        }
+
+        [Fact]
+        public void AStudentLoadsChecksAndResolvesTheExercisesOfHisCompetencePartOverAjaxAndMovesBetweenThem()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            string name = student.Surename;
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
+            course.Title = "Kurs " + name;
+            course.ISO639_3 = "pol";
+            course.IsActive = true;
+            Saved(_zb.RBL.ELearning.Course.Save(course));
+            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit = _zb.RBL.ELearning.Unit.New();
+            unit.Title = "Lekcja " + name;
+            unit.ISO639_3 = "pol";
+            unit.IsActive = true;
+            Saved(_zb.RBL.ELearning.Unit.Save(unit));
+            Assert.True(_zb.RBL.ELearning.Course.UnitRelation.Add(course, unit));
+            LORLARIA.GM.N610.ELearning.BL.BO.Exercise first = NewExercise(unit, "Kto mruczy?", "kot");
+            LORLARIA.GM.N610.ELearning.BL.BO.Exercise second = NewExercise(unit, "Kto szczeka?", "pies");
+            BO.CompetencePart part = _zb.CompetencePart.New(name, _zb.Competence.New(name));
+            part.CompetenceCourseID = course.ID;
+            Saved(_zb.CompetencePart.Save(part));
+            CookieContainer cookies = new CookieContainer();
+            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            Func<LORLARIA.GM.N610.ELearning.BL.BO.Exercise, string> at = e => "<CourseID>" + course.ID + "</CourseID><UnitID>" + unit.ID + "</UnitID><ExerciseID>" + e.ID + "</ExerciseID><ContextObjectID>" + part.ID + "</ContextObjectID>";
+
+            Assert.Contains("Kto mruczy?</div></td><td><table class=\"N610_Questions_OpenGap_AnswerTable\"><tr><td><div class=\"N610_inlineElement N610_elementNormal\">", Ajax(cookies, "<FunctionName>loadExercise</FunctionName>" + at(first)));
+            Assert.Contains("<div class=\"N610_elementCorrect N610_inlineElement\"><input type=\"text\" value=\"kot\" id=\"in_1\"",
+                Ajax(cookies, "<FunctionName>checkExercise</FunctionName>" + at(first) + "<CHECK_EXERCISE><BOX id=\"1\"><![CDATA[kot]]></BOX></CHECK_EXERCISE>"));
+            Assert.Contains("<div class=\"N610_inlineElement N610_elementResolved\"><input type=\"text\" value=\"pies\" id=\"in_1\"", Ajax(cookies, "<FunctionName>resolveExercise</FunctionName>" + at(second)));
+            Assert.Contains("Kto szczeka?", Ajax(cookies, "<FunctionName>loadNextExercise</FunctionName>" + at(first)));
+            // A student goes back only in a theory course or a finished one: here he stays where he is.
+            Assert.Contains("Kto szczeka?", Ajax(cookies, "<FunctionName>loadPreviousExercise</FunctionName>" + at(second)));
+        }
     }
 }

@@ -324,7 +324,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void OptionsAreSavedAndShownAgain()
+        public void TheTestsAndPortalOptionsAreSaved()
         {
             string address = Unique("http://zb.example/");
             Control options = Show(UI.Config);

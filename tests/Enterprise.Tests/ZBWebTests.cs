@@ -269,29 +269,29 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("Dane ucznia", page.OuterXml);
         }
 
-        [Fact]
-        public void TheCourseMenuOverAjaxOffersEachUnitOfTheCourse()
+        /// <summary>An active course of the e-learning engine with one unit.</summary>
+        private LORLARIA.GM.N610.ELearning.BL.BO.Course NewCourse(string Name, out LORLARIA.GM.N610.ELearning.BL.BO.Unit Unit)
         {
             LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
-            course.Title = "Kurs " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            course.Title = "Kurs " + Name;
             course.ISO639_3 = "pol";
             course.IsActive = true;
             Saved(_zb.RBL.ELearning.Course.Save(course));
-            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit = _zb.RBL.ELearning.Unit.New();
-            unit.Title = "Lekcja " + course.Title;
-            unit.ISO639_3 = "pol";
-            unit.IsActive = true;
-            Saved(_zb.RBL.ELearning.Unit.Save(unit));
-            Assert.True(_zb.RBL.ELearning.Course.UnitRelation.Add(course, unit));
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
-            request.Method = "POST";
-            byte[] body = Encoding.UTF8.GetBytes("<Request><ComponentName>ELearning_Ajax</ComponentName><FunctionName>loadCourseMenu</FunctionName><CourseID>" + course.ID + "</CourseID><ContextObjectID>5</ContextObjectID></Request>");
-            request.GetRequestStream().Write(body, 0, body.Length);
-            string menu;
-            using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
-            {
-                menu = reader.ReadToEnd();
-            }
+            Unit = _zb.RBL.ELearning.Unit.New();
+            Unit.Title = "Lekcja " + Name;
+            Unit.ISO639_3 = "pol";
+            Unit.IsActive = true;
+            Saved(_zb.RBL.ELearning.Unit.Save(Unit));
+            Assert.True(_zb.RBL.ELearning.Course.UnitRelation.Add(course, Unit));
+            return course;
+        }
+
+        [Fact]
+        public void TheCourseMenuOverAjaxOffersEachUnitOfTheCourse()
+        {
+            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit;
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = NewCourse(Guid.NewGuid().ToString("N").Substring(0, 10), out unit);
+            string menu = Ajax(new CookieContainer(), "<FunctionName>loadCourseMenu</FunctionName><CourseID>" + course.ID + "</CourseID><ContextObjectID>5</ContextObjectID>");
 
             // A unit without exercises is entered at the course menu's own page (-3).
             Assert.Contains("ub_" + unit.ID + ".jpg\" alt=\"" + unit.Title + "\"", menu);
@@ -365,17 +365,8 @@ namespace Enterprise.Tests
             BO.Instructor instructor;
             BO.Student student = NewStudent(out instructor);
             string name = student.Surename;
-            LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
-            course.Title = "Kurs " + name;
-            course.ISO639_3 = "pol";
-            course.IsActive = true;
-            Saved(_zb.RBL.ELearning.Course.Save(course));
-            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit = _zb.RBL.ELearning.Unit.New();
-            unit.Title = "Lekcja " + name;
-            unit.ISO639_3 = "pol";
-            unit.IsActive = true;
-            Saved(_zb.RBL.ELearning.Unit.Save(unit));
-            Assert.True(_zb.RBL.ELearning.Course.UnitRelation.Add(course, unit));
+            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit;
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = NewCourse(name, out unit);
             LORLARIA.GM.N610.ELearning.BL.BO.Exercise first = NewExercise(unit, "Kto mruczy?", "kot");
             LORLARIA.GM.N610.ELearning.BL.BO.Exercise second = NewExercise(unit, "Kto szczeka?", "pies");
             BO.CompetencePart part = _zb.CompetencePart.New(name, _zb.Competence.New(name));

@@ -9,14 +9,13 @@ using LORLARIA.WinForms;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using Xunit;
 using BO = LORLARIA.ZB.N1200.ELearning.BL.BO;
-using UI = LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Objects.UI;
 using Environment = LORLARIA.WinForms.Environment;
 
 namespace Enterprise.Tests
 {
     /// <summary>
     /// The school e-learning screens (048) as the admin client's main window opens them from its
-    /// menu (the plug-in's screens captioned by their numbers), against the database behind the stand-in.
+    /// menu, against the database behind the stand-in.
     /// </summary>
     public class ZBAdminClientTests : IDisposable
     {
@@ -106,11 +105,11 @@ namespace Enterprise.Tests
             Find<Button>(Form, ButtonName).PerformClick();
         }
 
-        /// <summary>Opens the plug-in's screen from the menu and gives the screen in front.</summary>
-        private Control Show(int Screen)
+        /// <summary>Opens the plug-in's screen from its menu by the screen's caption and gives the screen in front.</summary>
+        private Control Show(string Caption)
         {
-            _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "LORLARIA.ZB.1200.ELearning.WinForms")
-                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Control_" + Screen).PerformClick();
+            _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "E-learning szkolny")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
             Application.DoEvents();
             return _main.SelectedControl.WindowsFormsControl;
         }
@@ -173,7 +172,7 @@ namespace Enterprise.Tests
         public void SchoolIsCreatedAndEditedItsInstructorsAddedOneAndInBulkAndAnInstructorsRemovalTakesItsClassAndStudents()
         {
             string name = Unique("Szkola ");
-            Control schools = Show(UI.SchoolList);
+            Control schools = Show("Szkoły");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.School.FNewSchool>(f =>
             {
                 Find<GTextBox>(f, "_gTextBoxName").Text = name;
@@ -186,7 +185,7 @@ namespace Enterprise.Tests
             BO.School school = Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name }));
             Assert.Equal("Tarnów", school.Town);
 
-            Show(UI.InstructorList);
+            Show("Instruktorzy");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FNewInstructor>(f =>
             {
                 Find<GTextBox>(f, "_gTextBoxForname").Text = "Anna";
@@ -233,7 +232,7 @@ namespace Enterprise.Tests
         public void SchoolYearIsCreatedTheEarlierOneClosedTakingItsStudentsAccountsAndRemoved()
         {
             string first = Unique("Rok "), second = Unique("Rok ");
-            Control years = Show(UI.SchoolYear);
+            Control years = Show("Lata szkolne");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
             Ribbon("New");
             BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
@@ -284,12 +283,12 @@ namespace Enterprise.Tests
             course.ISO639_3 = "pol";
             course.IsActive = true;
             Saved(_zb.RBL.ELearning.Course.Save(course));
-            Show(UI.CompetenceList);
+            Show("Kompetencje");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Competence.FNewCompetence>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = name; Click(f, "_buttonOK"); });
             Ribbon("New");
             BO.Competence competence = _zb.Competence.Restore().Single(c => c.Name == name);
 
-            Control parts = Show(UI.CompetencePartList);
+            Control parts = Show("Części kompetencji");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart.FNewCompetencePart>(f =>
             {
                 Find<GTextBox>(f, "_gTextBoxName").Text = name;
@@ -309,7 +308,7 @@ namespace Enterprise.Tests
         public void ExerciseAvatarIsCreatedForATypeAndAnEventAndGivenItsText()
         {
             string text = Unique("Brawo ");
-            Control avatars = Show(UI.ExerciseAvatar);
+            Control avatars = Show("Awatary ćwiczeń");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar.FNewExerciseAvatar>(f =>
             {
                 Find<GComboBox>(f, "_gComboBoxExerciseType").ItemIndex = 1;
@@ -327,7 +326,7 @@ namespace Enterprise.Tests
         public void TheTestsAndPortalOptionsAreSaved()
         {
             string address = Unique("http://zb.example/");
-            Control options = Show(UI.Config);
+            Control options = Show("Opcje");
             Tabs(options);
             Find<GTextBox>(All(options).OfType<LORLARIA.ZB.N1200.ELearning.WinForms.Config.UCTabAdditionalConfig>().First(), "_gTextBoxAddress").Text = address;
             Find<GTextBox>(options, "_gTextBoxAbbreviationStart").Text = "TW";
@@ -349,8 +348,8 @@ namespace Enterprise.Tests
             Saved(_zb.EvaluationSheet.Save(sheet));
 
             Assert.Equal(new[] { "Poziom A 0-39", "Poziom B 40-69", "Poziom C 70-100" },
-                Rows<BO.AdvancedLevel>(Show(UI.AdvancedLevelList)).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
-            Control sheets = Show(UI.EvaluationSheetList);
+                Rows<BO.AdvancedLevel>(Show("Poziomy zaawansowania")).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
+            Control sheets = Show("Arkusze ocen");
             Assert.Contains(Rows<BO.EvaluationSheet>(sheets), s => s.Name == "Stażysta" && s.From == 0 && s.To == 100);
             Select<BO.EvaluationSheet>(sheets, s => s.ID == sheet.ID);
             When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
@@ -385,7 +384,7 @@ namespace Enterprise.Tests
             student.Surename = name;
             Saved(_zb.Student.Save(student));
 
-            Control classes = Show(UI.ClassList);
+            Control classes = Show("Klasy");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Class.FClassSearch>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxName").Checked = true;
@@ -395,7 +394,7 @@ namespace Enterprise.Tests
             Ribbon("Search");
             Assert.Equal(new[] { name + " " + name }, Rows<BO.View.Class>(classes).Select(c => c.Name + " " + c.SchoolName));
 
-            Control students = Show(UI.StudentList);
+            Control students = Show("Uczniowie");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Student.FStudentSearch>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxSurename").Checked = true;

@@ -176,10 +176,14 @@ namespace Enterprise.Tests
             BO.Student student = NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
             Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            // Two competences are listed in a table, a row each.
+            _zb.CompetencePart.New(student.Surename, _zb.Competence.New(student.Surename));
+            _zb.CompetencePart.New(student.Surename, _zb.Competence.New(student.Surename + "b"));
             string page = Get(cookies, LearningPage);
 
             Assert.Contains("<table cellspacing=\"0\" cellpadding=\"0\" class=\"panelnauczania\">", page);
             Assert.Contains("<th>Nazwa kompetencji</th><th>Średni wynik z ćwiczeń</th>", page);
+            Assert.Contains(">" + student.Surename + "b</td><td>0 %</td>", page);
             Assert.Contains("<td class=\"label\">Pensja</td>", page);
         }
 

@@ -7,9 +7,10 @@
      components (api.aspx): those of part 046 and of the forum (028) with the views of xsl/, the course page and the exercise player
      of the e-learning engine (025: Course with its view xsl/c_course.xsl, GM_ELearning_Ajax with the
      exercise player c_ajax_elearning of 054, which draws the engine's exercise document), those of the school e-learning
-     (047) with the compiled views of 053-062; 047's login, student, instructor and account
-     components have no view in the tree; those of the site variants (049, 034, 037, 043), named with
-     the variant's prefix, on 046's page views and the feedback, login and account views. Component params: FolderPage's page size, ContainerPage's map
+     (047) with the compiled views of 053-062 and its login, student and instructor components with
+     the views c_zb_* of xsl/ (its account component has none: no page shows it); those of the site
+     variants (049, 034, 037, 043), named with the variant's prefix, on 046's page views and the
+     feedback, login and account views. Component params: FolderPage's page size, ContainerPage's map
      of a container's category value to the component it embeds ("value|component"), Rotator's image
      file under the project's folder (site/; {0} the image set's ID, {1} the image's). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
@@ -66,9 +67,9 @@
         <webpagecomponent name="UserDetails" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="UserDetails" file="c_userdetails" />
         <webpagecomponent name="StatisticsInstructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Instructor" file="c_stats_i" />
         <webpagecomponent name="StatisticsStudent" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics" class="Student" file="c_stats_s" />
-        <webpagecomponent name="Login" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login" />
-        <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" />
-        <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" />
+        <webpagecomponent name="Login" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts" class="Login" file="c_zb_login" />
+        <webpagecomponent name="Student" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Student" file="c_zb_student" />
+        <webpagecomponent name="Instructor" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication" class="Instructor" file="c_zb_instructor" />
         <webpagecomponent name="Account" assembly="LORLARIA.ZB.N1200.ELearning.WebApplication.dll" namespace="LORLARIA.ZB.N1200.ELearning.WebApplication.Accouts" class="Account" />
         <webpagecomponent name="ZB1201StaticPage" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="StaticPage" file="c_staticpage" />
         <webpagecomponent name="ZB1201Folder" assembly="LORLARIA.ZB.N1201.BaseCMS.WebApplication.dll" namespace="LORLARIA.ZB.N1201.BaseCMS.WebApplication" class="Folder" file="c_folderpage" />

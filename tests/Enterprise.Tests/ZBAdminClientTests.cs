@@ -1,0 +1,409 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Controls;
+using Gemini.Core.WinForms.Interface;
+using LORLARIA.WinForms;
+using LORLARIA.ZB.N1200.ELearning.BL;
+using Xunit;
+using BO = LORLARIA.ZB.N1200.ELearning.BL.BO;
+using Environment = LORLARIA.WinForms.Environment;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The school e-learning screens (048) as the admin client's main window opens them from its
+    /// menu, against the database behind the stand-in.
+    /// </summary>
+    public class ZBAdminClientTests : IDisposable
+    {
+        private readonly List<string> _messages = new List<string>();
+        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
+        private readonly List<IDisposable> _opened = new List<IDisposable>();
+        private readonly ZSBELearning _zb;
+        private readonly MainWindow _main;
+
+        public ZBAdminClientTests()
+        {
+            Application.Idle += Answer;
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            _zb = new ZSBELearning(environment);
+            // New accounts get their passwords by e-mail: the local SMTP server .ci/run starts.
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
+            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+
+            Environment client = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
+            LoginWindow login = new LoginWindow(client);
+            _opened.Add(login);
+            login.Show();
+            Find<GTextBox>(login, "_txtLogin").Text = "admin";
+            Find<GTextBox>(login, "_txtPassword").Text = "admin";
+            Find<Button>(login, "_btnOk").PerformClick();
+            _main = new MainWindow(client);
+            _opened.Add(_main);
+            _main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
+            _opened.ForEach(o => o.Dispose());
+            Assert.Empty(_messages);
+        }
+
+        #region Helpers
+
+        private static string Unique(string Prefix)
+        {
+            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>
+        /// Dialogs are answered by the first waiting answer that takes them; any other dialog but
+        /// the progress of a long job is noted (the test fails) and closed.
+        /// </summary>
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
+                if (answer != null)
+                {
+                    _answers.Remove(answer);
+                }
+                else if (!(form is LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm))
+                {
+                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        private void When<T>(Action<T> Act) where T : Form
+        {
+            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
+        }
+
+        private static IEnumerable<Control> All(Control Root)
+        {
+            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static T Find<T>(Control Root, string Name) where T : Control
+        {
+            return (T)Root.Controls.Find(Name, true).First();
+        }
+
+        private static void Click(Form Form, string ButtonName)
+        {
+            Find<Button>(Form, ButtonName).PerformClick();
+        }
+
+        /// <summary>Opens the plug-in's screen from its menu by the screen's caption and gives the screen in front.</summary>
+        private Control Show(string Caption)
+        {
+            _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "E-learning szkolny")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
+            Application.DoEvents();
+            return _main.SelectedControl.WindowsFormsControl;
+        }
+
+        private void Ribbon(string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)_main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IList<T> Rows<T>(Control Screen)
+        {
+            return List(Screen).List.Cast<T>().ToList();
+        }
+
+        private static BindingSource List(Control Screen)
+        {
+            return (BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource;
+        }
+
+        /// <summary>Puts the list on the first row that matches, as a click on the row does.</summary>
+        private void Select<T>(Control Screen, Func<T, bool> Row)
+        {
+            BindingSource list = List(Screen);
+            list.Position = list.List.Cast<T>().ToList().FindIndex(r => Row(r));
+            Application.DoEvents();
+        }
+
+        /// <summary>Shows each tab of the screen's details once, as a user looking through them does.</summary>
+        private static void Tabs(Control Screen)
+        {
+            foreach (GTabControl tabs in All(Screen).OfType<GTabControl>().ToList())
+            {
+                for (int i = 0; i < tabs.TabPages.Count; i++)
+                {
+                    tabs.SelectedTabPageIndex = i;
+                    Application.DoEvents();
+                }
+            }
+        }
+
+        /// <summary>Runs a screen's action that its menu offers (not on the ribbon).</summary>
+        private static void MenuAction(Control Screen, string TitleKey)
+        {
+            Gemini.Core.WinForms.Interface.IControl screen = (Gemini.Core.WinForms.Interface.IControl)Screen;
+            screen.CreateToolbarActions();
+            screen.ControlActionContainer.Groups.SelectMany(g => screen.ControlActionContainer.Get(g)).First(a => a.TitleKey == TitleKey).Action();
+            Application.DoEvents();
+        }
+
+        private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
+        {
+            Assert.True(Result.Success, Result.GetAllText());
+        }
+
+        #endregion
+
+        [Fact]
+        public void SchoolIsCreatedAndEditedItsInstructorsAddedOneAndInBulkAndAnInstructorsRemovalTakesItsClassAndStudents()
+        {
+            string name = Unique("Szkola ");
+            Control schools = Show("Szkoły");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.School.FNewSchool>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GTextBox>(f, "_gTextBoxTown").Text = "Kraków";
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            Find<GTextBox>(schools, "_gTextBoxTown").Text = "Tarnów";
+            Ribbon("Save");
+            BO.School school = Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name }));
+            Assert.Equal("Tarnów", school.Town);
+
+            Show("Instruktorzy");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FNewInstructor>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxForname").Text = "Anna";
+                Find<GTextBox>(f, "_gTextBoxSurename").Text = "Kowalska";
+                Find<GTextBox>(f, "_gTextBoxEmail").Text = name.Replace(" ", "") + "a@zb-szkola.pl";
+                Find<GButtonEditDAL>(f, "_gButtonEditDALSchool").ID = school.ID;
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            BO.Instructor instructor = Assert.Single(_zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = name;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = name.Replace(" ", "") + "s@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = "Nowak";
+            Saved(_zb.Student.Save(student));
+
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FRemoveInstructor>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            Ribbon("Delete");
+            Assert.Empty(_zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }));
+            Assert.Null(_zb.Class.RestoreById(cls.ID));
+            Assert.Null(_zb.Student.Restore(student.ID));
+
+            string csv = Path.Combine(Path.GetTempPath(), name.Replace(" ", "") + ".csv");
+            File.WriteAllLines(csv, new[] { "Ewa;Lis;" + name.Replace(" ", "") + "e@zb-szkola.pl", "Piotr;Wrona;" + name.Replace(" ", "") + "p@zb-szkola.pl", "bez średników" });
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FNewInstructors>(f =>
+            {
+                Find<GButtonEditDAL>(f, "_gButtonEditDALSchool").ID = school.ID;
+                Find<GButtonEditFile>(f, "_gButtonEditFileCSV").Text = csv;
+                Click(f, "_buttonOK");
+            });
+            Ribbon("NewInstructors");
+            Assert.Equal(new[] { "Lis", "Wrona" }, _zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }).Select(i => i.Surename).OrderBy(s => s));
+            Assert.Equal(new[] { "bez średników - niepoprawna liczba argumentów" }, File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Report_" + Path.GetFileName(csv))));
+        }
+
+        [Fact]
+        public void SchoolYearIsCreatedTheEarlierOneClosedTakingItsStudentsAccountsAndRemoved()
+        {
+            string first = Unique("Rok "), second = Unique("Rok ");
+            Control years = Show("Lata szkolne");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
+            Assert.Equal(first, year.Name);
+            BO.School school = _zb.School.New();
+            school.Name = first;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = first.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = first;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = first.Replace(" ", "") + "@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = "Nowak";
+            Saved(_zb.Student.Save(student));
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = second; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            Assert.Equal(second, _zb.SchoolYear.RestoreActive().Name);
+
+            Select<BO.SchoolYear>(years, y => y.ID == year.ID);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FCloseSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            MenuAction(years, "ArchiwizacjaRokuSzkolnego");
+            Assert.True(_zb.SchoolYear.Restore(year.ID).IsClosed);
+            Assert.Null(_zb.RBL.Account.User.RestoreByID(student.UserID));
+
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FRemoveSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            Ribbon("Delete");
+            Assert.Null(_zb.SchoolYear.Restore(year.ID));
+        }
+
+        [Fact]
+        public void CompetenceIsCreatedWithAPartThatIsGivenItsTheoryCourse()
+        {
+            string name = Unique("Kompetencja ");
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = _zb.RBL.ELearning.Course.New();
+            course.Title = name;
+            course.ISO639_3 = "pol";
+            course.IsActive = true;
+            Saved(_zb.RBL.ELearning.Course.Save(course));
+            Show("Kompetencje");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Competence.FNewCompetence>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = name; Click(f, "_buttonOK"); });
+            Ribbon("New");
+            BO.Competence competence = _zb.Competence.Restore().Single(c => c.Name == name);
+
+            Control parts = Show("Części kompetencji");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.CompetencePart.FNewCompetencePart>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GComboBox>(f, "_gComboBoxCompetence").SetSelectedID<BO.Competence>(competence.ID);
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            Tabs(parts);
+            Find<GButtonEditDAL>(parts, "_gButtonEditDALTheoryCourse").ID = course.ID;
+            Ribbon("Save");
+            BO.CompetencePart part = Assert.Single(_zb.CompetencePart.Restore(competence));
+            Assert.Equal(name, part.Name);
+            Assert.Equal(course.ID, part.CompetenceTheoryID);
+        }
+
+        [Fact]
+        public void ExerciseAvatarIsCreatedForATypeAndAnEventAndGivenItsText()
+        {
+            string text = Unique("Brawo ");
+            Control avatars = Show("Awatary ćwiczeń");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.ExerciseAvatar.FNewExerciseAvatar>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxExerciseType").ItemIndex = 1;
+                Find<GComboBox>(f, "_gComboBoxExerciseEvent").ItemIndex = 1;
+                Click(f, "_buttonOK");
+            });
+            Ribbon("New");
+            Find<GMemoEdit>(avatars, "_gMemoEditText").Text = text;
+            Ribbon("Save");
+
+            Assert.NotNull(Assert.Single(_zb.Avatar.Restore(), a => a.Text == text).ExerciseTypeID);
+        }
+
+        [Fact]
+        public void TheTestsAndPortalOptionsAreSaved()
+        {
+            string address = Unique("http://zb.example/");
+            Control options = Show("Opcje");
+            Tabs(options);
+            Find<GTextBox>(All(options).OfType<LORLARIA.ZB.N1200.ELearning.WinForms.Config.UCTabAdditionalConfig>().First(), "_gTextBoxAddress").Text = address;
+            Find<GTextBox>(options, "_gTextBoxAbbreviationStart").Text = "TW";
+            Ribbon("Save");
+
+            Assert.Equal(address, _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.AdditionalConfig.MainPortalAddress, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
+            Assert.Equal("TW", _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests.StartKnowledgeTest.Abbreviaton, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
+        }
+
+        [Fact]
+        public void AdvancedLevelsAndEvaluationSheetsAreListedWithTheirBandsAndASheetIsRemoved()
+        {
+            BO.EvaluationSheet sheet = _zb.EvaluationSheet.New();
+            sheet.Name = Unique("Posada ");
+            sheet.Salary = 2000m;
+            sheet.From = 101;
+            sheet.To = 101;
+            sheet.Weight = _zb.EvaluationSheet.Count() + 1;
+            Saved(_zb.EvaluationSheet.Save(sheet));
+
+            Assert.Equal(new[] { "Poziom A 0-39", "Poziom B 40-69", "Poziom C 70-100" },
+                Rows<BO.AdvancedLevel>(Show("Poziomy zaawansowania")).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
+            Control sheets = Show("Arkusze ocen");
+            Assert.Contains(Rows<BO.EvaluationSheet>(sheets), s => s.Name == "Stażysta" && s.From == 0 && s.To == 100);
+            Select<BO.EvaluationSheet>(sheets, s => s.ID == sheet.ID);
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon("Delete");
+            Assert.Null(_zb.EvaluationSheet.Restore(sheet.ID));
+        }
+
+        [Fact]
+        public void ClassesAndStudentsAreSearchedAndAStudentsDetailsShown()
+        {
+            string name = Unique("Klasa ");
+            BO.School school = _zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = name;
+            Saved(_zb.Class.Save(cls));
+            BO.Student student = _zb.Student.New();
+            student.ClassID = cls.ID;
+            student.IndexNr = 1;
+            student.Email = name.Replace(" ", "") + "@zb-szkola.pl";
+            student.Forename = "Jan";
+            student.Surename = name;
+            Saved(_zb.Student.Save(student));
+
+            Control classes = Show("Klasy");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Class.FClassSearch>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxName").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Click(f, "_gButtonOK");
+            });
+            Ribbon("Search");
+            Assert.Equal(new[] { name + " " + name }, Rows<BO.View.Class>(classes).Select(c => c.Name + " " + c.SchoolName));
+
+            Control students = Show("Uczniowie");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.Student.FStudentSearch>(f =>
+            {
+                Find<GCheckBox>(f, "_gCheckBoxSurename").Checked = true;
+                Find<GTextBox>(f, "_gTextBoxSurename").Text = name;
+                Click(f, "_gButtonOK");
+            });
+            Ribbon("Search");
+            Assert.Equal(student.ID, Assert.Single(Rows<BO.View.Student>(students)).ID);
+            Assert.Equal(new[] { "Jan", name, name }, new[] { "_gTextBoxForename", "_gTextBoxClassName", "_gTextBoxSchoolName" }.Select(t => Find<GTextBox>(students, t).Text));
+        }
+    }
+}

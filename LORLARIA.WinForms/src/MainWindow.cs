@@ -199,7 +199,7 @@ namespace LORLARIA.WinForms
         }
 
         /// <summary>
-        /// Builds the ribbon anew from the toolbar actions of the screen in front, as the modal
+        /// Builds the ribbon anew from the toolbar and drop-down actions of the screen in front, as the modal
         /// form does for its screen: a group named "Page.Group" goes to that page and group, any
         /// other to the main page. A screen behind another one leaves the ribbon as it is.
         /// </summary>
@@ -216,7 +216,7 @@ namespace LORLARIA.WinForms
                     RibbonPageGroup group = Utils.GetOrCreatePageGroup(Utils.GetOrCreatePage(_ribbon, names[0], _environment), names[1], _environment);
                     foreach (IControlActionDescription action in control.ControlActionContainer.Get(groupName))
                     {
-                        if ((action.ControlActionVisibility & ControlActionVisibilityType.Ribbon) == ControlActionVisibilityType.Ribbon)
+                        if ((action.ControlActionVisibility & (ControlActionVisibilityType.Ribbon | ControlActionVisibilityType.Dropdown)) != 0)
                         {
                             BarLargeButtonItem button = new BarLargeButtonItem();
                             button.Caption = _environment.Translator[LORLARIA.FM.N000.Base.WinForms.Dictionary.Strings.Ribbon.Translator, action.TitleKey];

@@ -153,14 +153,6 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Runs a screen's action that its menu offers (not on the ribbon).</summary>
-        private static void MenuAction(Control Screen, string TitleKey)
-        {
-            Gemini.Core.WinForms.Interface.IControl screen = (Gemini.Core.WinForms.Interface.IControl)Screen;
-            screen.CreateToolbarActions();
-            screen.ControlActionContainer.Groups.SelectMany(g => screen.ControlActionContainer.Get(g)).First(a => a.TitleKey == TitleKey).Action();
-            Application.DoEvents();
-        }
-
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
         {
             Assert.True(Result.Success, Result.GetAllText());
@@ -265,7 +257,7 @@ namespace Enterprise.Tests
 
             Select<BO.SchoolYear>(years, y => y.ID == year.ID);
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FCloseSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
-            MenuAction(years, "ArchiwizacjaRokuSzkolnego");
+            Ribbon("ArchiwizacjaRokuSzkolnego");
             Assert.True(_zb.SchoolYear.Restore(year.ID).IsClosed);
             Assert.Null(_zb.RBL.Account.User.RestoreByID(student.UserID));
 

@@ -10,9 +10,6 @@ using System.Xml;
 using Gemini.Configuration.XML.WebApplication.Base;
 using Gemini.Core.WebApplication.Base;
 using Gemini.Core.WebApplication.Interface;
-using LORLARIA.WA.N300.WebPageManager.BL;
-using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using WebPage = LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage;
 using LORLARIA.ZB.N1200.ELearning.BL;
 using LORLARIA.ZB.N1200.ELearning.WebApplication.Accounts;
 using Xunit;
@@ -22,14 +19,13 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// The school e-learning web components (047): on the site as the host stand-in serves it (two pages
-    /// of the seeded site, made once, hold them: the account page and the learning page), and where they
+    /// of the seeded site hold them, database/045_wa_seed_zb.sql: the account page and the learning page), and where they
     /// answer without the database, the login API as the site dispatches it from its configuration entry
     /// and the user details page as the engine renders it with its compiled view.
     /// </summary>
     public class ZBWebTests : IClassFixture<WebApplicationTests.Site>
     {
         private const string AccountPage = "/zb/konto.html", LearningPage = "/zb/nauka.html";
-        private static readonly object _pages = new object();
         private readonly WebApplicationTests.Site _site;
         private readonly ZSBELearning _zb;
 
@@ -44,41 +40,6 @@ namespace Enterprise.Tests
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
-            lock (_pages)
-            {
-                Page(environment, AccountPage, "Konto", "Login", "Student", "Instructor", "UserDetails");
-                Page(environment, LearningPage, "Nauka", "Login", "Learning", "StatisticsStudent", "StatisticsInstructor");
-            }
-        }
-
-        /// <summary>
-        /// A page of the seeded site on the static page view holding the components, seen by visitors and
-        /// by the school e-learning's students and instructors, made as the page screens make it.
-        /// </summary>
-        private void Page(TestEnvironment Environment, string URL, string Title, params string[] Components)
-        {
-            Manager manager = new Manager(Environment);
-            if (manager.WebPage.Search(new WebPage.Search { URL = URL }).Count > 0)
-            {
-                return;
-            }
-            WebPageTemplate template = manager.WebPageTemplate.New();
-            template.Name = "Szkoła: " + Title;
-            template.FileName = "t_static";
-            template.Value = "<webpagecomponents>" + string.Concat(Array.ConvertAll(Components, c => "<webpagecomponent name=\"" + c + "\" componentname=\"" + c + "\" ismandatory=\"0\" />")) + "</webpagecomponents>";
-            Assert.True(manager.WebPageTemplate.Save(template).Success);
-            WebPage page = manager.WebPage.New(template, manager.WebSite.RestoreByAddress("http://127.0.0.1"), null, "pol", Title, URL);
-            page.IsComponentsValid = true;
-            page.IsDisplayed = true;
-            Assert.True(manager.WebPage.Save(page).Success);
-            foreach (int group in new[] { 2, 3 })
-            {
-                WebPage_Group right = manager.WebPageGroup.New();
-                right.WebPageID = page.ID;
-                right.GroupID = _zb.RBL.Account.Group.Restore((long?)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, group).ID;
-                right.IsEnabled = true;
-                Assert.True(manager.WebPageGroup.Save(right));
-            }
         }
 
         private string Get(CookieContainer Cookies, string Path)

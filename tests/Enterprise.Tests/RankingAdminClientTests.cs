@@ -79,12 +79,12 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Opens the plug-in's screen of this ID from the menu.
+        /// Opens the plug-in's screen of this caption from the menu.
         /// </summary>
-        private Control Show(int ObjectID)
+        private Control Show(string Caption)
         {
-            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "LORLARIA.RG.1504.WinForms");
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Control_" + ObjectID).PerformClick();
+            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Ranking gmin");
+            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
             Application.DoEvents();
             return _main.SelectedControl.WindowsFormsControl;
         }
@@ -136,7 +136,7 @@ namespace Enterprise.Tests
         public void ProvinceIsListedRenamedAndSaved()
         {
             BO.Categorization province = Category(Dictionary.Category.Wojewodztwo, Unique("Województwo "), null);
-            Control screen = Show(Dictionary.Objects.UI.WojewodztwoList);
+            Control screen = Show("Województwa");
             Select(screen, province.ID);
             string name = Unique("Województwo ");
 
@@ -152,7 +152,7 @@ namespace Enterprise.Tests
             BO.Categorization first = Category(Dictionary.Category.Wojewodztwo, Unique("Województwo "), null);
             BO.Categorization second = Category(Dictionary.Category.Wojewodztwo, Unique("Województwo "), null);
             BO.Categorization county = Category(Dictionary.Category.Powiat, Unique("Powiat "), first.ID);
-            Control screen = Show(Dictionary.Objects.UI.PowiatyList);
+            Control screen = Show("Powiaty");
             Select(screen, county.ID);
             GComboBoxCategory province = Find<GComboBoxCategory>(screen, "_gComboBoxCategoryWojewodztwo");
             Assert.Equal(first.ID, province.Value);
@@ -171,7 +171,7 @@ namespace Enterprise.Tests
         {
             string name = Unique("Gmina ");
             long id = Insert(name);
-            Control screen = Show(Dictionary.Objects.UI.GminyList);
+            Control screen = Show("Gminy");
             _answers.Add(f =>
             {
                 if (f.GetType().Name != "FGminaSearch") return false;
@@ -199,7 +199,7 @@ namespace Enterprise.Tests
             string email = Unique("wyborca") + "@test.example";
             long glosID = Execute("INSERT INTO \"PIRG1504_Glos\"(\"GminaID\", \"Email\", \"IsConfirmed\", \"IsBanned\") VALUES (@GminaID, @Email, false, false) RETURNING \"ID\"", "@GminaID", gminaID, "@Email", email);
             string subject = Unique("Potwierdzenie ");
-            Control screen = Show(Dictionary.Objects.UI.Opcje);
+            Control screen = Show("Opcje rankingu");
             GUCDataRange time = Find<GUCDataRange>(screen, "_gucDataRangeVote");
             time.DateTimeFrom.Value = DateTime.Today.AddDays(-1);
             time.DateTimeTo.Value = DateTime.Today.AddDays(100);

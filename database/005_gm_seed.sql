@@ -26,10 +26,10 @@ BEGIN
     VALUES (course_id, unit_id, 1, 0, 0, localtimestamp, 0, localtimestamp);
 
     FOR r IN SELECT * FROM (VALUES
-        (1, 'Ala ma kota', '<?xml version="1.0"?><EXERCISE><EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>'
+        (1, 'Ala ma kota', '<?xml version="1.0"?><EXERCISE exerciseType="11"><EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>'
             || '<BOX id="1" movingBoxID="5"><![CDATA[kota]]></BOX><TEXT><![CDATA[, a Ola ma ]]></TEXT>'
             || '<BOX id="2" movingBoxID="6"><![CDATA[psa]]></BOX><TEXT><![CDATA[.]]></TEXT></EXERCISE_TEXT></EXERCISE>'),
-        (2, 'Krowa daje mleko', '<?xml version="1.0"?><EXERCISE><EXERCISE_TEXT><TEXT><![CDATA[Krowa daje ]]></TEXT>'
+        (2, 'Krowa daje mleko', '<?xml version="1.0"?><EXERCISE exerciseType="11"><EXERCISE_TEXT><TEXT><![CDATA[Krowa daje ]]></TEXT>'
             || '<BOX id="1" movingBoxID="5"><![CDATA[mleko]]></BOX><TEXT><![CDATA[.]]></TEXT></EXERCISE_TEXT></EXERCISE>'))
         v(n, title, xml) ORDER BY n
     LOOP

@@ -104,7 +104,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 }
 
                 /// <summary>
-                /// Records that the current user loaded an exercise. Unlike the check save, no
+                /// Records that the current user resolved an exercise. Unlike the check save, no
                 /// score is needed, only a resolveable exercise. Returns true with no write when
                 /// the exercise is not resolveable.
                 /// </summary>
@@ -114,7 +114,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
 
                     if (Exercise.IsResolveable == true)
                     {
-                        var O = this.BLP.DAL.Statistic_Exercise_Load.New();
+                        var O = this.BLP.DAL.Statistic_Exercise_Resolve.New();
                         O.UserID = this.BLP.Environment.User.ID;
                         O.ContextObjectID = ContextObjectID;
                         O.CourseID = Course.ID;
@@ -122,7 +122,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                         O.ExerciseID = Exercise.ID;
                         if (this.BLP.Environment.SessionManager.Current != null)
                             O.SessionID = this.BLP.Environment.SessionManager.Current.ID;
-                        Result = this.BLP.DAL.Statistic_Exercise_Load.Create(O);
+                        Result = this.BLP.DAL.Statistic_Exercise_Resolve.Create(O);
                     }
 
                     return Result;

@@ -252,7 +252,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
             public void SaveEventResolve(Nullable<long> ContextObjectID, Course CurrentCourse, Unit CurrentUnit, Exercise CurrentExercise, Nullable<long> StatisticContextID)
             {
                 BLP.Statistic.Exercise.Save(ContextObjectID, CurrentCourse, CurrentUnit, CurrentExercise, StatisticContextID, Dictionary.Exercise.EventType.Resolve);
-                BLP.Statistic.ExerciseLoad.Save(ContextObjectID, CurrentCourse, CurrentUnit, CurrentExercise);
+                BLP.Statistic.ExerciseResolve.Save(ContextObjectID, CurrentCourse, CurrentUnit, CurrentExercise);
                 BLP.Statistic.Unit.Save(ContextObjectID, CurrentCourse, CurrentUnit);
                 if (CurrentCourse != null)
                 {

@@ -74,6 +74,7 @@ namespace Enterprise.Tests
             Assert.Equal(new int?[] { 1, 2, 1 }, new[] { row.CountLoad, row.CountCheck, row.CountResolve });
             Assert.Equal(new int?[] { 0, 2, 2, 4 }, new[] { row.ScoreLast, row.ScoreTotal, row.ScoreMaxLast, row.ScoreMaxTotal });
             Assert.Equal(2, plugIn.Statistic.ExerciseCheck.Restore(environment.User, 7, course, unit, exercise).Count);
+            Assert.Single(plugIn.Statistic.ExerciseResolve.Restore(environment.User, 7, course, unit, exercise));
 
             exercise.IsResolveable = false;
             render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(5, 6), true);

@@ -56,7 +56,7 @@ namespace Enterprise.Tests
                 exercise.ISO639_3 = "pol";
                 exercise.IsActive = true;
                 exercise.MaxPoints = 1;
-                exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>" +
+                exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE exerciseType=\"11\"><EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>" +
                     "<BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota" + i + "]]></BOX></EXERCISE_TEXT></EXERCISE>";
                 plugIn.Exercise.Save(exercise);
                 plugIn.Unit.ExerciseRelation.Add(course.Unit, exercise);

@@ -317,15 +317,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ExerciseOrderAndTextWithGapsAreWrittenSavedAndReadBackOnTheExerciseScreen()
+        public void ExerciseIsCreatedFromItsListAndItsOrderAndTextWithGapsAreWrittenSavedAndReadBack()
         {
-            ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
-            exercise.Type = ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
-            exercise.Title = Unique("Ćwiczenie ");
-            _bl.Exercise.Save(exercise);
-
             MainWindow main = Open();
-            Control details = Exercise(main, exercise.Title);
+            string title = Unique("Ćwiczenie ");
+            var list = Show<GM.Exercise.UCExerciseList>(main, "Ćwiczenia");
+            When<GM.Exercise.FNewExercise>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = title;
+                Find<GComboBox>(f, "_gComboBoxType").EditValue = (int)ELearningBL.Dictionary.Exercise.Types.OpenGap_Text;
+                LORLARIA.FM.N000.Base.WinForms.Language.Utils.SelectLanguageComboBox(Find<GComboBox>(f, "_gComboBoxLanguage"), "pol");
+                Find<Button>(f, "_buttonOK").PerformClick();
+            });
+            Ribbon(main, "New");
+            Control details = (Control)list.ControlList[0];
+            ELearningBL.BO.Exercise exercise = Rows((Control)list).Cast<GM.Exercise.ExerciseView>().Single(v => v.Title == title).Exercise;
+            Assert.Equal(new object[] { title, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text }, new object[] { exercise.Title, exercise.Type });
             Find<GTextBox>(details, "_gTextBoxTitle").Text = exercise.Title + " 2";
             All(All(details).OfType<GM.Exercise.Components.UCOrder>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml = "<p>Wpisz brakujące słowo.</p>";
             Tab(details, 1);

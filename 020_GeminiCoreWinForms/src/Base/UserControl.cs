@@ -354,7 +354,7 @@ namespace Gemini.Core.WinForms.Base
 
             for (int i = 0; i < _dataManagerActions.Length; i++)
             {
-                if (!ControlAction.Check(_dataManagerActions[i], DataManager.AllowedActions))
+                if (!ControlAction.Check(_dataManagerActions[i], Allowed(DataManager)))
                     continue;
 
                 IControlActionKey key = new ControlActionKey(_dataManagerActions[i], 0);
@@ -366,6 +366,15 @@ namespace Gemini.Core.WinForms.Base
         }
 
         /// <summary>
+        /// The actions the data manager allows, with New where it allows Add.
+        /// </summary>
+        private static ControlActionType Allowed(IDataManager DataManager)
+        {
+            ControlActionType allowed = DataManager.AllowedActions;
+            return ControlAction.Check(ControlActionType.Add, allowed) ? allowed | ControlActionType.New : allowed;
+        }
+
+        /// <summary>
         /// The standard data actions go to the main data manager with the given parameters, when
         /// it allows them; any other key raises the registered action with an equal key.
         /// </summary>
@@ -373,7 +382,7 @@ namespace Gemini.Core.WinForms.Base
         {
             if (_mainDataManager != null && ControlAction.Check(ControlActionKey.ControlActionType, ControlAction.Navigate | ControlAction.Data))
             {
-                if (ControlAction.Check(ControlActionKey.ControlActionType, _mainDataManager.AllowedActions))
+                if (ControlAction.Check(ControlActionKey.ControlActionType, Allowed(_mainDataManager)))
                     _mainDataManager.Exec(ControlActionKey, Param, ParamSearch);
                 return null;
             }

@@ -4,9 +4,10 @@ namespace Gemini.Core.WinForms.Controls.Type
 
     /// <summary>
     /// Actions a data manager or screen offers, as flags so a set of allowed actions fits in one
-    /// value. The names after All are other spellings the screens use for the same actions: a
-    /// list that allows Add offers New, one that leaves Add out (~Add) creates elsewhere, and Edit
-    /// is Save, so a grid that allows Edit alone saves its rows and adds none (UCGminaList).
+    /// value. The names after Add are other spellings the screens use for the same actions. Add is
+    /// a flag of its own that a screen offers as New (UserControl), so a list that allows Add offers
+    /// New and one that leaves out Add alone (~Add) keeps New; Edit is Save, so a grid that allows
+    /// Edit alone saves its rows and adds none (UCGminaList).
     /// </summary>
     [Flags]
     public enum ControlActionType
@@ -16,11 +17,11 @@ namespace Gemini.Core.WinForms.Controls.Type
         New = 0x10, Save = 0x20, Delete = 0x40, Refresh = 0x80, RefreshCurrent = 0x100, Search = 0x200,
         Help = 0x400, Custom = 0x800, MoveUp = 0x1000, MoveDown = 0x2000, MultiSelect = 0x4000,
         DetalisMenu = 0x8000, Filter = 0x10000, MultiSearch = 0x20000, FilterAndSearch = 0x40000,
-        All = 0x7FFFF,
+        All = 0x7FFFF, Add = 0x80000,
 
         NoMarker = None,
         Up = MoveUp, Down = MoveDown, Move = MoveUp | MoveDown, GridMove = Move,
-        Add = New, Create = New, INSERT = New, GridNew = New, List_Create = New, NewCustom = New, EntityObjectNew = New,
+        Create = New, INSERT = New, GridNew = New, List_Create = New, NewCustom = New, EntityObjectNew = New,
         SaveNewDelete = Save | New | Delete,
         Edit = Save, Update = Save, UPDATE = Save, SaveCurrent = Save, Details_Save = Save,
         Remove = Delete, DELETE = Delete, GridDelete = Delete, MultyDelete = Delete, Details_Delete = Delete,

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
-using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
 using LORLARIA.WinForms;
 using Xunit;
 using Account = LORLARIA.FM.N001.Account.BL;
@@ -22,121 +21,13 @@ namespace Enterprise.Tests
     /// The admin client as a user drives it: the login window, the main window's menu and ribbon,
     /// the screens it opens and the dialogs they ask in, against the database behind the stand-in.
     /// </summary>
-    public class AdminClientTests : IDisposable
+    public class AdminClientTests : AdminClient
     {
-        private readonly List<string> _messages = new List<string>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
-
-        public AdminClientTests()
-        {
-            Application.Idle += Answer;
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
-            Assert.Empty(_messages);
-        }
-
         #region Helpers
-
-        private static string Unique(string Prefix)
-        {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
-        /// <summary>
-        /// Dialogs are answered by the first waiting answer that takes them; a message box or a
-        /// screen's message is noted (the test fails) and closed.
-        /// </summary>
-        private void Answer(object sender, EventArgs e)
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-                else if (form is FDefaultMessage || form.GetType().DeclaringType == typeof(MessageBox))
-                {
-                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        }
-
-        private void When<T>(Action<T> Act) where T : Form
-        {
-            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(Form Form, string ButtonName)
-        {
-            Find<Button>(Form, ButtonName).PerformClick();
-        }
-
-        private Environment LogIn(string Login, string Password)
-        {
-            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
-            LoginWindow login = new LoginWindow(environment);
-            _opened.Add(login);
-            login.Show();
-            Find<GTextBox>(login, "_txtLogin").Text = Login;
-            Find<GTextBox>(login, "_txtPassword").Text = Password;
-            Click(login, "_btnOk");
-            return login.DialogResult == DialogResult.OK ? environment : null;
-        }
-
-        private MainWindow Open(Environment Environment)
-        {
-            MainWindow main = new MainWindow(Environment);
-            _opened.Add(main);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
 
         private static ToolStripMenuItem[] Screens(MainWindow Main)
         {
             return Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripMenuItem>().ToArray();
-        }
-
-        /// <summary>
-        /// Opens a screen from the menu by its caption and gives the screen in front.
-        /// </summary>
-        private static T Show<T>(MainWindow Main, string Caption) where T : IControl
-        {
-            Screens(Main).First(i => i.Text == Caption).PerformClick();
-            Application.DoEvents();
-            return (T)Main.SelectedControl;
-        }
-
-        /// <summary>
-        /// Clicks the ribbon button of the screen's action (its title key shows as the hint).
-        /// </summary>
-        private static void Ribbon(MainWindow Main, string TitleKey)
-        {
-            Application.DoEvents();
-            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static IList<object> Rows(Control Screen)
-        {
-            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
         }
 
         #endregion
@@ -168,36 +59,27 @@ namespace Enterprise.Tests
         {
             MainWindow main = Open(LogIn("admin", "admin"));
             string name = Unique("System ");
-            Control screen = Show<IControl>(main, "Konfiguracja systemu").WindowsFormsControl;
+            Control screen = Show<IControl>(main, "Konta", "Konfiguracja systemu").WindowsFormsControl;
             Find<GTextBox>(screen, "_gTextBoxSystemName").Text = name;
-            MailTab(screen);
+            Tab(screen, 1);
             Find<GTextBox>(screen, "_gTextBoxServer").Text = "127.0.0.1";
             Find<GTextBox>(screen, "_gTextBoxPort").Text = "2525";
             Ribbon(main, "Save");
             ((IControl)screen).CloseControl();
 
-            screen = Show<IControl>(main, "Konfiguracja systemu").WindowsFormsControl;
+            screen = Show<IControl>(main, "Konta", "Konfiguracja systemu").WindowsFormsControl;
             Assert.Equal(name, Find<GTextBox>(screen, "_gTextBoxSystemName").Text);
-            MailTab(screen);
+            Tab(screen, 1);
             Assert.Equal("127.0.0.1", Find<GTextBox>(screen, "_gTextBoxServer").Text);
             Assert.Equal(2525, Find<GTextBox>(screen, "_gTextBoxPort").Integer);
-        }
-
-        /// <summary>
-        /// The e-mail settings are read when their tab is first shown.
-        /// </summary>
-        private static void MailTab(Control Screen)
-        {
-            All(Screen).OfType<GTabControl>().First().SelectedTabPageIndex = 1;
-            Application.DoEvents();
         }
 
         [Fact]
         public void ClientIsListedEditedSavedCreatedAndRemoved()
         {
             MainWindow main = Open(LogIn("admin", "admin"));
-            Control screen = Show<IControl>(main, "Klienci").WindowsFormsControl;
-            Assert.Contains(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == 1001);
+            Control screen = Show<IControl>(main, "Konta", "Klienci").WindowsFormsControl;
+            Assert.Contains(Rows<Account.BO.Client>(screen), c => c.ID == 1001);
             string description = Unique("Konta ");
 
             Find<GTextBox>(screen, "_gTextBoxDescription").Text = description;
@@ -222,14 +104,14 @@ namespace Enterprise.Tests
             When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
             Ribbon(main, "Delete");
             Assert.Null(account.Client.Restore(id));
-            Assert.DoesNotContain(Rows(screen).Cast<Account.BO.Client>(), c => c.ID == id);
+            Assert.DoesNotContain(Rows<Account.BO.Client>(screen), c => c.ID == id);
         }
 
         [Fact]
         public void GroupIsCreatedGivenARightRenamedSavedAndRemoved()
         {
             MainWindow main = Open(LogIn("admin", "admin"));
-            var screen = Show<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(main, "Grupy");
+            var screen = Show<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(main, "Konta", "Grupy");
             string name = Unique("Grupa ");
             When<LORLARIA.FM.N001.Account.WinForms.Group.FNew>(f =>
             {
@@ -276,7 +158,7 @@ namespace Enterprise.Tests
             account.Group.Save(group);
 
             MainWindow main = Open(LogIn("admin", "admin"));
-            var screen = Show<LORLARIA.FM.N001.Account.WinForms.User.UCUserList>(main, "Użytkownicy");
+            var screen = Show<LORLARIA.FM.N001.Account.WinForms.User.UCUserList>(main, "Konta", "Użytkownicy");
             string login = Unique("jan");
             When<LORLARIA.FM.N001.Account.WinForms.User.FNewUser>(f =>
             {
@@ -336,18 +218,18 @@ namespace Enterprise.Tests
         public void SessionsAndTheRegisteredScreensAreListedAndAClosedSessionLeavesTheList()
         {
             MainWindow main = Open(LogIn("admin", "admin"));
-            Control screens = Show<IControl>(main, "Ekrany WinForms").WindowsFormsControl;
-            Assert.Subset(new HashSet<string>(Rows(screens).Cast<LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin.WinFormsPluginView>().Select(v => v.Name)),
+            Control screens = Show<IControl>(main, "Konta", "Ekrany WinForms").WindowsFormsControl;
+            Assert.Subset(new HashSet<string>(Rows<LORLARIA.FM.N001.Account.WinForms.WinFormsPlugin.WinFormsPluginView>(screens).Select(v => v.Name)),
                 new HashSet<string> { typeof(LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList).FullName, typeof(LORLARIA.FM.N001.Account.WinForms.User.UCUserList).FullName });
 
             Environment other = LogIn("admin", "admin");
             long? session = other.SessionManager.Current.ID;
-            Control sessions = Show<IControl>(main, "Sesje").WindowsFormsControl;
-            Assert.Contains(Rows(sessions).Cast<Account.BO.View.SessionView>(), s => s.Source.ID == session);
+            Control sessions = Show<IControl>(main, "Konta", "Sesje").WindowsFormsControl;
+            Assert.Contains(Rows<Account.BO.View.SessionView>(sessions), s => s.Source.ID == session);
 
             other.Logout();
             Ribbon(main, "Refresh");
-            Assert.DoesNotContain(Rows(sessions).Cast<Account.BO.View.SessionView>(), s => s.Source.ID == session);
+            Assert.DoesNotContain(Rows<Account.BO.View.SessionView>(sessions), s => s.Source.ID == session);
         }
 
         [Fact]
@@ -375,7 +257,7 @@ namespace Enterprise.Tests
             rights.First(r => r.WinFormsPluginObjectID == 101).IsView = true;
             account.WinForms.Save(rights);
             MainWindow main = Open(LogIn(user.Login, "hasło ewy"));
-            Assert.IsType<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(Show<IControl>(main, "Grupy"));
+            Assert.IsType<LORLARIA.FM.N001.Account.WinForms.Group.UCGroupList>(Show<IControl>(main, "Konta", "Grupy"));
             account.User.Remove(user, null);
             account.Group.View_Remove(account.Group.View_Restore(group.ID));
         }

@@ -16,64 +16,27 @@ namespace Enterprise.Tests
     /// The forum's screens (029) as the admin client's main window opens them from its menu, as
     /// AdminClientTests drives the account screens.
     /// </summary>
-    public class ForumAdminClientTests : IDisposable
+    public class ForumAdminClientTests : AdminClient
     {
-        private readonly List<string> _messages = new List<string>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
         private readonly BL.Forum _forum;
         private readonly MainWindow _main;
 
         public ForumAdminClientTests()
         {
-            Application.Idle += Answer;
             Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
             Assert.True(environment.Login("admin", "admin"));
             _forum = new BL.Forum(environment);
-            _main = new MainWindow(environment);
-            _opened.Add(_main);
-            _main.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
-            Assert.Empty(_messages);
+            _main = Open(environment);
         }
 
         #region Helpers
 
-        private static string Unique(string Prefix)
-        {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         /// <summary>
-        /// Dialogs are answered by the first waiting answer that takes them; any other message box
-        /// is noted (the test fails) and closed.
+        /// A message box no answer takes is noted (the test fails) and closed.
         /// </summary>
-        private void Answer(object sender, EventArgs e)
+        protected override bool Noted(Form Form)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-                else if (form.GetType().DeclaringType == typeof(MessageBox))
-                {
-                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        }
-
-        private void When<T>(Action<T> Act) where T : Form
-        {
-            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
+            return IsMessageBox(Form);
         }
 
         /// <summary>
@@ -81,22 +44,7 @@ namespace Enterprise.Tests
         /// </summary>
         private void Confirm(DialogResult Result)
         {
-            _answers.Add(f => { if (f.GetType().DeclaringType != typeof(MessageBox)) return false; f.DialogResult = Result; return true; });
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(Form Form, string ButtonName)
-        {
-            Find<Button>(Form, ButtonName).PerformClick();
+            _answers.Add(f => { if (!IsMessageBox(f)) return false; f.DialogResult = Result; return true; });
         }
 
         private static readonly string[] Captions = { "Elementy forum", "Struktura forum", "Przenoszenie tematów", "Szybka moderacja postów", "Zakazane słowa" };
@@ -106,10 +54,7 @@ namespace Enterprise.Tests
         /// </summary>
         private Control Show(int ObjectID)
         {
-            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Forum");
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Captions[ObjectID - BL.Dictionary.Objects.UI.ForumElement]).PerformClick();
-            Application.DoEvents();
-            return _main.SelectedControl.WindowsFormsControl;
+            return Show<IControl>(_main, "Forum", Captions[ObjectID - BL.Dictionary.Objects.UI.ForumElement]).WindowsFormsControl;
         }
 
         /// <summary>
@@ -126,15 +71,10 @@ namespace Enterprise.Tests
             return All(Screen).OfType<GDataGridView>().First();
         }
 
-        private static IList<T> Rows<T>(Control Screen)
-        {
-            return ((BindingSource)Grid(Screen).DataSource).List.Cast<T>().ToList();
-        }
-
         /// <summary>
         /// Makes the row that Match picks the grid's current row.
         /// </summary>
-        private static void Select<T>(Control Screen, Func<T, bool> Match)
+        private new static void Select<T>(Control Screen, Func<T, bool> Match)
         {
             ((DevExpress.XtraGrid.Views.Base.ColumnView)Grid(Screen).MainView).FocusedRowHandle = Rows<T>(Screen).ToList().FindIndex(r => Match(r));
         }

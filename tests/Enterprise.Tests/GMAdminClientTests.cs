@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
-using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
 using LORLARIA.WinForms;
 using Xunit;
 using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
@@ -18,11 +17,8 @@ namespace Enterprise.Tests
     /// The e-learning plug-in's screens (011) as the administrator drives them from the admin
     /// client's menu, against the database behind the stand-in.
     /// </summary>
-    public class GMAdminClientTests : IDisposable
+    public class GMAdminClientTests : AdminClient
     {
-        private readonly List<string> _messages = new List<string>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
         private readonly ELearningBL.ELearning _bl;
 
         public GMAdminClientTests()
@@ -30,107 +26,16 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             _bl = new ELearningBL.ELearning(environment);
-            Application.Idle += Answer;
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
-            Assert.Empty(_messages);
         }
 
         #region Helpers
 
-        private static string Unique(string Prefix)
-        {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         /// <summary>
-        /// Dialogs are answered by the first waiting answer that takes them; a message box or a
-        /// screen's message is noted (the test fails) and closed.
+        /// Any dialog no answer takes is noted (the test fails) and closed.
         /// </summary>
-        private void Answer(object sender, EventArgs e)
+        protected override bool Noted(Form Form)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-                else
-                {
-                    _messages.Add(form.GetType().Name + ": " + string.Join(" ", All(form).Select(c => c.Text)));
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        }
-
-        private void When<T>(Action<T> Act) where T : Form
-        {
-            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
-        }
-
-        private MainWindow Open()
-        {
-            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
-            LoginWindow login = new LoginWindow(environment);
-            _opened.Add(login);
-            login.Show();
-            Find<GTextBox>(login, "_txtLogin").Text = "admin";
-            Find<GTextBox>(login, "_txtPassword").Text = "admin";
-            Find<Button>(login, "_btnOk").PerformClick();
-            MainWindow main = new MainWindow(environment);
-            _opened.Add(main);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
-        /// <summary>
-        /// Opens a screen from the e-learning menu by its caption and gives the screen in front.
-        /// </summary>
-        private static T Show<T>(MainWindow Main, string Caption) where T : IControl
-        {
-            Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "E-learning").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
-            Application.DoEvents();
-            return (T)Main.SelectedControl;
-        }
-
-        /// <summary>
-        /// Clicks the ribbon button of the screen's action (its title key shows as the hint).
-        /// </summary>
-        private static void Ribbon(MainWindow Main, string TitleKey)
-        {
-            Application.DoEvents();
-            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static IList<object> Rows(Control Screen)
-        {
-            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
-        }
-
-        /// <summary>
-        /// A tab of a details screen reads its object when it is first shown.
-        /// </summary>
-        private static void Tab(Control Details, int Index)
-        {
-            All(Details).OfType<GTabControl>().First().SelectedTabPageIndex = Index;
-            Application.DoEvents();
+            return true;
         }
 
         #endregion
@@ -139,7 +44,7 @@ namespace Enterprise.Tests
         public void CourseIsCreatedDescribedSavedAndFoundBySearch()
         {
             MainWindow main = Open();
-            var list = Show<GM.Course.UCCourseList>(main, "Kursy");
+            var list = Show<GM.Course.UCCourseList>(main, "E-learning", "Kursy");
             string title = Unique("Kurs ");
             When<GM.Course.FNewCourse>(f =>
             {
@@ -170,7 +75,7 @@ namespace Enterprise.Tests
                 Find<Button>(f, "_gButtonOK").PerformClick();
             });
             Ribbon(main, "Search");
-            Assert.Equal(new[] { id }, Rows(list.WindowsFormsControl).Cast<GM.Course.CourseView>().Select(v => v.Course.ID));
+            Assert.Equal(new[] { id }, Rows<GM.Course.CourseView>(list.WindowsFormsControl).Select(v => v.Course.ID));
         }
 
         [Fact]
@@ -195,7 +100,7 @@ namespace Enterprise.Tests
             bl.Exercise.Render.Load(1, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, true);
 
             MainWindow main = Open();
-            var list = Show<GM.Course.UCCourseList>(main, "Kursy");
+            var list = Show<GM.Course.UCCourseList>(main, "E-learning", "Kursy");
             When<GM.Course.FSearchCourse>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
@@ -235,7 +140,7 @@ namespace Enterprise.Tests
             }
 
             MainWindow main = Open();
-            var list = Show<GM.Unit.UCUnitList>(main, "Lekcje");
+            var list = Show<GM.Unit.UCUnitList>(main, "E-learning", "Lekcje");
             When<GM.Unit.FSearchUnit>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
@@ -259,14 +164,14 @@ namespace Enterprise.Tests
             Ribbon(main, "Dolaczcwiczenie");
 
             Assert.Equal(exercises, _bl.Exercise.Restore(unit).Select(e => e.ID));
-            Assert.Equal(exercises, Rows(All(details).OfType<GM.Unit.UCTabUnitExercises>().First()).Cast<GM.Unit.ExerciseView>().Select(v => v.Exercise.ID));
+            Assert.Equal(exercises, Rows<GM.Unit.ExerciseView>(All(details).OfType<GM.Unit.UCTabUnitExercises>().First()).Select(v => v.Exercise.ID));
         }
 
         [Fact]
         public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedPickedListedAndOfferedForRemovalOnceUnused()
         {
             MainWindow main = Open();
-            Control options = Show<IControl>(main, "Opcje modułu").WindowsFormsControl;
+            Control options = Show<IControl>(main, "E-learning", "Opcje modułu").WindowsFormsControl;
             Find<GCheckBox>(options, "_gCheckBoxBranch_IsDynamic").Checked = true;
             Ribbon(main, "Save");
             Assert.True(_bl.Categorizatoin.IsCategoryDynamic(ELearningBL.Dictionary.CategoryType.Branch));
@@ -276,7 +181,7 @@ namespace Enterprise.Tests
             course.ISO639_3 = "pol";
             _bl.Course.Save(course);
             string branch = Unique("Dział ");
-            var courses = Show<GM.Course.UCCourseList>(main, "Kursy");
+            var courses = Show<GM.Course.UCCourseList>(main, "E-learning", "Kursy");
             When<GM.Course.FSearchCourse>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
@@ -297,7 +202,7 @@ namespace Enterprise.Tests
             Ribbon(main, "Save");
             Assert.Equal(category.ID, _bl.Course.Restore(course.ID).BranchID);
 
-            var categories = Show<GM.Categorization.UCCategoryList>(main, "Kategorie");
+            var categories = Show<GM.Categorization.UCCategoryList>(main, "E-learning", "Kategorie");
             DataGridView grid = All(categories.WindowsFormsControl).OfType<DataGridView>().First(g => !(g is GDataGridView));
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((GM.Categorization.CategoryView)r.DataBoundItem).Source.ID == category.ID).Cells[0];
             Application.DoEvents();
@@ -321,7 +226,7 @@ namespace Enterprise.Tests
         {
             MainWindow main = Open();
             string title = Unique("Ćwiczenie ");
-            var list = Show<GM.Exercise.UCExerciseList>(main, "Ćwiczenia");
+            var list = Show<GM.Exercise.UCExerciseList>(main, "E-learning", "Ćwiczenia");
             When<GM.Exercise.FNewExercise>(f =>
             {
                 Find<GTextBox>(f, "_gTextBoxTitle").Text = title;
@@ -331,7 +236,7 @@ namespace Enterprise.Tests
             });
             Ribbon(main, "New");
             Control details = (Control)list.ControlList[0];
-            ELearningBL.BO.Exercise exercise = Rows((Control)list).Cast<GM.Exercise.ExerciseView>().Single(v => v.Title == title).Exercise;
+            ELearningBL.BO.Exercise exercise = Rows<GM.Exercise.ExerciseView>((Control)list).Single(v => v.Title == title).Exercise;
             Assert.Equal(new object[] { title, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text }, new object[] { exercise.Title, exercise.Type });
             Find<GTextBox>(details, "_gTextBoxTitle").Text = exercise.Title + " 2";
             All(All(details).OfType<GM.Exercise.Components.UCOrder>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml = "<p>Wpisz brakujące słowo.</p>";
@@ -356,7 +261,7 @@ namespace Enterprise.Tests
         /// </summary>
         private Control Exercise(MainWindow Main, string Title)
         {
-            var list = Show<GM.Exercise.UCExerciseList>(Main, "Ćwiczenia");
+            var list = Show<GM.Exercise.UCExerciseList>(Main, "E-learning", "Ćwiczenia");
             When<GM.Exercise.FSearchExercise>(f =>
             {
                 Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;

@@ -20,62 +20,31 @@ namespace Enterprise.Tests
     /// (the plug-in's entries are captioned by their keys Control_&lt;ID&gt;), against the seeded database
     /// (database/039_ranking_seed.sql); each test brings its own rows, as AdminClientTests does.
     /// </summary>
-    public class RankingAdminClientTests : IDisposable
+    public class RankingAdminClientTests : AdminClient
     {
         private const string MAILDIR = "/var/mail/enterprise";
 
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
         private readonly TestEnvironment _environment = new TestEnvironment();
         private readonly RankingGmin _ranking;
         private readonly MainWindow _main;
 
         public RankingAdminClientTests()
         {
-            Application.Idle += Answer;
             _environment.SignIn("admin");
             _ranking = new RankingGmin(_environment);
             Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
             Assert.True(environment.Login("admin", "admin"));
-            _main = new MainWindow(environment);
-            _opened.Add(_main);
-            _main.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
+            _main = Open(environment);
         }
 
         #region Helpers
 
-        private static string Unique(string Prefix)
+        /// <summary>
+        /// A dialog no answer takes is left as it is.
+        /// </summary>
+        protected override bool Noted(Form Form)
         {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
-        private void Answer(object sender, EventArgs e)
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-            }
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
+            return false;
         }
 
         /// <summary>
@@ -83,22 +52,7 @@ namespace Enterprise.Tests
         /// </summary>
         private Control Show(string Caption)
         {
-            ToolStripMenuItem menu = _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Ranking gmin");
-            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
-            Application.DoEvents();
-            return _main.SelectedControl.WindowsFormsControl;
-        }
-
-        private void Ribbon(string TitleKey)
-        {
-            Application.DoEvents();
-            All((Control)_main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static BindingSource List(Control Screen)
-        {
-            return (BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource;
+            return Show<IControl>(_main, "Ranking gmin", Caption).WindowsFormsControl;
         }
 
         /// <summary>
@@ -106,18 +60,7 @@ namespace Enterprise.Tests
         /// </summary>
         private static void Select(Control Screen, long? ID)
         {
-            BindingSource list = List(Screen);
-            list.Position = list.List.Cast<Gemini.Core.BL.Interface.BO.IBaseUnique<long?>>().ToList().FindIndex(r => r.ID == ID);
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Shows the tab (a tab's values are read when it is first shown, its buttons work while shown).
-        /// </summary>
-        private static void Tab(Control Screen, int Index)
-        {
-            All(Screen).OfType<GTabControl>().First().SelectedTabPageIndex = Index;
-            Application.DoEvents();
+            Select<Gemini.Core.BL.Interface.BO.IBaseUnique<long?>>(Screen, r => r.ID == ID);
         }
 
         private BO.Categorization Category(int TypeID, string Value, long? ParentID)
@@ -141,7 +84,7 @@ namespace Enterprise.Tests
             string name = Unique("Województwo ");
 
             Find<GTextBox>(screen, "_gTextBoxNazwa").Text = name;
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             Assert.Equal(name, _ranking.Wojewodztwo.Restore(province.ID).Value);
         }
@@ -160,7 +103,7 @@ namespace Enterprise.Tests
 
             Find<GTextBox>(screen, "_gTextBoxNazwa").Text = name;
             province.Value = second.ID;
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             Assert.Equal(new[] { name }, _ranking.Powiat.RestoreByWojewodztwo(second.ID).Select(p => p.Value));
             Assert.Empty(_ranking.Powiat.RestoreByWojewodztwo(first.ID));
@@ -180,13 +123,13 @@ namespace Enterprise.Tests
                 Find<Button>(f, "_gButtonOK").PerformClick();
                 return true;
             });
-            Ribbon("Search");
+            Ribbon(_main, "Search");
             Assert.Equal(new long?[] { id }, List(screen).List.Cast<BO.Gmina>().Select(g => g.ID));
 
             Find<GTextBox>(screen, "_gTextBoxUlica").Text = "ul. Rynek 1";
             Find<GTextBox>(screen, "_gTextBoxKodPocztowy").Text = "34-500";
             Find<GTextBox>(screen, "_gTextBoxTelefon").Text = "18 201 00 00";
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             BO.Gmina saved = _ranking.Gmina.Restore(id);
             Assert.Equal(new[] { "ul. Rynek 1", "34-500", "18 201 00 00" }, new[] { saved.Ulica, saved.KodPocztowy, saved.Telefon });
@@ -209,7 +152,7 @@ namespace Enterprise.Tests
             Find<GTextBox>(screen, "_gTextBoxPort").Integer = 25;
             Find<GTextBox>(screen, "_gTextBoxSubject").Text = subject;
             Find<GMemoEdit>(screen, "_gMemoEditBody").Text = "Potwierdź: http://127.0.0.1:8080/ranking-gmin.html?{0}";
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             RankingGmin saved = new RankingGmin(_environment);
             Assert.Equal(new[] { DateTime.Today.AddDays(-1), DateTime.Today.AddDays(100) }, new[] { saved.VoteStartDate.Date, saved.VoteEndDate.Date });

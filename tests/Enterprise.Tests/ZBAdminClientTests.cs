@@ -17,17 +17,13 @@ namespace Enterprise.Tests
     /// The school e-learning screens (048) as the admin client's main window opens them from its
     /// menu, against the database behind the stand-in.
     /// </summary>
-    public class ZBAdminClientTests : IDisposable
+    public class ZBAdminClientTests : AdminClient
     {
-        private readonly List<string> _messages = new List<string>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
         private readonly ZSBELearning _zb;
         private readonly MainWindow _main;
 
         public ZBAdminClientTests()
         {
-            Application.Idle += Answer;
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             _zb = new ZSBELearning(environment);
@@ -37,106 +33,23 @@ namespace Enterprise.Tests
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
 
-            Environment client = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
-            LoginWindow login = new LoginWindow(client);
-            _opened.Add(login);
-            login.Show();
-            Find<GTextBox>(login, "_txtLogin").Text = "admin";
-            Find<GTextBox>(login, "_txtPassword").Text = "admin";
-            Find<Button>(login, "_btnOk").PerformClick();
-            _main = new MainWindow(client);
-            _opened.Add(_main);
-            _main.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
-            Assert.Empty(_messages);
+            _main = Open();
         }
 
         #region Helpers
 
-        private static string Unique(string Prefix)
-        {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
         /// <summary>
-        /// Dialogs are answered by the first waiting answer that takes them; any other dialog but
-        /// the progress of a long job is noted (the test fails) and closed.
+        /// Any dialog no answer takes but the progress of a long job is noted (the test fails) and closed.
         /// </summary>
-        private void Answer(object sender, EventArgs e)
+        protected override bool Noted(Form Form)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-                else if (!(form is LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm))
-                {
-                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        }
-
-        private void When<T>(Action<T> Act) where T : Form
-        {
-            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(Form Form, string ButtonName)
-        {
-            Find<Button>(Form, ButtonName).PerformClick();
+            return !(Form is LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm);
         }
 
         /// <summary>Opens the plug-in's screen from its menu by the screen's caption and gives the screen in front.</summary>
         private Control Show(string Caption)
         {
-            _main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "E-learning szkolny")
-                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
-            Application.DoEvents();
-            return _main.SelectedControl.WindowsFormsControl;
-        }
-
-        private void Ribbon(string TitleKey)
-        {
-            Application.DoEvents();
-            All((Control)_main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static IList<T> Rows<T>(Control Screen)
-        {
-            return List(Screen).List.Cast<T>().ToList();
-        }
-
-        private static BindingSource List(Control Screen)
-        {
-            return (BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource;
-        }
-
-        /// <summary>Puts the list on the first row that matches, as a click on the row does.</summary>
-        private void Select<T>(Control Screen, Func<T, bool> Row)
-        {
-            BindingSource list = List(Screen);
-            list.Position = list.List.Cast<T>().ToList().FindIndex(r => Row(r));
-            Application.DoEvents();
+            return Show<IControl>(_main, "E-learning szkolny", Caption).WindowsFormsControl;
         }
 
         /// <summary>Shows each tab of the screen's details once, as a user looking through them does.</summary>
@@ -171,9 +84,9 @@ namespace Enterprise.Tests
                 Find<GTextBox>(f, "_gTextBoxTown").Text = "Kraków";
                 Click(f, "_buttonOK");
             });
-            Ribbon("New");
+            Ribbon(_main, "New");
             Find<GTextBox>(schools, "_gTextBoxTown").Text = "Tarnów";
-            Ribbon("Save");
+            Ribbon(_main, "Save");
             BO.School school = Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name }));
             Assert.Equal("Tarnów", school.Town);
 
@@ -186,7 +99,7 @@ namespace Enterprise.Tests
                 Find<GButtonEditDAL>(f, "_gButtonEditDALSchool").ID = school.ID;
                 Click(f, "_buttonOK");
             });
-            Ribbon("New");
+            Ribbon(_main, "New");
             BO.Instructor instructor = Assert.Single(_zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }));
             BO.Class cls = _zb.Class.New();
             cls.SchoolID = school.ID;
@@ -202,7 +115,7 @@ namespace Enterprise.Tests
             Saved(_zb.Student.Save(student));
 
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FRemoveInstructor>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
-            Ribbon("Delete");
+            Ribbon(_main, "Delete");
             Assert.Empty(_zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }));
             Assert.Null(_zb.Class.RestoreById(cls.ID));
             Assert.Null(_zb.Student.Restore(student.ID));
@@ -215,7 +128,7 @@ namespace Enterprise.Tests
                 Find<GButtonEditFile>(f, "_gButtonEditFileCSV").Text = csv;
                 Click(f, "_buttonOK");
             });
-            Ribbon("NewInstructors");
+            Ribbon(_main, "NewInstructors");
             Assert.Equal(new[] { "Lis", "Wrona" }, _zb.Instructor.Restore(new BO.Instructor.Search { SchoolID = school.ID }).Select(i => i.Surename).OrderBy(s => s));
             Assert.Equal(new[] { "bez średników - niepoprawna liczba argumentów" }, File.ReadAllLines(Path.Combine(Path.GetTempPath(), "Report_" + Path.GetFileName(csv))));
         }
@@ -226,7 +139,7 @@ namespace Enterprise.Tests
             string first = Unique("Rok "), second = Unique("Rok ");
             Control years = Show("Lata szkolne");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
-            Ribbon("New");
+            Ribbon(_main, "New");
             BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
             Assert.Equal(first, year.Name);
             BO.School school = _zb.School.New();
@@ -252,17 +165,17 @@ namespace Enterprise.Tests
             student.Surename = "Nowak";
             Saved(_zb.Student.Save(student));
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = second; Click(f, "_buttonOK"); });
-            Ribbon("New");
+            Ribbon(_main, "New");
             Assert.Equal(second, _zb.SchoolYear.RestoreActive().Name);
 
             Select<BO.SchoolYear>(years, y => y.ID == year.ID);
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FCloseSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
-            Ribbon("ArchiwizacjaRokuSzkolnego");
+            Ribbon(_main, "ArchiwizacjaRokuSzkolnego");
             Assert.True(_zb.SchoolYear.Restore(year.ID).IsClosed);
             Assert.Null(_zb.RBL.Account.User.RestoreByID(student.UserID));
 
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FRemoveSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
-            Ribbon("Delete");
+            Ribbon(_main, "Delete");
             Assert.Null(_zb.SchoolYear.Restore(year.ID));
         }
 
@@ -277,7 +190,7 @@ namespace Enterprise.Tests
             Saved(_zb.RBL.ELearning.Course.Save(course));
             Show("Kompetencje");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Competence.FNewCompetence>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = name; Click(f, "_buttonOK"); });
-            Ribbon("New");
+            Ribbon(_main, "New");
             BO.Competence competence = _zb.Competence.Restore().Single(c => c.Name == name);
 
             Control parts = Show("Części kompetencji");
@@ -287,10 +200,10 @@ namespace Enterprise.Tests
                 Find<GComboBox>(f, "_gComboBoxCompetence").SetSelectedID<BO.Competence>(competence.ID);
                 Click(f, "_buttonOK");
             });
-            Ribbon("New");
+            Ribbon(_main, "New");
             Tabs(parts);
             Find<GButtonEditDAL>(parts, "_gButtonEditDALTheoryCourse").ID = course.ID;
-            Ribbon("Save");
+            Ribbon(_main, "Save");
             BO.CompetencePart part = Assert.Single(_zb.CompetencePart.Restore(competence));
             Assert.Equal(name, part.Name);
             Assert.Equal(course.ID, part.CompetenceTheoryID);
@@ -307,9 +220,9 @@ namespace Enterprise.Tests
                 Find<GComboBox>(f, "_gComboBoxExerciseEvent").ItemIndex = 1;
                 Click(f, "_buttonOK");
             });
-            Ribbon("New");
+            Ribbon(_main, "New");
             Find<GMemoEdit>(avatars, "_gMemoEditText").Text = text;
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             Assert.NotNull(Assert.Single(_zb.Avatar.Restore(), a => a.Text == text).ExerciseTypeID);
         }
@@ -322,7 +235,7 @@ namespace Enterprise.Tests
             Tabs(options);
             Find<GTextBox>(All(options).OfType<LORLARIA.ZB.N1200.ELearning.WinForms.Config.UCTabAdditionalConfig>().First(), "_gTextBoxAddress").Text = address;
             Find<GTextBox>(options, "_gTextBoxAbbreviationStart").Text = "TW";
-            Ribbon("Save");
+            Ribbon(_main, "Save");
 
             Assert.Equal(address, _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.AdditionalConfig.MainPortalAddress, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
             Assert.Equal("TW", _zb.RBL.VariableRepository.GetString(LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Config.Tests.StartKnowledgeTest.Abbreviaton, (long)LORLARIA.ZB.N1200.ELearning.BL.Dictionary.Clients.PlugIn, null));
@@ -345,7 +258,7 @@ namespace Enterprise.Tests
             Assert.Contains(Rows<BO.EvaluationSheet>(sheets), s => s.Name == "Stażysta" && s.From == 0 && s.To == 100);
             Select<BO.EvaluationSheet>(sheets, s => s.ID == sheet.ID);
             When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
-            Ribbon("Delete");
+            Ribbon(_main, "Delete");
             Assert.Null(_zb.EvaluationSheet.Restore(sheet.ID));
         }
 
@@ -383,7 +296,7 @@ namespace Enterprise.Tests
                 Find<GTextBox>(f, "_gTextBoxName").Text = name;
                 Click(f, "_gButtonOK");
             });
-            Ribbon("Search");
+            Ribbon(_main, "Search");
             Assert.Equal(new[] { name + " " + name }, Rows<BO.View.Class>(classes).Select(c => c.Name + " " + c.SchoolName));
 
             Control students = Show("Uczniowie");
@@ -393,7 +306,7 @@ namespace Enterprise.Tests
                 Find<GTextBox>(f, "_gTextBoxSurename").Text = name;
                 Click(f, "_gButtonOK");
             });
-            Ribbon("Search");
+            Ribbon(_main, "Search");
             Assert.Equal(student.ID, Assert.Single(Rows<BO.View.Student>(students)).ID);
             Assert.Equal(new[] { "Jan", name, name }, new[] { "_gTextBoxForename", "_gTextBoxClassName", "_gTextBoxSchoolName" }.Select(t => Find<GTextBox>(students, t).Text));
         }

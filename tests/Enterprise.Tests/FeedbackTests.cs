@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Linq;
-using System.Text;
 using System.Xml;
 using Xunit;
 
@@ -9,11 +6,6 @@ namespace Enterprise.Tests
 {
     public class FeedbackTests
     {
-        /// <summary>
-        /// The maildir that the local SMTP server on 127.0.0.1:25 delivers into (.ci/run starts it).
-        /// </summary>
-        private const string MAILDIR = "/var/mail/enterprise";
-
         [Fact]
         public void FeedbackGoesByMailToTheConfiguredAddressWithTheSenderInCopyAndNeedsTheSenderAddress()
         {
@@ -24,11 +16,11 @@ namespace Enterprise.Tests
             Assert.True(feedback.SendEmail("Jan Kowalski", sender, "Proszę o kontakt.", "600 100 200"));
             Assert.False(feedback.SendEmail("Jan Kowalski", "", "Proszę o kontakt.", "600 100 200"));
 
-            string mail = Assert.Single(Directory.GetFiles(Path.Combine(MAILDIR, "new")).Select(File.ReadAllText), m => m.Contains(sender));
+            string mail = Assert.Single(TestEnvironment.Mails(sender));
             Assert.Contains("To: " + bl.SelectSingleNode("param[@name='FeedbackEmailToEmail']/@value").Value, mail);
             Assert.Contains("Cc: " + sender, mail);
             Assert.Contains("Subject: " + bl.SelectSingleNode("param[@name='FeedbackEmailSubject']/@value").Value, mail);
-            string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n"))));
+            string body = mail.Substring(mail.IndexOf("\n\n"));
             Assert.Contains("Imię, nazwisko: Jan Kowalski\nEmail: " + sender + "\nTelefon: 600 100 200", body);
             Assert.Contains("Proszę o kontakt.", body);
         }

@@ -1,8 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Xunit;
@@ -27,30 +24,6 @@ namespace Enterprise.Tests
             environment.SignIn("admin");
             environment.OnCheckAccess += delegate { return true; };
             _forum = new BL.Forum(environment);
-        }
-
-        /// <summary>
-        /// GET, or POST of the form fields or of an XML body.
-        /// </summary>
-        private string Request(string Path, string Form = null, string Xml = null)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.Timeout = 120000;
-            if (Form != null || Xml != null)
-            {
-                byte[] body = Encoding.UTF8.GetBytes(Form ?? Xml);
-                request.Method = "POST";
-                request.ContentType = Form != null ? "application/x-www-form-urlencoded" : "text/xml";
-                using (Stream stream = request.GetRequestStream())
-                {
-                    stream.Write(body, 0, body.Length);
-                }
-            }
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
         }
 
         private static string Unique(string Prefix)
@@ -82,14 +55,14 @@ namespace Enterprise.Tests
                 Topic(string.Format("{0} temat {1:00}", name, i), section);
             }
 
-            Assert.Contains("<li><a href=\"?fid=" + section.ID + "\">" + name + "</a> (11)<div class=\"description\">Opis</div></li>", Request("/forum.html"));
-            string first = Request("/forum.html?fid=" + section.ID), second = Request("/forum.html?fid=" + section.ID + "&pno=2");
+            Assert.Contains("<li><a href=\"?fid=" + section.ID + "\">" + name + "</a> (11)<div class=\"description\">Opis</div></li>", _site.Request("/forum.html"));
+            string first = _site.Request("/forum.html?fid=" + section.ID), second = _site.Request("/forum.html?fid=" + section.ID + "&pno=2");
             Assert.Equal(10, List(first, "forum-topics").Split(new[] { name + " temat " }, StringSplitOptions.None).Length - 1);
             Assert.Equal(1, List(second, "forum-topics").Split(new[] { name + " temat " }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<p class=\"pager\"><strong>1</strong>\u00a0<a href=\"?fid=" + section.ID + "&amp;pno=2\">2</a>", first);
             Assert.Contains("<p class=\"forum-path\"><a href=\"?fid=" + section.ID + "\">" + name + "</a></p>", first);
 
-            Request("/forum.html?fid=" + section.ID, "_topicTitle=" + Uri.EscapeDataString(name + " nowy") + "&_postMessage=Pierwszy+post");
+            _site.Request("/forum.html?fid=" + section.ID, "_topicTitle=" + Uri.EscapeDataString(name + " nowy") + "&_postMessage=Pierwszy+post");
             BL.BO.Forum created = Assert.Single(_forum.RestoreForumTopicsByParentID(section.ID), t => t.Name == name + " nowy");
             Assert.Equal("Pierwszy post", Assert.Single(_forum.RestorePostByTopicID(created)).Text);
         }
@@ -107,7 +80,7 @@ namespace Enterprise.Tests
             }
             _forum.CreatePost("Nieopublikowany " + name, topic, false);
 
-            string first = Request("/forum.html?fid=" + topic.ID), second = Request("/forum.html?fid=" + topic.ID + "&pno=2");
+            string first = _site.Request("/forum.html?fid=" + topic.ID), second = _site.Request("/forum.html?fid=" + topic.ID + "&pno=2");
             Assert.Equal(10, first.Split(new[] { "<div class=\"text\">Post " }, StringSplitOptions.None).Length - 1);
             Assert.Equal(1, second.Split(new[] { "<div class=\"text\">Post " }, StringSplitOptions.None).Length - 1);
             Assert.DoesNotContain("Nieopublikowany", first + second);
@@ -117,14 +90,14 @@ namespace Enterprise.Tests
             BL.BO.BannedWord word = _forum.CreateBannedWord(banned, 7);
             try
             {
-                Request("/forum.html?fid=" + topic.ID, "postMsg=Nowy+post");
+                _site.Request("/forum.html?fid=" + topic.ID, "postMsg=Nowy+post");
                 BL.BO.Post added = _forum.RestorePostByTopicID(topic).Single(p => p.Text == "Nowy post");
-                Request("/forum.html?fid=" + topic.ID, "postMsg=Odpowied%C5%BA+" + banned + "&pid=" + added.ID);
+                _site.Request("/forum.html?fid=" + topic.ID, "postMsg=Odpowied%C5%BA+" + banned + "&pid=" + added.ID);
                 BL.BO.Post reply = _forum.RestorePostByTopicID(topic).Single(p => p.ParentID == added.ID);
 
                 Assert.Equal(BL.BO.Post.StatusType.Published, added.StatusBID);
                 Assert.Equal(BL.BO.Post.StatusType.Incorrect, reply.StatusBID);
-                Assert.Contains("<div class=\"text\">Nowy post</div>", Request("/forum.html?fid=" + topic.ID + "&pno=2"));
+                Assert.Contains("<div class=\"text\">Nowy post</div>", _site.Request("/forum.html?fid=" + topic.ID + "&pno=2"));
             }
             finally
             {
@@ -141,7 +114,7 @@ namespace Enterprise.Tests
             post.StatusBID = BL.BO.Post.StatusType.Published;
             _forum.SavePost(post);
 
-            string html = Request("/forum.html");
+            string html = _site.Request("/forum.html");
             Assert.StartsWith("<ul class=\"forum-newthreads\"><li><a href=\"?fid=" + topic.ID + "\">" + name + "</a>", List(html, "forum-newthreads"));
             Assert.Equal("<ul class=\"forum-popularthreads\">" + string.Concat(_forum.GetMostCommentedForumTopics(10)
                 .Select(t => "<li><a href=\"?fid=" + t.ID + "\">" + t.Name + "</a>, <span class=\"author\">" + _forum.GetAuthorName(t.AuthorID) + "</span></li>")) + "</ul>", List(html, "forum-popularthreads"));
@@ -154,8 +127,8 @@ namespace Enterprise.Tests
             string bid = Gemini.Utility.Cipher.Rindel.Encrypt(page.ID);
             string text = Unique("Komentarz ");
 
-            string added = Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>comment</FunctionName><BID>" + bid + "</BID><comment>" + text + "</comment></Request>");
-            string listed = Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>getComments</FunctionName><BID>" + bid + "</BID><pageSize>1000</pageSize></Request>");
+            string added = _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>comment</FunctionName><BID>" + bid + "</BID><comment>" + text + "</comment></Request>");
+            string listed = _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>getComments</FunctionName><BID>" + bid + "</BID><pageSize>1000</pageSize></Request>");
 
             Assert.Contains("success=\"1\"", added);
             Assert.Contains(text, listed);

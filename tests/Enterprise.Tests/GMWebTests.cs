@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Text;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Xunit;
@@ -78,40 +75,15 @@ namespace Enterprise.Tests
             return course;
         }
 
-        private string Get(string Path)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.Timeout = 120000;
-            return Read(request);
-        }
-
         /// <summary>
         /// The player's call for the course's unit and an exercise (0 or 1), with the page as context.
         /// </summary>
         private string Ajax(string Function, int Exercise, string Rest = "")
         {
             Course course = _course.Value;
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
-            request.Timeout = 120000;
-            request.Method = "POST";
-            request.ContentType = "text/xml";
-            byte[] body = Encoding.UTF8.GetBytes("<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>" + Function + "</FunctionName>" +
+            return _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>" + Function + "</FunctionName>" +
                 "<CourseID>" + course.Value.ID + "</CourseID><UnitID>" + course.Unit.ID + "</UnitID><ExerciseID>" + course.Exercises[Exercise].ID +
                 "</ExerciseID><ContextObjectID>" + course.Page.ID + "</ContextObjectID>" + Rest + "</Request>");
-            using (Stream stream = request.GetRequestStream())
-            {
-                stream.Write(body, 0, body.Length);
-            }
-            return Read(request);
-        }
-
-        private static string Read(HttpWebRequest Request)
-        {
-            using (HttpWebResponse response = (HttpWebResponse)Request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
         }
 
         [Fact]
@@ -119,7 +91,7 @@ namespace Enterprise.Tests
         {
             Course course = _course.Value;
 
-            string html = Get(course.Page.URL);
+            string html = _site.Request(course.Page.URL);
 
             Assert.Contains("<div class=\"course\" data-course=\"" + course.Value.ID + "\" data-unit=\"" + course.Unit.ID + "\" data-exercise=\""
                 + course.Exercises[0].ID + "\" data-context=\"" + course.Page.ID + "\">", html);

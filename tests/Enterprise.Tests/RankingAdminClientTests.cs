@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
@@ -22,8 +20,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class RankingAdminClientTests : AdminClient
     {
-        private const string MAILDIR = "/var/mail/enterprise";
-
         private readonly TestEnvironment _environment = new TestEnvironment();
         private readonly RankingGmin _ranking;
         private readonly MainWindow _main;
@@ -162,10 +158,10 @@ namespace Enterprise.Tests
             Assert.Contains(((BindingSource)Find<GDataGridView>(screen, "_dvGlos").DataSource).List.Cast<BO.Glos>(), g => g.ID == glosID);
             Find<GButton>(screen, "_btnSendEmail").PerformClick();
 
-            string mail = Assert.Single(Directory.GetFiles(Path.Combine(MAILDIR, "new")).Select(File.ReadAllText), m => m.Contains("To: " + email));
+            string mail = Assert.Single(TestEnvironment.Mails("To: " + email));
             Assert.Contains("Subject: " + subject, mail);
             Assert.Contains("Potwierdź: http://127.0.0.1:8080/ranking-gmin.html?email=" + email + "&gminaid=" + gminaID + "&glosid=" + glosID,
-                Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n")))));
+                mail.Substring(mail.IndexOf("\n\n")));
             Assert.DoesNotContain(_ranking.Gmina.RestoreNotBanned(), g => g.ID == glosID);
         }
 

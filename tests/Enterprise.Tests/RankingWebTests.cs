@@ -1,9 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using LORLARIA.RG.N1504.BL;
@@ -18,8 +15,6 @@ namespace Enterprise.Tests
     /// </summary>
     public class RankingWebTests : IClassFixture<WebApplicationTests.Site>
     {
-        private const string MAILDIR = "/var/mail/enterprise";
-
         private readonly WebApplicationTests.Site _site;
         private readonly TestEnvironment _environment = new TestEnvironment();
         private readonly RankingGmin _ranking;
@@ -31,30 +26,18 @@ namespace Enterprise.Tests
             _ranking = new RankingGmin(_environment);
         }
 
-        private string Get(string Path)
-        {
-            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                return client.DownloadString(_site.Address + Path);
-            }
-        }
-
         /// <summary>
         /// The panel's Ajax function: the answer's result, an XML fragment, under a root element.
         /// </summary>
         private XmlElement Ajax(string Function, string Params)
         {
-            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
-            {
-                client.Headers[HttpRequestHeader.ContentType] = "text/xml";
-                XmlDocument answer = new XmlDocument();
-                answer.LoadXml(client.UploadString(_site.Address + "/ajax.aspx", "<Request><ComponentName>PanelGlosowania_Ajax</ComponentName><FunctionName>"
-                    + Function + "</FunctionName>" + Params + "</Request>"));
-                Assert.Equal(Function, answer.SelectSingleNode("/ComponentXML/FunctionName").InnerText);
-                XmlDocument result = new XmlDocument();
-                result.LoadXml("<Result>" + answer.SelectSingleNode("/ComponentXML/Result").InnerText + "</Result>");
-                return result.DocumentElement;
-            }
+            XmlDocument answer = new XmlDocument();
+            answer.LoadXml(_site.Request("/ajax.aspx", Xml: "<Request><ComponentName>PanelGlosowania_Ajax</ComponentName><FunctionName>"
+                + Function + "</FunctionName>" + Params + "</Request>"));
+            Assert.Equal(Function, answer.SelectSingleNode("/ComponentXML/FunctionName").InnerText);
+            XmlDocument result = new XmlDocument();
+            result.LoadXml("<Result>" + answer.SelectSingleNode("/ComponentXML/Result").InnerText + "</Result>");
+            return result.DocumentElement;
         }
 
         private static string[] Names(XmlElement Result, string Path)
@@ -85,8 +68,8 @@ namespace Enterprise.Tests
         {
             XmlElement vote = Ajax("glosuj", "<Email>" + Email + "</Email><GminaID>" + GminaID + "</GminaID>");
             Assert.Equal("1", vote.SelectSingleNode("Success").InnerText);
-            string mail = Assert.Single(Directory.GetFiles(Path.Combine(MAILDIR, "new")).Select(File.ReadAllText), m => m.Contains("To: " + Email));
-            string body = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n"))));
+            string mail = Assert.Single(TestEnvironment.Mails("To: " + Email));
+            string body = mail.Substring(mail.IndexOf("\n\n"));
             return Regex.Match(body, @"/ranking-gmin\.html\?(\S+)").Groups[1].Value;
         }
 
@@ -120,7 +103,7 @@ namespace Enterprise.Tests
 
             string query = Vote(gminaID, email);
             Assert.Equal("email=" + email + "&gminaid=" + gminaID, query.Substring(0, query.IndexOf("&glosid=")));
-            string html = Get("/ranking-gmin.html?" + query);
+            string html = _site.Request("/ranking-gmin.html?" + query);
 
             Assert.Contains("<p class=\"potwierdzenie\">Głos z adresu " + email + " na gminę " + _ranking.ViewGmina.Restore(gminaID).Nazwa + " został potwierdzony. Głosy gminy: " + (votes + 1) + ".</p>", html);
             XmlElement ranking = (XmlElement)Ajax("getGminaRankingList", string.Empty).SelectSingleNode("GminaList/Gmina[1]");
@@ -135,7 +118,7 @@ namespace Enterprise.Tests
             string email = "wyborca" + Guid.NewGuid().ToString("N").Substring(0, 10) + "@test.example";
             string query = Vote(gminaID, email);
 
-            string html = Get("/ranking-gmin.html?" + query.Replace(email, "inny." + email));
+            string html = _site.Request("/ranking-gmin.html?" + query.Replace(email, "inny." + email));
 
             Assert.Contains("<p class=\"potwierdzenie\">Nie potwierdzono głosu", html);
             Assert.Equal(votes, _ranking.ViewGmina.Restore(gminaID).LiczbaGlosow);

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Xml;
 using Gemini.Core.BL.Interface;
 
@@ -20,6 +22,18 @@ namespace Enterprise.Tests
             XmlDocument document = new XmlDocument();
             document.Load(Path.Combine(Directory, Gemini.Dictionary.File.Config));
             return document.DocumentElement;
+        }
+
+        /// <summary>
+        /// The mails that the local SMTP server on 127.0.0.1:25 (.ci/run starts it) delivered into its maildir
+        /// and that hold the text: the headers, a blank line and the body, a base64 body decoded.
+        /// </summary>
+        public static string[] Mails(string Text)
+        {
+            System.Threading.Thread.Sleep(300);
+            return System.IO.Directory.GetFiles("/var/mail/enterprise/new").Select(File.ReadAllText).Select(m => m.Contains("Content-Transfer-Encoding: base64")
+                    ? m.Substring(0, m.IndexOf("\n\n") + 2) + Encoding.UTF8.GetString(Convert.FromBase64String(m.Substring(m.IndexOf("\n\n")).Trim())) : m)
+                .Where(m => m.Contains(Text)).ToArray();
         }
 
         private LORLARIA.FM.N001.Account.BL.Account _account;

@@ -64,6 +64,44 @@ namespace Enterprise.Tests
                 }
             }
 
+            /// <summary>
+            /// A GET, or a POST of the form fields or of an XML body (an Ajax request's), keeping the visitor's
+            /// cookies in the container if one is given: the answer's text.
+            /// </summary>
+            public string Request(string Path, string Form = null, string Xml = null, CookieContainer Cookies = null)
+            {
+                HttpStatusCode status;
+                string contentType;
+                return Request(Path, Form, Xml, Cookies, out status, out contentType);
+            }
+
+            /// <summary>
+            /// The request, with the answer's status and content type.
+            /// </summary>
+            public string Request(string Path, string Form, string Xml, CookieContainer Cookies, out HttpStatusCode Status, out string ContentType)
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Address + Path);
+                request.Timeout = 120000;
+                request.CookieContainer = Cookies;
+                if (Form != null || Xml != null)
+                {
+                    byte[] body = Encoding.UTF8.GetBytes(Form ?? Xml);
+                    request.Method = "POST";
+                    request.ContentType = Form != null ? "application/x-www-form-urlencoded" : "text/xml";
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                {
+                    Status = response.StatusCode;
+                    ContentType = response.ContentType;
+                    return reader.ReadToEnd();
+                }
+            }
+
             public void Dispose()
             {
                 _host.Kill();
@@ -78,35 +116,12 @@ namespace Enterprise.Tests
             _site = Site;
         }
 
-        private string Request(string Path, string Body, out HttpStatusCode Status, out string ContentType)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.Timeout = 120000;
-            if (Body != null)
-            {
-                byte[] body = Encoding.UTF8.GetBytes(Body);
-                request.Method = "POST";
-                request.ContentType = "text/xml";
-                using (Stream stream = request.GetRequestStream())
-                {
-                    stream.Write(body, 0, body.Length);
-                }
-            }
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                Status = response.StatusCode;
-                ContentType = response.ContentType;
-                return reader.ReadToEnd();
-            }
-        }
-
         [Fact]
         public void TheHomePageShowsItsStaticPageWithTheMainMenuAndTheBreadCrumbInTheSiteView()
         {
             HttpStatusCode status;
             string contentType;
-            string html = Request("/", null, out status, out contentType);
+            string html = _site.Request("/", null, null, null, out status, out contentType);
 
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.StartsWith("<!DOCTYPE html><html>", html);
@@ -121,7 +136,7 @@ namespace Enterprise.Tests
         {
             HttpStatusCode status;
             string contentType;
-            string html = Request("/o-serwisie.html", null, out status, out contentType);
+            string html = _site.Request("/o-serwisie.html", null, null, null, out status, out contentType);
 
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("<title>O serwisie</title>", html);
@@ -134,7 +149,7 @@ namespace Enterprise.Tests
         {
             HttpStatusCode status;
             string contentType;
-            string html = Request("/nie-ma-takiej-strony.html", null, out status, out contentType);
+            string html = _site.Request("/nie-ma-takiej-strony.html", null, null, null, out status, out contentType);
 
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("<title>Strona główna</title>", html);
@@ -145,7 +160,7 @@ namespace Enterprise.Tests
         {
             HttpStatusCode status;
             string contentType;
-            string xml = Request("/ajax.aspx", "<Request><ComponentName>StaticPage_Ajax</ComponentName><FunctionName>f1</FunctionName></Request>", out status, out contentType);
+            string xml = _site.Request("/ajax.aspx", null, "<Request><ComponentName>StaticPage_Ajax</ComponentName><FunctionName>f1</FunctionName></Request>", null, out status, out contentType);
 
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.StartsWith("text/xml", contentType);
@@ -155,9 +170,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AnAjaxCallOfNoConfiguredComponentGetsTheModuleErrorPage()
         {
-            HttpStatusCode status;
-            string contentType;
-            string html = Request("/ajax.aspx", "<Request><ComponentName>Brak</ComponentName><FunctionName>f1</FunctionName></Request>", out status, out contentType);
+            string html = _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>Brak</ComponentName><FunctionName>f1</FunctionName></Request>");
 
             Assert.Contains("<title>Gemini Error Page</title>", html);
             Assert.Contains("Link strony: " + _site.Address + "/ajax.aspx", html);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using LORLARIA.WA.N300.WebPageManager.BL;
@@ -24,24 +23,6 @@ namespace Enterprise.Tests
             _site = Site;
         }
 
-        private string Get(string Path)
-        {
-            string contentType;
-            return Get(Path, out contentType);
-        }
-
-        private string Get(string Path, out string ContentType)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.Timeout = 120000;
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                ContentType = response.ContentType;
-                return reader.ReadToEnd();
-            }
-        }
-
         private string Link(string Path, string Title)
         {
             return "<a href=\"" + _site.Address + Path + "\">" + Title + "</a>";
@@ -50,8 +31,8 @@ namespace Enterprise.Tests
         [Fact]
         public void AFolderListsItsSubfolderAndItsPagesAPageAtATime()
         {
-            string first = Get("/aktualnosci.html");
-            string last = Get("/aktualnosci.html?ps=3&pn=2");
+            string first = _site.Request("/aktualnosci.html");
+            string last = _site.Request("/aktualnosci.html?ps=3&pn=2");
 
             Assert.Contains("<h1>Aktualności</h1><p>Wiadomości serwisu, od najstarszej.</p><ul class=\"folders\"><li>" + Link("/aktualnosci/archiwum.html", "Archiwum"), first);
             Assert.Contains("<ul class=\"pages\"><li>" + Link("/aktualnosci/indeks.html", "Indeks stron") + "<div class=\"lead\"></div></li><li>"
@@ -64,7 +45,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AContainerPageEmbedsTheComponentItsCategoryNames()
         {
-            string html = Get("/aktualnosci/indeks.html");
+            string html = _site.Request("/aktualnosci/indeks.html");
 
             Assert.Contains("<article><h1>Indeks stron</h1><p>Strony działu od A do Z.</p><div class=\"component\"><section class=\"index\"><h2>Indeks stron</h2><ul><li>"
                 + Link("/aktualnosci/archiwum.html", "Archiwum"), html);
@@ -73,7 +54,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheMenuSetShowsItsPagesWithTheirLeadsAndTheirParent()
         {
-            string html = Get("/na-skroty.html");
+            string html = _site.Request("/na-skroty.html");
 
             Assert.Contains("<section class=\"menuset\"><h2>Polecamy</h2><ul><li>" + Link("/aktualnosci/otwarcie-serwisu.html", "Otwarcie serwisu")
                 + "<div class=\"lead\"><p>Serwis rusza.</p></div></li><li>" + Link("/aktualnosci/nowe-menu.html", "Nowe menu")
@@ -84,9 +65,10 @@ namespace Enterprise.Tests
         [Fact]
         public void TheRotatorShowsTheImagesWhoseFilesExistLinkedToTheirPages()
         {
-            string html = Get("/na-skroty.html");
+            string html = _site.Request("/na-skroty.html");
+            HttpStatusCode status;
             string contentType;
-            Get("/site/img/rotator/1_2.png", out contentType);
+            _site.Request("/site/img/rotator/1_2.png", null, null, null, out status, out contentType);
 
             Assert.Contains("<div class=\"rotator\" data-pause=\"3000\" data-speed=\"500\" data-effect=\"fade\"><a href=\"" + _site.Address + "/aktualnosci/otwarcie-serwisu.html\">"
                 + "<img src=\"/site/img/rotator/1_1.png\" alt=\"Otwarcie serwisu\" width=\"1\" height=\"1\" /></a><a href=\"" + _site.Address + "/aktualnosci/zaproszenie.html\">"
@@ -97,7 +79,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheTopPagesAreTheMostVisitedFirst()
         {
-            string html = Get("/na-skroty.html");
+            string html = _site.Request("/na-skroty.html");
 
             Match top = Regex.Match(html, "<section class=\"top\"><h2>Najczęściej czytane</h2>(.*?)</section>");
             Assert.True(top.Success);
@@ -108,7 +90,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheNewPagesAreTheNewestOfTheFolder()
         {
-            string html = Get("/na-skroty.html");
+            string html = _site.Request("/na-skroty.html");
 
             Assert.Contains("<section class=\"new\"><h2>Najnowsze</h2><ul><li><a href=\"" + _site.Address + "/aktualnosci/zaproszenie.html\" title=\"Zaproszenie\">Zaproszenie</a></li>"
                 + "<li><a href=\"" + _site.Address + "/aktualnosci/nowe-menu.html\" title=\"Nowe menu\">Nowe menu</a></li></ul></section>", html);
@@ -117,7 +99,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheHtmlSnippetIsWrittenAsItIs()
         {
-            string html = Get("/na-skroty.html");
+            string html = _site.Request("/na-skroty.html");
 
             Assert.Contains("<div class=\"html\"><p class=\"hours\">Pracujemy od poniedziałku do piątku, 8–16.</p></div>", html);
         }
@@ -125,7 +107,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheTranslatorLinksThePageInItsOtherLanguage()
         {
-            string html = Get("/aktualnosci/otwarcie-serwisu.html");
+            string html = _site.Request("/aktualnosci/otwarcie-serwisu.html");
 
             Assert.Contains("<ul class=\"languages\"><li><a href=\"" + _site.Address + "/en/site-opening.html\" title=\"Site opening\">eng</a></li></ul>", html);
         }
@@ -133,7 +115,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheAlphabeticalIndexListsTheParentsPagesByTitle()
         {
-            string html = Get("/aktualnosci/otwarcie-serwisu.html");
+            string html = _site.Request("/aktualnosci/otwarcie-serwisu.html");
 
             Match index = Regex.Match(html, "<section class=\"index\"><h2>Otwarcie serwisu</h2>(.*?)</section>");
             Assert.True(index.Success);
@@ -143,7 +125,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheRelatedPagesAreThoseOfTheRelatedStaticPages()
         {
-            string html = Get("/aktualnosci/otwarcie-serwisu.html");
+            string html = _site.Request("/aktualnosci/otwarcie-serwisu.html");
 
             Assert.Contains("<section class=\"related\"><h2>Zobacz też</h2><ul><li>" + Link("/aktualnosci/nowe-menu.html", "Nowe menu") + "</li></ul></section>", html);
         }
@@ -151,7 +133,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheTableOfContentsListsThePageWithItsSiblingsInOrder()
         {
-            string html = Get("/aktualnosci/otwarcie-serwisu.html");
+            string html = _site.Request("/aktualnosci/otwarcie-serwisu.html");
 
             Match contents = Regex.Match(html, "<section class=\"contents\"><h2>Otwarcie serwisu</h2>(.*?)</section>");
             Assert.True(contents.Success);
@@ -161,7 +143,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AnAddressOfNoPageNorFileGetsTheModuleErrorPage()
         {
-            string html = Get("/brak/obrazek.png");
+            string html = _site.Request("/brak/obrazek.png");
 
             Assert.Contains("<title>Gemini Error Page</title>", html);
             Assert.Contains("Link strony: " + _site.Address + "/brak/obrazek.png", html);
@@ -182,10 +164,10 @@ namespace Enterprise.Tests
                 // As Setup saves it: the whole configuration, DES with the server ports' key.
                 connection.Value = Regex.Replace(working, "Server=[^;]*", "Server=127.0.0.1,1");
                 SaveEncrypted(config, encrypted);
-                string unreachable = Get("/kontakt.html");
+                string unreachable = _site.Request("/kontakt.html");
                 connection.Value = working;
                 SaveEncrypted(config, encrypted);
-                string reachable = Get("/kontakt.html");
+                string reachable = _site.Request("/kontakt.html");
 
                 Assert.Contains("<title>Gemini Error Page</title>", unreachable);
                 Assert.Contains("<title>Kontakt</title>", reachable);
@@ -214,7 +196,7 @@ namespace Enterprise.Tests
                 staticPage.Text = staticPage.TextOptymalized = changed;
                 Assert.True(staticPages.StaticPageBO.Save(staticPage, true).Success);
 
-                Assert.Contains("<h1>Kontakt</h1>" + changed + "</article>", Get("/kontakt.html"));
+                Assert.Contains("<h1>Kontakt</h1>" + changed + "</article>", _site.Request("/kontakt.html"));
             }
             finally
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
-using System.Text;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Xml;
@@ -40,18 +39,6 @@ namespace Enterprise.Tests
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
             _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
-        }
-
-        private string Get(CookieContainer Cookies, string Path)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.Timeout = 120000;
-            request.CookieContainer = Cookies;
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
         }
 
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)
@@ -100,16 +87,16 @@ namespace Enterprise.Tests
             BO.Student student = NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
 
-            Assert.Contains("Błędny login lub hasło.", Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=zle"));
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
-            string page = Get(cookies, AccountPage);
+            Assert.Contains("Błędny login lub hasło.", _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=zle", Cookies: cookies));
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
+            string page = _site.Request(AccountPage, Cookies: cookies);
             Assert.Contains("Zalogowany: Jan " + student.Surename + " (uczeń)", page);
             Assert.Contains("<dt>Klasa</dt><dd>" + student.Surename + "</dd>", page);
             Assert.Contains("<dt>Nauczyciel</dt><dd>Anna " + student.Surename + "</dd>", page);
             Assert.Contains("_saveStudent(" + student.ID + ")", page);
 
-            Assert.Contains("Wylogowano.", Get(cookies, AccountPage + "?login_op=2"));
-            Assert.Contains("name=\"login_password\"", Get(cookies, AccountPage));
+            Assert.Contains("Wylogowano.", _site.Request(AccountPage + "?login_op=2", Cookies: cookies));
+            Assert.Contains("name=\"login_password\"", _site.Request(AccountPage, Cookies: cookies));
         }
 
         [Fact]
@@ -119,12 +106,12 @@ namespace Enterprise.Tests
             NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
 
-            Assert.Contains("Przypomnienie hasła wysłano na adres konta.", Get(cookies, AccountPage + "?login_op=4&login_name=" + instructor.Email));
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + instructor.Email + "&login_password=Haslo123");
-            string page = Get(cookies, AccountPage);
+            Assert.Contains("Przypomnienie hasła wysłano na adres konta.", _site.Request(AccountPage + "?login_op=4&login_name=" + instructor.Email, Cookies: cookies));
+            _site.Request(AccountPage + "?login_op=1&login_name=" + instructor.Email + "&login_password=Haslo123", Cookies: cookies);
+            string page = _site.Request(AccountPage, Cookies: cookies);
             Assert.Contains("Zalogowany: Anna " + instructor.Surename + " (nauczyciel)", page);
             Assert.Contains("<dt>Szkoła</dt><dd>" + instructor.Surename + ", Kraków</dd>", page);
-            string panel = Get(cookies, LearningPage + "?area=InstructorClassListPanel");
+            string panel = _site.Request(LearningPage + "?area=InstructorClassListPanel", Cookies: cookies);
             Assert.Contains("<input type=\"hidden\" id=\"area\" name=\"area\" value=\"InstructorClassListPanel\" />", panel);
             Assert.Contains("<td class=\"label\">Test wiedzy początkowy %</td>", panel);
             Assert.Contains("teacheravatar.png", panel);
@@ -136,11 +123,11 @@ namespace Enterprise.Tests
             BO.Instructor instructor;
             BO.Student student = NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
             // Two competences are listed in a table, a row each.
             _zb.CompetencePart.New(student.Surename, _zb.Competence.New(student.Surename));
             _zb.CompetencePart.New(student.Surename, _zb.Competence.New(student.Surename + "b"));
-            string page = Get(cookies, LearningPage);
+            string page = _site.Request(LearningPage, Cookies: cookies);
 
             Assert.Contains("<table cellspacing=\"0\" cellpadding=\"0\" class=\"panelnauczania\">", page);
             Assert.Contains("<th>Nazwa kompetencji</th><th>Średni wynik z ćwiczeń</th>", page);
@@ -156,7 +143,7 @@ namespace Enterprise.Tests
             long id = student.UserID.Value;
             string check = LORLARIA.ZB.N1200.ELearning.BL.API.Utils.MD5.Generate(id + "_250");
 
-            Assert.Equal("success=true", Get(new CookieContainer(), "/api.aspx?ComponentName=Login_API&MethodName=savemoney&id=" + (id + 19) * 6 + "&money=" + (250 + 14) * 3 + "&check=" + check));
+            Assert.Equal("success=true", _site.Request("/api.aspx?ComponentName=Login_API&MethodName=savemoney&id=" + (id + 19) * 6 + "&money=" + (250 + 14) * 3 + "&check=" + check));
             Assert.Equal(250m, _zb.Student.Restore(student.ID).GameCash);
         }
         /// <summary>
@@ -269,16 +256,16 @@ namespace Enterprise.Tests
             BO.Instructor instructor;
             BO.Student student = NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
 
-            Get(cookies, AccountPage + "?editmode=1&Student_Email=" + student.Email + "&Student_Forename=Janek&Student_Surename=" + student.Surename
-                + "&Student_Password=Nowe1234&Student_PasswordRe=Nowe1234");
-            Get(cookies, AccountPage + "?login_op=2");
+            _site.Request(AccountPage + "?editmode=1&Student_Email=" + student.Email + "&Student_Forename=Janek&Student_Surename=" + student.Surename
+                + "&Student_Password=Nowe1234&Student_PasswordRe=Nowe1234", Cookies: cookies);
+            _site.Request(AccountPage + "?login_op=2", Cookies: cookies);
 
             Assert.Equal("Janek", _zb.Student.Restore(student.ID).Forename);
-            Assert.Contains("Błędny login lub hasło.", Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123"));
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Nowe1234");
-            Assert.Contains("Zalogowany: Janek " + student.Surename + " (uczeń)", Get(cookies, AccountPage));
+            Assert.Contains("Błędny login lub hasło.", _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies));
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Nowe1234", Cookies: cookies);
+            Assert.Contains("Zalogowany: Janek " + student.Surename + " (uczeń)", _site.Request(AccountPage, Cookies: cookies));
         }
 
         [Fact]
@@ -287,27 +274,19 @@ namespace Enterprise.Tests
             BO.Instructor instructor;
             BO.Student student = NewStudent(out instructor);
             CookieContainer cookies = new CookieContainer();
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
             string session = Assert.Single(_zb.RBL.Account.Session.RestoreView(new LORLARIA.FM.N001.Account.BL.BO.View.Session.Search { UserID = student.UserID })).UID;
             string query = "/api.aspx?ComponentName=Login_API&id=" + student.UserID + "&sessionuid=" + session;
 
-            Assert.Equal("&success=1", Get(new CookieContainer(), query + "&MethodName=checksession"));
-            Assert.Equal("&success=1", Get(new CookieContainer(), query + "&MethodName=checklogin&login=" + student.Email));
-            Get(cookies, AccountPage + "?login_op=2");
-            Assert.Equal("&success=0", Get(new CookieContainer(), query + "&MethodName=checksession"));
+            Assert.Equal("&success=1", _site.Request(query + "&MethodName=checksession"));
+            Assert.Equal("&success=1", _site.Request(query + "&MethodName=checklogin&login=" + student.Email));
+            _site.Request(AccountPage + "?login_op=2", Cookies: cookies);
+            Assert.Equal("&success=0", _site.Request(query + "&MethodName=checksession"));
         }
 
         private string Ajax(CookieContainer Cookies, string Body)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + "/ajax.aspx");
-            request.Method = "POST";
-            request.CookieContainer = Cookies;
-            byte[] body = Encoding.UTF8.GetBytes("<Request><ComponentName>ELearning_Ajax</ComponentName>" + Body + "</Request>");
-            request.GetRequestStream().Write(body, 0, body.Length);
-            using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
+            return _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>ELearning_Ajax</ComponentName>" + Body + "</Request>", Cookies: Cookies);
         }
 
         /// <summary>An open-gap question exercise as the exercise editor stores it, the unit's next.</summary>
@@ -338,7 +317,7 @@ namespace Enterprise.Tests
             part.CompetenceCourseID = course.ID;
             Saved(_zb.CompetencePart.Save(part));
             CookieContainer cookies = new CookieContainer();
-            Get(cookies, AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123");
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
             Func<LORLARIA.GM.N610.ELearning.BL.BO.Exercise, string> at = e => "<CourseID>" + course.ID + "</CourseID><UnitID>" + unit.ID + "</UnitID><ExerciseID>" + e.ID + "</ExerciseID><ContextObjectID>" + part.ID + "</ContextObjectID>";
 
             Assert.Contains("Kto mruczy?</div></td><td><table class=\"N610_Questions_OpenGap_AnswerTable\"><tr><td><div class=\"N610_inlineElement N610_elementNormal\">", Ajax(cookies, "<FunctionName>loadExercise</FunctionName>" + at(first)));

@@ -794,3 +794,29 @@ CREATE TABLE "PIWA322_Html" (
     "Archived" boolean NOT NULL DEFAULT false);
 
 SELECT std_procedures(t) FROM unnest(ARRAY['PIWA315_TopWebPages', 'PIWA316_NewWebPages', 'PIWA322_Html']) t;
+
+-- The page contents that the page screen (013 UCTabWebPageDetails, CMS.CmsContent) reads to open a
+-- slot's object in the version to edit: the objects the configured components keep (static pages,
+-- menu sets, rotator sets, top and new pages, HTML snippets). Nothing in the tree keeps versions of
+-- them, so each object is its own content in one published version (Version 1, Status 99) and the
+-- screen opens the object itself.
+CREATE VIEW "PIWA300_Content" AS
+SELECT o."ID", o."ID" AS "ContentUnique", 1 AS "Version", 99 AS "Status",
+       o."CreateUser", o."CreateDate", o."EditUser", o."EditDate", o."Archived"
+  FROM (SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA310_StaticPage"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA311_MenuWebPageSet"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA312_RotatorImageSet"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA315_TopWebPages"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA316_NewWebPages"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA322_Html") o;
+
+SELECT std_procedures('PIWA300_Content');
+
+CREATE FUNCTION "PIWA300_Content_RestoreByContentUnique"("ContentUnique" bigint)
+RETURNS SETOF "PIWA300_Content" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "PIWA300_Content" c WHERE NOT c."Archived" AND c."ContentUnique" = $1 ORDER BY c."ID" $$;
+
+CREATE FUNCTION "PIWA300_Content_RestoreByContentUniqueVersion"("ContentUnique" bigint, "Version" integer)
+RETURNS SETOF "PIWA300_Content" LANGUAGE sql STABLE AS $$
+    SELECT * FROM "PIWA300_Content" c WHERE NOT c."Archived" AND c."ContentUnique" = $1 AND c."Version" = $2
+     ORDER BY c."ID" LIMIT 1 $$;

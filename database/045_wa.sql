@@ -208,6 +208,27 @@ RETURNS SETOF "PIWA300_WebPageTemplate_Component" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIWA300_WebPageTemplate_Component" c WHERE NOT c."Archived" AND c."WebPageTemplateID" = $1
      ORDER BY c."Weight", c."ID" $$;
 
+-- The engine reads a page template's components from its XML (Value) while the template screen keeps
+-- them as rows of PIWA300_WebPageTemplate_Component: once a template has rows, its XML is written
+-- from them (by weight) on every change. A template without rows keeps the XML it was given.
+CREATE FUNCTION "PIWA300_WebPageTemplate_Component_Value"() RETURNS trigger LANGUAGE plpgsql AS $$
+DECLARE
+    template_id bigint := CASE WHEN TG_OP = 'DELETE' THEN OLD."WebPageTemplateID" ELSE NEW."WebPageTemplateID" END;
+BEGIN
+    UPDATE "PIWA300_WebPageTemplate" t SET "Value" = (
+        SELECT xmlelement(name webpagecomponents, xmlagg(xmlelement(name webpagecomponent, xmlattributes(
+                   c."Name" AS name, c."ComponentName" AS componentname, c."FileName" AS view, c."SlotID" AS slotid,
+                   c."SlotName" AS slotname, c."DefaultObjectID" AS componentid, c."ComponentClientID" AS clientid,
+                   CASE WHEN c."IsMandatory" THEN 1 ELSE 0 END AS ismandatory)) ORDER BY c."Weight", c."ID"))::text
+          FROM "PIWA300_WebPageTemplate_Component" c WHERE c."WebPageTemplateID" = template_id AND NOT c."Archived")
+     WHERE t."ID" = template_id;
+    RETURN NULL;
+END
+$$;
+
+CREATE TRIGGER "PIWA300_WebPageTemplate_Component_Value" AFTER INSERT OR UPDATE OR DELETE
+    ON "PIWA300_WebPageTemplate_Component" FOR EACH ROW EXECUTE FUNCTION "PIWA300_WebPageTemplate_Component_Value"();
+
 -- Pages for the administration. Search filters are NULL = any; Title and URL match a part, case-insensitively
 -- (as the SQL Server collation compares); @Flags 0 = any, else the page has every bit asked for; Min/Max
 -- bounds are inclusive.

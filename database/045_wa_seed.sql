@@ -100,3 +100,17 @@ BEGIN
     UPDATE "PIWA300_WebSite" SET "DefaultDomainID" = domain_id, "DefaultWebPageID" = home_id WHERE "ID" = site_id;
 END
 $$;
+
+-- The clients of the page components (each plug-in's Dictionary.Clients), as the template screen's
+-- component dialog offers them (it lists the account clients): static page, folder and container page
+-- (N310), menu set, rotator, top and new pages, HTML snippet.
+INSERT INTO "PIFM001_Client"("ID", "Name", "Description", "CreateUser", "CreateDate", "EditUser", "EditDate")
+SELECT c.*, 0, localtimestamp, 0, localtimestamp
+  FROM (VALUES (310002::bigint, 'LORLARIA.WA.310.StaticPage.BL', 'Strona statyczna'),
+               (310003, 'LORLARIA.WA.310.StaticPage.BL', 'Folder'),
+               (310004, 'LORLARIA.WA.310.StaticPage.BL', 'Strona z modułem'),
+               (311001, 'LORLARIA.WA.311.MenuSet.BL', 'Zestaw menu'),
+               (312001, 'LORLARIA.WA.312.Rotator.BL', 'Rotator'),
+               (315001, 'LORLARIA.WA.315.TopWebPages.BL', 'Najczęściej czytane'),
+               (316001, 'LORLARIA.WA.316.NewWebPages.BL', 'Najnowsze strony'),
+               (322001, 'LORLARIA.WA.322.Html.BL', 'Wstawka HTML')) c;

@@ -6,7 +6,6 @@ using Gemini.Core.WinForms.Controls;
 using Gemini.Core.WinForms.Interface;
 using LORLARIA.WinForms;
 using Xunit;
-using Xunit.Abstractions;
 using Environment = LORLARIA.WinForms.Environment;
 using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
 using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
@@ -24,11 +23,8 @@ namespace Enterprise.Tests
         private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
         private readonly List<IDisposable> _opened = new List<IDisposable>();
         private readonly WA.BL.Manager _manager = new WA.BL.Manager(new TestEnvironment());
-        private readonly ITestOutputHelper _out;
-
-        public WAAdminClientTests(ITestOutputHelper o)
+        public WAAdminClientTests()
         {
-            _out = o;
             Application.Idle += Answer;
         }
 
@@ -121,6 +117,89 @@ namespace Enterprise.Tests
         }
 
         #endregion
+
+
+        /// <summary>
+        /// The last ribbon button of the action: a screen's own tab adds its buttons after the list's.
+        /// </summary>
+        private static void RibbonLast(MainWindow Main, string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Last(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Opens the node's context menu and clicks its entry (or an entry of its submenus) of that text.
+        /// </summary>
+        private static void ContextMenu(TreeNode Node, string Text)
+        {
+            ContextMenuStrip menu = Node.ContextMenuStrip;
+            menu.Show(Node.TreeView, System.Drawing.Point.Empty);
+            ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Text == Text);
+            menu.Close();
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PageTemplateWithASlotIsOfferedOnTheSiteAndAPageOnItIsCreatedEditedAndRemovedInTheTree()
+        {
+            MainWindow main = Open();
+            string name = Unique("Szablon ");
+            string file = Unique("t_");
+            var templates = Show<WA.WinForms.WebPageTemplate.UCWebPageTemplateList>(main, "Serwisy WWW", "Szablony stron");
+            When<WA.WinForms.WebPageTemplate.FNewWebPageTemplate>(f => { Find<GTextBox>(f, "_textBoxName").Text = name; Find<GTextBox>(f, "_gTextBoxFileName").Text = file; Click(f, "_buttonOK"); });
+            Ribbon(main, "New");
+            WA.BL.BO.WebPageTemplate template = _manager.WebPageTemplate.RestoreByFileName(file);
+            Assert.Equal(name, template.Name);
+            var details = (WA.WinForms.WebPageTemplate.UCWebPageTemplateDetails)templates.ControlList[0];
+            details.TabWebPageTemplateDetails.DataManagerWebSite.GetObjectCollection().First(s => s.Name == "localhost").IsEnabled = true;
+            All(details).OfType<GTabControl>().First().SelectedTabPageIndex = 1;
+            When<WA.WinForms.WebPageTemplate.FNewWebPageTemplate_Component>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = "Article";
+                Find<GTextBox>(f, "_gTextBoxComponentName").Text = "StaticPage";
+                Find<GComboBox>(f, "_gComboBoxClient").EditValue = 310002L;
+                Click(f, "_buttonOK");
+            });
+            RibbonLast(main, "New");
+            Assert.Equal("<webpagecomponents><webpagecomponent name=\"Article\" componentname=\"StaticPage\" clientid=\"310002\" ismandatory=\"0\"/></webpagecomponents>",
+                _manager.WebPageTemplate.Restore(template.ID).Value);
+
+            // The page tree: the site's node offers the new template, its page is edited and removed.
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            view.SelectedNode = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode.Expand();
+            string title = Unique("Strona ");
+            When<WA.WinForms.WebPage.FNewWebPage>(f =>
+            {
+                Find<GTextBox>(f, "_textBoxWebPageTitle").Text = title;
+                Find<GComboBox>(f, "_comboBoxWebPageLanguage").ItemIndex = 0;
+                Click(f, "_buttonOK");
+            });
+            ContextMenu(view.SelectedNode, name);
+            WA.BL.BO.WebPage page = _manager.WebPage.RestoreRootPages(_manager.WebSite.RestoreByAddress("http://localhost")).Single(p => p.Title == title);
+            Assert.Equal("/" + title.ToLower().Replace(" ", "-") + ".html", page.URL);
+            Assert.StartsWith(title, view.SelectedNode.Text);
+            Find<GTextBox>(tree, "_gTextBoxWebPageTitle").Text = title + " 2";
+            Ribbon(main, "Save");
+            Assert.Equal(title + " 2", _manager.WebPage.RestoreByID(page.ID).Title);
+
+            When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
+            ContextMenu(view.SelectedNode, "Usuń stronę");
+            Assert.Null(_manager.WebPage.RestoreByID(page.ID));
+            Assert.DoesNotContain(view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost").Nodes.Cast<TreeNode>(), n => n.Text.StartsWith(title));
+
+            // The template leaves the site and is removed.
+            Show<IControl>(main, "Serwisy WWW", "Szablony stron");
+            details.TabWebPageTemplateDetails.DataManagerWebSite.GetObjectCollection().First(s => s.Name == "localhost").IsEnabled = false;
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.WebPageTemplate.Restore(template.ID));
+            Assert.DoesNotContain(_manager.WebPageTemplate.Restore(_manager.WebSite.RestoreByAddress("http://localhost")), t => t.ID == template.ID);
+        }
 
         [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()

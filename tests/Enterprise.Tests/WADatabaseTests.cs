@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -103,6 +104,42 @@ namespace Enterprise.Tests
             Assert.Equal("Administrator System", staticPages.GetAuthorName(restored));
             Assert.True(manager.WebPage.RestoreByID(page.ID).IsComponentsValid);
             Assert.Equal("/" + name + ".html", manager.WebPage.RestoreByID(page.ID).URL);
+        }
+
+        /// <summary>
+        /// A page of the site, shown, valid from Start (days from now) to End.
+        /// </summary>
+        private static WebPage Page(Manager Manager, WebPage Parent, string Template, int? Start, int? End)
+        {
+            string name = "strona-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            WebPage page = Manager.WebPage.New(Manager.WebPageTemplate.RestoreByName(Template), Manager.WebSite.RestoreByAddress("http://localhost"), Parent, "pol", name, "/" + name + ".html");
+            page.IsDisplayed = true;
+            page.ValidDateStart = Start.HasValue ? DateTime.Now.AddDays(Start.Value) : (DateTime?)null;
+            page.ValidDateEnd = End.HasValue ? DateTime.Now.AddDays(End.Value) : (DateTime?)null;
+            Assert.True(Manager.WebPage.Save(page).Success);
+            Manager.WebPage.UpdateAncestorList(page);
+            return page;
+        }
+
+        [Fact]
+        public void EngineListsAFoldersValidChildrenByValidDateStartAndKnowsAPagesAncestors()
+        {
+            Manager manager = new Manager(new TestEnvironment());
+            WebPage folder = Page(manager, null, "Folder", null, null);
+            WebPage older = Page(manager, folder, "Artykuł", -3, null);
+            WebPage newer = Page(manager, folder, "Artykuł", -1, 5);
+            WebPage future = Page(manager, folder, "Artykuł", 2, null);
+            WebPage expired = Page(manager, folder, "Artykuł", -5, -1);
+            WebPage sub = Page(manager, newer, "Artykuł", null, null);
+            TestEnvironment guest = new TestEnvironment();
+            guest.SignIn("gosc");
+            Engine engine = new Engine((Gemini.Core.WebApplication.Interface.IEnvironment)new RequestProxy(guest, "http://localhost", "/").GetTransparentProxy());
+
+            Assert.Equal(new[] { older.ID, newer.ID }, engine.RestoreValidChildList(engine.WebSite, folder, Gemini.Core.BL.Types.WebPageOrderByType.CreateDateASC).Select(p => p.ID));
+            Assert.Equal(new[] { newer.ID, older.ID }, engine.RestoreValidChildList(engine.WebSite, folder, Gemini.Core.BL.Types.WebPageOrderByType.CreateDateDESC).Select(p => p.ID));
+            Assert.Equal(2, engine.CountValidChildren(engine.WebSite, folder));
+            Assert.Equal(new[] { newer.ID, folder.ID }, manager.WebPageAncestor.Restore(sub).Select(a => a.WebPageAncestorID).OrderByDescending(i => i));
+            Assert.All(new[] { sub, expired, future, newer, older, folder }, p => Assert.True(manager.WebPage.Remove(p).Success));
         }
     }
 }

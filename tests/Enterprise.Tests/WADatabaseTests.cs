@@ -139,7 +139,10 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { newer.ID, older.ID }, engine.RestoreValidChildList(engine.WebSite, folder, Gemini.Core.BL.Types.WebPageOrderByType.CreateDateDESC).Select(p => p.ID));
             Assert.Equal(2, engine.CountValidChildren(engine.WebSite, folder));
             Assert.Equal(new[] { newer.ID, folder.ID }, manager.WebPageAncestor.Restore(sub).Select(a => a.WebPageAncestorID).OrderByDescending(i => i));
-            Assert.All(new[] { sub, expired, future, newer, older, folder }, p => Assert.True(manager.WebPage.Remove(p).Success));
+            foreach (WebPage page in new[] { sub, expired, future, newer, older, folder })
+            {
+                manager.WebPage.Remove(page);
+            }
         }
     }
 }

@@ -124,7 +124,9 @@ namespace Enterprise.Tests
         [Fact]
         public void EngineListsAFoldersValidChildrenByValidDateStartAndKnowsAPagesAncestors()
         {
-            Manager manager = new Manager(new TestEnvironment());
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            Manager manager = new Manager(administrator);
             WebPage folder = Page(manager, null, "Folder", null, null);
             WebPage older = Page(manager, folder, "Artykuł", -3, null);
             WebPage newer = Page(manager, folder, "Artykuł", -1, 5);
@@ -143,6 +145,8 @@ namespace Enterprise.Tests
             {
                 manager.WebPage.Remove(page);
             }
+            Assert.Null(manager.WebPage.RestoreByID(folder.ID));
+            Assert.Null(manager.WebPage.RestoreByID(sub.ID));
         }
     }
 }

@@ -202,6 +202,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void StaticPageOfAPagesSlotOpensFromTheTreeAndItsTextIsEditedAndPublished()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            LORLARIA.WA.N310.StaticPage.BL.StaticPage staticPages = new LORLARIA.WA.N310.StaticPage.BL.StaticPage(administrator);
+            string title = Unique("Strona ");
+            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage staticPage = staticPages.StaticPageBO.Create(title, "pol", 310002);
+            WA.BL.BO.WebPage page = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            manager.WebPage.UpdateWebPageComponents(page);
+            manager.WebPageComponent.Save(page, 1, staticPage.ID, 310002);
+
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            TreeNode site = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode = site;
+            site.Expand();
+            Ribbon(main, "ShowHideDetails");
+            view.SelectedNode = site.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(title));
+            ListView slots = Find<ListView>(tree, "_gListViewComponents");
+            slots.Items[0].Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(slots, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+
+            Control editor = main.SelectedControl.WindowsFormsControl;
+            Assert.Equal(title, Find<GTextBox>(editor, "_gTextBoxTitle").Text);
+            Find<MSDN.Html.Editor.HtmlEditorControl>(editor, "_htmlEditorControlText").BodyHtml = "<p>Treść z <b>ekranu</b>.</p>";
+            Ribbon(main, "PublishStaticPage");
+            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
+            Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);
+            Assert.Equal("<p>Treść z <b>ekranu</b>.</p>", published.PublishedText);
+            manager.WebPage.Remove(page);
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();

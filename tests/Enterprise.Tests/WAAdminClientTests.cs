@@ -238,6 +238,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HtmlSnippetIsCreatedFromItsListAndItsValueEditedAndActivated()
+        {
+            MainWindow main = Open();
+            string name = Unique("wstawka");
+            Control list = Show<IControl>(main, "Wstawki HTML", "Wstawki HTML").WindowsFormsControl;
+            When<LORLARIA.WA.N322.Html.WinForms.FNewHtml>(f => { Find<GTextBox>(f, "_txtName").Text = name; Find<GTextBox>(f, "_txtTitle").Text = "Godziny"; Click(f, "_btnOK"); });
+            Ribbon(main, "New");
+            Assert.IsType<LORLARIA.WA.N322.Html.WinForms.UCHtmlEdit>(main.SelectedControl);
+
+            // The new snippet is edited as it is opened from the list.
+            main.SelectedControl.CloseControl();
+            Ribbon(main, "Refresh");
+            GDataGridView grid = All(list).OfType<GDataGridView>().First();
+            BindingSource rows = (BindingSource)grid.DataSource;
+            rows.Position = rows.List.Cast<LORLARIA.WA.N322.Html.BL.BO.Html>().ToList().FindIndex(h => h.Name == name);
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
+            Application.DoEvents();
+            Control editor = main.SelectedControl.WindowsFormsControl;
+            Find<GMemoEdit>(editor, "_txtValue").Text = "<p>Pn-Pt 8-16</p>";
+            Find<GCheckBox>(editor, "_gcbIsActive").Checked = true;
+            Ribbon(main, "Save");
+
+            LORLARIA.WA.N322.Html.BL.Html snippets = new LORLARIA.WA.N322.Html.BL.Html(new TestEnvironment());
+            LORLARIA.WA.N322.Html.BL.BO.Html html = snippets.Restore().Single(h => h.Name == name);
+            Assert.Equal("<p>Pn-Pt 8-16</p>", html.Value);
+            Assert.Equal(LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.Enabled, html.Flags & LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.Enabled);
+            Assert.True(snippets.Remove(html));
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();

@@ -103,7 +103,7 @@ $$;
 
 -- The clients of the page components (each plug-in's Dictionary.Clients), as the template screen's
 -- component dialog offers them (it lists the account clients): static page, folder and container page
--- (N310), menu set, rotator, top and new pages, HTML snippet.
+-- (N310), menu set, rotator, top and new pages, HTML snippet. The forum's seed makes 310002 first.
 INSERT INTO "PIFM001_Client"("ID", "Name", "Description", "CreateUser", "CreateDate", "EditUser", "EditDate")
 SELECT c.*, 0, localtimestamp, 0, localtimestamp
   FROM (VALUES (310002::bigint, 'LORLARIA.WA.310.StaticPage.BL', 'Strona statyczna'),
@@ -113,4 +113,5 @@ SELECT c.*, 0, localtimestamp, 0, localtimestamp
                (312001, 'LORLARIA.WA.312.Rotator.BL', 'Rotator'),
                (315001, 'LORLARIA.WA.315.TopWebPages.BL', 'Najczęściej czytane'),
                (316001, 'LORLARIA.WA.316.NewWebPages.BL', 'Najnowsze strony'),
-               (322001, 'LORLARIA.WA.322.Html.BL', 'Wstawka HTML')) c;
+               (322001, 'LORLARIA.WA.322.Html.BL', 'Wstawka HTML')) c
+ON CONFLICT ("ID") DO NOTHING;

@@ -237,6 +237,71 @@ namespace Enterprise.Tests
             manager.WebPage.Remove(page);
         }
 
+        /// <summary>
+        /// Closes the editor that a list's New opened and opens the new object from the list, as it is
+        /// edited later (the editor New opens holds the object as created: 018's BO stays Created after
+        /// its insert, and the bindings leave a Created object alone).
+        /// </summary>
+        private static Control OpenFromList<T>(MainWindow Main, Control List, Predicate<T> Match)
+        {
+            Main.SelectedControl.CloseControl();
+            Ribbon(Main, "Refresh");
+            GDataGridView grid = All(List).OfType<GDataGridView>().First();
+            BindingSource rows = (BindingSource)grid.DataSource;
+            rows.Position = rows.List.Cast<T>().ToList().FindIndex(Match);
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
+            Application.DoEvents();
+            return Main.SelectedControl.WindowsFormsControl;
+        }
+
+        /// <summary>
+        /// A module's set made with its list's New (its dialog asks the name, the capacity and, for a
+        /// menu, the title), then opened from the list.
+        /// </summary>
+        private Control NewSet<TDialog, T>(MainWindow Main, string Menu, string Caption, string Name, Func<T, string> NameOf) where TDialog : Form
+        {
+            Control list = Show<IControl>(Main, Menu, Caption).WindowsFormsControl;
+            When<TDialog>(f =>
+            {
+                Find<GTextBox>(f, "_txtValue").Text = Name;
+                Find<GTextBox>(f, "_txtPojemnosc").Text = "5";
+                f.Controls.Find("_txtTitle", true).OfType<GTextBox>().ToList().ForEach(t => t.Text = Name);
+                Click(f, "_btnOK");
+            });
+            Ribbon(Main, "New");
+            return OpenFromList<T>(Main, list, o => NameOf(o) == Name);
+        }
+
+        [Fact]
+        public void MenuRotatorTopAndNewPagesSetsAreCreatedAndOpenedFromTheirLists()
+        {
+            MainWindow main = Open();
+            TestEnvironment environment = new TestEnvironment();
+            string name = Unique("zestaw");
+
+            Control editor = NewSet<LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog.FNewMenuSet, LORLARIA.WA.N311.MenuSet.BL.BO.MenuWebPageSet>(main, "Zestawy menu", "Zestawy menu", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Menu";
+            Ribbon(main, "Save");
+            Assert.Equal("Menu", new LORLARIA.WA.N311.MenuSet.BL.MenuSet(environment).MenuWebPageSetRestore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog.FNewRotator, LORLARIA.WA.N312.Rotator.BL.BO.RotatorImageSet>(main, "Rotatory", "Zestawy rotatora", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Rotator";
+            new[] { "_txtImageWidth", "_txtImageHeight", "_txtAnimationSpeed", "_txtPauseTime" }.ToList().ForEach(n => Find<GTextBox>(editor, n).Text = "500");
+            Find<GComboBox>(editor, "_cmbRotatorEffect").EditValue = "fade";
+            Ribbon(main, "Save");
+            Assert.Equal("Rotator", new LORLARIA.WA.N312.Rotator.BL.Rotator(environment).RotatorImageSetRestore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N315.TopWebPages.WinForms.Dialog.FNewTopWebPages, LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages>(main, "Najczęściej czytane", "Zestawy najczęściej czytanych", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Najczęściej";
+            Ribbon(main, "Save");
+            Assert.Equal("Najczęściej", new LORLARIA.WA.N315.TopWebPages.BL.TopWebPages(environment).Restore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N316.NewWebPages.WinForms.Dialog.FNewNewWebPages, LORLARIA.WA.N316.NewWebPages.BL.BO.NewWebPages>(main, "Najnowsze strony", "Zestawy najnowszych stron", name, o => o.Name);
+            // The new pages' editor offers no Save (its actions are Refresh and New).
+            Assert.IsType<LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages.UCNewWebPagesEdit>(editor);
+            Assert.Equal(5, new LORLARIA.WA.N316.NewWebPages.BL.NewWebPages(environment).Restore().Single(o => o.Name == name).Capacity);
+        }
+
         [Fact]
         public void HtmlSnippetIsCreatedFromItsListAndItsValueEditedAndActivated()
         {
@@ -247,15 +312,7 @@ namespace Enterprise.Tests
             Ribbon(main, "New");
             Assert.IsType<LORLARIA.WA.N322.Html.WinForms.UCHtmlEdit>(main.SelectedControl);
 
-            // The new snippet is edited as it is opened from the list.
-            main.SelectedControl.CloseControl();
-            Ribbon(main, "Refresh");
-            GDataGridView grid = All(list).OfType<GDataGridView>().First();
-            BindingSource rows = (BindingSource)grid.DataSource;
-            rows.Position = rows.List.Cast<LORLARIA.WA.N322.Html.BL.BO.Html>().ToList().FindIndex(h => h.Name == name);
-            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
-            Application.DoEvents();
-            Control editor = main.SelectedControl.WindowsFormsControl;
+            Control editor = OpenFromList<LORLARIA.WA.N322.Html.BL.BO.Html>(main, list, h => h.Name == name);
             Find<GMemoEdit>(editor, "_txtValue").Text = "<p>Pn-Pt 8-16</p>";
             Find<GCheckBox>(editor, "_gcbIsActive").Checked = true;
             Ribbon(main, "Save");

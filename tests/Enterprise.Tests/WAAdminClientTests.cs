@@ -325,6 +325,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void WebApplicationOptionsAreSavedAndShownAgain()
+        {
+            MainWindow main = Open();
+            LORLARIA.FM.N005.VariableRepository.BL.VariableRepository variables = new LORLARIA.FM.N005.VariableRepository.BL.VariableRepository(new TestEnvironment());
+            int? shipped = variables.GetInt(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn);
+            int version = 1 + (System.Environment.TickCount & 0xFFFF);
+            IControl options = Show<IControl>(main, "Serwisy WWW", "Opcje aplikacji WWW");
+            Find<GTextBox>(options.WindowsFormsControl, "_gTextBoxResoursesVersion").Text = version.ToString();
+            Ribbon(main, "Save");
+            options.CloseControl();
+
+            options = Show<IControl>(main, "Serwisy WWW", "Opcje aplikacji WWW");
+            Assert.Equal(version, Find<GTextBox>(options.WindowsFormsControl, "_gTextBoxResoursesVersion").Integer);
+            Assert.Equal(version, variables.GetInt(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn));
+
+            // The site's resources keep the version they had (the views write it into their addresses).
+            variables.Set(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn, shipped);
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();

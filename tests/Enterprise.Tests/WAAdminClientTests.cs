@@ -345,6 +345,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SiteTemplateIsListedEditedSavedAndRemoved()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            string name = Unique("Witryna ");
+            WA.BL.BO.WebSiteTemplate template = new WA.BL.Manager(administrator).WebSiteTemplate.Create(name, Unique("s_"));
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "Serwisy WWW", "Szablony serwisów").WindowsFormsControl;
+            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.BL.BO.WebSiteTemplate>().ToList().FindIndex(t => t.ID == template.ID);
+            Application.DoEvents();
+            Assert.Equal(name, Find<GTextBox>(screen, "_gTextBoxTemplateName").Text);
+            Find<GMemoEdit>(screen, "_gMemoEditDescription").Text = "Układ próbny";
+            Ribbon(main, "Save");
+            Assert.Equal("Układ próbny", _manager.WebSiteTemplate.Restore(template.ID).Description);
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.WebSiteTemplate.Restore(template.ID));
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();
@@ -375,6 +397,19 @@ namespace Enterprise.Tests
             When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
             Ribbon(main, "Delete");
             Assert.Null(_manager.WebSite.Restore(site.ID));
+
+            // The domain is edited and removed from its list.
+            Show<IControl>(main, "Serwisy WWW", "Domeny");
+            Ribbon(main, "Refresh");
+            BindingSource rows = (BindingSource)All(domains).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.BL.BO.Domain>().ToList().FindIndex(d => d.ID == domain.ID);
+            Application.DoEvents();
+            Find<GTextBox>(domains, "_gTextBoxAddress").Text = address + "2";
+            Ribbon(main, "Save");
+            Assert.Equal(address + "2", _manager.Domain.Restore(domain.ID).Address);
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.Domain.Restore(domain.ID));
         }
     }
 }

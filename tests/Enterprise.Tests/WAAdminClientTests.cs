@@ -367,6 +367,46 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PageTranslationIsAddedFromThePagesDetailsInTheTree()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            WA.BL.BO.WebSite localhost = manager.WebSite.RestoreByAddress("http://localhost");
+            string title = Unique("Strona ");
+            WA.BL.BO.WebPage polish = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), localhost, null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            WA.BL.BO.WebPage english = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), localhost, null, "eng", title + " en", "/en/" + title.Replace(" ", "-") + ".html");
+
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            TreeNode site = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode = site;
+            site.Expand();
+            Ribbon(main, "ShowHideDetails");
+            view.SelectedNode = site.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(title));
+            Application.DoEvents();
+            var details = All(tree).OfType<WA.WinForms.WebPage.UCWebPageDetails>().First();
+            All(details).OfType<GTabControl>().First().SelectedTabPageIndex = 3;
+            Application.DoEvents();
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
+            {
+                BindingSource pages = (BindingSource)All(f).OfType<GDataGridView>().First().DataSource;
+                pages.Position = pages.List.Cast<WA.WinForms.WebPage.WebPageView>().ToList().FindIndex(p => p.WebPage.ID == english.ID);
+                Click(f, "_btnOK");
+            });
+            GDataGridView languages = Find<GDataGridView>(details, "_gDataGridViewTranslationList");
+            BindingSource rows = (BindingSource)languages.DataSource;
+            rows.Position = rows.List.Cast<WA.WinForms.WebPage.WebPageTranslationView>().ToList().FindIndex(l => l.LanguageDescription.ISO639_3 == "eng");
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(languages, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
+            Application.DoEvents();
+            Assert.Equal(english.ID, manager.WebPageTranslation.Restore(polish, "eng").ID);
+            Assert.Equal(polish.ID, manager.WebPageTranslation.Restore(english, "pol").ID);
+            manager.WebPage.Remove(polish);
+            manager.WebPage.Remove(english);
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();

@@ -407,6 +407,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void WebPageIsListedAndRemovedFromThePageList()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            string title = Unique("Strona ");
+            WA.BL.BO.WebPage page = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "Serwisy WWW", "Strony").WindowsFormsControl;
+            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.WinForms.WebPage.WebPageView>().ToList().FindIndex(p => p.WebPage.ID == page.ID);
+            Application.DoEvents();
+            Assert.Equal(title, Find<GTextBox>(screen, "_gTextBoxWebPageTitle").Text);
+            When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
+            Ribbon(main, "Delete");
+            Assert.Null(manager.WebPage.RestoreByID(page.ID));
+            Assert.DoesNotContain(Rows(screen).Cast<WA.WinForms.WebPage.WebPageView>(), p => p.WebPage.ID == page.ID);
+        }
+
+        [Fact]
         public void DomainAndWebSiteAreCreatedEditedAndRemoved()
         {
             MainWindow main = Open();

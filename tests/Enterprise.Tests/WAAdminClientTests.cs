@@ -1,0 +1,476 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Controls;
+using Gemini.Core.WinForms.Interface;
+using LORLARIA.WinForms;
+using Xunit;
+using Environment = LORLARIA.WinForms.Environment;
+using FDefaultConfirmDelete = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete;
+using FDefaultMessage = LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultMessage;
+using WA = LORLARIA.WA.N300.WebPageManager;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The WA screens (part 013) as the admin opens them from the main window's menu: the web sites,
+    /// their domains and templates, the pages and their tree, and the modules' sets.
+    /// </summary>
+    public class WAAdminClientTests : IDisposable
+    {
+        private readonly List<string> _messages = new List<string>();
+        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
+        private readonly List<IDisposable> _opened = new List<IDisposable>();
+        private readonly WA.BL.Manager _manager = new WA.BL.Manager(new TestEnvironment());
+        public WAAdminClientTests()
+        {
+            Application.Idle += Answer;
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
+            _opened.ForEach(o => o.Dispose());
+            Assert.Empty(_messages);
+        }
+
+        #region Helpers
+
+        private static string Unique(string Prefix)
+        {
+            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+        }
+
+        /// <summary>
+        /// Dialogs are answered by the first waiting answer that takes them; a message is noted (the
+        /// test fails) and closed.
+        /// </summary>
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
+                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
+                if (answer != null)
+                {
+                    _answers.Remove(answer);
+                }
+                else if (form is FDefaultMessage || form.GetType().DeclaringType == typeof(MessageBox))
+                {
+                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        private void When<T>(Action<T> Act) where T : Form
+        {
+            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
+        }
+
+        private static IEnumerable<Control> All(Control Root)
+        {
+            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static T Find<T>(Control Root, string Name) where T : Control
+        {
+            return (T)Root.Controls.Find(Name, true).First();
+        }
+
+        private static void Click(Form Form, string ButtonName)
+        {
+            Find<Button>(Form, ButtonName).PerformClick();
+        }
+
+        private MainWindow Open()
+        {
+            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
+            Assert.True(environment.Login("admin", "admin"));
+            MainWindow main = new MainWindow(environment);
+            _opened.Add(main);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>
+        /// Opens a screen from the plug-in's menu by their captions and gives the screen in front.
+        /// </summary>
+        private static T Show<T>(MainWindow Main, string Menu, string Caption) where T : IControl
+        {
+            Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == Menu).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
+            Application.DoEvents();
+            return (T)Main.SelectedControl;
+        }
+
+        private static void Ribbon(MainWindow Main, string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IList<object> Rows(Control Screen)
+        {
+            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// The last ribbon button of the action: a screen's own tab adds its buttons after the list's.
+        /// </summary>
+        private static void RibbonLast(MainWindow Main, string TitleKey)
+        {
+            Application.DoEvents();
+            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Last(i => i.ToolTipText == TitleKey).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Opens the node's context menu and clicks its entry (or an entry of its submenus) of that text.
+        /// </summary>
+        private static void ContextMenu(TreeNode Node, string Text)
+        {
+            ContextMenuStrip menu = Node.ContextMenuStrip;
+            menu.Show(Node.TreeView, System.Drawing.Point.Empty);
+            ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Text == Text);
+            menu.Close();
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PageTemplateWithASlotIsOfferedOnTheSiteAndAPageOnItIsCreatedEditedAndRemovedInTheTree()
+        {
+            MainWindow main = Open();
+            string name = Unique("Szablon ");
+            string file = Unique("t_");
+            var templates = Show<WA.WinForms.WebPageTemplate.UCWebPageTemplateList>(main, "Serwisy WWW", "Szablony stron");
+            When<WA.WinForms.WebPageTemplate.FNewWebPageTemplate>(f => { Find<GTextBox>(f, "_textBoxName").Text = name; Find<GTextBox>(f, "_gTextBoxFileName").Text = file; Click(f, "_buttonOK"); });
+            Ribbon(main, "New");
+            WA.BL.BO.WebPageTemplate template = _manager.WebPageTemplate.RestoreByFileName(file);
+            Assert.Equal(name, template.Name);
+            var details = (WA.WinForms.WebPageTemplate.UCWebPageTemplateDetails)templates.ControlList[0];
+            details.TabWebPageTemplateDetails.DataManagerWebSite.GetObjectCollection().First(s => s.Name == "localhost").IsEnabled = true;
+            All(details).OfType<GTabControl>().First().SelectedTabPageIndex = 1;
+            When<WA.WinForms.WebPageTemplate.FNewWebPageTemplate_Component>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = "Article";
+                Find<GTextBox>(f, "_gTextBoxComponentName").Text = "StaticPage";
+                Find<GComboBox>(f, "_gComboBoxClient").EditValue = 310002L;
+                Click(f, "_buttonOK");
+            });
+            RibbonLast(main, "New");
+            Assert.Equal("<webpagecomponents><webpagecomponent name=\"Article\" componentname=\"StaticPage\" clientid=\"310002\" ismandatory=\"0\"/></webpagecomponents>",
+                _manager.WebPageTemplate.Restore(template.ID).Value);
+
+            // The page tree: the site's node offers the new template, its page is edited and removed.
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            view.SelectedNode = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode.Expand();
+            string title = Unique("Strona ");
+            When<WA.WinForms.WebPage.FNewWebPage>(f =>
+            {
+                Find<GTextBox>(f, "_textBoxWebPageTitle").Text = title;
+                Find<GComboBox>(f, "_comboBoxWebPageLanguage").ItemIndex = 0;
+                Click(f, "_buttonOK");
+            });
+            ContextMenu(view.SelectedNode, name);
+            WA.BL.BO.WebPage page = _manager.WebPage.RestoreRootPages(_manager.WebSite.RestoreByAddress("http://localhost")).Single(p => p.Title == title);
+            Assert.Equal("/" + title.ToLower().Replace(" ", "-") + ".html", page.URL);
+            Assert.StartsWith(title, view.SelectedNode.Text);
+            Find<GTextBox>(tree, "_gTextBoxWebPageTitle").Text = title + " 2";
+            Ribbon(main, "Save");
+            Assert.Equal(title + " 2", _manager.WebPage.RestoreByID(page.ID).Title);
+
+            When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
+            ContextMenu(view.SelectedNode, "Usuń stronę");
+            Assert.Null(_manager.WebPage.RestoreByID(page.ID));
+            Assert.DoesNotContain(view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost").Nodes.Cast<TreeNode>(), n => n.Text.StartsWith(title));
+
+            // The template leaves the site and is removed.
+            Show<IControl>(main, "Serwisy WWW", "Szablony stron");
+            details.TabWebPageTemplateDetails.DataManagerWebSite.GetObjectCollection().First(s => s.Name == "localhost").IsEnabled = false;
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.WebPageTemplate.Restore(template.ID));
+            Assert.DoesNotContain(_manager.WebPageTemplate.Restore(_manager.WebSite.RestoreByAddress("http://localhost")), t => t.ID == template.ID);
+        }
+
+        [Fact]
+        public void StaticPageOfAPagesSlotOpensFromTheTreeAndItsTextIsEditedAndPublished()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            LORLARIA.WA.N310.StaticPage.BL.StaticPage staticPages = new LORLARIA.WA.N310.StaticPage.BL.StaticPage(administrator);
+            string title = Unique("Strona ");
+            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage staticPage = staticPages.StaticPageBO.Create(title, "pol", 310002);
+            WA.BL.BO.WebPage page = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            manager.WebPage.UpdateWebPageComponents(page);
+            manager.WebPageComponent.Save(page, 1, staticPage.ID, 310002);
+
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            TreeNode site = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode = site;
+            site.Expand();
+            Ribbon(main, "ShowHideDetails");
+            view.SelectedNode = site.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(title));
+            ListView slots = Find<ListView>(tree, "_gListViewComponents");
+            slots.Items[0].Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(slots, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+
+            Control editor = main.SelectedControl.WindowsFormsControl;
+            Assert.Equal(title, Find<GTextBox>(editor, "_gTextBoxTitle").Text);
+            Find<MSDN.Html.Editor.HtmlEditorControl>(editor, "_htmlEditorControlText").BodyHtml = "<p>Treść z <b>ekranu</b>.</p>";
+            Ribbon(main, "PublishStaticPage");
+            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
+            Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);
+            Assert.Equal("<p>Treść z <b>ekranu</b>.</p>", published.PublishedText);
+            manager.WebPage.Remove(page);
+        }
+
+        /// <summary>
+        /// Closes the editor that a list's New opened and opens the new object from the list, as it is
+        /// edited later (the editor New opens holds the object as created: 018's BO stays Created after
+        /// its insert, and the bindings leave a Created object alone).
+        /// </summary>
+        private static Control OpenFromList<T>(MainWindow Main, Control List, Predicate<T> Match)
+        {
+            Main.SelectedControl.CloseControl();
+            Ribbon(Main, "Refresh");
+            GDataGridView grid = All(List).OfType<GDataGridView>().First();
+            BindingSource rows = (BindingSource)grid.DataSource;
+            rows.Position = rows.List.Cast<T>().ToList().FindIndex(Match);
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
+            Application.DoEvents();
+            return Main.SelectedControl.WindowsFormsControl;
+        }
+
+        /// <summary>
+        /// A module's set made with its list's New (its dialog asks the name, the capacity and, for a
+        /// menu, the title), then opened from the list.
+        /// </summary>
+        private Control NewSet<TDialog, T>(MainWindow Main, string Menu, string Caption, string Name, Func<T, string> NameOf) where TDialog : Form
+        {
+            Control list = Show<IControl>(Main, Menu, Caption).WindowsFormsControl;
+            When<TDialog>(f =>
+            {
+                Find<GTextBox>(f, "_txtValue").Text = Name;
+                Find<GTextBox>(f, "_txtPojemnosc").Text = "5";
+                f.Controls.Find("_txtTitle", true).OfType<GTextBox>().ToList().ForEach(t => t.Text = Name);
+                Click(f, "_btnOK");
+            });
+            Ribbon(Main, "New");
+            return OpenFromList<T>(Main, list, o => NameOf(o) == Name);
+        }
+
+        [Fact]
+        public void MenuRotatorTopAndNewPagesSetsAreCreatedAndOpenedFromTheirLists()
+        {
+            MainWindow main = Open();
+            TestEnvironment environment = new TestEnvironment();
+            string name = Unique("zestaw");
+
+            Control editor = NewSet<LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog.FNewMenuSet, LORLARIA.WA.N311.MenuSet.BL.BO.MenuWebPageSet>(main, "Zestawy menu", "Zestawy menu", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Menu";
+            Ribbon(main, "Save");
+            Assert.Equal("Menu", new LORLARIA.WA.N311.MenuSet.BL.MenuSet(environment).MenuWebPageSetRestore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog.FNewRotator, LORLARIA.WA.N312.Rotator.BL.BO.RotatorImageSet>(main, "Rotatory", "Zestawy rotatora", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Rotator";
+            new[] { "_txtImageWidth", "_txtImageHeight", "_txtAnimationSpeed", "_txtPauseTime" }.ToList().ForEach(n => Find<GTextBox>(editor, n).Text = "500");
+            Find<GComboBox>(editor, "_cmbRotatorEffect").EditValue = "fade";
+            Ribbon(main, "Save");
+            Assert.Equal("Rotator", new LORLARIA.WA.N312.Rotator.BL.Rotator(environment).RotatorImageSetRestore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N315.TopWebPages.WinForms.Dialog.FNewTopWebPages, LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages>(main, "Najczęściej czytane", "Zestawy najczęściej czytanych", name, o => o.Name);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Najczęściej";
+            Ribbon(main, "Save");
+            Assert.Equal("Najczęściej", new LORLARIA.WA.N315.TopWebPages.BL.TopWebPages(environment).Restore().Single(o => o.Name == name).Description);
+
+            editor = NewSet<LORLARIA.WA.N316.NewWebPages.WinForms.Dialog.FNewNewWebPages, LORLARIA.WA.N316.NewWebPages.BL.BO.NewWebPages>(main, "Najnowsze strony", "Zestawy najnowszych stron", name, o => o.Name);
+            // The new pages' editor offers no Save (its actions are Refresh and New).
+            Assert.IsType<LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages.UCNewWebPagesEdit>(editor);
+            Assert.Equal(5, new LORLARIA.WA.N316.NewWebPages.BL.NewWebPages(environment).Restore().Single(o => o.Name == name).Capacity);
+        }
+
+        [Fact]
+        public void HtmlSnippetIsCreatedFromItsListAndItsValueEditedAndActivated()
+        {
+            MainWindow main = Open();
+            string name = Unique("wstawka");
+            Control list = Show<IControl>(main, "Wstawki HTML", "Wstawki HTML").WindowsFormsControl;
+            When<LORLARIA.WA.N322.Html.WinForms.FNewHtml>(f => { Find<GTextBox>(f, "_txtName").Text = name; Find<GTextBox>(f, "_txtTitle").Text = "Godziny"; Click(f, "_btnOK"); });
+            Ribbon(main, "New");
+            Assert.IsType<LORLARIA.WA.N322.Html.WinForms.UCHtmlEdit>(main.SelectedControl);
+
+            Control editor = OpenFromList<LORLARIA.WA.N322.Html.BL.BO.Html>(main, list, h => h.Name == name);
+            Find<GMemoEdit>(editor, "_txtValue").Text = "<p>Pn-Pt 8-16</p>";
+            Find<GCheckBox>(editor, "_gcbIsActive").Checked = true;
+            Ribbon(main, "Save");
+
+            LORLARIA.WA.N322.Html.BL.Html snippets = new LORLARIA.WA.N322.Html.BL.Html(new TestEnvironment());
+            LORLARIA.WA.N322.Html.BL.BO.Html html = snippets.Restore().Single(h => h.Name == name);
+            Assert.Equal("<p>Pn-Pt 8-16</p>", html.Value);
+            Assert.Equal(LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.Enabled, html.Flags & LORLARIA.WA.N322.Html.BL.BO.Html.FlagsType.Enabled);
+            Assert.True(snippets.Remove(html));
+        }
+
+        [Fact]
+        public void WebApplicationOptionsAreSavedAndShownAgain()
+        {
+            MainWindow main = Open();
+            LORLARIA.FM.N005.VariableRepository.BL.VariableRepository variables = new LORLARIA.FM.N005.VariableRepository.BL.VariableRepository(new TestEnvironment());
+            int? shipped = variables.GetInt(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn);
+            int version = 1 + (System.Environment.TickCount & 0xFFFF);
+            IControl options = Show<IControl>(main, "Serwisy WWW", "Opcje aplikacji WWW");
+            Find<GTextBox>(options.WindowsFormsControl, "_gTextBoxResoursesVersion").Text = version.ToString();
+            Ribbon(main, "Save");
+            options.CloseControl();
+
+            options = Show<IControl>(main, "Serwisy WWW", "Opcje aplikacji WWW");
+            Assert.Equal(version, Find<GTextBox>(options.WindowsFormsControl, "_gTextBoxResoursesVersion").Integer);
+            Assert.Equal(version, variables.GetInt(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn));
+
+            // The site's resources keep the version they had (the views write it into their addresses).
+            variables.Set(WA.BL.Dictionary.WebApplicationOptions.ResourseVersion, WA.BL.Dictionary.Clients.PlugIn, shipped);
+        }
+
+        [Fact]
+        public void SiteTemplateIsListedEditedSavedAndRemoved()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            string name = Unique("Witryna ");
+            WA.BL.BO.WebSiteTemplate template = new WA.BL.Manager(administrator).WebSiteTemplate.Create(name, Unique("s_"));
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "Serwisy WWW", "Szablony serwisów").WindowsFormsControl;
+            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.BL.BO.WebSiteTemplate>().ToList().FindIndex(t => t.ID == template.ID);
+            Application.DoEvents();
+            Assert.Equal(name, Find<GTextBox>(screen, "_gTextBoxTemplateName").Text);
+            Find<GMemoEdit>(screen, "_gMemoEditDescription").Text = "Układ próbny";
+            Ribbon(main, "Save");
+            Assert.Equal("Układ próbny", _manager.WebSiteTemplate.Restore(template.ID).Description);
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.WebSiteTemplate.Restore(template.ID));
+        }
+
+        [Fact]
+        public void PageTranslationIsAddedFromThePagesDetailsInTheTree()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            WA.BL.BO.WebSite localhost = manager.WebSite.RestoreByAddress("http://localhost");
+            string title = Unique("Strona ");
+            WA.BL.BO.WebPage polish = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), localhost, null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            WA.BL.BO.WebPage english = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), localhost, null, "eng", title + " en", "/en/" + title.Replace(" ", "-") + ".html");
+
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            TreeNode site = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            view.SelectedNode = site;
+            site.Expand();
+            Ribbon(main, "ShowHideDetails");
+            view.SelectedNode = site.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(title));
+            Application.DoEvents();
+            var details = All(tree).OfType<WA.WinForms.WebPage.UCWebPageDetails>().First();
+            All(details).OfType<GTabControl>().First().SelectedTabPageIndex = 3;
+            Application.DoEvents();
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
+            {
+                BindingSource pages = (BindingSource)All(f).OfType<GDataGridView>().First().DataSource;
+                pages.Position = pages.List.Cast<WA.WinForms.WebPage.WebPageView>().ToList().FindIndex(p => p.WebPage.ID == english.ID);
+                Click(f, "_btnOK");
+            });
+            GDataGridView languages = Find<GDataGridView>(details, "_gDataGridViewTranslationList");
+            BindingSource rows = (BindingSource)languages.DataSource;
+            rows.Position = rows.List.Cast<WA.WinForms.WebPage.WebPageTranslationView>().ToList().FindIndex(l => l.LanguageDescription.ISO639_3 == "eng");
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(languages, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
+            Application.DoEvents();
+            Assert.Equal(english.ID, manager.WebPageTranslation.Restore(polish, "eng").ID);
+            Assert.Equal(polish.ID, manager.WebPageTranslation.Restore(english, "pol").ID);
+            manager.WebPage.Remove(polish);
+            manager.WebPage.Remove(english);
+        }
+
+        [Fact]
+        public void WebPageIsListedAndRemovedFromThePageList()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            string title = Unique("Strona ");
+            WA.BL.BO.WebPage page = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+
+            MainWindow main = Open();
+            Control screen = Show<IControl>(main, "Serwisy WWW", "Strony").WindowsFormsControl;
+            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.WinForms.WebPage.WebPageView>().ToList().FindIndex(p => p.WebPage.ID == page.ID);
+            Application.DoEvents();
+            Assert.Equal(title, Find<GTextBox>(screen, "_gTextBoxWebPageTitle").Text);
+            When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
+            Ribbon(main, "Delete");
+            Assert.Null(manager.WebPage.RestoreByID(page.ID));
+            Assert.DoesNotContain(Rows(screen).Cast<WA.WinForms.WebPage.WebPageView>(), p => p.WebPage.ID == page.ID);
+        }
+
+        [Fact]
+        public void DomainAndWebSiteAreCreatedEditedAndRemoved()
+        {
+            MainWindow main = Open();
+            string address = "http://" + Unique("w") + ".example";
+            Control domains = Show<IControl>(main, "Serwisy WWW", "Domeny").WindowsFormsControl;
+            Assert.Contains(Rows(domains).Cast<WA.BL.BO.Domain>(), d => d.Address == "http://localhost");
+            When<WA.WinForms.Domain.FNewDomain>(f => { Find<GTextBox>(f, "_gTextBoxAddress").Text = address; Click(f, "_buttonOK"); });
+            Ribbon(main, "New");
+            WA.BL.BO.Domain domain = _manager.Domain.Restore().Single(d => d.Address == address);
+
+            Control sites = Show<IControl>(main, "Serwisy WWW", "Serwisy").WindowsFormsControl;
+            string name = Unique("Serwis ");
+            When<WA.WinForms.WebSite.FNewWebSite>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GComboBox>(f, "_gComboBoxDefaultDomain").EditValue = domain.ID;
+                Find<GComboBox>(f, "_gComboBoxDefaultTemplate").EditValue = _manager.WebSiteTemplate.Restore().First().ID;
+                Find<GComboBox>(f, "_gComboBoxDefaultUser").EditValue = new TestEnvironment().Account.User.RestoreAnonymous().First().ID;
+                Click(f, "_buttonOK");
+            });
+            Ribbon(main, "New");
+            WA.BL.BO.WebSite site = _manager.WebSite.Restore().Single(s => s.Name == name);
+            Assert.Equal(domain.ID, site.DefaultDomainID);
+            Find<GTextBox>(sites, "_gTextBoxWebSiteName").Text = name + " 2";
+            Ribbon(main, "Save");
+            Assert.Equal(name + " 2", _manager.WebSite.Restore(site.ID).Name);
+
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.WebSite.Restore(site.ID));
+
+            // The domain is edited and removed from its list.
+            Show<IControl>(main, "Serwisy WWW", "Domeny");
+            Ribbon(main, "Refresh");
+            BindingSource rows = (BindingSource)All(domains).OfType<GDataGridView>().First().DataSource;
+            rows.Position = rows.List.Cast<WA.BL.BO.Domain>().ToList().FindIndex(d => d.ID == domain.ID);
+            Application.DoEvents();
+            Find<GTextBox>(domains, "_gTextBoxAddress").Text = address + "2";
+            Ribbon(main, "Save");
+            Assert.Equal(address + "2", _manager.Domain.Restore(domain.ID).Address);
+            When<FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
+            Ribbon(main, "Delete");
+            Assert.Null(_manager.Domain.Restore(domain.ID));
+        }
+    }
+}

@@ -25,6 +25,19 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Points the system's mail (client 1001) at the local SMTP server on 127.0.0.1:25: new accounts
+        /// and reminders get their passwords by e-mail, and other tests point it elsewhere.
+        /// </summary>
+        public void MailThroughLocalServer()
+        {
+            LORLARIA.FM.N005.VariableRepository.BL.VariableRepository options = new LORLARIA.FM.N005.VariableRepository.BL.VariableRepository(this);
+            options.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
+            options.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            options.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
+            options.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+        }
+
+        /// <summary>
         /// The mails that the local SMTP server on 127.0.0.1:25 (.ci/run starts it) delivered into its maildir
         /// and that hold the text: the headers, a blank line and the body, a base64 body decoded.
         /// </summary>

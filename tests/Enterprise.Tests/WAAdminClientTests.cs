@@ -17,107 +17,11 @@ namespace Enterprise.Tests
     /// The WA screens (part 013) as the admin opens them from the main window's menu: the web sites,
     /// their domains and templates, the pages and their tree, and the modules' sets.
     /// </summary>
-    public class WAAdminClientTests : IDisposable
+    public class WAAdminClientTests : AdminClient
     {
-        private readonly List<string> _messages = new List<string>();
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
-        private readonly List<IDisposable> _opened = new List<IDisposable>();
         private readonly WA.BL.Manager _manager = new WA.BL.Manager(new TestEnvironment());
-        public WAAdminClientTests()
-        {
-            Application.Idle += Answer;
-        }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            _opened.ForEach(o => o.Dispose());
-            Assert.Empty(_messages);
-        }
 
         #region Helpers
-
-        private static string Unique(string Prefix)
-        {
-            return Prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
-        }
-
-        /// <summary>
-        /// Dialogs are answered by the first waiting answer that takes them; a message is noted (the
-        /// test fails) and closed.
-        /// </summary>
-        private void Answer(object sender, EventArgs e)
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-            {
-                Func<Form, bool> answer = _answers.FirstOrDefault(a => a(form));
-                if (answer != null)
-                {
-                    _answers.Remove(answer);
-                }
-                else if (form is FDefaultMessage || form.GetType().DeclaringType == typeof(MessageBox))
-                {
-                    _messages.Add(string.Join(" ", All(form).Select(c => c.Text)));
-                    form.DialogResult = DialogResult.Cancel;
-                }
-            }
-        }
-
-        private void When<T>(Action<T> Act) where T : Form
-        {
-            _answers.Add(f => { if (!(f is T)) return false; Act((T)f); return true; });
-        }
-
-        private static IEnumerable<Control> All(Control Root)
-        {
-            return Root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control Root, string Name) where T : Control
-        {
-            return (T)Root.Controls.Find(Name, true).First();
-        }
-
-        private static void Click(Form Form, string ButtonName)
-        {
-            Find<Button>(Form, ButtonName).PerformClick();
-        }
-
-        private MainWindow Open()
-        {
-            Environment environment = new Environment(TestEnvironment.Directory, Environment.LoadConfig(TestEnvironment.Directory));
-            Assert.True(environment.Login("admin", "admin"));
-            MainWindow main = new MainWindow(environment);
-            _opened.Add(main);
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
-        /// <summary>
-        /// Opens a screen from the plug-in's menu by their captions and gives the screen in front.
-        /// </summary>
-        private static T Show<T>(MainWindow Main, string Menu, string Caption) where T : IControl
-        {
-            Main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == Menu).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Caption).PerformClick();
-            Application.DoEvents();
-            return (T)Main.SelectedControl;
-        }
-
-        private static void Ribbon(MainWindow Main, string TitleKey)
-        {
-            Application.DoEvents();
-            All((Control)Main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.ToolTipText == TitleKey).PerformClick();
-            Application.DoEvents();
-        }
-
-        private static IList<object> Rows(Control Screen)
-        {
-            return ((BindingSource)All(Screen).OfType<GDataGridView>().First().DataSource).List.Cast<object>().ToList();
-        }
-
-        #endregion
-
 
         /// <summary>
         /// The last ribbon button of the action: a screen's own tab adds its buttons after the list's.
@@ -141,6 +45,8 @@ namespace Enterprise.Tests
             item.PerformClick();
             Application.DoEvents();
         }
+
+        #endregion
 
         [Fact]
         public void PageTemplateWithASlotIsOfferedOnTheSiteAndAPageOnItIsCreatedEditedAndRemovedInTheTree()
@@ -424,7 +330,7 @@ namespace Enterprise.Tests
             When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
             Ribbon(main, "Delete");
             Assert.Null(manager.WebPage.RestoreByID(page.ID));
-            Assert.DoesNotContain(Rows(screen).Cast<WA.WinForms.WebPage.WebPageView>(), p => p.WebPage.ID == page.ID);
+            Assert.DoesNotContain(Rows<WA.WinForms.WebPage.WebPageView>(screen), p => p.WebPage.ID == page.ID);
         }
 
         [Fact]
@@ -433,7 +339,7 @@ namespace Enterprise.Tests
             MainWindow main = Open();
             string address = "http://" + Unique("w") + ".example";
             Control domains = Show<IControl>(main, "Serwisy WWW", "Domeny").WindowsFormsControl;
-            Assert.Contains(Rows(domains).Cast<WA.BL.BO.Domain>(), d => d.Address == "http://localhost");
+            Assert.Contains(Rows<WA.BL.BO.Domain>(domains), d => d.Address == "http://localhost");
             When<WA.WinForms.Domain.FNewDomain>(f => { Find<GTextBox>(f, "_gTextBoxAddress").Text = address; Click(f, "_buttonOK"); });
             Ribbon(main, "New");
             WA.BL.BO.Domain domain = _manager.Domain.Restore().Single(d => d.Address == address);

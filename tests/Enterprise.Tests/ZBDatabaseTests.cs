@@ -17,11 +17,7 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             ZSBELearning zb = new ZSBELearning(environment);
-            // New accounts get their passwords by e-mail: the local SMTP server .ci/run starts.
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+            environment.MailThroughLocalServer();
             string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
             LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
@@ -94,8 +90,7 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             ZSBELearning zb = new ZSBELearning(environment);
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
-            zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
+            environment.MailThroughLocalServer();
             string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
             LORLARIA.ZB.N1200.ELearning.BL.BO.School school = zb.School.New();
             school.Name = name;

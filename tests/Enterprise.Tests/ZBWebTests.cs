@@ -34,11 +34,7 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             _zb = new ZSBELearning(environment);
-            // New accounts and reminders go out by e-mail: the local SMTP server .ci/run starts.
-            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Server, 1001, "127.0.0.1");
-            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.Port, 1001, (int?)25);
-            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.From, 1001, "noreply@example.com");
-            _zb.RBL.VariableRepository.Set(LORLARIA.FM.N001.Account.BL.Dictionary.Options.Email.IsSSL, 1001, (bool?)false);
+            environment.MailThroughLocalServer();
         }
 
         private static void Saved(Gemini.Core.BL.Base.MethodResult Result)

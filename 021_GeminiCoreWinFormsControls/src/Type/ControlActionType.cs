@@ -6,8 +6,8 @@ namespace Gemini.Core.WinForms.Controls.Type
     /// Actions a data manager or screen offers, as flags so a set of allowed actions fits in one
     /// value. The names after Add are other spellings the screens use for the same actions. Add is
     /// a flag of its own that a screen offers as New (UserControl), so a list that allows Add offers
-    /// New and one that leaves out Add alone (~Add) keeps New; Edit is Save, so a grid that allows
-    /// Edit alone saves its rows and adds none (UCGminaList).
+    /// New and one that leaves out Add alone (~Add) keeps New; Edit is editing the list: its rows are
+    /// added and saved (a list whose OnCreate gives null adds none, UCGminaList), removing is Delete.
     /// </summary>
     [Flags]
     public enum ControlActionType
@@ -23,7 +23,7 @@ namespace Gemini.Core.WinForms.Controls.Type
         Up = MoveUp, Down = MoveDown, Move = MoveUp | MoveDown, GridMove = Move,
         Create = New, INSERT = New, GridNew = New, List_Create = New, NewCustom = New, EntityObjectNew = New,
         SaveNewDelete = Save | New | Delete,
-        Edit = Save, Update = Save, UPDATE = Save, SaveCurrent = Save, Details_Save = Save,
+        Edit = Save | New, Update = Save, UPDATE = Save, SaveCurrent = Save, Details_Save = Save,
         Remove = Delete, DELETE = Delete, GridDelete = Delete, MultyDelete = Delete, Details_Delete = Delete,
         Load = Refresh, Reload = Refresh, Fresh = Refresh, GridRefresh = Refresh, List_Reload = Refresh, RefreshTool = Refresh, RefreshParent = Refresh,
         Restore = RefreshCurrent, Cancel = RefreshCurrent,

@@ -123,33 +123,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void UnitIsGivenExercisesInTheOrderTheyArePicked()
+        public void UnitIsCreatedFromItsListAndGivenExercisesInTheOrderTheyArePicked()
         {
-            ELearningBL.BO.Unit unit = _bl.Unit.New();
-            unit.Title = Unique("Lekcja ");
-            unit.ISO639_3 = "pol";
-            _bl.Unit.Save(unit);
+            string title = Unique("Lekcja ");
             long?[] exercises = new long?[2];
             for (int i = 0; i < 2; i++)
             {
                 ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
                 exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text;
-                exercise.Title = unit.Title + " " + i;
+                exercise.Title = title + " " + i;
                 _bl.Exercise.Save(exercise);
                 exercises[i] = exercise.ID;
             }
 
             MainWindow main = Open();
             var list = Show<GM.Unit.UCUnitList>(main, "E-learning", "Lekcje");
-            When<GM.Unit.FSearchUnit>(f =>
+            When<GM.Unit.FNewUnit>(f =>
             {
-                Find<GCheckBox>(f, "_gCheckBoxTitle").Checked = true;
-                Find<GTextBox>(f, "_gTextBoxTitle").Text = unit.Title;
-                Find<Button>(f, "_gButtonOK").PerformClick();
+                Find<GTextBox>(f, "_gTextBoxTitle").Text = title;
+                LORLARIA.FM.N000.Base.WinForms.Language.Utils.SelectLanguageComboBox(Find<GComboBox>(f, "_gComboBoxLanguage"), "pol");
+                Find<Button>(f, "_buttonOK").PerformClick();
             });
-            Ribbon(main, "Search");
+            Ribbon(main, "New");
             var details = (GM.Unit.UCUnitDetails)list.ControlList[0];
-            Assert.Equal(unit.ID, details.DataManager.Current.ID);
+            Assert.Equal(title, details.DataManager.Current.Title);
+            ELearningBL.BO.Unit unit = _bl.Unit.Restore(details.DataManager.Current.ID);
             Tab(details, 1);
             When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
             {

@@ -158,8 +158,8 @@ namespace LORLARIA.WinForms
             {
                 if (page.Tag == Control)
                 {
-                    // The focus leaves the page first, else the tabs take it while the page goes.
-                    ActiveControl = null;
+                    // The focus leaves the page for the tabs first, else they take it while the page goes.
+                    ActiveControl = _tabs;
                     _tabs.TabPages.Remove(page);
                     page.Dispose();
                     break;

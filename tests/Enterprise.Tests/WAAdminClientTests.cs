@@ -72,6 +72,12 @@ namespace Enterprise.Tests
             RibbonLast(main, "New");
             Assert.Equal("<webpagecomponents><webpagecomponent name=\"Article\" componentname=\"StaticPage\" clientid=\"310002\" ismandatory=\"0\"/></webpagecomponents>",
                 _manager.WebPageTemplate.Restore(template.ID).Value);
+            Find<GTextBox>(details, "_gTextBoxSlotName").Text = "Tresc";
+            Find<GSpinEdit>(details, "_gSpinEditSlotNumber").EditValue = 2m;
+            Find<GCheckBox>(details, "_gCheckBoxIsMadatory").Checked = true;
+            RibbonLast(main, "Save");
+            Assert.Equal("<webpagecomponents><webpagecomponent name=\"Article\" componentname=\"StaticPage\" slotid=\"2\" slotname=\"Tresc\" clientid=\"310002\" ismandatory=\"1\"/></webpagecomponents>",
+                _manager.WebPageTemplate.Restore(template.ID).Value);
 
             // The page tree: the site's node offers the new template, its page is edited and removed.
             var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
@@ -135,38 +141,31 @@ namespace Enterprise.Tests
 
             Control editor = main.SelectedControl.WindowsFormsControl;
             Assert.Equal(title, Find<GTextBox>(editor, "_gTextBoxTitle").Text);
-            Find<MSDN.Html.Editor.HtmlEditorControl>(editor, "_htmlEditorControlText").BodyHtml = "<p>Treść z <b>ekranu</b>.</p>";
+            var text = Find<MSDN.Html.Editor.HtmlEditorControl>(editor, "_htmlEditorControlText");
+            text.BodyHtml = "<p>Treść z <b>ekranu</b>.</p>";
+            // An image with its thumbnail goes up to the CM's FTP server from the HTML ribbon.
+            typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
+            When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewThumbnailFile>(f =>
+            {
+                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = new LORLARIA.CM.N214.FTP.BL.FTP(administrator).Server.Restore().First().ID;
+                Find<GButtonEditFile>(f, "_gButtonEditFile").Text = CMAdminClientTests.TempFile(".png", true);
+                Find<Button>(f, "_gButtonOK").PerformClick();
+            });
+            Ribbon(main, "hint_AddNewThumbnail");
             Ribbon(main, "PublishStaticPage");
             LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
             Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);
-            Assert.Equal("<p>Treść z <b>ekranu</b>.</p>", published.PublishedText);
+            Assert.Matches("^<a href=\"ftp://127.0.0.1/pliki/\\d+.png\"><img src=\"ftp://127.0.0.1/pliki/\\d+.png\"[^>]* width=\"20\" height=\"15\" /></a><p>Treść z <b>ekranu</b>.</p>$", published.PublishedText);
             manager.WebPage.Remove(page);
         }
 
         /// <summary>
-        /// Closes the editor that a list's New opened and opens the new object from the list, as it is
-        /// edited later (the editor New opens holds the object as created: 018's BO stays Created after
-        /// its insert, and the bindings leave a Created object alone).
-        /// </summary>
-        private static Control OpenFromList<T>(MainWindow Main, Control List, Predicate<T> Match)
-        {
-            Main.SelectedControl.CloseControl();
-            Ribbon(Main, "Refresh");
-            GDataGridView grid = All(List).OfType<GDataGridView>().First();
-            BindingSource rows = (BindingSource)grid.DataSource;
-            rows.Position = rows.List.Cast<T>().ToList().FindIndex(Match);
-            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rows.Position) });
-            Application.DoEvents();
-            return Main.SelectedControl.WindowsFormsControl;
-        }
-
-        /// <summary>
         /// A module's set made with its list's New (its dialog asks the name, the capacity and, for a
-        /// menu, the title), then opened from the list.
+        /// menu, the title): the editor New opens edits the stored set.
         /// </summary>
-        private Control NewSet<TDialog, T>(MainWindow Main, string Menu, string Caption, string Name, Func<T, string> NameOf) where TDialog : Form
+        private Control NewSet<TDialog>(MainWindow Main, string Menu, string Caption, string Name) where TDialog : Form
         {
-            Control list = Show<IControl>(Main, Menu, Caption).WindowsFormsControl;
+            Show<IControl>(Main, Menu, Caption);
             When<TDialog>(f =>
             {
                 Find<GTextBox>(f, "_txtValue").Text = Name;
@@ -175,7 +174,7 @@ namespace Enterprise.Tests
                 Click(f, "_btnOK");
             });
             Ribbon(Main, "New");
-            return OpenFromList<T>(Main, list, o => NameOf(o) == Name);
+            return Main.SelectedControl.WindowsFormsControl;
         }
 
         [Fact]
@@ -185,27 +184,98 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             string name = Unique("zestaw");
 
-            Control editor = NewSet<LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog.FNewMenuSet, LORLARIA.WA.N311.MenuSet.BL.BO.MenuWebPageSet>(main, "Zestawy menu", "Zestawy menu", name, o => o.Name);
+            Control editor = NewSet<LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog.FNewMenuSet>(main, "Zestawy menu", "Zestawy menu", name);
             Find<GMemoEdit>(editor, "_txtDescription").Text = "Menu";
             Ribbon(main, "Save");
             Assert.Equal("Menu", new LORLARIA.WA.N311.MenuSet.BL.MenuSet(environment).MenuWebPageSetRestore().Single(o => o.Name == name).Description);
 
-            editor = NewSet<LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog.FNewRotator, LORLARIA.WA.N312.Rotator.BL.BO.RotatorImageSet>(main, "Rotatory", "Zestawy rotatora", name, o => o.Name);
+            editor = NewSet<LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog.FNewRotator>(main, "Rotatory", "Zestawy rotatora", name);
             Find<GMemoEdit>(editor, "_txtDescription").Text = "Rotator";
             new[] { "_txtImageWidth", "_txtImageHeight", "_txtAnimationSpeed", "_txtPauseTime" }.ToList().ForEach(n => Find<GTextBox>(editor, n).Text = "500");
             Find<GComboBox>(editor, "_cmbRotatorEffect").EditValue = "fade";
             Ribbon(main, "Save");
             Assert.Equal("Rotator", new LORLARIA.WA.N312.Rotator.BL.Rotator(environment).RotatorImageSetRestore().Single(o => o.Name == name).Description);
 
-            editor = NewSet<LORLARIA.WA.N315.TopWebPages.WinForms.Dialog.FNewTopWebPages, LORLARIA.WA.N315.TopWebPages.BL.BO.TopWebPages>(main, "Najczęściej czytane", "Zestawy najczęściej czytanych", name, o => o.Name);
+            editor = NewSet<LORLARIA.WA.N315.TopWebPages.WinForms.Dialog.FNewTopWebPages>(main, "Najczęściej czytane", "Zestawy najczęściej czytanych", name);
             Find<GMemoEdit>(editor, "_txtDescription").Text = "Najczęściej";
             Ribbon(main, "Save");
             Assert.Equal("Najczęściej", new LORLARIA.WA.N315.TopWebPages.BL.TopWebPages(environment).Restore().Single(o => o.Name == name).Description);
 
-            editor = NewSet<LORLARIA.WA.N316.NewWebPages.WinForms.Dialog.FNewNewWebPages, LORLARIA.WA.N316.NewWebPages.BL.BO.NewWebPages>(main, "Najnowsze strony", "Zestawy najnowszych stron", name, o => o.Name);
+            editor = NewSet<LORLARIA.WA.N316.NewWebPages.WinForms.Dialog.FNewNewWebPages>(main, "Najnowsze strony", "Zestawy najnowszych stron", name);
             // The new pages' editor offers no Save (its actions are Refresh and New).
             Assert.IsType<LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages.UCNewWebPagesEdit>(editor);
             Assert.Equal(5, new LORLARIA.WA.N316.NewWebPages.BL.NewWebPages(environment).Restore().Single(o => o.Name == name).Capacity);
+        }
+
+        /// <summary>
+        /// A page of localhost made through the BL, and the page list's dialog answered with it.
+        /// </summary>
+        private WA.BL.BO.WebPage PickedPage()
+        {
+            string title = Unique("Strona ");
+            WA.BL.BO.WebPage page = _manager.WebPage.New(_manager.WebPageTemplate.RestoreByName("Strona statyczna"), _manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
+            {
+                BindingSource pages = (BindingSource)All(f).OfType<GDataGridView>().First().DataSource;
+                pages.Position = pages.List.Cast<WA.WinForms.WebPage.WebPageView>().ToList().FindIndex(p => p.WebPage.ID == page.ID);
+                Click(f, "_btnOK");
+            });
+            return page;
+        }
+
+        [Fact]
+        public void MenuEntryIsAddedWithItsPagePickedAndItsDatesEditedOnceStored()
+        {
+            MainWindow main = Open();
+            string name = Unique("menu");
+            Control editor = NewSet<LORLARIA.WA.N311.MenuSet.WinForms.MenuSet.Dialog.FNewMenuSet>(main, "Zestawy menu", "Zestawy menu", name);
+            RibbonLast(main, "New");
+            WA.BL.BO.WebPage page = PickedPage();
+            Find<GButton>(editor, "_btnWWW").PerformClick();
+            Ribbon(main, "Save");
+
+            var menus = new LORLARIA.WA.N311.MenuSet.BL.MenuSet(new TestEnvironment());
+            var set = menus.MenuWebPageSetRestore().Single(o => o.Name == name);
+            Assert.Equal(page.ID, menus.MenuWebPageRestoreDirect(set).Single().WebPageBID);
+            Find<GDateTimeBox>(editor, "_dtValidDateStart").Value = new DateTime(2026, 1, 1);
+            Ribbon(main, "Save");
+            Assert.Equal(new DateTime(2026, 1, 1), menus.MenuWebPageRestoreDirect(set).Single().ValidDateStart);
+            _manager.WebPage.Remove(page);
+        }
+
+        [Fact]
+        public void RotatorImageIsAddedWithItsPageAndItsBannerUploadedThroughTheFtp()
+        {
+            MainWindow main = Open();
+            string name = Unique("rotator");
+            Control editor = NewSet<LORLARIA.WA.N312.Rotator.WinForms.Rotator.Dialog.FNewRotator>(main, "Rotatory", "Zestawy rotatora", name);
+            new[] { "_txtImageWidth", "_txtImageHeight" }.ToList().ForEach(n => Find<GTextBox>(editor, n).Text = "40");
+            Ribbon(main, "Save");
+            RibbonLast(main, "New");
+            WA.BL.BO.WebPage page = PickedPage();
+            Find<GButton>(editor, "_btnWWW").PerformClick();
+            RibbonLast(main, "Save");
+
+            var rotators = new LORLARIA.WA.N312.Rotator.BL.Rotator(new TestEnvironment());
+            var set = rotators.RotatorImageSetRestore().Single(o => o.Name == name);
+            var image = rotators.RotatorImageRestoreDirect(set).Single();
+            Assert.Equal(page.ID, image.WebPageID);
+
+            // The set opened again from its list: its stored image takes a banner.
+            main.SelectedControl.CloseControl();
+            Ribbon(main, "Refresh");
+            Control sets = main.SelectedControl.WindowsFormsControl;
+            List(sets).Position = Rows<LORLARIA.WA.N312.Rotator.BL.BO.RotatorImageSet>(sets).ToList().FindIndex(o => o.ID == set.ID);
+            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(All(sets).OfType<GDataGridView>().First(), new object[] { new DataGridViewCellEventArgs(0, List(sets).Position) });
+            editor = main.SelectedControl.WindowsFormsControl;
+            When<LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog.FFtpUploadFile>(f =>
+            {
+                Find<GTextBox>(f, "_txtPlik").Text = CMAdminClientTests.TempFile(".png", true);
+                Find<GButton>(f, "_btnWyslij").PerformClick();
+            });
+            Find<GButton>(editor, "_btnBanerUpload").PerformClick();
+            Assert.True(new Gemini.Lib.FTP.Client(CMAdminClientTests.FtpSetting("server"), int.Parse(CMAdminClientTests.FtpSetting("port")), "pliki", null, null).CheckFileExists(set.ID + "_" + image.ID + ".png"));
+            _manager.WebPage.Remove(page);
         }
 
         [Fact]
@@ -213,12 +283,10 @@ namespace Enterprise.Tests
         {
             MainWindow main = Open();
             string name = Unique("wstawka");
-            Control list = Show<IControl>(main, "Wstawki HTML", "Wstawki HTML").WindowsFormsControl;
+            Show<IControl>(main, "Wstawki HTML", "Wstawki HTML");
             When<LORLARIA.WA.N322.Html.WinForms.FNewHtml>(f => { Find<GTextBox>(f, "_txtName").Text = name; Find<GTextBox>(f, "_txtTitle").Text = "Godziny"; Click(f, "_btnOK"); });
             Ribbon(main, "New");
-            Assert.IsType<LORLARIA.WA.N322.Html.WinForms.UCHtmlEdit>(main.SelectedControl);
-
-            Control editor = OpenFromList<LORLARIA.WA.N322.Html.BL.BO.Html>(main, list, h => h.Name == name);
+            Control editor = ((LORLARIA.WA.N322.Html.WinForms.UCHtmlEdit)main.SelectedControl).WindowsFormsControl;
             Find<GMemoEdit>(editor, "_txtValue").Text = "<p>Pn-Pt 8-16</p>";
             Find<GCheckBox>(editor, "_gcbIsActive").Checked = true;
             Ribbon(main, "Save");

@@ -335,14 +335,22 @@ namespace Gemini.Core.BL.DAL
 
         }
 
+        /// <summary>
+        /// A stored object keeps its stored values (Cancel goes back to them) and, having its identity,
+        /// leaves its Created state.
+        /// </summary>
         protected virtual bool InternalCreate(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {
 
-            return InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalCreate, AfterInternalCreate);
+            bool result = InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalCreate, AfterInternalCreate);
+            if (result) boBaseObject.Update();
+            return result;
         }
 
         protected virtual bool InternalUpdate(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {
 
-            return InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalUpdate, AfterInternalUpdate);
+            bool result = InternalExecute(CommandID, boBaseObject, DBDCommandEvent, BeforeInternalUpdate, AfterInternalUpdate);
+            if (result) boBaseObject.Update();
+            return result;
         }
 
         protected virtual bool InternalRemove(int CommandID, TBase boBaseObject, CommandEventHandler DBDCommandEvent) {

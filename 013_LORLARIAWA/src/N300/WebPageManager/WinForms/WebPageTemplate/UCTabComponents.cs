@@ -76,6 +76,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
                     _dataManagerComponent.OnCreate += new GDataManagerCreateObjectEventHandler<WebPageTemplate_Component>(OnCreate);
                     _dataManagerComponent.OnMove += new GDataManagerMoveEventHandler<WebPageTemplate_Component>(OnMove);
                     _dataManagerComponent.OnDelete += new GDataManagerDeleteObjectEventHandler<WebPageTemplate_Component>(OnDelete);
+                    _dataManagerComponent.OnSave += new GDataManagerObjectEventHandler<WebPageTemplate_Component>(OnSave);
                 }
 
                 return _dataManagerComponent;
@@ -87,6 +88,11 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPageTemplate
             // Removes the manager's current row, not an object taken from Args. The grid treats
             // the delete as done only when Success is true.
             Args.Success = UCDetails.BLManager.WebPageTemplate.Component.Remove(DataManagerComponent.Current).Success;
+        }
+
+        void OnSave(GDataManagerArgs<WebPageTemplate_Component> Args)
+        {
+            UCDetails.BLManager.WebPageTemplate.Component.Save(Args.Object);
         }
 
         void OnMove(GDataManagerMoveArgs<WebPageTemplate_Component> Args)

@@ -1065,7 +1065,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             _dataGridBinder.AllowedActions = ControlActionType.Edit;
             
             // CHILD
-            _dataGridBinderChild = new GDataManager<MenuWebPageView, Search>(_dgvMenu);
+            _dataGridBinderChild = new GDataManager<MenuWebPageView, Search>("Pozycje", _dgvMenu);
             _dataGridBinderChild.InitColumns(new string[] { "ID", "WebPageTitle", "ValidDateStart", "ValidDateEnd" });
             _dataGridBinderChild.OnLoadData += OnLoadDataChild;
             _dataGridBinderChild.OnCreate += OnCreateChild;
@@ -1135,6 +1135,15 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
         {
             // Returns the bound set, with its edits, to the caller.
             Param.Object = _dataGridBinder.Current;
+        }
+
+        /// <summary>
+        /// The set's actions, then the entries' own under their group.
+        /// </summary>
+        protected override void DoCreateToolbarActions()
+        {
+            base.DoCreateToolbarActions();
+            ControlActionDefineGroups(_dataGridBinderChild);
         }
 
         private void OnScrollChild(GDataManagerArgs<MenuWebPageView> Args)

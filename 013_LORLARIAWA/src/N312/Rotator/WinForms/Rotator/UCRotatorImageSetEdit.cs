@@ -402,6 +402,15 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator
       Param.ObjectTitle = _dataGridBinder.Current.Name;
     }
 
+    /// <summary>
+    /// The set's actions, then the images' own under their group.
+    /// </summary>
+    protected override void DoCreateToolbarActions()
+    {
+      base.DoCreateToolbarActions();
+      ControlActionDefineGroups(_dataGridBinderChild);
+    }
+
     private void OnScrollChild(GDataManagerArgs<RotatorImageView> Args)
     {
       if (Args.Object == null)

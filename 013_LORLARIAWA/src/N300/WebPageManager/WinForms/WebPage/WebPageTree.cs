@@ -535,6 +535,11 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 
             if (DialogResult.OK == _newWebPageForm.ShowDialog())
             {
+                // The parent is expanded (its children loaded by BeforeExpand) before the page is
+                // created and its node added: selecting the node below expands a collapsed parent
+                // and a site's BeforeExpand rebuilds its children, which would drop the new node
+                // while it is being selected (Mono's EnsureVisible then throws on the detached node).
+                TreeNodeTag.TreeNode.Expand();
                 var _newNode = AddWebPageTreeNode(TreeNodeTag.TreeNode, _newWebPageForm.NewWebPage, TreeNodeTag.WebSite);
                 // After the add, the parent's icon is recomputed from its page, and the selected
                 // icon takes the same index.

@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Windows.Forms;
+using Gemini.Core.WinForms.Controls;
+using LORLARIA.WinForms;
+using Xunit;
+using WA = LORLARIA.WA.N300.WebPageManager;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The page tree ("Drzewo stron") acting on nodes the admin has not expanded.
+    /// </summary>
+    public class WATreeTests : AdminClient
+    {
+        private readonly WA.BL.Manager _manager = new WA.BL.Manager(new TestEnvironment());
+
+        #region Helpers
+
+        /// <summary>
+        /// Opens the node's context menu and clicks its entry (or an entry of its submenus) of that text.
+        /// </summary>
+        private static void ContextMenu(TreeNode Node, string Text)
+        {
+            ContextMenuStrip menu = Node.ContextMenuStrip;
+            menu.Show(Node.TreeView, System.Drawing.Point.Empty);
+            ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Text == Text);
+            menu.Close();
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Adds a page of the template under the node, which the test has not expanded.
+        /// </summary>
+        private void AddPage(TreeView View, TreeNode Node, string Template, string Title)
+        {
+            View.SelectedNode = Node;
+            Assert.False(Node.IsExpanded);
+            When<WA.WinForms.WebPage.FNewWebPage>(f =>
+            {
+                Find<GTextBox>(f, "_textBoxWebPageTitle").Text = Title;
+                Find<GComboBox>(f, "_comboBoxWebPageLanguage").ItemIndex = 0;
+                Click(f, "_buttonOK");
+            });
+            ContextMenu(Node, Template);
+        }
+
+        [Fact]
+        public void PagesAreAddedUnderCollapsedSiteAndFolderNodesAndTheFolderIsRemovedCollapsed()
+        {
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            WA.BL.BO.WebSite localhost = _manager.WebSite.RestoreByAddress("http://localhost");
+            string title = Unique("Folder ");
+            AddPage(view, view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost"), "Folder", title);
+            WA.BL.BO.WebPage folder = _manager.WebPage.RestoreRootPages(localhost).Single(p => p.Title == title);
+            Assert.Equal(title + " (Folder nr " + folder.ID + ")", view.SelectedNode.Text);
+            Assert.Single(view.SelectedNode.Parent.Nodes.Cast<TreeNode>(), n => n.Text.StartsWith(title));
+
+            TreeNode folderNode = view.SelectedNode;
+            AddPage(view, folderNode, "Strona statyczna", title + " a");
+            WA.BL.BO.WebPage page = _manager.WebPage.RestoreChildList(localhost, folder, WA.BL.Manager.WebPageType.All).Single();
+            Assert.Equal(title + " a (Strona statyczna nr " + page.ID + ")", view.SelectedNode.Text);
+            Assert.Same(view.SelectedNode, folderNode.Nodes.Cast<TreeNode>().Single());
+
+            folderNode.Collapse();
+            view.SelectedNode = folderNode;
+            When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
+            ContextMenu(folderNode, "Usuń stronę");
+            Assert.Null(_manager.WebPage.RestoreByID(folder.ID));
+            Assert.Null(_manager.WebPage.RestoreByID(page.ID));
+            Assert.Null(folderNode.TreeView);
+        }
+    }
+}

@@ -74,5 +74,29 @@ namespace Enterprise.Tests
             Assert.Null(_manager.WebPage.RestoreByID(page.ID));
             Assert.Null(folderNode.TreeView);
         }
+
+        [Fact]
+        public void FolderChildrenLoadedByItsMenuAreShownOnce()
+        {
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            WA.BL.Manager manager = new WA.BL.Manager(administrator);
+            WA.BL.BO.WebSite localhost = manager.WebSite.RestoreByAddress("http://localhost");
+            WA.BL.BO.WebPageTemplate template = manager.WebPageTemplate.RestoreByName("Folder");
+            string title = Unique("Folder ");
+            WA.BL.BO.WebPage folder = manager.WebPage.New(template, localhost, null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
+            folder.IsAutomateLoadChildInTreeView = false;
+            manager.WebPage.Save(folder);
+            manager.WebPage.New(template, localhost, folder, "pol", title + " a", "/" + title.Replace(" ", "-") + "-a.html");
+
+            MainWindow main = Open();
+            TreeView view = All(Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron")).OfType<TreeView>().First();
+            TreeNode site = view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost");
+            site.Expand();
+            TreeNode folderNode = site.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(title + " ("));
+            ContextMenu(folderNode, "Rozwiń strony podrzędne");
+            Assert.StartsWith(title + " a (", folderNode.Nodes.Cast<TreeNode>().Single().Text);
+            manager.WebPage.Remove(localhost, folder);
+        }
     }
 }

@@ -365,8 +365,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
                 // Children already in the tree are kept and their IDs recorded. Pages added
                 // earlier by FindWebPage, a drop or the new-page dialog are then not added a
                 // second time when the full list loads.
+                // The loop walks a copy: removing the empty node from Nodes itself would skip the
+                // child after it, and that child would be loaded a second time.
                 var _loadedIDs_list = new List<long>();
-                foreach (TreeNode childNode in e.Node.Nodes)
+                foreach (TreeNode childNode in new System.Collections.ArrayList(e.Node.Nodes))
                 {
                     var _childTag = childNode.Tag as TreeNodeTag;
                     if (_childTag != null && _childTag.WebPage != null && !_loadedIDs_list.Contains(_childTag.WebPage.ID.Value))

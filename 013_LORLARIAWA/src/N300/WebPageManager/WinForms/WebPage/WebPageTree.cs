@@ -365,8 +365,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
                 // Children already in the tree are kept and their IDs recorded. Pages added
                 // earlier by FindWebPage, a drop or the new-page dialog are then not added a
                 // second time when the full list loads.
+                // The loop walks a copy: removing the empty node from Nodes itself would skip the
+                // child after it, and that child would be loaded a second time.
                 var _loadedIDs_list = new List<long>();
-                foreach (TreeNode childNode in e.Node.Nodes)
+                foreach (TreeNode childNode in new System.Collections.ArrayList(e.Node.Nodes))
                 {
                     var _childTag = childNode.Tag as TreeNodeTag;
                     if (_childTag != null && _childTag.WebPage != null && !_loadedIDs_list.Contains(_childTag.WebPage.ID.Value))
@@ -535,6 +537,11 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 
             if (DialogResult.OK == _newWebPageForm.ShowDialog())
             {
+                // The parent is expanded (its children loaded by BeforeExpand) before the page is
+                // created and its node added: selecting the node below expands a collapsed parent
+                // and a site's BeforeExpand rebuilds its children, which would drop the new node
+                // while it is being selected (Mono's EnsureVisible then throws on the detached node).
+                TreeNodeTag.TreeNode.Expand();
                 var _newNode = AddWebPageTreeNode(TreeNodeTag.TreeNode, _newWebPageForm.NewWebPage, TreeNodeTag.WebSite);
                 // After the add, the parent's icon is recomputed from its page, and the selected
                 // icon takes the same index.

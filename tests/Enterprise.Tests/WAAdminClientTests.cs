@@ -125,6 +125,8 @@ namespace Enterprise.Tests
             WA.BL.BO.WebPage page = manager.WebPage.New(manager.WebPageTemplate.RestoreByName("Strona statyczna"), manager.WebSite.RestoreByAddress("http://localhost"), null, "pol", title, "/" + title.Replace(" ", "-") + ".html");
             manager.WebPage.UpdateWebPageComponents(page);
             manager.WebPageComponent.Save(page, 1, staticPage.ID, 310002);
+            // The HTML editors share one binder for the process's one main window: it starts anew on this one.
+            typeof(LORLARIA.FM.N000.Base.WinForms.Ribbon.HtmlRibbonToolbar).GetField("_toolbarBinder", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
 
             MainWindow main = Open();
             var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
@@ -147,7 +149,7 @@ namespace Enterprise.Tests
             typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(text, new object[] { EventArgs.Empty });
             When<LORLARIA.CM.N214.FTP.WinForms.Dialog.FFTPNewThumbnailFile>(f =>
             {
-                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = new LORLARIA.CM.N214.FTP.BL.FTP(administrator).Server.Restore().First().ID;
+                Find<GComboBox>(f, "_gComboBoxFTPServer").EditValue = new LORLARIA.CM.N214.FTP.BL.FTP(administrator).Server.Restore().First(s => s.Name == "Lokalny serwer FTP").ID;
                 Find<GButtonEditFile>(f, "_gButtonEditFile").Text = CMAdminClientTests.TempFile(".png", true);
                 Find<Button>(f, "_gButtonOK").PerformClick();
             });
@@ -202,9 +204,9 @@ namespace Enterprise.Tests
             Assert.Equal("Najczęściej", new LORLARIA.WA.N315.TopWebPages.BL.TopWebPages(environment).Restore().Single(o => o.Name == name).Description);
 
             editor = NewSet<LORLARIA.WA.N316.NewWebPages.WinForms.Dialog.FNewNewWebPages>(main, "Najnowsze strony", "Zestawy najnowszych stron", name);
-            // The new pages' editor offers no Save (its actions are Refresh and New).
-            Assert.IsType<LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages.UCNewWebPagesEdit>(editor);
-            Assert.Equal(5, new LORLARIA.WA.N316.NewWebPages.BL.NewWebPages(environment).Restore().Single(o => o.Name == name).Capacity);
+            Find<GMemoEdit>(editor, "_txtDescription").Text = "Najnowsze";
+            Ribbon(main, "Save");
+            Assert.Equal("Najnowsze", new LORLARIA.WA.N316.NewWebPages.BL.NewWebPages(environment).Restore().Single(o => o.Name == name).Description);
         }
 
         /// <summary>

@@ -7,7 +7,8 @@ namespace Gemini.Core.WinForms.Controls.Type
     /// value. The names after Add are other spellings the screens use for the same actions. Add is
     /// a flag of its own that a screen offers as New (UserControl), so a list that allows Add offers
     /// New and one that leaves out Add alone (~Add) keeps New; Edit is editing the list: its rows are
-    /// added and saved (a list whose OnCreate gives null adds none, UCGminaList), removing is Delete.
+    /// added and saved (a list whose OnCreate gives null adds none, UCGminaList), removing is Delete;
+    /// an entity object's editor (EntityObjectNew) saves it as well.
     /// </summary>
     [Flags]
     public enum ControlActionType
@@ -21,7 +22,7 @@ namespace Gemini.Core.WinForms.Controls.Type
 
         NoMarker = None,
         Up = MoveUp, Down = MoveDown, Move = MoveUp | MoveDown, GridMove = Move,
-        Create = New, INSERT = New, GridNew = New, List_Create = New, NewCustom = New, EntityObjectNew = New,
+        Create = New, INSERT = New, GridNew = New, List_Create = New, NewCustom = New, EntityObjectNew = New | Save,
         SaveNewDelete = Save | New | Delete,
         Edit = Save | New, Update = Save, UPDATE = Save, SaveCurrent = Save, Details_Save = Save,
         Remove = Delete, DELETE = Delete, GridDelete = Delete, MultyDelete = Delete, Details_Delete = Delete,

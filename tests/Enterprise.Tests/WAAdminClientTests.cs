@@ -321,17 +321,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SiteTemplateIsListedEditedSavedAndRemoved()
+        public void SiteTemplateIsCreatedEditedSavedAndRemoved()
         {
-            TestEnvironment administrator = new TestEnvironment();
-            administrator.SignIn("admin");
             string name = Unique("Witryna ");
-            WA.BL.BO.WebSiteTemplate template = new WA.BL.Manager(administrator).WebSiteTemplate.Create(name, Unique("s_"));
             MainWindow main = Open();
             Control screen = Show<IControl>(main, "Serwisy WWW", "Szablony serwisów").WindowsFormsControl;
-            BindingSource rows = (BindingSource)All(screen).OfType<GDataGridView>().First().DataSource;
-            rows.Position = rows.List.Cast<WA.BL.BO.WebSiteTemplate>().ToList().FindIndex(t => t.ID == template.ID);
-            Application.DoEvents();
+            When<WA.WinForms.WebSiteTemplate.FNewWebSiteTemplate>(f => { Find<GTextBox>(f, "_textBoxName").Text = name; Find<GTextBox>(f, "_gTextBoxFileName").Text = Unique("s_"); Click(f, "_buttonOK"); });
+            Ribbon(main, "New");
+            WA.BL.BO.WebSiteTemplate template = _manager.WebSiteTemplate.Restore().Single(t => t.Name == name);
             Assert.Equal(name, Find<GTextBox>(screen, "_gTextBoxTemplateName").Text);
             Find<GMemoEdit>(screen, "_gMemoEditDescription").Text = "Układ próbny";
             Ribbon(main, "Save");

@@ -8,15 +8,16 @@ namespace Gemini.Core.WinForms.Controls.Type
     /// a flag of its own that a screen offers as New (UserControl), so a list that allows Add offers
     /// New and one that leaves out Add alone (~Add) keeps New; Edit is editing the list: its rows are
     /// added and saved (a list whose OnCreate gives null adds none, UCGminaList), removing is Delete;
-    /// an entity object's editor (EntityObjectNew) saves it as well.
+    /// an entity object's editor (EntityObjectNew) saves it as well. The values are those a screen
+    /// spells out (the site templates' list: Save, Delete, Refresh, RefreshCurrent and New).
     /// </summary>
     [Flags]
     public enum ControlActionType
     {
         None = 0x0,
         First = 0x1, Previous = 0x2, Next = 0x4, Last = 0x8,
-        New = 0x10, Save = 0x20, Delete = 0x40, Refresh = 0x80, RefreshCurrent = 0x100, Search = 0x200,
-        Help = 0x400, Custom = 0x800, MoveUp = 0x1000, MoveDown = 0x2000, MultiSelect = 0x4000,
+        MoveDown = 0x10, Save = 0x20, Delete = 0x40, Refresh = 0x80, RefreshCurrent = 0x100, Search = 0x200,
+        Help = 0x400, Custom = 0x800, MoveUp = 0x1000, New = 0x2000, MultiSelect = 0x4000,
         DetalisMenu = 0x8000, Filter = 0x10000, MultiSearch = 0x20000, FilterAndSearch = 0x40000,
         All = 0x7FFFF, Add = 0x80000,
 

@@ -683,33 +683,33 @@ public static partial class c_ajax_elearning {
         return navigator.MoveToAttribute(runtime.GetAtomizedName(name), runtime.GetAtomizedName(1)) ? navigator.Value : "";
     }
 
-    /// <summary>The text of the first /Data/{element}, "" when there is none.</summary>
-    private static string RootValue(XmlQueryRuntime runtime, XPathNavigator node, int element) {
-        XPathNavigator root = SyncToNavigator(null, node);
-        root.MoveToRoot();
-        ElementContentIterator documents = default(ElementContentIterator);
-        for (documents.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1)); documents.MoveNext(); ) {
-            ElementContentIterator elements = default(ElementContentIterator);
-            elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1));
-            if (elements.MoveNext()) {
-                return elements.Current.Value;
-            }
-        }
-        return "";
-    }
-
-    /// <summary>The attribute of the first /Data/{element} that has it, "" when there is none.</summary>
-    private static string RootAttributeValue(XmlQueryRuntime runtime, XPathNavigator node, int element, int attribute) {
+    /// <summary>Each /Data/{element}, in document order.</summary>
+    private static IEnumerable<XPathNavigator> RootElements(XmlQueryRuntime runtime, XPathNavigator node, int element) {
         XPathNavigator root = SyncToNavigator(null, node);
         root.MoveToRoot();
         ElementContentIterator documents = default(ElementContentIterator);
         for (documents.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1)); documents.MoveNext(); ) {
             ElementContentIterator elements = default(ElementContentIterator);
             for (elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1)); elements.MoveNext(); ) {
-                string value = AttributeValue(runtime, elements.Current, attribute);
-                if (value.Length != 0) {
-                    return value;
-                }
+                yield return elements.Current;
+            }
+        }
+    }
+
+    /// <summary>The text of the first /Data/{element}, "" when there is none.</summary>
+    private static string RootValue(XmlQueryRuntime runtime, XPathNavigator node, int element) {
+        foreach (XPathNavigator found in RootElements(runtime, node, element)) {
+            return found.Value;
+        }
+        return "";
+    }
+
+    /// <summary>The attribute of the first /Data/{element} that has it, "" when there is none.</summary>
+    private static string RootAttributeValue(XmlQueryRuntime runtime, XPathNavigator node, int element, int attribute) {
+        foreach (XPathNavigator found in RootElements(runtime, node, element)) {
+            string value = AttributeValue(runtime, found, attribute);
+            if (value.Length != 0) {
+                return value;
             }
         }
         return "";
@@ -717,17 +717,11 @@ public static partial class c_ajax_elearning {
 
     /// <summary>The text of the first /Data/{element}/{child}, "" when there is none.</summary>
     private static string RootChildValue(XmlQueryRuntime runtime, XPathNavigator node, int element, int child) {
-        XPathNavigator root = SyncToNavigator(null, node);
-        root.MoveToRoot();
-        ElementContentIterator documents = default(ElementContentIterator);
-        for (documents.Create(root, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1)); documents.MoveNext(); ) {
-            ElementContentIterator elements = default(ElementContentIterator);
-            for (elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1)); elements.MoveNext(); ) {
-                ElementContentIterator values = default(ElementContentIterator);
-                values.Create(elements.Current, runtime.GetAtomizedName(child), runtime.GetAtomizedName(1));
-                if (values.MoveNext()) {
-                    return values.Current.Value;
-                }
+        foreach (XPathNavigator found in RootElements(runtime, node, element)) {
+            ElementContentIterator values = default(ElementContentIterator);
+            values.Create(found, runtime.GetAtomizedName(child), runtime.GetAtomizedName(1));
+            if (values.MoveNext()) {
+                return values.Current.Value;
             }
         }
         return "";

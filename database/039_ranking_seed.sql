@@ -49,7 +49,7 @@ INSERT INTO "PICM202_RepositoryString"("Value", "Name", "ClientID", "CreateUser"
 SELECT v.value, v.name, 1504001, 0, localtimestamp, 0, localtimestamp
   FROM (VALUES ('Enabled', 'true'), ('Server', '127.0.0.1'), ('Adress', 'ranking@system.example'),
                ('From', 'Ranking gmin'), ('Subject', 'Potwierdzenie głosu'),
-               ('Body', 'Dziękujemy za głos. Potwierdź go, otwierając link: http://127.0.0.1:8080/ranking-gmin.html?{0}'))
+               ('Body', 'Dziękujemy za głos. Potwierdź go, otwierając link: http://127.0.0.1/ranking-gmin.html?{0}'))
        v(name, value);
 
 INSERT INTO "PICM202_RepositoryInt"("Value", "Name", "ClientID", "CreateUser", "CreateDate", "EditUser", "EditDate")

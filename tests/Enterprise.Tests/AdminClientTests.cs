@@ -263,7 +263,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void LicenceWindowOpensFromTheMenuWithTheShippedLicence()
+        public void LicenceWindowOpensFromTheMenuWithoutALicence()
         {
             MainWindow main = Open(LogIn("admin", "admin"));
             string shown = null;
@@ -271,8 +271,9 @@ namespace Enterprise.Tests
 
             main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Last().DropDownItems.Cast<ToolStripItem>().Last().PerformClick();
 
-            Assert.Contains("Enterprise: klient administracyjny tej instalacji", shown);
-            Assert.Contains("bezterminowo", shown);
+            Assert.Contains("Brak licencji na korzystanie z Systemu Gemini lub brak pliku licencyjnego.", shown);
+            Assert.Contains(DateTime.Now.AddDays(-1).ToShortDateString() + "|", shown);
+            Assert.DoesNotContain("bezterminowo", shown);
         }
     }
 }

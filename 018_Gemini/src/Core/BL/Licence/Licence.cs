@@ -46,7 +46,7 @@ namespace Gemini.Core.BL.Licence
 
 
             //Get License Document
-            XmlDocument licenceDocument = Document.Load(licenceFile);
+            XmlDocument licenceDocument = File.Exists(licenceFile) ? Document.Load(licenceFile) : null;
             if (licenceDocument != null) {
 
                 //Look for Config

@@ -12,6 +12,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.WebApplication
     public class Feedback : Gemini.Core.WebApplication.Base.WebPageComponent
     {
         private Boolean _isConfirm = false;
+        private Boolean _messageSent = false;
 
         #region constructor
         public Feedback(Gemini.Core.WebApplication.Interface.IWebPageComponentParam WebPageComponentParam)
@@ -42,7 +43,8 @@ namespace LORLARIA.QO.N1400.BaseCMS.WebApplication
                 {
                     LORLARIA.QO.N1400.BaseCMS.BL.Feedback blFeedsback = new LORLARIA.QO.N1400.BaseCMS.BL.Feedback(this.Environment);
 
-                    return blFeedsback.SendEmail(nameFrom, emailFrom, message);
+                    this._messageSent = blFeedsback.SendEmail(nameFrom, emailFrom, message);
+                    return this._messageSent;
                 }
             }
             catch (Exception ex)
@@ -59,6 +61,9 @@ namespace LORLARIA.QO.N1400.BaseCMS.WebApplication
 
         public override void Load()
         {
+            this.XML.Element.Start("Message");
+            this.XML.Element.Attribute<Boolean>("messageSent", this._messageSent);
+            this.XML.Element.End();
         }
 
         public override Boolean IsValid

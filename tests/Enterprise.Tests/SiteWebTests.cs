@@ -69,7 +69,7 @@ namespace Enterprise.Tests
             string text = Guid.NewGuid().ToString("N");
 
             Assert.DoesNotContain("class=\"sent\"", _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=&" + Message + "=" + text + More, Cookies: _cookies));
-            _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=" + Uri.EscapeDataString(sender) + "&" + Message + "=" + text + More, Cookies: _cookies);
+            Assert.Contains("<p class=\"sent\">Wiadomość wysłana.</p>", _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=" + Uri.EscapeDataString(sender) + "&" + Message + "=" + text + More, Cookies: _cookies));
 
             string mail = Assert.Single(TestEnvironment.Mails(text));
             Assert.Contains("Cc: " + sender, mail);

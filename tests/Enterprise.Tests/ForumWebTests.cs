@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using LORLARIA.WA.N300.WebPageManager.BL;
-using LORLARIA.WA.N300.WebPageManager.BL.BO;
+using System.Text.RegularExpressions;
 using Xunit;
 using BL = LORLARIA.GM.N612.Forum.BL;
 
@@ -123,8 +122,7 @@ namespace Enterprise.Tests
         [Fact]
         public void APageCommentIsAddedAndListedOverAjax()
         {
-            WebPage page = new Manager(new TestEnvironment()).WebPage.Search(new WebPage.Search { URL = "/o-serwisie.html" })[0];
-            string bid = Gemini.Utility.Cipher.Rindel.Encrypt(page.ID);
+            string bid = Regex.Match(_site.Request("/o-serwisie.html"), "<main data-bid=\"([^\"]+)\">").Groups[1].Value;
             string text = Unique("Komentarz ");
 
             string added = _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>Comment_Ajax</ComponentName><FunctionName>comment</FunctionName><BID>" + bid + "</BID><comment>" + text + "</comment></Request>");

@@ -12,7 +12,7 @@
           <form method="post">
             <input name="feedback_name" placeholder="Imię, nazwisko" />
             <input name="feedback_email" placeholder="E-mail" />
-            <textarea name="feedback_message"><xsl:text> </xsl:text></textarea>
+            <textarea name="feedback_message" xml:space="preserve"><xsl:text>&#10;</xsl:text></textarea>
             <button type="submit">Wyślij</button>
           </form>
         </section>

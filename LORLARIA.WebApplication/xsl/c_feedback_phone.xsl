@@ -13,7 +13,7 @@
             <input name="name" placeholder="Imię, nazwisko" />
             <input name="email" placeholder="E-mail" />
             <input name="phone" placeholder="Telefon" />
-            <textarea name="message"><xsl:text> </xsl:text></textarea>
+            <textarea name="message" xml:space="preserve"><xsl:text>&#10;</xsl:text></textarea>
             <button type="submit">Wyślij</button>
           </form>
         </section>

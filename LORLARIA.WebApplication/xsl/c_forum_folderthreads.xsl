@@ -23,7 +23,7 @@
           <xsl:if test="@closed = 0 and @cannotAddTopics = 0">
             <form method="post" action="?fid={@ID}" class="forum-new-topic">
               <input type="text" name="_topicTitle" />
-              <textarea name="_postMessage"></textarea>
+              <textarea name="_postMessage" xml:space="preserve"><xsl:text>&#10;</xsl:text></textarea>
               <input type="submit" />
             </form>
           </xsl:if>

@@ -19,7 +19,7 @@
           <xsl:call-template name="pager"><xsl:with-param name="param" select="'pno'" /></xsl:call-template>
           <xsl:if test="@closed = 0">
             <form method="post" action="?fid={@ID}" class="forum-new-post">
-              <textarea name="postMsg"></textarea>
+              <textarea name="postMsg" xml:space="preserve"><xsl:text>&#10;</xsl:text></textarea>
               <input type="submit" />
             </form>
           </xsl:if>

@@ -68,7 +68,9 @@ namespace Enterprise.Tests
             string sender = Unique("jan");
             string text = Guid.NewGuid().ToString("N");
 
-            Assert.DoesNotContain("class=\"sent\"", _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=&" + Message + "=" + text + More, Cookies: _cookies));
+            string refused = _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=&" + Message + "=" + text + More, Cookies: _cookies);
+            Assert.DoesNotContain("class=\"sent\"", refused);
+            Assert.Contains("<textarea name=\"" + Message + "\" xml:space=\"preserve\">\n</textarea>", refused);
             Assert.Contains("<p class=\"sent\">Wiadomość wysłana.</p>", _site.Request("/" + Site + "/formularz.html", Form: Name + "=Jan+Kowalski&" + Email + "=" + Uri.EscapeDataString(sender) + "&" + Message + "=" + text + More, Cookies: _cookies));
 
             string mail = Assert.Single(TestEnvironment.Mails(text));

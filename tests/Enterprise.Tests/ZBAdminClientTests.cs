@@ -306,5 +306,73 @@ namespace Enterprise.Tests
             Assert.Equal(student.ID, Assert.Single(Rows<BO.View.Student>(students)).ID);
             Assert.Equal(new[] { "Jan", name, name }, new[] { "_gTextBoxForename", "_gTextBoxClassName", "_gTextBoxSchoolName" }.Select(t => Find<GTextBox>(students, t).Text));
         }
+
+        #region Game platform (stubs/GamePlatform on the configuration's APIServiceURL, as .ci/run starts it)
+
+        [Fact]
+        public void SchoolSavedFromItsScreenReachesTheGamePlatform()
+        {
+            string name = Unique("Szkola ");
+            Control schools = Show("Szkoły");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.School.FNewSchool>(f =>
+            {
+                Find<GTextBox>(f, "_gTextBoxName").Text = name;
+                Find<GTextBox>(f, "_gTextBoxTown").Text = "Kraków";
+                Click(f, "_buttonOK");
+            });
+            Ribbon(_main, "New");
+            Find<GTextBox>(schools, "_gTextBoxTown").Text = "Tarnów";
+            Ribbon(_main, "Save");
+
+            Gemini.Core.BL.Base.MethodResult result;
+            BO.School sent = _zb.APIFenleDex.SyncSchoolGet(Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name })).ID, out result);
+            Assert.True(result.Success, result.GetAllText());
+            Assert.Equal(name + " Tarnów", sent.Name + " " + sent.Town);
+        }
+
+        [Fact]
+        public void SchoolSaveReportsAFailureWhenTheGamePlatformCannotBeReached()
+        {
+            System.Xml.XmlNode config = TestEnvironment.LoadConfig();
+            config.SelectSingleNode("//bl[@name='LORLARIA.ZB.1200.ELearning.BL']//param[@name='APIServiceURL']/@value").Value = "http://127.0.0.1:1/api/";
+            TestEnvironment environment = new TestEnvironment(config);
+            environment.SignIn("admin");
+            BO.School school = _zb.School.New();
+            school.Name = Unique("Szkola ");
+            school.Town = "Kraków";
+
+            Assert.False(new ZSBELearning(environment).School.Save(school).Success);
+        }
+
+        [Fact]
+        public void TheSyncButtonSendsEverySchoolAndInstructorAndItsProgressWindowEndsWithEachSent()
+        {
+            string name = Unique("Synchronizacja ");
+            BO.School school = _zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = name;
+            Saved(_zb.Instructor.Save(instructor));
+            Saved(_zb.APIFenleDex.SyncSchoolDelete(school));
+            Saved(_zb.APIFenleDex.SyncInstructorDelete(instructor));
+
+            Find<GButton>(Show("Szkoły"), "_btnAPIFenleDex").PerformClick();
+            LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm progress = Application.OpenForms.OfType<LORLARIA.ZB.N1200.ELearning.WinForms.Dialog.ProgressForm>().Single();
+            _opened.Add(progress);
+
+            Assert.Equal("", Find<GMemoEdit>(progress, "_memInfo").Text);
+            ProgressBar bar = Find<ProgressBar>(progress, "_pbar");
+            Assert.Equal(bar.Maximum + "/" + bar.Maximum, Find<Control>(progress, "_lblProgress").Text);
+            Gemini.Core.BL.Base.MethodResult result;
+            Assert.Equal(name, _zb.APIFenleDex.SyncSchoolGet(school.ID, out result).Name);
+            Assert.Equal(name, _zb.APIFenleDex.SyncInstructorGet(instructor.UserID, out result).Surename);
+        }
+
+        #endregion
     }
 }

@@ -23,8 +23,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API
       _plugIn = PlugIn;
     }
     /// <summary>
-    /// Never throws. On any failure it returns a response whose Raw holds the exception message and
-    /// whose InternalExceptionMessage holds whatever body had been read.
+    /// Never throws. On any failure it returns a response whose InternalExceptionMessage holds the
+    /// exception message and whose Raw holds whatever body had been read.
     /// </summary>
     public GResponse<T> Process<T>(T InputData, MethodCodeType MethodCode) where T : GObject, new()
     {
@@ -77,8 +77,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API
       {
         return new GResponse<T>()
         {
-          Raw = ex.Message,
-          InternalExceptionMessage = responseContent,
+          Raw = responseContent,
+          InternalExceptionMessage = ex.Message,
           MethodCode = MethodCode
         };
       }

@@ -114,7 +114,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void StaticPageOfAPagesSlotOpensFromTheTreeAndItsTextIsEditedAndPublished()
+        public void StaticPageOfAPagesSlotOpensFromTheTreeAndItsTextIsEditedAndPublishedAndThePageSavedStaysValid()
         {
             TestEnvironment administrator = new TestEnvironment();
             administrator.SignIn("admin");
@@ -158,6 +158,11 @@ namespace Enterprise.Tests
             LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
             Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);
             Assert.Matches("^<a href=\"ftp://127.0.0.1/pliki/\\d+.png\"><img src=\"ftp://127.0.0.1/pliki/\\d+.png\"[^>]* width=\"20\" height=\"15\" /></a><p>Treść z <b>ekranu</b>.</p>$", published.PublishedText);
+
+            // Back in the tree, the page saved from its details keeps the slots' validity the publish gave it.
+            main.ShowControl(tree);
+            Ribbon(main, "Save");
+            Assert.True(manager.WebPage.RestoreByID(page.ID).IsComponentsValid);
             manager.WebPage.Remove(page);
         }
 
@@ -225,8 +230,28 @@ namespace Enterprise.Tests
             return page;
         }
 
+        /// <summary>
+        /// Sends a picture through the editor's image button and the upload dialog it opens: whether the
+        /// FTP server then holds it under that name (an earlier file of the name is removed first).
+        /// </summary>
+        private bool UploadImage(Control Editor, string Name)
+        {
+            Gemini.Lib.FTP.Client ftp = new Gemini.Lib.FTP.Client(CMAdminClientTests.FtpSetting("server"), int.Parse(CMAdminClientTests.FtpSetting("port")), "pliki", null, null);
+            if (ftp.CheckFileExists(Name))
+            {
+                ftp.DeleteRemoteFile(Name);
+            }
+            When<LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog.FFtpUploadFile>(f =>
+            {
+                Find<GTextBox>(f, "_txtPlik").Text = CMAdminClientTests.TempFile(".png", true);
+                Find<GButton>(f, "_btnWyslij").PerformClick();
+            });
+            Find<GButton>(Editor, "_btnBanerUpload").PerformClick();
+            return ftp.CheckFileExists(Name);
+        }
+
         [Fact]
-        public void MenuEntryIsAddedWithItsPagePickedAndItsDatesEditedOnceStored()
+        public void MenuEntryIsAddedWithItsPagePickedAndItsDatesEditedAndItsImageUploadedOnceStored()
         {
             MainWindow main = Open();
             string name = Unique("menu");
@@ -242,6 +267,7 @@ namespace Enterprise.Tests
             Find<GDateTimeBox>(editor, "_dtValidDateStart").Value = new DateTime(2026, 1, 1);
             Ribbon(main, "Save");
             Assert.Equal(new DateTime(2026, 1, 1), menus.MenuWebPageRestoreDirect(set).Single().ValidDateStart);
+            Assert.True(UploadImage(editor, set.ID + "_" + menus.MenuWebPageRestoreDirect(set).Single().ID + ".png"));
             _manager.WebPage.Remove(page);
         }
 
@@ -263,20 +289,8 @@ namespace Enterprise.Tests
             var image = rotators.RotatorImageRestoreDirect(set).Single();
             Assert.Equal(page.ID, image.WebPageID);
 
-            // The set opened again from its list: its stored image takes a banner.
-            main.SelectedControl.CloseControl();
-            Ribbon(main, "Refresh");
-            Control sets = main.SelectedControl.WindowsFormsControl;
-            List(sets).Position = Rows<LORLARIA.WA.N312.Rotator.BL.BO.RotatorImageSet>(sets).ToList().FindIndex(o => o.ID == set.ID);
-            typeof(GDataGridView).GetMethod("ProcessOnCellDblClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(All(sets).OfType<GDataGridView>().First(), new object[] { new DataGridViewCellEventArgs(0, List(sets).Position) });
-            editor = main.SelectedControl.WindowsFormsControl;
-            When<LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog.FFtpUploadFile>(f =>
-            {
-                Find<GTextBox>(f, "_txtPlik").Text = CMAdminClientTests.TempFile(".png", true);
-                Find<GButton>(f, "_btnWyslij").PerformClick();
-            });
-            Find<GButton>(editor, "_btnBanerUpload").PerformClick();
-            Assert.True(new Gemini.Lib.FTP.Client(CMAdminClientTests.FtpSetting("server"), int.Parse(CMAdminClientTests.FtpSetting("port")), "pliki", null, null).CheckFileExists(set.ID + "_" + image.ID + ".png"));
+            // The image just stored takes its banner at once.
+            Assert.True(UploadImage(editor, set.ID + "_" + image.ID + ".png"));
             _manager.WebPage.Remove(page);
         }
 

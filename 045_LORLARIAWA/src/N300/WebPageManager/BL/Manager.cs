@@ -1739,6 +1739,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                         if (WebPage.ID.HasValue)
                         {
                             V_Result.SetSuccess = BLP.DAL.WebPage.Update(WebPage);
+                            UpdateIsComponentsValid(WebPage);
                         }
                         else
                         {

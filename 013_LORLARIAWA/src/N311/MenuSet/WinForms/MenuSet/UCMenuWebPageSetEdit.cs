@@ -1183,7 +1183,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             else
                 _blRanking.MenuWebPageUpdate(Args.Object.Source);
             
-            _imageUCmaterialyButtons.RefreshState();
+            OnScrollChild(Args);
 
             var webPages = new List<WebPage>();
 

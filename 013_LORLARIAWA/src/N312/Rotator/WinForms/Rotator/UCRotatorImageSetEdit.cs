@@ -460,7 +460,7 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator
       else
         _blRanking.RotatorImageUpdate(Args.Object.Source);
 
-      _imageUCmaterialyButtons.RefreshState();
+      OnScrollChild(Args);
       
       List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage> webPages = new List<LORLARIA.WA.N300.WebPageManager.BL.BO.WebPage>();
 

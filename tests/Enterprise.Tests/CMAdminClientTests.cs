@@ -79,11 +79,28 @@ namespace Enterprise.Tests
             });
             Ribbon(main, "New");
             Find<GCheckBox>(screen, "_gCheckBoxBold").Checked = true;
+            Find<GCheckBox>(screen, "_gCheckBoxUnderline").Checked = true;
             Ribbon(main, "Save");
 
             LORLARIA.CM.N213.CSS.BL.BO.CSS style = new LORLARIA.CM.N213.CSS.BL.CSS(new TestEnvironment()).CSSTemplate.Restore().Single(s => s.Name == name);
             Assert.Contains(Rows<LORLARIA.CM.N213.CSS.WinForms.CSSView>(screen), v => v.Source.ID == style.ID);
             Assert.Contains("font-weight", style.InlineCSS);
+            Assert.Matches("text-decoration: [a-z -]*underline;", style.InlineCSS);
+        }
+
+        [Fact]
+        public void CSSAndFTPServerDetailsOpenBesideTheirListsAtTheirWidth()
+        {
+            LORLARIA.CM.N213.CSS.BL.CSS css = new LORLARIA.CM.N213.CSS.BL.CSS(new TestEnvironment());
+            LORLARIA.CM.N213.CSS.BL.BO.CSS style = css.CSSTemplate.New();
+            style.Name = Unique("styl");
+            css.CSSTemplate.Save(style);
+            MainWindow main = Open();
+            foreach (IControl screen in new[] { Show<IControl>(main, "Style CSS", "Style"), Show<IControl>(main, "FTP", "Serwery FTP") })
+            {
+                Assert.True(Find<DevExpress.XtraEditors.SplitContainerControl>(screen.WindowsFormsControl, "_splitContainerControl").Panel2.Width >= 400);
+            }
+            Assert.True(css.CSSTemplate.Remove(style));
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace LORLARIA.CM.N213.CSS.BL
 			public static String LineThrough = "line-through";
 			public static String Overline = "overline";
 
-			public static String TextDecoration = "text-decoration";
+			public static String TextDecoration = "text-decoration:";
 		}
 
 		public static class Clients

@@ -64,6 +64,9 @@ namespace LORLARIA.CM.N213.CSS.WinForms
             InitializeComponent();
 
             this.AddStandardControlTabs();
+
+            this.MinimumHorizontalSize = 400;
+            this.MinimumVerticalSize = 190;
         }
 
         protected void AddStandardControlTabs()

@@ -116,6 +116,9 @@ namespace LORLARIA.CM.N214.FTP.WinForms
             // it. It takes index 0 and the system information tab takes index 1.
             AddControlAtTab(0, TabFTPServerDetails, "Ustawienia serwera");
             AddControlAtTab(1, this.TabSystemInformation, "Informacje systemowe");
+
+            this.MinimumHorizontalSize = 400;
+            this.MinimumVerticalSize = 190;
         }
         #endregion
 

@@ -259,7 +259,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ClassesAndStudentsAreSearchedAndAStudentsDetailsShown()
+        public void ClassesAndStudentsAreSearchedAndAStudentsDetailsShownAndSaved()
         {
             string name = Unique("Klasa ");
             BO.School school = _zb.School.New();
@@ -305,6 +305,9 @@ namespace Enterprise.Tests
             Ribbon(_main, "Search");
             Assert.Equal(student.ID, Assert.Single(Rows<BO.View.Student>(students)).ID);
             Assert.Equal(new[] { "Jan", name, name }, new[] { "_gTextBoxForename", "_gTextBoxClassName", "_gTextBoxSchoolName" }.Select(t => Find<GTextBox>(students, t).Text));
+
+            Ribbon(_main, "Save");
+            Assert.Equal(student.Email, _zb.RBL.Account.User.RestoreByID(student.UserID).Login);
         }
     }
 }

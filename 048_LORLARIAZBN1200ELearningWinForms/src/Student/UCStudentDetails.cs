@@ -136,6 +136,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student
         protected override MethodResult DoSave()
         {
             var mrStudent = new MethodResult();
+            mrStudent = BLZSBELearning.Student.Save(DataManager.Current);
             return mrStudent;
         }       
 

@@ -106,11 +106,12 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void MunicipalityIsFoundByNameEditedWithItsAddressAndSaved()
+        public void MunicipalitiesAreNotCreatedAndOneIsFoundByNameEditedWithItsAddressAndSaved()
         {
             string name = Unique("Gmina ");
             long id = Insert(name);
             Control screen = Show("Gminy");
+            Assert.DoesNotContain("New", All((Control)_main.MainToolbarControl).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Select(i => i.ToolTipText));
             _answers.Add(f =>
             {
                 if (f.GetType().Name != "FGminaSearch") return false;

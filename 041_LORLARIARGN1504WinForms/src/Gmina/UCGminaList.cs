@@ -32,7 +32,7 @@ namespace LORLARIA.RG.N1504.WinForms.Gmina
 
             // Create is absent from the allowed actions, and OnCreate returns null to match.
             DataManager.AllowedActions = Gemini.Core.WinForms.Controls.Type.ControlActionType.Details |
-                                         Gemini.Core.WinForms.Controls.Type.ControlActionType.Edit |
+                                         Gemini.Core.WinForms.Controls.Type.ControlActionType.Save |
                                          Gemini.Core.WinForms.Controls.Type.ControlActionType.Search;
 
             // The column names must match the Gmina property names. The captions are paired by

@@ -238,24 +238,38 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AdvancedLevelsAndEvaluationSheetsAreListedWithTheirBandsAndASheetIsRemoved()
+        public void AdvancedLevelsAndEvaluationSheetsAreListedWithTheirBandsAndCreatedFromTheirListsAndASheetIsRemoved()
         {
-            BO.EvaluationSheet sheet = _zb.EvaluationSheet.New();
-            sheet.Name = Unique("Posada ");
-            sheet.Salary = 2000m;
-            sheet.From = 101;
-            sheet.To = 101;
-            sheet.Weight = _zb.EvaluationSheet.Count() + 1;
-            Saved(_zb.EvaluationSheet.Save(sheet));
-
+            string name = Unique("Poziom ");
+            Control levels = Show("Poziomy zaawansowania");
             Assert.Equal(new[] { "Poziom A 0-39", "Poziom B 40-69", "Poziom C 70-100" },
-                Rows<BO.AdvancedLevel>(Show("Poziomy zaawansowania")).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
+                Rows<BO.AdvancedLevel>(levels).Select(l => l.Name + " " + l.From + "-" + l.To).Take(3));
+            Ribbon(_main, "New");
+            Find<GTextBox>(levels, "_gTextBoxName").Text = name;
+            Ribbon(_main, "Save");
+            BO.AdvancedLevel level = Assert.Single(_zb.AdvancedLevel.Restore(), l => l.Name == name);
+            BO.AdvancedLevel below = _zb.AdvancedLevel.RestoreByWeight(level.Weight.Value - 1);
+            Assert.Equal(new int?[] { 100, level.From - 1 }, new[] { level.To, below.To });
+            below.To = below.ChangeTo = 100;
+            Saved(_zb.AdvancedLevel.Save(below));
+            Saved(_zb.AdvancedLevel.Remove(level));
+
             Control sheets = Show("Arkusze ocen");
             Assert.Contains(Rows<BO.EvaluationSheet>(sheets), s => s.Name == "Stażysta" && s.From == 0 && s.To == 100);
+            Ribbon(_main, "New");
+            Find<GTextBox>(sheets, "_gTextBoxName").Text = name;
+            Find<GTextBox>(sheets, "_gTextBoxAbbreviation").Text = "P";
+            Find<GSpinEdit>(sheets, "_gSpinEditSalary").EditValue = 2000m;
+            Ribbon(_main, "Save");
+            BO.EvaluationSheet sheet = Assert.Single(_zb.EvaluationSheet.Restore(), s => s.Name == name);
+            BO.EvaluationSheet previous = _zb.EvaluationSheet.RestoreByWeight(sheet.Weight.Value - 1);
+            Assert.Equal(new int?[] { 100, sheet.From - 1 }, new[] { sheet.To, previous.To });
             Select<BO.EvaluationSheet>(sheets, s => s.ID == sheet.ID);
             When<LORLARIA.FM.N000.Base.WinForms.Controls.FDefaultConfirmDelete>(f => f.DialogResult = DialogResult.OK);
             Ribbon(_main, "Delete");
             Assert.Null(_zb.EvaluationSheet.Restore(sheet.ID));
+            previous.To = 100;
+            Saved(_zb.EvaluationSheet.Save(previous));
         }
 
         [Fact]

@@ -77,6 +77,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.AdvancedLevel
             // Refresh is not among the allowed actions, so after a save OnSave reloads the list
             // itself. The caption array below follows the order of the InitColumns names.
             base.DataManager.AllowedActions = ControlActionType.Create |
+                                              ControlActionType.Save |
                                               ControlActionType.Restore |
                                               ControlActionType.Search;
 
@@ -103,7 +104,12 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.AdvancedLevel
         ///<summary> Obsługa tworzenia nowego obiektu biznesowego. </summary>
         protected override LORLARIA.ZB.N1200.ELearning.BL.BO.AdvancedLevel OnCreate(GDataManagerArgs Args)
         {
-            return null;
+            // Stored at once as the last level, its ranges ending at 100 as the last one's do, so the
+            // details show it by its ID and Save gives it its name and the starts of its ranges.
+            LORLARIA.ZB.N1200.ELearning.BL.BO.AdvancedLevel advancedLevel = BLZSBELearning.AdvancedLevel.New();
+            advancedLevel.Weight = BLZSBELearning.AdvancedLevel.Count() + 1;
+            advancedLevel.To = advancedLevel.ChangeTo = 100;
+            return BLZSBELearning.AdvancedLevel.Save(advancedLevel).Success ? advancedLevel : null;
         }
 
         /// <summary> Operacja przywrócenia obiektu.</summary>

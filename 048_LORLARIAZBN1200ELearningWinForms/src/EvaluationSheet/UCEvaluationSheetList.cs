@@ -120,8 +120,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.EvaluationSheet
         protected override void InitAll()
         {
             base.InitAll();
-            // Flags are combined bitwise; only these four actions are offered on this list.
-            DataManager.AllowedActions = ControlActionType.Add | ControlActionType.Restore | ControlActionType.Remove | ControlActionType.Search;
+            // Flags are combined bitwise; only these five actions are offered on this list.
+            DataManager.AllowedActions = ControlActionType.Add | ControlActionType.Save | ControlActionType.Restore | ControlActionType.Remove | ControlActionType.Search;
             DataManager.InitColumns(new[] { "ID", "Name", "VirtualSalary", "From", "To" });
             // Captions are matched to columns by position, so this array must keep the same order
             // and count, five, as InitColumns above.
@@ -154,7 +154,12 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.EvaluationSheet
         /// <returns></returns>
         protected override BL.BO.EvaluationSheet OnCreate(GDataManagerArgs Args)
         {
-            return null;
+            // Stored at once as the last sheet, its band ending at 100 as the last one's does, so the
+            // details show it by its ID and Save gives it its name and the start of its band.
+            BL.BO.EvaluationSheet evaluationSheet = BLZSBELearning.EvaluationSheet.New();
+            evaluationSheet.Weight = BLZSBELearning.EvaluationSheet.Count() + 1;
+            evaluationSheet.To = 100;
+            return BLZSBELearning.EvaluationSheet.Save(evaluationSheet).Success ? evaluationSheet : null;
         }
 
         /// <summary>

@@ -220,6 +220,17 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CategorySearchWithTheDialogsDefaultsListsCategoriesOfEveryType()
+        {
+            ELearningBL.BO.Categorization category = _bl.Categorizatoin.Create(ELearningBL.Dictionary.CategoryType.Branch, Unique("Dział "));
+            MainWindow main = Open();
+            var categories = Show<GM.Categorization.UCCategoryList>(main, "E-learning", "Kategorie");
+            When<GM.Categorization.FSearchCategory>(f => Find<Button>(f, "_gButtonOK").PerformClick());
+            Ribbon(main, "Search");
+            Assert.Contains(category.ID, Rows<GM.Categorization.CategoryView>(categories.WindowsFormsControl).Select(v => v.Source.ID));
+        }
+
+        [Fact]
         public void ExerciseIsCreatedFromItsListAndItsOrderAndTextWithGapsAreWrittenSavedAndReadBack()
         {
             MainWindow main = Open();

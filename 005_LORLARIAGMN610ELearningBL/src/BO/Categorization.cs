@@ -134,7 +134,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
 				}
 				set
 				{
-					this.TypeID = (int)value;
+					this.TypeID = (int?)value;
 				}
 			}
 		}

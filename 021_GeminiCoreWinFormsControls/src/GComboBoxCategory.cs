@@ -250,7 +250,7 @@ namespace Gemini.Core.WinForms.Controls
                     if (_dalCategorization.Create(sel))
                     {
                         this.LoadValues();
-                        this.SelectedItem = sel;
+                        this.Value = sel.ID;
                     }
                     return sel;
                 }

@@ -166,7 +166,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedPickedListedAndOfferedForRemovalOnceUnused()
+        public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedSavedWithTheCourseListedAndOfferedForRemovalOnceUnused()
         {
             MainWindow main = Open();
             Control options = Show<IControl>(main, "E-learning", "Opcje modułu").WindowsFormsControl;
@@ -193,11 +193,6 @@ namespace Enterprise.Tests
             Ribbon(main, "Save");
             var category = (ELearningBL.BO.Categorization)_bl.Categorizatoin.RestoreByValue((int)ELearningBL.Dictionary.CategoryType.Branch, branch);
             Assert.NotNull(category);
-
-            // Picked from the list (which now holds it) and saved with the course.
-            combo.SelectedIndex = combo.Properties.Items.Cast<Gemini.Core.BL.Interface.ICategorizationBO>().ToList().FindIndex(c => c.ID == category.ID);
-            Find<GCheckBox>((Control)courses.ControlList[0], "_gCheckBoxIsActive").Checked = false;
-            Ribbon(main, "Save");
             Assert.Equal(category.ID, _bl.Course.Restore(course.ID).BranchID);
 
             var categories = Show<GM.Categorization.UCCategoryList>(main, "E-learning", "Kategorie");

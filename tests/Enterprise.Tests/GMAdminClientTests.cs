@@ -260,6 +260,23 @@ namespace Enterprise.Tests
             Assert.Equal("<p>Ala ma [@kota#psa].</p>", All(All(details).OfType<GM.Exercise.UCTabExerciseContent>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml);
         }
 
+        [Fact]
+        public void SentenceExerciseIsSavedWhileItsContentTabShows()
+        {
+            ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.ComboBox_Section;
+            exercise.Title = Unique("Zdania ");
+            _bl.Exercise.Save(exercise);
+
+            MainWindow main = Open();
+            Control details = Exercise(main, exercise.Title);
+            Tab(details, 1);
+            All(All(details).OfType<GM.Exercise.Components.UCCommonBoxPanel>().First()).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "kot";
+            Ribbon(main, "Save");
+
+            Assert.Equal(new[] { "kot" }, _bl.Exercise.Restore(exercise.ID).XML.SelectNodes("//COMMON_BOX/BOX").Cast<System.Xml.XmlNode>().Select(b => b.InnerText));
+        }
+
         /// <summary>
         /// The exercise list found by the exercise's title, and the details it shows.
         /// </summary>

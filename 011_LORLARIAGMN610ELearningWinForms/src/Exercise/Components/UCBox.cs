@@ -248,11 +248,13 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components {
 			SizeF size = new SizeF();
 			size = e.Graphics.MeasureString(Text, Font);
 			// Adds 25 pixels of room for the button beside the text; for example, text measuring
-			// 120 wide gives an editor width of 145 when the starting width is smaller.
+			// 120 wide gives an editor width of at least 145 when the starting width is smaller.
+			// The editor fills its cell, so its least width is set: a width the layout puts back
+			// would paint and lay it out again without end.
 			if (_initialWidth < (int)size.Width + 25) {
-				_gTextBox.Width = (int)size.Width + 25;
+				_gTextBox.MinimumSize = new Size((int)size.Width + 25, _gTextBox.MinimumSize.Height);
 			} else {
-				_gTextBox.Width = _initialWidth;
+				_gTextBox.MinimumSize = new Size(_initialWidth, _gTextBox.MinimumSize.Height);
 			}
 		}
 

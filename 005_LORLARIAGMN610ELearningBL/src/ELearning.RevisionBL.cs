@@ -38,8 +38,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 DateTime? dateRevision = null;
 
                
-                // Restore always returns null here, so this method always returns null.
-                Config configCourse = Config.Restore(User);
+                Config configCourse = Config.Restore(this.BLP, User);
 
                 if (configCourse != null && Points != null && MaxPoints != null && Loop != null)
                 {
@@ -209,9 +208,19 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     get { return _MaxRevisionPerDay; }
                 }
 
-                public static Config Restore(IUser User)
+                /// <summary>
+                /// The revision configuration of the user as a GM student; a user with no student
+                /// record gets one without a daily cap.
+                /// </summary>
+                public static Config Restore(ELearning BL, IUser User)
                 {
-                    return null;
+                    Config config = new Config();
+                    BO.Student student = new DAL.Student(BL).Restore(User);
+                    if (student != null)
+                    {
+                        config._MaxRevisionPerDay = student.MaxRevisionsPerDay;
+                    }
+                    return config;
                 }
 
             }

@@ -275,9 +275,33 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             }
             XML.Element.End();
         }
+        /// <summary>
+        /// The exercise due for revision on the day, drawn as LoadExercise draws one, with the IDs
+        /// the client goes on from; the "no more revisions" notice when none is due.
+        /// </summary>
         private void GetRevisionExercise(DateTime DateRevision)
         {
-           
+            long? contextObjectID, courseID, unitID, exerciseID;
+            if (!BLELearning.Revision.GetExerciseRevision(Environment.User, DateRevision, out contextObjectID, out courseID, out unitID, out exerciseID))
+            {
+                NoMoreRevision(DateRevision);
+                return;
+            }
+            BL.BO.Course course = BLELearning.Course.Restore(courseID);
+            BL.BO.Unit unit = BLELearning.Unit.Restore(unitID);
+            BL.BO.Exercise exercise = BLELearning.Exercise.Restore(exerciseID);
+            XmlDocument NewXMLDocument = BLELearning.Exercise.Render.Load(contextObjectID, course, unit, exercise, null, BL.Dictionary.ModeType.Revision, this.WebPageEngine.IsUserAuthorized);
+            NewXMLDocument = BLELearning.Exercise.Render.Menu(contextObjectID, course, unit, exercise, NewXMLDocument, BL.ELearning.ExerciseState.Load, false, BL.Dictionary.ModeType.Revision);
+            NewXMLDocument = BLELearning.Exercise.Render.Navigation(contextObjectID, course, unit, exercise, BL.Dictionary.ModeType.Revision, NewXMLDocument);
+            XML.Element.Start("ComponentXML");
+            XML.Element.Start("content");
+            XML.Element.WriteRawXML(NewXMLDocument.DocumentElement.OuterXml);
+            XML.Element.End();
+            XML.Element.Add<long?>("contextObjectID", contextObjectID);
+            XML.Element.Add<long?>("courseID", courseID);
+            XML.Element.Add<long?>("unitID", unitID);
+            XML.Element.Add<long?>("exerciseID", exerciseID);
+            XML.Element.End();
         }
         /// <summary>
         /// Builds a throwaway exercise of type IncorrectRevision with ID 0, so the notice goes

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
 using Xunit;
@@ -78,12 +79,12 @@ namespace Enterprise.Tests
         /// <summary>
         /// The player's call for the course's unit and an exercise (0 or 1), with the page as context.
         /// </summary>
-        private string Ajax(string Function, int Exercise, string Rest = "")
+        private string Ajax(string Function, int Exercise, string Rest = "", CookieContainer Cookies = null)
         {
             Course course = _course.Value;
             return _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>" + Function + "</FunctionName>" +
                 "<CourseID>" + course.Value.ID + "</CourseID><UnitID>" + course.Unit.ID + "</UnitID><ExerciseID>" + course.Exercises[Exercise].ID +
-                "</ExerciseID><ContextObjectID>" + course.Page.ID + "</ContextObjectID>" + Rest + "</Request>");
+                "</ExerciseID><ContextObjectID>" + course.Page.ID + "</ContextObjectID>" + Rest + "</Request>", Cookies: Cookies);
         }
 
         [Fact]
@@ -133,6 +134,32 @@ namespace Enterprise.Tests
                 + "\" exerciseId=\"" + course.Exercises[0].ID + "\" unitId=\"" + course.Unit.ID + "\"", menu);
             Assert.Contains("<EXERCISE version=\"2\" exerciseType=\"100\"><EXERCISE_TEXT>", revision);
             Assert.Contains("Brak dalszyk zaplanowanych powtórek na dzień dzisiejszy", revision);
+        }
+
+        [Fact]
+        public void AnExerciseCheckedBySignedInLearnerIsDueForRevisionOnTheDayItsScoreGives()
+        {
+            Course course = _course.Value;
+            LORLARIA.FM.N001.Account.BL.Account account = new TestEnvironment().Account;
+            LORLARIA.FM.N001.Account.BL.BO.User user = account.User.New();
+            user.Name = "Jan";
+            user.Surname = "Kowalski";
+            user.Login = AdminClient.Unique("jan");
+            user.Email = user.Login + "@test.example";
+            user.Password = "haslo";
+            Assert.True(account.User.Save(user).Success);
+            CookieContainer cookies = new CookieContainer();
+            // Signed in on the site through its account page (any account logs in there).
+            _site.Request("/zb/konto.html?login_op=1&login_name=" + user.Login + "&login_password=haslo", Cookies: cookies);
+
+            Ajax("checkExercise", 1, "<CHECK_EXERCISE><BOX id=\"1\" answerID=\"5\" /></CHECK_EXERCISE>", cookies);
+            // A full score on the first check: due in two days.
+            string due = Ajax("getRevisionExercise", 0, "<DateRevision>" + DateTime.Today.AddDays(2).ToString("yyyy-MM-dd") + "</DateRevision>", cookies);
+            string none = Ajax("getRevisionExercise", 0, "<DateRevision>" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "</DateRevision>", cookies);
+
+            Assert.Contains("kota1", due);
+            Assert.Contains("<exerciseID>" + course.Exercises[1].ID + "</exerciseID>", due);
+            Assert.Contains("zostały przerobione", none);
         }
     }
 }

@@ -166,7 +166,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedPickedListedAndOfferedForRemovalOnceUnused()
+        public void OptionsMakeBranchesDynamicSoATypedBranchIsCreatedSavedWithTheCourseListedAndOfferedForRemovalOnceUnused()
         {
             MainWindow main = Open();
             Control options = Show<IControl>(main, "E-learning", "Opcje modułu").WindowsFormsControl;
@@ -193,11 +193,6 @@ namespace Enterprise.Tests
             Ribbon(main, "Save");
             var category = (ELearningBL.BO.Categorization)_bl.Categorizatoin.RestoreByValue((int)ELearningBL.Dictionary.CategoryType.Branch, branch);
             Assert.NotNull(category);
-
-            // Picked from the list (which now holds it) and saved with the course.
-            combo.SelectedIndex = combo.Properties.Items.Cast<Gemini.Core.BL.Interface.ICategorizationBO>().ToList().FindIndex(c => c.ID == category.ID);
-            Find<GCheckBox>((Control)courses.ControlList[0], "_gCheckBoxIsActive").Checked = false;
-            Ribbon(main, "Save");
             Assert.Equal(category.ID, _bl.Course.Restore(course.ID).BranchID);
 
             var categories = Show<GM.Categorization.UCCategoryList>(main, "E-learning", "Kategorie");
@@ -217,6 +212,17 @@ namespace Enterprise.Tests
             When<GM.Categorization.FRemoveCategory>(f => { asked = true; Find<Button>(f, "_buttonOK").PerformClick(); });
             Assert.True(details.Remove());
             Assert.True(asked);
+        }
+
+        [Fact]
+        public void CategorySearchWithTheDialogsDefaultsListsCategoriesOfEveryType()
+        {
+            ELearningBL.BO.Categorization category = _bl.Categorizatoin.Create(ELearningBL.Dictionary.CategoryType.Branch, Unique("Dział "));
+            MainWindow main = Open();
+            var categories = Show<GM.Categorization.UCCategoryList>(main, "E-learning", "Kategorie");
+            When<GM.Categorization.FSearchCategory>(f => Find<Button>(f, "_gButtonOK").PerformClick());
+            Ribbon(main, "Search");
+            Assert.Contains(category.ID, Rows<GM.Categorization.CategoryView>(categories.WindowsFormsControl).Select(v => v.Source.ID));
         }
 
         [Fact]
@@ -252,6 +258,23 @@ namespace Enterprise.Tests
             details = Exercise(main, exercise.Title + " 2");
             Tab(details, 1);
             Assert.Equal("<p>Ala ma [@kota#psa].</p>", All(All(details).OfType<GM.Exercise.UCTabExerciseContent>().First()).OfType<MSDN.Html.Editor.HtmlEditorControl>().First().InnerHtml);
+        }
+
+        [Fact]
+        public void SentenceExerciseIsSavedWhileItsContentTabShows()
+        {
+            ELearningBL.BO.Exercise exercise = _bl.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.ComboBox_Section;
+            exercise.Title = Unique("Zdania ");
+            _bl.Exercise.Save(exercise);
+
+            MainWindow main = Open();
+            Control details = Exercise(main, exercise.Title);
+            Tab(details, 1);
+            All(All(details).OfType<GM.Exercise.Components.UCCommonBoxPanel>().First()).OfType<DevExpress.XtraEditors.ButtonEdit>().First().Text = "kot";
+            Ribbon(main, "Save");
+
+            Assert.Equal(new[] { "kot" }, _bl.Exercise.Restore(exercise.ID).XML.SelectNodes("//COMMON_BOX/BOX").Cast<System.Xml.XmlNode>().Select(b => b.InnerText));
         }
 
         /// <summary>

@@ -20,17 +20,17 @@ namespace Enterprise.Tests
     public class SiteAdminClientTests : AdminClient
     {
         [Theory]
-        [InlineData("LORLARIA.ZB.1201.BaseCMS.StaticPage.WinForms", 1201001)]
-        [InlineData("LORLARIA.ZB.1201.BaseCMS.Folder.WinForms", 1201002)]
-        [InlineData("LORLARIA.IS.1000.BaseCMS.StaticPage.WinForms", 1000001)]
-        [InlineData("LORLARIA.IS.1000.BaseCMS.Folder.WinForms", 1000002)]
-        [InlineData("LORLARIA.MS.1503.StaticPage.WinForms", 1503001)]
-        [InlineData("LORLARIA.MS.1503.Folder.WinForms", 1503002)]
-        [InlineData("LORLARIA.QO.1400.BaseCMS.StaticPage.WinForms", 1400001)]
-        [InlineData("LORLARIA.QO.1400.BaseCMS.Folder.WinForms", 1400002)]
-        [InlineData("LORLARIA.TL.1502.CydaDor.StaticPage.WinForms", 1502001)]
-        [InlineData("LORLARIA.TL.1502.CydaDor.Folder.WinForms", 1502002)]
-        public void TheVariantsPagesAreCreatedEditedSavedAndListedUnderItsClient(string PlugIn, long ClientID)
+        [InlineData("LORLARIA.ZB.1201.BaseCMS.StaticPage.WinForms", 1201001, "Strony statyczne (ZB 1201)", "Strony statyczne", "Strona statyczna")]
+        [InlineData("LORLARIA.ZB.1201.BaseCMS.Folder.WinForms", 1201002, "Foldery (ZB 1201)", "Foldery", "Folder")]
+        [InlineData("LORLARIA.IS.1000.BaseCMS.StaticPage.WinForms", 1000001, "Strony statyczne (IS 1000)", "Strony statyczne", "Strona statyczna")]
+        [InlineData("LORLARIA.IS.1000.BaseCMS.Folder.WinForms", 1000002, "Foldery (IS 1000)", "Foldery", "Folder")]
+        [InlineData("LORLARIA.MS.1503.StaticPage.WinForms", 1503001, "Strony statyczne (MS 1503)", "Strony statyczne", "Strona statyczna")]
+        [InlineData("LORLARIA.MS.1503.Folder.WinForms", 1503002, "Foldery (MS 1503)", "Foldery", "Folder")]
+        [InlineData("LORLARIA.QO.1400.BaseCMS.StaticPage.WinForms", 1400001, "Strony statyczne (QO 1400)", "Strony statyczne", "Strona statyczna")]
+        [InlineData("LORLARIA.QO.1400.BaseCMS.Folder.WinForms", 1400002, "Foldery (QO 1400)", "Foldery", "Folder")]
+        [InlineData("LORLARIA.TL.1502.CydaDor.StaticPage.WinForms", 1502001, "Strony statyczne (TL 1502)", "Strony statyczne", "Strona statyczna")]
+        [InlineData("LORLARIA.TL.1502.CydaDor.Folder.WinForms", 1502002, "Foldery (TL 1502)", "Foldery", "Folder")]
+        public void TheVariantsPagesAreCreatedEditedSavedAndListedUnderItsClient(string PlugIn, long ClientID, string Menu, string List, string Client)
         {
             Environment environment = LogIn("admin", "admin");
             MainWindow main = Open(environment);
@@ -47,12 +47,14 @@ namespace Enterprise.Tests
             environment.WindowsHandler.Show(PlugIn, new AccessDescription(102), new Param(ShowMode.View) { ClientID = ClientID });
             Application.DoEvents();
             Control edit = main.SelectedControl.WindowsFormsControl;
+            // The tabs read the variant's translations: the editor its client's name, the list its menu entry's caption.
+            Assert.StartsWith(Client + " ", edit.Parent.Text);
             Find<GTextBox>(edit, "_gTextBoxTitle").Text = title + " 2";
             Ribbon(main, "Save");
 
-            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(i => i.Text == PlugIn).DropDownItems[0].PerformClick();
-            Application.DoEvents();
-            IList<StaticPageView> rows = Rows<StaticPageView>(main.SelectedControl.WindowsFormsControl);
+            Control list = Show<IControl>(main, Menu, List).WindowsFormsControl;
+            Assert.Equal(List, list.Parent.Text);
+            IList<StaticPageView> rows = Rows<StaticPageView>(list);
             Assert.All(rows, r => Assert.Equal(ClientID, r.ClientID));
             Assert.Contains(rows, r => r.Title == title + " 2");
         }

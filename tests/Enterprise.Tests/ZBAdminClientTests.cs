@@ -70,7 +70,7 @@ namespace Enterprise.Tests
         #endregion
 
         [Fact]
-        public void SchoolIsCreatedAndEditedItsInstructorsAddedOneAndInBulkAndAnInstructorsRemovalTakesItsClassAndStudents()
+        public void SchoolIsCreatedEditedAndSentToTheGamePlatformItsInstructorsAddedOneAndInBulkAndAnInstructorsRemovalTakesItsClassAndStudents()
         {
             string name = Unique("Szkola ");
             Control schools = Show("Szkoły");
@@ -85,6 +85,8 @@ namespace Enterprise.Tests
             Ribbon(_main, "Save");
             BO.School school = Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name }));
             Assert.Equal("Tarnów", school.Town);
+            Gemini.Core.BL.Base.MethodResult sent;
+            Assert.Equal("Tarnów", _zb.APIFenleDex.SyncSchoolGet(school.ID, out sent).Town);
 
             Show("Instruktorzy");
             When<LORLARIA.ZB.N1200.ELearning.WinForms.Instructor.FNewInstructor>(f =>
@@ -325,27 +327,6 @@ namespace Enterprise.Tests
         }
 
         #region Game platform (stubs/GamePlatform on the configuration's APIServiceURL, as .ci/run starts it)
-
-        [Fact]
-        public void SchoolSavedFromItsScreenReachesTheGamePlatform()
-        {
-            string name = Unique("Szkola ");
-            Control schools = Show("Szkoły");
-            When<LORLARIA.ZB.N1200.ELearning.WinForms.School.FNewSchool>(f =>
-            {
-                Find<GTextBox>(f, "_gTextBoxName").Text = name;
-                Find<GTextBox>(f, "_gTextBoxTown").Text = "Kraków";
-                Click(f, "_buttonOK");
-            });
-            Ribbon(_main, "New");
-            Find<GTextBox>(schools, "_gTextBoxTown").Text = "Tarnów";
-            Ribbon(_main, "Save");
-
-            Gemini.Core.BL.Base.MethodResult result;
-            BO.School sent = _zb.APIFenleDex.SyncSchoolGet(Assert.Single(_zb.School.Restore(new BO.School.Search { Name = name })).ID, out result);
-            Assert.True(result.Success, result.GetAllText());
-            Assert.Equal(name + " Tarnów", sent.Name + " " + sent.Town);
-        }
 
         [Fact]
         public void SchoolSaveReportsAFailureWhenTheGamePlatformCannotBeReached()

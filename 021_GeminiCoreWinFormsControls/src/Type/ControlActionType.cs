@@ -7,8 +7,8 @@ namespace Gemini.Core.WinForms.Controls.Type
     /// value. The names after Add are other spellings the screens use for the same actions. Add is
     /// a flag of its own that a screen offers as New (UserControl), so a list that allows Add offers
     /// New and one that leaves out Add alone (~Add) keeps New; Edit is editing the list: its rows are
-    /// added and saved, removing is Delete;
-    /// an entity object's editor (EntityObjectNew) saves it as well. The values are those a screen
+    /// added and saved, removing is Delete; an entity object's editor (EntityObjectNew) saves it as
+    /// well. The values are those a screen
     /// spells out (the site templates' list: Save, Delete, Refresh, RefreshCurrent and New).
     /// </summary>
     [Flags]

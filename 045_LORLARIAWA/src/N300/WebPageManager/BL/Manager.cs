@@ -1738,8 +1738,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                     {
                         if (WebPage.ID.HasValue)
                         {
-                            V_Result.SetSuccess = BLP.DAL.WebPage.Update(WebPage);
-                            UpdateIsComponentsValid(WebPage);
+                            V_Result.SetSuccess = UpdateIsComponentsValid(WebPage);
                         }
                         else
                         {
@@ -1760,7 +1759,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                 return V_Result;
             }
 
-            public void UpdateIsComponentsValid(WebPage WebPage)
+            public bool UpdateIsComponentsValid(WebPage WebPage)
             {
 
                 bool V_IsValid = true;
@@ -1798,7 +1797,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                 }
                 WebPage.IsComponentsValid = V_IsValid;
 
-                BLP.DAL.WebPage.Update(WebPage);
+                return BLP.DAL.WebPage.Update(WebPage);
 
             }
 

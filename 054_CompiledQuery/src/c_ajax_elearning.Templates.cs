@@ -109,10 +109,15 @@ public static partial class c_ajax_elearning {
         int view = function == "checkExercise" ? 1 : (function == "resolveExercise" ? 2 : 0);
         switch (type) {
             case "1": WriteView(runtime, node, view, eh, ei, ej); break;
-            case "4": WriteView(runtime, node, view, null, null, eg); break;
+            case "2": WriteBoxExercise(runtime, node, view, "OpenGap", true); break;
+            case "3": WriteBoxExercise(runtime, node, view, "MovingBox", true); break;
+            case "4": if (view == 2) { eg(runtime, node); } else { WriteBoxExercise(runtime, node, view, "ComboBox", false); } break;
+            case "5": WriteBoxExercise(runtime, node, view, "OpenGap", false); break;
+            case "6": WriteBoxExercise(runtime, node, view, "MovingBox", false); break;
             case "7": WriteView(runtime, node, view, ek, WriteOpenGapQuestionsChecked, WriteOpenGapQuestionsResolved); break;
             case "8": WriteView(runtime, node, view, WriteMovingBoxQuestions, eo, ep); break;
             case "9": WriteView(runtime, node, view, eq, er, QuestionsComboBox); break;
+            case "10": WriteText(runtime, node); break;
             case "11": WriteView(runtime, node, view, WriteExercise, WriteCheckedExercise, WriteResolvedExercise); break;
             case "12": WriteView(runtime, node, view, writeHTMLex_CorrectWrong, writeHTMLex_Correct, writeHTMLex_Resolved); break;
             case "13": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "7"); break;
@@ -121,6 +126,7 @@ public static partial class c_ajax_elearning {
             case "16": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "12"); break;
             case "17": SimpleSections(runtime, node); break;
             case "18": WriteView(runtime, node, view, de, df, dg); break;
+            case "19": WriteMatching(runtime, node, view); break;
             case "20": WriteView(runtime, node, view, db, dc, dd); break;
         }
     }
@@ -670,6 +676,276 @@ public static partial class c_ajax_elearning {
 
     #endregion
 
+    #region The section, text and matching exercises (types 2 to 6, 10 and 19)
+
+    /// <summary>
+    /// A section or text exercise in the layout of type 1 (a question div per SECTIONS/SECTION) or of
+    /// type 4 (one question div over EXERCISE_TEXT), its TEXT parts raw and its boxes in the view of
+    /// their family (ComboBox, OpenGap or MovingBox); the moving boxes' wrapper holds the parking
+    /// items of PARKING_BOX before the text when the exercise is solved. The view to solve ends with
+    /// the family's formatCheck, which sends the answers as 005's checker reads them.
+    /// </summary>
+    private static void WriteBoxExercise(XmlQueryRuntime runtime, XPathNavigator node, int view, string family, bool sections) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("div");
+        if (family == "MovingBox") {
+            WriteAttribute(output, "id", "containment-wrapper");
+            WriteAttribute(output, "class", "ui-droppable N610_" + family + (sections ? "_Section" : "_Text"));
+            if (view == 0) {
+                WriteParkingBoxes(runtime, node);
+            }
+        }
+        else {
+            WriteAttribute(output, "class", "N610_" + family + (sections ? "_Section" : "_Text"));
+        }
+        if (!sections) {
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "class", "N610_question");
+            WriteAttribute(output, "id", "question");
+        }
+        foreach (XPathNavigator part in sections ? ExerciseElements(runtime, node, 112, 113) : ExerciseElements(runtime, node, 108)) {
+            if (sections) {
+                output.WriteStartElementLocalName("div");
+                WriteAttribute(output, "class", "N610_question");
+                WriteAttribute(output, "id", "question_" + AttributeValue(runtime, part, 101));
+            }
+            NodeKindContentIterator children = default(NodeKindContentIterator);
+            for (children.Create(part, XPathNodeType.Element); children.MoveNext(); ) {
+                if (children.Current.LocalName == "TEXT") {
+                    output.WriteRaw(children.Current.Value);
+                }
+                else if (children.Current.LocalName == "BOX") {
+                    WriteBox(runtime, children.Current, view, family);
+                }
+            }
+            if (sections) {
+                output.WriteEndElement();
+            }
+        }
+        if (!sections) {
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+        if (view == 0) {
+            ag(runtime, family == "ComboBox" ? 0 : 1, 1);
+            output.WriteStartElementLocalName("script");
+            WriteAttribute(output, "type", "text/javascript");
+            if (family == "ComboBox") {
+                output.WriteString("\n      function formatCheck(xml) {\n        xml.BeginNode(\"CHECK_EXERCISE\");\n          $(\"select[id ^= 'cb_']\").each(function() {\n            xml.BeginNode(\"BOX\");\n              xml.Attrib(\"id\", $(this).attr(\"id\").substr(3));\n              xml.Attrib(\"answerID\", $(this).val());\n            xml.EndNode();\n          });\n        xml.EndNode();\n        return xml;\n      }\n      $(\".N610_samesize\").setEqualSizes();\n    ");
+            }
+            else if (family == "OpenGap") {
+                output.WriteString("\n      function formatCheck(xml) {\n        xml.BeginNode(\"CHECK_EXERCISE\");\n          $(\"input[id ^= 'in_']\").each(function() {\n            xml.BeginNode(\"BOX\");\n              xml.Attrib(\"id\", $(this).attr(\"id\").substr(3));\n              xml.CDATANodeValue($(this).val());\n            xml.EndNode();\n          });\n        xml.EndNode();\n        return xml;\n      }\n      setup_Questions_OpenGap();\n    ");
+            }
+            else {
+                output.WriteString("\n      function formatCheck(xml) {\n        xml.BeginNode(\"CHECK_EXERCISE\");\n          $(\"input[id ^= 'hin_']\").each(function() {\n            xml.BeginNode(\"BOX\");\n              xml.Attrib(\"id\", $(this).attr(\"id\").substr(4));\n              xml.Attrib(\"answerID\", $(this).val());\n            xml.EndNode();\n          });\n        xml.EndNode();\n        return xml;\n      }\n      jQuery(document).ready(function($) {\n        setup_Questions_MovingBox();\n      });\n    ");
+            }
+            output.WriteEndElement();
+        }
+    }
+
+    /// <summary>
+    /// A box of the family in the view: to solve, the drop-down of type 1 (cb_ and an option per
+    /// VALUE), the open gap of type 7 (in_) or the drop place of type 8 (divDrop_, in_ and the hidden
+    /// hin_ the dragged item's id goes into); checked, the box's text marked correct or incorrect by
+    /// its isAnswerCorrect; resolved, the box's text marked resolved.
+    /// </summary>
+    private static void WriteBox(XmlQueryRuntime runtime, XPathNavigator box, int view, string family) {
+        XmlQueryOutput output = runtime.Output;
+        string id = AttributeValue(runtime, box, 101);
+        string sizes = calculate_width(runtime).Value + " " + calculate_height(runtime).Value;
+        output.WriteStartElementLocalName("div");
+        if (view == 0 && family == "MovingBox") {
+            WriteAttribute(output, "id", "divDrop_" + id);
+        }
+        WriteAttribute(output, "class", view == 0 ? "N610_inlineElement N610_elementNormal" + (family == "MovingBox" ? " N610_movingBoxFont droppable ui-droppable" : "")
+            : (view == 2 ? "N610_inlineElement N610_elementResolved" : (XsltConvert.ToDouble(AttributeValue(runtime, box, 105)) == 1 ? "N610_elementCorrect" : "N610_elementIncorrect") + " N610_inlineElement")
+            + (family == "ComboBox" ? " N610_dropdown" : (family == "MovingBox" ? " N610_movingBoxFont" : "")));
+        if (view == 0 && family == "MovingBox") {
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "id", "in_" + id);
+            WriteAttribute(output, "class", "N610_fhw N610_samesize " + sizes);
+            ai(runtime, box, "-moz-box-sizing: border-box;");
+            output.WriteRaw("&nbsp;");
+            output.WriteEndElement();
+            output.WriteStartElementLocalName("input");
+            WriteAttribute(output, "type", "hidden");
+            WriteAttribute(output, "value", "");
+            WriteAttribute(output, "id", "hin_" + id);
+            output.WriteEndElement();
+        }
+        else if (family == "OpenGap" && view != 0) {
+            output.WriteStartElementLocalName("input");
+            WriteAttribute(output, "type", "text");
+            WriteAttribute(output, "value", box.Value);
+            WriteAttribute(output, "id", "in_" + id);
+            WriteAttribute(output, "class", "N610_fhw");
+            WriteAttribute(output, "readonly", "readonly");
+            ai(runtime, box, "-moz-box-sizing: border-box;");
+            output.WriteEndElement();
+        }
+        else {
+            runtime.StartRtfConstruction(UtilsUri, out output);
+            if (view == 0 && family == "OpenGap") {
+                output.WriteStartElementLocalName("input");
+                WriteAttribute(output, "type", "text");
+                WriteAttribute(output, "id", "in_" + id);
+                WriteAttribute(output, "value", "");
+                WriteAttribute(output, "class", "N610_fhw N610_samesize " + sizes);
+                aj(runtime, box, "-moz-box-sizing: border-box;");
+            }
+            else if (view == 0) {
+                output.WriteStartElementLocalName("select");
+                WriteAttribute(output, "id", "cb_" + id);
+                WriteAttribute(output, "class", "N610_fw N610_samesize msDropdown " + calculate_width(runtime).Value);
+                aj(runtime, box, "");
+                output.WriteStartElementLocalName("option");
+                WriteAttribute(output, "value", "0");
+                WriteAttribute(output, "selected", "true");
+                output.WriteString("Wybierz");
+                output.WriteEndElement();
+                ElementContentIterator values = default(ElementContentIterator);
+                for (values.Create(box, runtime.GetAtomizedName(118), runtime.GetAtomizedName(1)); values.MoveNext(); ) {
+                    output.WriteStartElementLocalName("option");
+                    WriteAttribute(output, "value", AttributeValue(runtime, values.Current, 101));
+                    output.WriteString(values.Current.Value);
+                    output.WriteEndElement();
+                }
+            }
+            else {
+                output.WriteStartElementLocalName("div");
+                WriteAttribute(output, "id", (family == "ComboBox" ? "cb_" : "in_") + id);
+                WriteAttribute(output, "class", "N610_fhw");
+                ai(runtime, box, "-moz-box-sizing: border-box;");
+                output.WriteString(box.Value);
+                output.WriteRaw("&nbsp;");
+            }
+            output.WriteEndElement();
+            an(runtime, runtime.EndRtfConstruction(out output));
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>The moving boxes' parking items (PARKING_BOX/BOX) as type 8 writes them, then the breaker.</summary>
+    private static void WriteParkingBoxes(XmlQueryRuntime runtime, XPathNavigator node) {
+        XmlQueryOutput output = runtime.Output;
+        foreach (XPathNavigator item in ExerciseElements(runtime, node, 104, 100)) {
+            string id = AttributeValue(runtime, item, 101);
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "id", "divDrag_" + id);
+            WriteAttribute(output, "class", "N610_elementNormal N610_movingBoxDiv N610_movingBoxFont draggable ui-draggable");
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "id", "divVal_" + id);
+            WriteAttribute(output, "class", "N610_fhw N610_samesize " + calculate_width(runtime).Value + " " + calculate_height(runtime).Value);
+            ai(runtime, item, "-moz-box-sizing: border-box;");
+            output.WriteString(item.Value);
+            output.WriteEndElement();
+            output.WriteEndElement();
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "style", "width:5px;float:left;height:30px;");
+            output.WriteStartComment();
+            output.WriteEndComment();
+            output.WriteEndElement();
+        }
+        output.WriteStartElementLocalName("div");
+        WriteAttribute(output, "class", "N610_breaker");
+        output.WriteStartComment();
+        output.WriteEndComment();
+        output.WriteRaw("&nbsp;");
+        output.WriteEndElement();
+    }
+
+    /// <summary>The plain text of the exercise (type 10, the same in every view).</summary>
+    private static void WriteText(XmlQueryRuntime runtime, XPathNavigator node) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("div");
+        WriteAttribute(output, "class", "N610_Text");
+        output.WriteStartElementLocalName("div");
+        WriteAttribute(output, "class", "N610_question");
+        WriteAttribute(output, "id", "question");
+        foreach (XPathNavigator text in ExerciseElements(runtime, node, 108)) {
+            output.WriteRaw(text.Value);
+        }
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The matching exercise after c_apimobile's: the left sections (MATCHING/MATCHING_LEFT) to drag,
+    /// each with the hidden hin_ its chosen right section's id goes into, beside the right sections
+    /// (MATCHING_RIGHT). To solve, formatCheck sends a SECTION per left section with that id as
+    /// answerID; checked, each left section is marked correct or incorrect and its hidden value is
+    /// its answerID and isAnswerCorrect; resolved, the same with the right answers, marked resolved.
+    /// </summary>
+    private static void WriteMatching(XmlQueryRuntime runtime, XPathNavigator node, int view) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("div");
+        WriteAttribute(output, "id", "containment-wrapper");
+        WriteAttribute(output, "class", "N610_Matching");
+        output.WriteStartElementLocalName("div");
+        WriteAttribute(output, "id", "drawing-wrapper");
+        output.WriteStartComment();
+        output.WriteEndComment();
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("table");
+        WriteAttribute(output, "width", "100%");
+        output.WriteStartElementLocalName("tr");
+        for (int side = 115; side <= 116; side++) {
+            output.WriteStartElementLocalName("td");
+            output.WriteStartElementLocalName("div");
+            WriteAttribute(output, "id", side == 115 ? "left_sentences" : "right_sentences");
+            WriteAttribute(output, "class", side == 115 ? "N610_fleft" : "N610_fright");
+            foreach (XPathNavigator section in ExerciseElements(runtime, node, 114, side, 113)) {
+                string id = AttributeValue(runtime, section, 101);
+                output.WriteStartElementLocalName("div");
+                WriteAttribute(output, "id", (side == 115 ? "SENTENCE_LEFT_" : "SENTENCE_RIGHT_") + id);
+                WriteAttribute(output, "class", (side == 116 ? "N610_fhw droppable N610_droppableMatching N610_elementNormal"
+                    : "N610_fhw draggable N610_draggableMatching " + (view == 0 ? "N610_elementNormal" : (view == 2 ? "N610_elementResolved" : (XsltConvert.ToDouble(AttributeValue(runtime, section, 105)) == 1 ? "N610_elementCorrect" : "N610_elementIncorrect"))))
+                    + (view == 0 ? " " + calculate_width(runtime).Value + " " + calculate_height(runtime).Value : ""));
+                if (side == 115) {
+                    al(runtime, section, "");
+                }
+                else {
+                    am(runtime, section, "");
+                }
+                runtime.StartRtfConstruction(UtilsUri, out output);
+                output.WriteStartElementLocalName("table");
+                WriteAttribute(output, "class", "N610_matchingTable");
+                WriteAttribute(output, "cellpadding", "0");
+                WriteAttribute(output, "cellspacing", "0");
+                output.WriteStartElementLocalName("tr");
+                output.WriteStartElementLocalName("td");
+                output.WriteRaw(section.Value);
+                output.WriteEndElement();
+                output.WriteEndElement();
+                output.WriteEndElement();
+                an(runtime, runtime.EndRtfConstruction(out output));
+                output.WriteEndElement();
+                if (side == 115) {
+                    output.WriteStartElementLocalName("input");
+                    WriteAttribute(output, "type", "hidden");
+                    WriteAttribute(output, "value", view == 0 ? "" : AttributeValue(runtime, section, 117) + "_" + AttributeValue(runtime, section, 105));
+                    WriteAttribute(output, "id", "hin_" + id);
+                    output.WriteEndElement();
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("script");
+        WriteAttribute(output, "type", "text/javascript");
+        if (view == 0) {
+            output.WriteString("\n      function formatCheck(xml) {\n        xml.BeginNode(\"CHECK_EXERCISE\");\n        $(\"input[id ^= 'hin_']\").each(function() {\n          xml.BeginNode(\"SECTION\");\n            xml.Attrib(\"id\", $(this).attr(\"id\").substring($(this).attr(\"id\").lastIndexOf(\"_\")+1));\n            xml.Attrib(\"answerID\", $(this).val());\n          xml.EndNode();\n        });\n        xml.EndNode();\n        return xml;\n      }");
+        }
+        output.WriteString("\n      jQuery(document).ready(function($) {\n        setup_Matching(" + (view == 0 ? "true" : "false") + ",false," + cw(runtime).Value + ");\n      });\n    ");
+        output.WriteEndElement();
+        ah(runtime, node);
+    }
+
+    #endregion
+
     #region Helpers
 
     private static void WriteAttribute(XmlQueryOutput output, string name, string value) {
@@ -692,6 +968,25 @@ public static partial class c_ajax_elearning {
             ElementContentIterator elements = default(ElementContentIterator);
             for (elements.Create(documents.Current, runtime.GetAtomizedName(element), runtime.GetAtomizedName(1)); elements.MoveNext(); ) {
                 yield return elements.Current;
+            }
+        }
+    }
+
+    /// <summary>Each /Data/EXERCISE/{path}, in document order.</summary>
+    private static IEnumerable<XPathNavigator> ExerciseElements(XmlQueryRuntime runtime, XPathNavigator node, params int[] path) {
+        IEnumerable<XPathNavigator> elements = RootElements(runtime, node, 5);
+        foreach (int name in path) {
+            elements = ChildElements(runtime, elements, name);
+        }
+        return elements;
+    }
+
+    /// <summary>Each child {name} of the parents, in document order.</summary>
+    private static IEnumerable<XPathNavigator> ChildElements(XmlQueryRuntime runtime, IEnumerable<XPathNavigator> parents, int name) {
+        foreach (XPathNavigator parent in parents) {
+            ElementContentIterator children = default(ElementContentIterator);
+            for (children.Create(parent, runtime.GetAtomizedName(name), runtime.GetAtomizedName(1)); children.MoveNext(); ) {
+                yield return children.Current;
             }
         }
     }

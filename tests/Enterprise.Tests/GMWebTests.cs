@@ -19,11 +19,30 @@ namespace Enterprise.Tests
         {
             public ELearningBL.BO.Course Value;
             public ELearningBL.BO.Unit Unit;
-            public ELearningBL.BO.Exercise[] Exercises = new ELearningBL.BO.Exercise[2];
+            public ELearningBL.BO.Exercise[] Exercises = new ELearningBL.BO.Exercise[Types.Length];
             public WebPage Page;
         }
 
         private static readonly Lazy<Course> _course = new Lazy<Course>(NewCourse);
+
+        /// <summary>
+        /// The course's exercises: two with a word to drag into a text (differing in the word), moving
+        /// boxes in sections, drop-downs and open gaps in a text, and a matching, as the editor stores them.
+        /// </summary>
+        private static readonly ELearningBL.Dictionary.Exercise.Types[] Types = { ELearningBL.Dictionary.Exercise.Types.Text_MissingSection,
+            ELearningBL.Dictionary.Exercise.Types.Text_MissingSection, ELearningBL.Dictionary.Exercise.Types.MovingBox_Section,
+            ELearningBL.Dictionary.Exercise.Types.ComboBox_Text, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text, ELearningBL.Dictionary.Exercise.Types.Matching };
+
+        private static readonly string[] Contents = {
+            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota0]]></BOX></EXERCISE_TEXT>",
+            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota1]]></BOX></EXERCISE_TEXT>",
+            "<SECTIONS><SECTION id=\"10\"><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"11\" movingBoxID=\"12\"><![CDATA[kota]]></BOX></SECTION>" +
+                "<SECTION id=\"13\"><TEXT><![CDATA[Ola ma ]]></TEXT><BOX id=\"14\" movingBoxID=\"15\"><![CDATA[psa]]></BOX></SECTION></SECTIONS>",
+            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"21\"><VALUE id=\"22\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[kota]]></VALUE>" +
+                "<VALUE id=\"23\" isAnswerCorrect=\"False\" isAnswerCommon=\"False\"><![CDATA[psa]]></VALUE></BOX></EXERCISE_TEXT>",
+            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"31\"><VALUE id=\"32\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[kota]]></VALUE></BOX></EXERCISE_TEXT>",
+            "<MATCHING><MATCHING_LEFT><SECTION id=\"41\" answerID=\"44\"><![CDATA[kot]]></SECTION><SECTION id=\"42\" answerID=\"43\"><![CDATA[pies]]></SECTION></MATCHING_LEFT>" +
+                "<MATCHING_RIGHT><SECTION id=\"43\"><![CDATA[szczeka]]></SECTION><SECTION id=\"44\"><![CDATA[miauczy]]></SECTION></MATCHING_RIGHT></MATCHING>" };
 
         private readonly WebApplicationTests.Site _site;
 
@@ -46,16 +65,15 @@ namespace Enterprise.Tests
             plugIn.Course.Save(course.Value);
             plugIn.Unit.Save(course.Unit);
             plugIn.Course.UnitRelation.Add(course.Value, course.Unit);
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < Types.Length; i++)
             {
                 ELearningBL.BO.Exercise exercise = course.Exercises[i] = plugIn.Exercise.New();
-                exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
+                exercise.Type = Types[i];
                 exercise.Title = "Zadanie " + i;
                 exercise.ISO639_3 = "pol";
                 exercise.IsActive = true;
                 exercise.MaxPoints = 1;
-                exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE exerciseType=\"11\"><EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT>" +
-                    "<BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota" + i + "]]></BOX></EXERCISE_TEXT></EXERCISE>";
+                exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE exerciseType=\"" + (int)Types[i] + "\">" + Contents[i] + "</EXERCISE>";
                 plugIn.Exercise.Save(exercise);
                 plugIn.Unit.ExerciseRelation.Add(course.Unit, exercise);
             }
@@ -113,6 +131,77 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("kota0", wrong);
             Assert.Contains("N610_elementResolved\" style=\"-moz-box-sizing: border-box;\" id=\"in_1\">", resolved);
             Assert.Contains("<div>kota0</div>", resolved);
+        }
+
+        [Fact]
+        public void ASectionExerciseOfMovingBoxesLoadsIsCheckedRightAndWrongAndIsResolved()
+        {
+            string load = Ajax("loadExercise", 2);
+            string check = Ajax("checkExercise", 2, "<CHECK_EXERCISE><BOX id=\"11\" answerID=\"12\" /><BOX id=\"14\" answerID=\"12\" /></CHECK_EXERCISE>");
+            string resolved = Ajax("resolveExercise", 2);
+
+            Assert.Contains("<div id=\"divVal_15\" class=\"N610_fhw N610_samesize N610_calculate_width N610_calculate_height\" style=\"-moz-box-sizing: border-box;\">psa</div>", load);
+            Assert.Contains("<div class=\"N610_question\" id=\"question_13\">Ola ma <div id=\"divDrop_14\"", load);
+            Assert.Contains("<input type=\"hidden\" value=\"\" id=\"hin_14\" />", load);
+            Assert.Contains("id=\"question_10\">Ala ma <div class=\"N610_elementCorrect N610_inlineElement N610_movingBoxFont\">", check);
+            Assert.Contains("id=\"question_13\">Ola ma <div class=\"N610_elementIncorrect N610_inlineElement N610_movingBoxFont\">", check);
+            Assert.Contains("<div id=\"in_14\" class=\"N610_fhw\" style=\"-moz-box-sizing: border-box;\">kota&nbsp;</div>", check);
+            Assert.Contains("id=\"question_13\">Ola ma <div class=\"N610_inlineElement N610_elementResolved N610_movingBoxFont\">", resolved);
+            Assert.Contains("<div id=\"in_14\" class=\"N610_fhw\" style=\"-moz-box-sizing: border-box;\">psa&nbsp;</div>", resolved);
+        }
+
+        [Fact]
+        public void ATextExerciseOfDropDownsLoadsIsCheckedRightAndWrongAndIsResolved()
+        {
+            string load = Ajax("loadExercise", 3);
+            string right = Ajax("checkExercise", 3, "<CHECK_EXERCISE><BOX id=\"21\" answerID=\"22\" /></CHECK_EXERCISE>");
+            string wrong = Ajax("checkExercise", 3, "<CHECK_EXERCISE><BOX id=\"21\" answerID=\"23\" /></CHECK_EXERCISE>");
+            string resolved = Ajax("resolveExercise", 3);
+
+            Assert.Contains("<div class=\"N610_question\" id=\"question\">Ala ma <div class=\"N610_inlineElement N610_elementNormal\">", load);
+            Assert.Contains("<select id=\"cb_21\" class=\"N610_fw N610_samesize msDropdown N610_calculate_width\"><option value=\"0\" selected=\"true\">Wybierz</option>" +
+                "<option value=\"22\">kota</option><option value=\"23\">psa</option></select>", load);
+            Assert.Contains("$(\"select[id ^= 'cb_']\")", load);
+            Assert.Contains("<div class=\"N610_elementCorrect N610_inlineElement N610_dropdown\">", right);
+            Assert.Contains(">kota&nbsp;</div>", right);
+            Assert.Contains("<div class=\"N610_elementIncorrect N610_inlineElement N610_dropdown\">", wrong);
+            Assert.Contains(">psa&nbsp;</div>", wrong);
+            Assert.Contains("<div class=\"N610_inlineElement N610_elementResolved N610_dropdown\">", resolved);
+            Assert.Contains(">kota&nbsp;</div>", resolved);
+        }
+
+        [Fact]
+        public void ATextExerciseOfOpenGapsLoadsIsCheckedRightAndWrongAndIsResolved()
+        {
+            string load = Ajax("loadExercise", 4);
+            string right = Ajax("checkExercise", 4, "<CHECK_EXERCISE><BOX id=\"31\"><![CDATA[ Kota ]]></BOX></CHECK_EXERCISE>");
+            string wrong = Ajax("checkExercise", 4, "<CHECK_EXERCISE><BOX id=\"31\"><![CDATA[psa]]></BOX></CHECK_EXERCISE>");
+            string resolved = Ajax("resolveExercise", 4);
+
+            Assert.Contains("<input type=\"text\" id=\"in_31\" value=\"\" class=\"N610_fhw N610_samesize N610_calculate_width N610_calculate_height\"", load);
+            Assert.Contains("xml.CDATANodeValue($(this).val());", load);
+            Assert.Contains("<div class=\"N610_elementCorrect N610_inlineElement\"><input type=\"text\" value=\" Kota \" id=\"in_31\"", right);
+            Assert.Contains("<div class=\"N610_elementIncorrect N610_inlineElement\"><input type=\"text\" value=\"psa\" id=\"in_31\"", wrong);
+            Assert.Contains("<div class=\"N610_inlineElement N610_elementResolved\"><input type=\"text\" value=\"kota\" id=\"in_31\"", resolved);
+        }
+
+        [Fact]
+        public void AMatchingLoadsIsCheckedRightAndWrongAndIsResolved()
+        {
+            string load = Ajax("loadExercise", 5);
+            string check = Ajax("checkExercise", 5, "<CHECK_EXERCISE><SECTION id=\"41\" answerID=\"44\" /><SECTION id=\"42\" answerID=\"44\" /></CHECK_EXERCISE>");
+            string resolved = Ajax("resolveExercise", 5);
+
+            Assert.Contains("<div id=\"SENTENCE_LEFT_41\" class=\"N610_fhw draggable N610_draggableMatching N610_elementNormal", load);
+            Assert.Contains("<td>kot</td>", load);
+            Assert.Contains("<div id=\"SENTENCE_RIGHT_44\" class=\"N610_fhw droppable N610_droppableMatching N610_elementNormal", load);
+            Assert.Contains("<input type=\"hidden\" value=\"\" id=\"hin_41\" />", load);
+            Assert.Contains("xml.BeginNode(\"SECTION\");", load);
+            Assert.Contains("<div id=\"SENTENCE_LEFT_41\" class=\"N610_fhw draggable N610_draggableMatching N610_elementCorrect\">", check);
+            Assert.Contains("<div id=\"SENTENCE_LEFT_42\" class=\"N610_fhw draggable N610_draggableMatching N610_elementIncorrect\">", check);
+            Assert.Contains("<input type=\"hidden\" value=\"44_0\" id=\"hin_42\" />", check);
+            Assert.Contains("<div id=\"SENTENCE_LEFT_42\" class=\"N610_fhw draggable N610_draggableMatching N610_elementResolved\">", resolved);
+            Assert.Contains("<input type=\"hidden\" value=\"43_\" id=\"hin_42\" />", resolved);
         }
 
         [Fact]

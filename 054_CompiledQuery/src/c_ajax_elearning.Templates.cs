@@ -132,10 +132,7 @@ public static partial class c_ajax_elearning {
     }
 
     private static void WriteView(XmlQueryRuntime runtime, XPathNavigator node, int view, Action<XmlQueryRuntime, XPathNavigator> load, Action<XmlQueryRuntime, XPathNavigator> check, Action<XmlQueryRuntime, XPathNavigator> resolve) {
-        Action<XmlQueryRuntime, XPathNavigator> template = view == 1 ? check : (view == 2 ? resolve : load);
-        if (template != null) {
-            template(runtime, node);
-        }
+        (view == 1 ? check : (view == 2 ? resolve : load))(runtime, node);
     }
 
     #endregion

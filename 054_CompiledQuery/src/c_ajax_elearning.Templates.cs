@@ -755,7 +755,7 @@ public static partial class c_ajax_elearning {
             WriteAttribute(output, "id", "divDrop_" + id);
         }
         WriteAttribute(output, "class", view == 0 ? "N610_inlineElement N610_elementNormal" + (family == "MovingBox" ? " N610_movingBoxFont droppable ui-droppable" : "")
-            : (view == 2 ? "N610_inlineElement N610_elementResolved" : (XsltConvert.ToDouble(AttributeValue(runtime, box, 105)) == 1 ? "N610_elementCorrect" : "N610_elementIncorrect") + " N610_inlineElement")
+            : (view == 2 ? "N610_inlineElement " + Mark(runtime, box, view) : Mark(runtime, box, view) + " N610_inlineElement")
             + (family == "ComboBox" ? " N610_dropdown" : (family == "MovingBox" ? " N610_movingBoxFont" : "")));
         if (view == 0 && family == "MovingBox") {
             output.WriteStartElementLocalName("div");
@@ -820,6 +820,14 @@ public static partial class c_ajax_elearning {
             an(runtime, runtime.EndRtfConstruction(out output));
         }
         output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// The mark of a checked box or left section, correct where its isAnswerCorrect is 1 and incorrect
+    /// otherwise, or of a resolved one.
+    /// </summary>
+    private static string Mark(XmlQueryRuntime runtime, XPathNavigator node, int view) {
+        return view == 2 ? "N610_elementResolved" : (XsltConvert.ToDouble(AttributeValue(runtime, node, 105)) == 1 ? "N610_elementCorrect" : "N610_elementIncorrect");
     }
 
     /// <summary>The moving boxes' parking items (PARKING_BOX/BOX) as type 8 writes them, then the breaker.</summary>
@@ -896,7 +904,7 @@ public static partial class c_ajax_elearning {
                 output.WriteStartElementLocalName("div");
                 WriteAttribute(output, "id", (side == 115 ? "SENTENCE_LEFT_" : "SENTENCE_RIGHT_") + id);
                 WriteAttribute(output, "class", (side == 116 ? "N610_fhw droppable N610_droppableMatching N610_elementNormal"
-                    : "N610_fhw draggable N610_draggableMatching " + (view == 0 ? "N610_elementNormal" : (view == 2 ? "N610_elementResolved" : (XsltConvert.ToDouble(AttributeValue(runtime, section, 105)) == 1 ? "N610_elementCorrect" : "N610_elementIncorrect"))))
+                    : "N610_fhw draggable N610_draggableMatching " + (view == 0 ? "N610_elementNormal" : Mark(runtime, section, view)))
                     + (view == 0 ? " " + calculate_width(runtime).Value + " " + calculate_height(runtime).Value : ""));
                 if (side == 115) {
                     al(runtime, section, "");

@@ -39,3 +39,18 @@ $$;
 
 CREATE TRIGGER "PIFM001_WinFormsPlugin_AdministratorRights" AFTER INSERT ON "PIFM001_WinFormsPlugin"
     FOR EACH ROW EXECUTE FUNCTION "PIFM001_WinFormsPlugin_AdministratorRights"();
+
+-- The system's mail server (Konta -> Konfiguracja systemu -> Serwer poczty, client 1001): the local SMTP
+-- server on 127.0.0.1:25, which mails a new user his password; valid as the screen's save finds it
+-- (server, account, password, sender and port given), which lets the user list create users.
+INSERT INTO "PICM202_RepositoryString"("Value", "Name", "ClientID", "CreateUser", "CreateDate", "EditUser", "EditDate")
+SELECT v.value, v.name, 1001, 0, localtimestamp, 0, localtimestamp
+  FROM (VALUES ('Server', '127.0.0.1'), ('Adress', 'noreply@system.example'), ('Password', 'enterprise'),
+               ('From', 'noreply@system.example')) v(name, value);
+
+INSERT INTO "PICM202_RepositoryInt"("Value", "Name", "ClientID", "CreateUser", "CreateDate", "EditUser", "EditDate")
+VALUES (25, 'Port', 1001, 0, localtimestamp, 0, localtimestamp);
+
+INSERT INTO "PICM202_RepositoryBool"("Value", "Name", "ClientID", "CreateUser", "CreateDate", "EditUser", "EditDate")
+VALUES (false, 'IsSSL', 1001, 0, localtimestamp, 0, localtimestamp),
+       (true, 'IsEmailValid', 1001, 0, localtimestamp, 0, localtimestamp);

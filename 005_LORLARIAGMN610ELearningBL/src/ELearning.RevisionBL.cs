@@ -51,9 +51,9 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     {
                         if (configCourse.MaxRevisionPerDay.Value > 0)
                         {
-                            // Pushes the date one day later while the day already holds more
-                            // revisions than the daily cap; a day exactly at the cap is accepted.
-                            while (this.BLP.Statistic.Exercise.Count(User, dateRevision.Value) > configCourse.MaxRevisionPerDay)
+                            // Pushes the date one day later while the day already holds the
+                            // daily cap of revisions.
+                            while (this.BLP.Statistic.Exercise.Count(User, dateRevision.Value) >= configCourse.MaxRevisionPerDay)
                             {
                                 // Tenta no Mesmo Skill
                                 DayInterval++;

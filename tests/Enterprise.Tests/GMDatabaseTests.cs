@@ -82,6 +82,50 @@ namespace Enterprise.Tests
             Assert.Equal(2, plugIn.Statistic.ExerciseCheck.Restore(environment.User, 7, course, unit, exercise).Count);
         }
 
+        /// <summary>
+        /// A learner whose GM student record allows one revision a day: an exercise checked with a full
+        /// score is due in two days, so the next revision that would fall on that day moves to the day after.
+        /// </summary>
+        [Fact]
+        public void ARevisionDayHoldingTheLearnersDailyCapMovesOn()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            LORLARIA.FM.N001.Account.BL.BO.User user = environment.Account.User.New();
+            user.Name = "Jan";
+            user.Surname = "Kowalski";
+            user.Login = AdminClient.Unique("jan");
+            user.Email = user.Login + "@test.example";
+            user.Password = "haslo";
+            Assert.True(environment.Account.User.Save(user).Success);
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))
+            {
+                System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("INSERT INTO \"PIGM610_Student\"(\"UserID\", \"MaxRevisionsPerDay\") VALUES (@UserID, 1)", connection);
+                command.Parameters.AddWithValue("@UserID", user.ID);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            environment.SignIn(user.Login);
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
+            ELearningBL.BO.Course course = plugIn.Course.New();
+            course.Title = user.Login;
+            plugIn.Course.Save(course);
+            ELearningBL.BO.Unit unit = plugIn.Unit.New();
+            unit.Title = user.Login;
+            plugIn.Unit.Save(unit);
+            ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
+            exercise.Title = user.Login;
+            exercise.MaxPoints = 2;
+            exercise.IsResolveable = true;
+            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX>" +
+                "<BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX></EXERCISE_TEXT></EXERCISE>";
+            plugIn.Exercise.Save(exercise);
+
+            plugIn.Exercise.Render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(5, 6), true);
+
+            Assert.Equal(DateTime.Today.AddDays(3), plugIn.Revision.GetFirstDate(environment.User, 2, 2).Value.Date);
+        }
+
         private static XmlNode Answer(int First, int Second)
         {
             XmlDocument response = new XmlDocument();

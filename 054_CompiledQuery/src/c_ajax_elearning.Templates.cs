@@ -77,7 +77,10 @@ public static partial class c_ajax_elearning {
 
     /// <summary>
     /// The answer of the exercise call in a Result block: the course menu (a row per unit of the
-    /// menu document), or the exercise in the view its type has for the call.
+    /// menu document), or the exercise in the view its type has for the call, between the unit's
+    /// exercise numbers (BREADCRUMBS_NAVIGATION), the instruction (EXERCISE_ORDER) and the notes
+    /// shown in every view above it, and the notes of the call and the previous and next buttons
+    /// (BREADCRUMBS_MENU) below it.
     /// </summary>
     private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
@@ -92,7 +95,14 @@ public static partial class c_ajax_elearning {
                 da(runtime, node);
                 break;
             default:
-                WriteExerciseOfType(runtime, node, function, RootAttributeValue(runtime, node, 5, 136));
+                int view = function == "checkExercise" ? 1 : (function == "resolveExercise" ? 2 : 0);
+                fa(runtime, node);
+                ci(runtime, node);
+                ExerciseOrder(runtime, node);
+                ExerciseNotesMain(runtime, node);
+                WriteExerciseOfType(runtime, node, view, RootAttributeValue(runtime, node, 5, 136));
+                WriteView(runtime, node, view, ExerciseNotesLoad, ExerciseNotesCheck, ExerciseNotesResolve);
+                ch(runtime, node);
                 break;
         }
         output.WriteEndElement();
@@ -101,12 +111,13 @@ public static partial class c_ajax_elearning {
 
     /// <summary>
     /// The exercise by its type (EXERCISE/@exerciseType, the numbers of 005's Dictionary.Exercise.Types):
-    /// the checked view for checkExercise, the resolved one for resolveExercise, the one to solve for
-    /// the load calls. The simple-section types put their sections before the questions of their
-    /// family. A type whose templates are not in the class writes nothing.
+    /// the checked view (1) for checkExercise, the resolved one (2) for resolveExercise, the one to
+    /// solve (0) for the load calls. The simple-section types put their sections before the questions
+    /// of their family; the revision notice (100) is a plain text; the school e-learning's pages
+    /// without an exercise (010's AuxyliaryPagesType: -3 no access, -5 redirect, -6 already done,
+    /// -7 error) are its notices. A type whose templates are not in the class writes nothing.
     /// </summary>
-    private static void WriteExerciseOfType(XmlQueryRuntime runtime, XPathNavigator node, string function, string type) {
-        int view = function == "checkExercise" ? 1 : (function == "resolveExercise" ? 2 : 0);
+    private static void WriteExerciseOfType(XmlQueryRuntime runtime, XPathNavigator node, int view, string type) {
         switch (type) {
             case "1": WriteView(runtime, node, view, eh, ei, ej); break;
             case "2": WriteBoxExercise(runtime, node, view, "OpenGap", true); break;
@@ -117,17 +128,21 @@ public static partial class c_ajax_elearning {
             case "7": WriteView(runtime, node, view, ek, WriteOpenGapQuestionsChecked, WriteOpenGapQuestionsResolved); break;
             case "8": WriteView(runtime, node, view, WriteMovingBoxQuestions, eo, ep); break;
             case "9": WriteView(runtime, node, view, eq, er, QuestionsComboBox); break;
-            case "10": WriteText(runtime, node); break;
+            case "10": case "100": dh(runtime, node); break;
             case "11": WriteView(runtime, node, view, WriteExercise, WriteCheckedExercise, WriteResolvedExercise); break;
             case "12": WriteView(runtime, node, view, writeHTMLex_CorrectWrong, writeHTMLex_Correct, writeHTMLex_Resolved); break;
-            case "13": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "7"); break;
-            case "14": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "8"); break;
-            case "15": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "9"); break;
-            case "16": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, function, "12"); break;
+            case "13": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, view, "7"); break;
+            case "14": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, view, "8"); break;
+            case "15": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, view, "9"); break;
+            case "16": SimpleSections(runtime, node); WriteExerciseOfType(runtime, node, view, "12"); break;
             case "17": SimpleSections(runtime, node); break;
             case "18": WriteView(runtime, node, view, de, df, dg); break;
-            case "19": WriteMatching(runtime, node, view); break;
+            case "19": WriteView(runtime, node, view, dv, dw, WriteMatchingResolved); break;
             case "20": WriteView(runtime, node, view, db, dc, dd); break;
+            case "-3": aq(runtime, node); break;
+            case "-5": d(runtime, node); break;
+            case "-6": ao(runtime, node); break;
+            case "-7": ap(runtime, node); break;
         }
     }
 
@@ -859,29 +874,12 @@ public static partial class c_ajax_elearning {
         output.WriteEndElement();
     }
 
-    /// <summary>The plain text of the exercise (type 10, the same in every view).</summary>
-    private static void WriteText(XmlQueryRuntime runtime, XPathNavigator node) {
-        XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("div");
-        WriteAttribute(output, "class", "N610_Text");
-        output.WriteStartElementLocalName("div");
-        WriteAttribute(output, "class", "N610_question");
-        WriteAttribute(output, "id", "question");
-        foreach (XPathNavigator text in ExerciseElements(runtime, node, 108)) {
-            output.WriteRaw(text.Value);
-        }
-        output.WriteEndElement();
-        output.WriteEndElement();
-    }
-
     /// <summary>
-    /// The matching exercise after c_apimobile's: the left sections (MATCHING/MATCHING_LEFT) to drag,
-    /// each with the hidden hin_ its chosen right section's id goes into, beside the right sections
-    /// (MATCHING_RIGHT). To solve, formatCheck sends a SECTION per left section with that id as
-    /// answerID; checked, each left section is marked correct or incorrect and its hidden value is
-    /// its answerID and isAnswerCorrect; resolved, the same with the right answers, marked resolved.
+    /// The resolved matching, laid out as the class's own load and checked views (dv, dw) lay it out:
+    /// the left sections (MATCHING/MATCHING_LEFT) marked resolved, each with its hidden hin_ holding
+    /// its right answerID, beside the right sections (MATCHING_RIGHT).
     /// </summary>
-    private static void WriteMatching(XmlQueryRuntime runtime, XPathNavigator node, int view) {
+    private static void WriteMatchingResolved(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("div");
         WriteAttribute(output, "id", "containment-wrapper");
@@ -903,9 +901,8 @@ public static partial class c_ajax_elearning {
                 string id = AttributeValue(runtime, section, 101);
                 output.WriteStartElementLocalName("div");
                 WriteAttribute(output, "id", (side == 115 ? "SENTENCE_LEFT_" : "SENTENCE_RIGHT_") + id);
-                WriteAttribute(output, "class", (side == 116 ? "N610_fhw droppable N610_droppableMatching N610_elementNormal"
-                    : "N610_fhw draggable N610_draggableMatching " + (view == 0 ? "N610_elementNormal" : Mark(runtime, section, view)))
-                    + (view == 0 ? " " + calculate_width(runtime).Value + " " + calculate_height(runtime).Value : ""));
+                WriteAttribute(output, "class", side == 116 ? "N610_fhw droppable N610_droppableMatching N610_elementNormal"
+                    : "N610_fhw draggable N610_draggableMatching N610_elementResolved");
                 if (side == 115) {
                     al(runtime, section, "");
                 }
@@ -928,7 +925,7 @@ public static partial class c_ajax_elearning {
                 if (side == 115) {
                     output.WriteStartElementLocalName("input");
                     WriteAttribute(output, "type", "hidden");
-                    WriteAttribute(output, "value", view == 0 ? "" : AttributeValue(runtime, section, 117) + "_" + AttributeValue(runtime, section, 105));
+                    WriteAttribute(output, "value", AttributeValue(runtime, section, 117) + "_" + AttributeValue(runtime, section, 105));
                     WriteAttribute(output, "id", "hin_" + id);
                     output.WriteEndElement();
                 }
@@ -941,10 +938,7 @@ public static partial class c_ajax_elearning {
         output.WriteEndElement();
         output.WriteStartElementLocalName("script");
         WriteAttribute(output, "type", "text/javascript");
-        if (view == 0) {
-            output.WriteString("\n      function formatCheck(xml) {\n        xml.BeginNode(\"CHECK_EXERCISE\");\n        $(\"input[id ^= 'hin_']\").each(function() {\n          xml.BeginNode(\"SECTION\");\n            xml.Attrib(\"id\", $(this).attr(\"id\").substring($(this).attr(\"id\").lastIndexOf(\"_\")+1));\n            xml.Attrib(\"answerID\", $(this).val());\n          xml.EndNode();\n        });\n        xml.EndNode();\n        return xml;\n      }");
-        }
-        output.WriteString("\n      jQuery(document).ready(function($) {\n        setup_Matching(" + (view == 0 ? "true" : "false") + ",false," + cw(runtime).Value + ");\n      });\n    ");
+        output.WriteString("\n      jQuery(document).ready(function($) {\n        setup_Matching(false,false," + cw(runtime).Value + ");\n      });\n    ");
         output.WriteEndElement();
         ah(runtime, node);
     }

@@ -26,15 +26,18 @@ namespace Enterprise.Tests
         private static readonly Lazy<Course> _course = new Lazy<Course>(NewCourse);
 
         /// <summary>
-        /// The course's exercises: two with a word to drag into a text (differing in the word), moving
-        /// boxes in sections, drop-downs and open gaps in a text, and a matching, as the editor stores them.
+        /// The course's exercises: two with a word to drag into a text (differing in the word; the first with
+        /// an instruction and notes shown in every view, on load and on check and resolve), moving boxes in
+        /// sections, drop-downs and open gaps in a text, and a matching, as the editor stores them.
         /// </summary>
         private static readonly ELearningBL.Dictionary.Exercise.Types[] Types = { ELearningBL.Dictionary.Exercise.Types.Text_MissingSection,
             ELearningBL.Dictionary.Exercise.Types.Text_MissingSection, ELearningBL.Dictionary.Exercise.Types.MovingBox_Section,
             ELearningBL.Dictionary.Exercise.Types.ComboBox_Text, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text, ELearningBL.Dictionary.Exercise.Types.Matching };
 
         private static readonly string[] Contents = {
-            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota0]]></BOX></EXERCISE_TEXT>",
+            "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota0]]></BOX></EXERCISE_TEXT><EXERCISE_ORDER><![CDATA[<p>Przeciągnij słowo.</p>]]></EXERCISE_ORDER>" +
+                "<NOTES><NOTE id=\"1\" isMainText=\"1\" isOnCheck=\"0\" isOnLoad=\"0\" isOnResolve=\"0\"><![CDATA[Główna]]></NOTE><NOTE id=\"2\" isMainText=\"0\" isOnCheck=\"1\" isOnLoad=\"0\" isOnResolve=\"1\">" +
+                "<![CDATA[Po sprawdzeniu]]></NOTE><NOTE id=\"3\" isMainText=\"0\" isOnCheck=\"0\" isOnLoad=\"1\" isOnResolve=\"0\"><![CDATA[Na start]]></NOTE></NOTES>",
             "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota1]]></BOX></EXERCISE_TEXT>",
             "<SECTIONS><SECTION id=\"10\"><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"11\" movingBoxID=\"12\"><![CDATA[kota]]></BOX></SECTION>" +
                 "<SECTION id=\"13\"><TEXT><![CDATA[Ola ma ]]></TEXT><BOX id=\"14\" movingBoxID=\"15\"><![CDATA[psa]]></BOX></SECTION></SECTIONS>",
@@ -125,6 +128,11 @@ namespace Enterprise.Tests
             string resolved = Ajax("resolveExercise", 0);
 
             Assert.Contains("<div id=\"divVal_5\" class=\"N610_fhw N610_samesize N610_calculate_width N610_calculate_height\" style=\"-moz-box-sizing: border-box;\">kota0</div>", load);
+            Assert.Contains("<div id=\"exerciseOrder\" class=\"N610_exerciseOrder\"><p>Przeciągnij słowo.</p></div><div id=\"note_1\" class=\"N610_exerciseNoteMain N610_corner\">Główna</div>", load);
+            Assert.Contains("<div id=\"note_3\" class=\"N610_exerciseNoteLoad N610_corner\">Na start</div>", load);
+            Assert.DoesNotContain("Po sprawdzeniu", load);
+            Assert.Contains("<div id=\"note_2\" class=\"N610_exerciseNoteCheck N610_corner\">Po sprawdzeniu</div>", right);
+            Assert.Contains("<div id=\"note_2\" class=\"N610_exerciseNoteResolve N610_corner\">Po sprawdzeniu</div>", resolved);
             Assert.Contains("id=\"in_1\" class=\"N610_fhw N610_elementCorrect N610_samesize\"", right);
             Assert.Contains("<div>kota0</div>", right);
             Assert.DoesNotContain("N610_elementCorrect", wrong);
@@ -197,8 +205,8 @@ namespace Enterprise.Tests
             Assert.Contains("<div id=\"SENTENCE_RIGHT_44\" class=\"N610_fhw droppable N610_droppableMatching N610_elementNormal", load);
             Assert.Contains("<input type=\"hidden\" value=\"\" id=\"hin_41\" />", load);
             Assert.Contains("xml.BeginNode(\"SECTION\");", load);
-            Assert.Contains("<div id=\"SENTENCE_LEFT_41\" class=\"N610_fhw draggable N610_draggableMatching N610_elementCorrect\">", check);
-            Assert.Contains("<div id=\"SENTENCE_LEFT_42\" class=\"N610_fhw draggable N610_draggableMatching N610_elementIncorrect\">", check);
+            Assert.Contains("<div id=\"SENTENCE_LEFT_41\" style=\"-moz-box-sizing: border-box;\" class=\"N610_fhw draggable N610_draggableMatching N610_elementCorrect\">", check);
+            Assert.Contains("<div id=\"SENTENCE_LEFT_42\" style=\"-moz-box-sizing: border-box;\" class=\"N610_fhw draggable N610_draggableMatching N610_elementIncorrect\">", check);
             Assert.Contains("<input type=\"hidden\" value=\"44_0\" id=\"hin_42\" />", check);
             Assert.Contains("<div id=\"SENTENCE_LEFT_42\" class=\"N610_fhw draggable N610_draggableMatching N610_elementResolved\">", resolved);
             Assert.Contains("<input type=\"hidden\" value=\"43_\" id=\"hin_42\" />", resolved);
@@ -207,7 +215,12 @@ namespace Enterprise.Tests
         [Fact]
         public void TheNextAndThePreviousExerciseLoad()
         {
-            Assert.Contains(">kota1</div>", Ajax("loadNextExercise", 0));
+            string next = Ajax("loadNextExercise", 0);
+
+            Assert.Contains(">kota1</div>", next);
+            // The previous button and the unit's exercise numbers go on from the exercise drawn.
+            Assert.Contains("title=\"Poprzednie ćwiczenie\" onclick=\"loadPreviousExercise('", next);
+            Assert.Contains("<div id=\"popup_exercise_numbers_select\"", next);
             Assert.Contains(">kota0</div>", Ajax("loadPreviousExercise", 1));
         }
 

@@ -319,6 +319,8 @@ namespace Enterprise.Tests
             Assert.Contains("Kto mruczy?</div></td><td><table class=\"N610_Questions_OpenGap_AnswerTable\"><tr><td><div class=\"N610_inlineElement N610_elementNormal\">", Ajax(cookies, "<FunctionName>loadExercise</FunctionName>" + at(first)));
             Assert.Contains("<div class=\"N610_elementCorrect N610_inlineElement\"><input type=\"text\" value=\"kot\" id=\"in_1\"",
                 Ajax(cookies, "<FunctionName>checkExercise</FunctionName>" + at(first) + "<CHECK_EXERCISE><BOX id=\"1\"><![CDATA[kot]]></BOX></CHECK_EXERCISE>"));
+            // Checked once, it is refused a second check: the page of an exercise already done.
+            Assert.Contains("To ćwiczenie zostało już przez Ciebie wykonane.", Ajax(cookies, "<FunctionName>checkExercise</FunctionName>" + at(first) + "<CHECK_EXERCISE><BOX id=\"1\"><![CDATA[kot]]></BOX></CHECK_EXERCISE>"));
             Assert.Contains("<div class=\"N610_inlineElement N610_elementResolved\"><input type=\"text\" value=\"pies\" id=\"in_1\"", Ajax(cookies, "<FunctionName>resolveExercise</FunctionName>" + at(second)));
             Assert.Contains("Kto szczeka?", Ajax(cookies, "<FunctionName>loadNextExercise</FunctionName>" + at(first)));
             // A student goes back only in a theory course or a finished one: here he stays where he is.

@@ -67,7 +67,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
 
         /// <summary>
         /// These functions return XML without the XSL step. Every other function name, including
-        /// loadExercise, checkExercise and resolveExercise, is rendered through XSL.
+        /// loadExercise, checkExercise, resolveExercise and getRevisionExercise, is rendered through XSL.
         /// </summary>
         public override bool IsXSLRender
         {
@@ -90,10 +90,6 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
                     return (false);
                 }
                 else if (FunctionName.Equals("getPreviousExercise"))
-                {
-                    return (false);
-                }
-                else if (FunctionName.Equals("getRevisionExercise"))
                 {
                     return (false);
                 }
@@ -276,8 +272,9 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             XML.Element.End();
         }
         /// <summary>
-        /// The exercise due for revision on the day, drawn as LoadExercise draws one, with the IDs
-        /// the client goes on from; the "no more revisions" notice when none is due.
+        /// The exercise due for revision on the day, written as LoadExercise writes one (the view
+        /// draws it with the IDs the client goes on from in its navigation); the "no more
+        /// revisions" notice when none is due.
         /// </summary>
         private void GetRevisionExercise(DateTime DateRevision)
         {
@@ -293,15 +290,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             XmlDocument NewXMLDocument = BLELearning.Exercise.Render.Load(contextObjectID, course, unit, exercise, null, BL.Dictionary.ModeType.Revision, this.WebPageEngine.IsUserAuthorized);
             NewXMLDocument = BLELearning.Exercise.Render.Menu(contextObjectID, course, unit, exercise, NewXMLDocument, BL.ELearning.ExerciseState.Load, false, BL.Dictionary.ModeType.Revision);
             NewXMLDocument = BLELearning.Exercise.Render.Navigation(contextObjectID, course, unit, exercise, BL.Dictionary.ModeType.Revision, NewXMLDocument);
-            XML.Element.Start("ComponentXML");
-            XML.Element.Start("content");
             XML.Element.WriteRawXML(NewXMLDocument.DocumentElement.OuterXml);
-            XML.Element.End();
-            XML.Element.Add<long?>("contextObjectID", contextObjectID);
-            XML.Element.Add<long?>("courseID", courseID);
-            XML.Element.Add<long?>("unitID", unitID);
-            XML.Element.Add<long?>("exerciseID", exerciseID);
-            XML.Element.End();
         }
         /// <summary>
         /// Builds a throwaway exercise of type IncorrectRevision with ID 0, so the notice goes
@@ -353,16 +342,8 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             // becoming child nodes of the exercise XML.
             Node.Set.CDATA(ExerciseXML, ExerciseTextNode, sb.ToString());
             Exercise.XMLValue = ExerciseXML.OuterXml;
-            XML.Element.Start("ComponentXML");
-            XML.Element.Start("content");
+            // Without navigation the drawn notice carries no IDs: there is no exercise to go on from.
             XML.Element.WriteRawXML(ExerciseXML.DocumentElement.OuterXml);
-            XML.Element.End();
-            // All IDs are 0, which tells the client there is no real exercise to navigate from.
-            XML.Element.Add<int>("contextObjectID", 0);
-            XML.Element.Add<int>("courseID", 0);
-            XML.Element.Add<int>("unitID", 0);
-            XML.Element.Add<int>("exerciseID", 0);
-            XML.Element.End();
         }
         private void GetMenu(EnvironmentAjaxParam Param)
         {

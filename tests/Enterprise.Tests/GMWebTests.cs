@@ -234,7 +234,7 @@ namespace Enterprise.Tests
 
             Assert.Contains("<UNITS courseId=\"" + course.Value.ID + "\" contextObjectID=\"" + course.Page.ID + "\"><UNIT title=\"" + course.Unit.Title
                 + "\" exerciseId=\"" + course.Exercises[0].ID + "\" unitId=\"" + course.Unit.ID + "\"", menu);
-            Assert.Contains("<EXERCISE version=\"2\" exerciseType=\"100\"><EXERCISE_TEXT>", revision);
+            Assert.Contains("<div class=\"N610_question\" id=\"question_0\"><TABLE border=\"0\" class=\"table_summary\">", revision);
             Assert.Contains("Brak dalszyk zaplanowanych powtórek na dzień dzisiejszy", revision);
         }
 
@@ -260,7 +260,8 @@ namespace Enterprise.Tests
             string none = Ajax("getRevisionExercise", 0, "<DateRevision>" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "</DateRevision>", cookies);
 
             Assert.Contains("kota1", due);
-            Assert.Contains("<exerciseID>" + course.Exercises[1].ID + "</exerciseID>", due);
+            // Drawn as a loaded exercise, its IDs in the unit's exercise numbers, where it is the current one.
+            Assert.Contains("','" + course.Unit.ID + "','" + course.Exercises[1].ID + "','" + course.Page.ID + "')\"><div class=\"N610_pageNumBlockCurrent\"", due);
             Assert.Contains("zostały przerobione", none);
         }
     }

@@ -157,7 +157,7 @@ namespace Enterprise.Tests
             Ribbon(main, "PublishStaticPage");
             LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
             Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);
-            Assert.Matches("^<a href=\"ftp://127.0.0.1/pliki/\\d+.png\"><img src=\"ftp://127.0.0.1/pliki/\\d+.png\"[^>]* width=\"20\" height=\"15\" /></a><p>Treść z <b>ekranu</b>.</p>$", published.PublishedText);
+            Assert.Matches("^<a href=\"http://127.0.0.1/site/pliki/\\d+.png\"><img src=\"http://127.0.0.1/site/pliki/\\d+.png\"[^>]* width=\"20\" height=\"15\" /></a><p>Treść z <b>ekranu</b>.</p>$", published.PublishedText);
 
             // Back in the tree, the page saved from its details keeps the slots' validity the publish gave it.
             main.ShowControl(tree);
@@ -231,23 +231,25 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Sends a picture through the editor's image button and the upload dialog it opens: whether the
-        /// FTP server then holds it under that name (an earlier file of the name is removed first).
+        /// Sends a picture through the editor's image button and the upload dialog it opens: the picture
+        /// sent, once the FTP server holds it under that name in the editor's folder (null if it doesn't;
+        /// an earlier file of the name is removed first).
         /// </summary>
-        private bool UploadImage(Control Editor, string Name)
+        private string UploadImage(Control Editor, string Folder, string Name)
         {
-            Gemini.Lib.FTP.Client ftp = new Gemini.Lib.FTP.Client(CMAdminClientTests.FtpSetting("server"), int.Parse(CMAdminClientTests.FtpSetting("port")), "pliki", null, null);
+            Gemini.Lib.FTP.Client ftp = new Gemini.Lib.FTP.Client(CMAdminClientTests.FtpSetting("server"), int.Parse(CMAdminClientTests.FtpSetting("port")), Folder, null, null);
             if (ftp.CheckFileExists(Name))
             {
                 ftp.DeleteRemoteFile(Name);
             }
+            string file = CMAdminClientTests.TempFile(".png", true);
             When<LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog.FFtpUploadFile>(f =>
             {
-                Find<GTextBox>(f, "_txtPlik").Text = CMAdminClientTests.TempFile(".png", true);
+                Find<GTextBox>(f, "_txtPlik").Text = file;
                 Find<GButton>(f, "_btnWyslij").PerformClick();
             });
             Find<GButton>(Editor, "_btnBanerUpload").PerformClick();
-            return ftp.CheckFileExists(Name);
+            return ftp.CheckFileExists(Name) ? file : null;
         }
 
         [Fact]
@@ -267,7 +269,7 @@ namespace Enterprise.Tests
             Find<GDateTimeBox>(editor, "_dtValidDateStart").Value = new DateTime(2026, 1, 1);
             Ribbon(main, "Save");
             Assert.Equal(new DateTime(2026, 1, 1), menus.MenuWebPageRestoreDirect(set).Single().ValidDateStart);
-            Assert.True(UploadImage(editor, set.ID + "_" + menus.MenuWebPageRestoreDirect(set).Single().ID + ".png"));
+            Assert.NotNull(UploadImage(editor, "pliki", set.ID + "_" + menus.MenuWebPageRestoreDirect(set).Single().ID + ".png"));
             _manager.WebPage.Remove(page);
         }
 
@@ -289,8 +291,12 @@ namespace Enterprise.Tests
             var image = rotators.RotatorImageRestoreDirect(set).Single();
             Assert.Equal(page.ID, image.WebPageID);
 
-            // The image just stored takes its banner at once.
-            Assert.True(UploadImage(editor, set.ID + "_" + image.ID + ".png"));
+            // The image just stored takes its banner at once, which the site serves where its rotator shows it.
+            string banner = UploadImage(editor, "img/rotator", set.ID + "_" + image.ID + ".png");
+            using (WebApplicationTests.Site site = new WebApplicationTests.Site())
+            {
+                Assert.Equal(System.IO.File.ReadAllBytes(banner), new System.Net.WebClient().DownloadData(site.Address + "/site/img/rotator/" + set.ID + "_" + image.ID + ".png"));
+            }
             _manager.WebPage.Remove(page);
         }
 

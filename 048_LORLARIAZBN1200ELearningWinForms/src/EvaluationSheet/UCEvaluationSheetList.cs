@@ -122,7 +122,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.EvaluationSheet
             base.InitAll();
             // Flags are combined bitwise; only these five actions are offered on this list.
             DataManager.AllowedActions = ControlActionType.Add | ControlActionType.Save | ControlActionType.Restore | ControlActionType.Remove | ControlActionType.Search;
-            DataManager.InitColumns(new[] { "ID", "Name", "VirtualSalary", "From", "To" });
+            DataManager.InitColumns(new[] { "ID", "Name", "Salary", "From", "To" });
             // Captions are matched to columns by position, so this array must keep the same order
             // and count, five, as InitColumns above.
             DataManager.ColumnCaptions = new[]

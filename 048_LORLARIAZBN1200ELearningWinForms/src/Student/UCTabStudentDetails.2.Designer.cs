@@ -101,10 +101,10 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Student
             this._gTableLayoutPanelAvatar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
             this._gTableLayoutPanelAvatar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this._gTableLayoutPanelAvatar.Controls.Add(this._gLabelForename, 0, 0);
-            this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxSurename, 1, 0);
+            this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxSurename, 3, 0);
             this._gTableLayoutPanelAvatar.Controls.Add(this._gLabelSurename, 2, 0);
             this._gTableLayoutPanelAvatar.Controls.Add(this._gLabelSchoolYear, 2, 1);
-            this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxForename, 3, 0);
+            this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxForename, 1, 0);
             this._gTableLayoutPanelAvatar.Controls.Add(this._gLabelClassName, 0, 1);
             this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxClassName, 1, 1);
             this._gTableLayoutPanelAvatar.Controls.Add(this._gTextBoxSchoolYear, 3, 1);

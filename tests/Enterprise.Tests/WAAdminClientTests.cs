@@ -153,7 +153,7 @@ namespace Enterprise.Tests
                 Find<GButtonEditFile>(f, "_gButtonEditFile").Text = CMAdminClientTests.TempFile(".png", true);
                 Find<Button>(f, "_gButtonOK").PerformClick();
             });
-            Ribbon(main, "hint_AddNewThumbnail");
+            Ribbon(main, "Wstawia miniaturę obrazka wysłanego na serwer FTP, z łączem do niego");
             Ribbon(main, "PublishStaticPage");
             LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage published = staticPages.StaticPageBO.Restore(staticPage.ID);
             Assert.Equal(LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage.StatusType.Published, published.Status);

@@ -1036,6 +1036,7 @@ namespace DevExpress.XtraEditors
 
         public CheckEdit()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             _check = new CheckBox { Dock = DockStyle.Fill, AutoSize = false };
             _check.CheckedChanged += delegate
             {

@@ -818,9 +818,9 @@ SELECT std_procedures(t) FROM unnest(ARRAY['PIWA315_TopWebPages', 'PIWA316_NewWe
 
 -- The page contents that the page screen (013 UCTabWebPageDetails, CMS.CmsContent) reads to open a
 -- slot's object in the version to edit: the objects the configured components keep (static pages,
--- menu sets, rotator sets, top and new pages, HTML snippets). Nothing in the tree keeps versions of
--- them, so each object is its own content in one published version (Version 1, Status 99) and the
--- screen opens the object itself.
+-- menu sets, rotator sets, top and new pages, HTML snippets, 005's courses). Nothing in the tree keeps
+-- versions of them, so each object is its own content in one published version (Version 1, Status 99)
+-- and the screen opens the object itself.
 CREATE VIEW "PIWA300_Content" AS
 SELECT o."ID", o."ID" AS "ContentUnique", 1 AS "Version", 99 AS "Status",
        o."CreateUser", o."CreateDate", o."EditUser", o."EditDate", o."Archived"
@@ -829,7 +829,8 @@ SELECT o."ID", o."ID" AS "ContentUnique", 1 AS "Version", 99 AS "Status",
         UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA312_RotatorImageSet"
         UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA315_TopWebPages"
         UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA316_NewWebPages"
-        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA322_Html") o;
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIWA322_Html"
+        UNION SELECT "ID", "CreateUser", "CreateDate", "EditUser", "EditDate", "Archived" FROM "PIGM610_Course") o;
 
 SELECT std_procedures('PIWA300_Content');
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Gemini.Core.WinForms.Controls;
 using LORLARIA.WinForms;
 using Xunit;
+using GM = LORLARIA.GM.N610.ELearning.WinForms;
 using WA = LORLARIA.WA.N300.WebPageManager;
 
 namespace Enterprise.Tests
@@ -21,10 +22,14 @@ namespace Enterprise.Tests
         /// </summary>
         private static void ContextMenu(TreeNode Node, string Text)
         {
-            ContextMenuStrip menu = Node.ContextMenuStrip;
-            menu.Show(Node.TreeView, System.Drawing.Point.Empty);
-            ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Text == Text);
-            menu.Close();
+            ContextMenu(Node.TreeView, Node.ContextMenuStrip, Text);
+        }
+
+        private static void ContextMenu(Control Control, ContextMenuStrip Menu, string Text)
+        {
+            Menu.Show(Control, System.Drawing.Point.Empty);
+            ToolStripItem item = Menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>())).First(i => i.Text == Text);
+            Menu.Close();
             item.PerformClick();
             Application.DoEvents();
         }
@@ -73,6 +78,40 @@ namespace Enterprise.Tests
             Assert.Null(_manager.WebPage.RestoreByID(folder.ID));
             Assert.Null(_manager.WebPage.RestoreByID(page.ID));
             Assert.Null(folderNode.TreeView);
+        }
+
+        [Fact]
+        public void CourseIsPickedIntoTheSlotOfANewCoursePageWhichTheSiteThenShows()
+        {
+            MainWindow main = Open();
+            var tree = Show<WA.WinForms.WebPage.WebPageTree>(main, "Serwisy WWW", "Drzewo stron");
+            TreeView view = All(tree).OfType<TreeView>().First();
+            string title = Unique("Kurs ");
+            AddPage(view, view.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "localhost"), "Kurs", title);
+            WA.BL.BO.WebPage page = _manager.WebPage.RestoreRootPages(_manager.WebSite.RestoreByAddress("http://localhost")).Single(p => p.Title == title);
+            Ribbon(main, "ShowHideDetails");
+            ListView slots = Find<ListView>(tree, "_gListViewComponents");
+            slots.Items[0].Selected = true;
+            long? course = null;
+            When<LORLARIA.FM.N000.Base.WinForms.Controls.ModalForm>(f =>
+            {
+                BindingSource courses = (BindingSource)All(f).OfType<GDataGridView>().First().DataSource;
+                courses.Position = courses.List.Cast<GM.Course.CourseView>().ToList().FindIndex(c => c.Title == "Pierwszy kurs");
+                course = ((GM.Course.CourseView)courses.Current).ID;
+                Click(f, "_btnOK");
+            });
+            ContextMenu(slots, slots.ContextMenuStrip, "Wybierz istniejący obiekt");
+            WA.BL.BO.WebPageComponent slot = _manager.WebPageComponent.RestoreDictionary(page)[1];
+            Assert.Equal("Pierwszy kurs", slot.Title);
+            Assert.Equal(course, slot.ComponentID);
+
+            Find<GCheckBox>(tree, "_gCheckBoxWebPageIsDisplayed").Checked = true;
+            Ribbon(main, "Save");
+            using (WebApplicationTests.Site site = new WebApplicationTests.Site())
+            {
+                Assert.Contains("<div class=\"course\" data-course=\"" + course + "\"", site.Request(page.URL));
+            }
+            _manager.WebPage.Remove(page);
         }
 
         [Fact]

@@ -1099,7 +1099,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 				WebPageTemplateInfo webPageTemplateInfo = _gListViewComponents.SelectedItems[0].Tag as WebPageTemplateInfo;
 				WebPageComponent webPageComponent = GetListViewComponentsCurrentWebPageComponent();
 
-				Param param = new Param(ShowMode.View);
+				Param param = new Param(ShowMode.Select);
 				param.ClientID = webPageTemplateInfo.ClientID;
 
 				Environment.WindowsHandler.Show(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].PlugInName,

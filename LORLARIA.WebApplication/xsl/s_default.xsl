@@ -19,6 +19,10 @@
         <xsl:if test="normalize-space(StylesheetInline)">
           <style><xsl:value-of select="StylesheetInline" disable-output-escaping="yes" /></style>
         </xsl:if>
+        <!-- jQuery (the npm package, copied into the project's js/ by the build) before the components' scripts, which use it. -->
+        <xsl:if test="ScriptTopList/ScriptTop">
+          <script src="{Config/Domain}{Config/ProjectPath}js/{Config/ResoursesVersion}jquery.min.js"></script>
+        </xsl:if>
         <xsl:for-each select="ScriptTopList/ScriptTop">
           <script src="{.}"></script>
         </xsl:for-each>

@@ -77,7 +77,7 @@ public static partial class c_ajax_elearning {
 
     /// <summary>
     /// The answer of the exercise call in a Result block: the course menu (a row per unit of the
-    /// menu document), or the exercise in the view its type has for the call.
+    /// menu document), or the exercise in the view its type has for the call, with its menu.
     /// </summary>
     private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
@@ -96,6 +96,11 @@ public static partial class c_ajax_elearning {
                 break;
         }
         output.WriteEndElement();
+        // Beside the Result, the exercise's BREADCRUMBS_MENU: the calls the player offers on it and the
+        // identifiers of the exercise shown, which its next call sends back.
+        foreach (XPathNavigator menu in ExerciseElements(runtime, node, 76)) {
+            output.XsltCopyOf(menu);
+        }
         output.WriteEndElement();
     }
 

@@ -2,6 +2,8 @@ using System;
 using System.Net;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 using Xunit;
 using ELearningBL = LORLARIA.GM.N610.ELearning.BL;
 
@@ -223,6 +225,63 @@ namespace Enterprise.Tests
                 + "\" exerciseId=\"" + course.Exercises[0].ID + "\" unitId=\"" + course.Unit.ID + "\"", menu);
             Assert.Contains("<EXERCISE version=\"2\" exerciseType=\"100\"><EXERCISE_TEXT>", revision);
             Assert.Contains("Brak dalszyk zaplanowanych powtórek na dzień dzisiejszy", revision);
+        }
+
+        /// <summary>
+        /// The player (site/js/N610.js) in Debian's headless Chromium: the page starts the course's first exercise; next
+        /// and previous go through the unit; a moving box (a click or Enter on the word, then on its box), a drop-down,
+        /// an open gap (typed) and a matching (a click on each side), each answered wrong and right and checked, show
+        /// the marks; the resolved matching shows the answers.
+        /// </summary>
+        [Fact]
+        public void ThePlayerInABrowserGoesThroughTheUnitAndChecksAndResolvesTheAnswersGiven()
+        {
+            ChromeOptions options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+            options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run", "--disable-background-networking",
+                "--disable-component-update", "--disable-sync");
+            using (ChromeDriver browser = new ChromeDriver(ChromeDriverService.CreateDefaultService("/usr/bin", "chromedriver"), options))
+            {
+                browser.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(30);
+                Func<string, IWebElement> find = Css => browser.FindElement(By.CssSelector(Css));
+                Action<string> button = Text => browser.FindElement(By.XPath("//button[.='" + Text + "']")).Click();
+                browser.Navigate().GoToUrl(_site.Address + _course.Value.Page.URL);
+                find("#divVal_5");
+                button("Następne ćwiczenie");
+                browser.FindElement(By.XPath("//div[.='kota1']"));
+                button("Poprzednie ćwiczenie");
+                browser.FindElement(By.XPath("//div[.='kota0']"));
+                button("Następne ćwiczenie");
+                browser.FindElement(By.XPath("//div[.='kota1']"));
+
+                // Each exercise's answers, wrong then right (its setup gives the boxes and sections their tabindex).
+                Action<string, string> pair = (From, To) => { find(From + "[tabindex]").Click(); find(To).Click(); };
+                Action[][] answers = {
+                    new Action[] { () => { pair("#divDrag_12", "#divDrop_11"); find("#divDrag_12").SendKeys(Keys.Enter); find("#divDrop_14").SendKeys(Keys.Enter); },
+                        () => { pair("#divDrag_12", "#divDrop_11"); pair("#divDrag_15", "#divDrop_14"); } },
+                    new Action[] { () => find("#cb_21").SendKeys("psa"), () => find("#cb_21").SendKeys("kota") },
+                    new Action[] { () => find("#in_31").SendKeys("psa"), () => find("#in_31").SendKeys("kota") },
+                    new Action[] { () => { pair("#SENTENCE_LEFT_41", "#SENTENCE_RIGHT_44"); pair("#SENTENCE_LEFT_42", "#SENTENCE_RIGHT_44"); },
+                        () => { pair("#SENTENCE_LEFT_41", "#SENTENCE_RIGHT_44"); pair("#SENTENCE_LEFT_42", "#SENTENCE_RIGHT_43"); } } };
+                foreach (Action[] exercise in answers)
+                {
+                    button("Następne ćwiczenie");
+                    for (int right = 0; right < 2; right++)
+                    {
+                        if (right == 1)
+                        {
+                            button("Jeszcze raz");
+                            browser.FindElement(By.XPath("//button[.='Sprawdź']"));
+                        }
+                        exercise[right]();
+                        button("Sprawdź");
+                        browser.FindElement(By.XPath("//button[.='Jeszcze raz']"));
+                        Assert.Equal(right == 0, find("#exercise").GetAttribute("innerHTML").Contains("N610_elementIncorrect"));
+                        Assert.NotEqual("rgba(0, 0, 0, 0)", find(right == 0 ? ".N610_elementIncorrect" : ".N610_elementCorrect").GetCssValue("background-color"));
+                    }
+                }
+                button("Rozwiąż");
+                browser.FindElement(By.XPath("//div[@id='SENTENCE_LEFT_42' and contains(@class, 'N610_elementResolved') and contains(., '→ szczeka')]"));
+            }
         }
 
         [Fact]

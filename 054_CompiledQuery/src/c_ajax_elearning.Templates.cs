@@ -80,7 +80,7 @@ public static partial class c_ajax_elearning {
     /// menu document), or the exercise in the view its type has for the call, between the unit's
     /// exercise numbers (BREADCRUMBS_NAVIGATION), the instruction (EXERCISE_ORDER) and the notes
     /// shown in every view above it, and the notes of the call and the previous and next buttons
-    /// (BREADCRUMBS_MENU) below it.
+    /// (BREADCRUMBS_MENU) below it; beside the Result, that BREADCRUMBS_MENU for the player.
     /// </summary>
     private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
         XmlQueryOutput output = runtime.Output;
@@ -106,6 +106,11 @@ public static partial class c_ajax_elearning {
                 break;
         }
         output.WriteEndElement();
+        // Beside the Result, the exercise's BREADCRUMBS_MENU: the calls the player offers on it and the
+        // identifiers of the exercise shown, which its next call sends back.
+        foreach (XPathNavigator menu in ExerciseElements(runtime, node, 76)) {
+            output.XsltCopyOf(menu);
+        }
         output.WriteEndElement();
     }
 

@@ -31,8 +31,8 @@ public static partial class c_ajax_elearning {
         "height", "Level", "NameChild", "pointsPercent", "Greeting",  // 60-64
         "points", "maxPoints", "evaluationSheetProgress", "evaluationSheetEnd", "evaluationSheetStart",  // 65-69
         "salary", "salaryTotal", "advancedLevelProgress", "advancedLevelEnd", "advancedLevelStart",  // 70-74
-        "advancedLevel", "BREADCRUMBS_MENU", "contextObjectID", "title", "isPrev",  // 75-79
-        "courseID", "unitID", "exerciseID", "modeID", "isNext",  // 80-84
+        "advancedLevel", "BREADCRUMBS_MENU", "exerciseID", "title", "isPrev",  // 75-79
+        "contextObjectID", "courseID", "unitID", "modeID", "isNext",  // 80-84
         "BREADCRUMBS_NAVIGATION", "", "", "", "",  // 85-89
         "", "", "index", "isCurrent", "UNITS",  // 90-94
         "UNIT", "courseId", "unitId", "exerciseId", "AREA",  // 95-99

@@ -241,8 +241,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The player (site/js/N610.js) in Debian's headless Chromium: the page starts the course's first exercise; next
-        /// and previous go through the unit; a moving box (a click or Enter on the word, then on its box), a drop-down,
+        /// The player (site/js/N610.js) in Debian's headless Chromium: the page starts the course's first exercise; next,
+        /// previous and the unit's exercise numbers go through the unit; a moving box (a click or Enter on the word, then on its box), a drop-down,
         /// an open gap (typed) and a matching (a click on each side), each answered wrong and right and checked, show
         /// the marks; the resolved matching shows the answers.
         /// </summary>
@@ -256,14 +256,14 @@ namespace Enterprise.Tests
             {
                 browser.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(30);
                 Func<string, IWebElement> find = Css => browser.FindElement(By.CssSelector(Css));
-                Action<string> button = Text => browser.FindElement(By.XPath("//button[.='" + Text + "']")).Click();
+                Action<string> button = Text => browser.FindElement(By.XPath("//button[.='" + Text + "'] | //img[@title='" + Text + "']")).Click();
                 browser.Navigate().GoToUrl(_site.Address + _course.Value.Page.URL);
                 find("#divVal_5");
                 button("Następne ćwiczenie");
                 browser.FindElement(By.XPath("//div[.='kota1']"));
                 button("Poprzednie ćwiczenie");
                 browser.FindElement(By.XPath("//div[.='kota0']"));
-                button("Następne ćwiczenie");
+                find("a[title='Ćwiczenie 2']").Click();
                 browser.FindElement(By.XPath("//div[.='kota1']"));
 
                 // Each exercise's answers, wrong then right (its setup gives the boxes and sections their tabindex).
@@ -320,7 +320,7 @@ namespace Enterprise.Tests
 
             Assert.Contains("kota1", due);
             // Drawn as a loaded exercise, its IDs in the unit's exercise numbers, where it is the current one.
-            Assert.Contains("','" + course.Unit.ID + "','" + course.Exercises[1].ID + "','" + course.Page.ID + "')\"><div class=\"N610_pageNumBlockCurrent\"", due);
+            Assert.Contains("','" + course.Page.ID + "','" + course.Value.ID + "','" + course.Unit.ID + "','" + course.Exercises[1].ID + "')\"><div class=\"N610_pageNumBlockCurrent\"", due);
             Assert.Contains("zostały przerobione", none);
         }
     }

@@ -1,7 +1,7 @@
 // The exercise player of the e-learning (N610). It asks the page's Ajax component (N610_component,
 // N610_config.js; zsb.js names the school e-learning's) over ajax.aspx, draws the view it answers into
-// the page's #exercise and under it the buttons that the answer's BREADCRUMBS_MENU allows; the menu's
-// identifiers are the exercise shown, which the next call sends back.
+// the page's #exercise and under it the buttons that the answer's BREADCRUMBS_MENU allows (the view draws the
+// previous and next ones itself); the menu's identifiers are the exercise shown, which the next call sends back.
 
 var N610_current = null;
 
@@ -61,12 +61,24 @@ function N610_draw(Domain, Answer) {
     });
     var buttons = jQuery('<div class="N610_buttons"></div>').appendTo(place);
     jQuery.each([['isCheck', 'Sprawdź', checkExercise], ['isResolve', 'Rozwiąż', resolveExercise],
-        ['isReload', 'Jeszcze raz', function () { N610_call('loadExercise', N610_current); }], ['isPrev', 'Poprzednie ćwiczenie', loadPreviousExercise],
-        ['isNext', 'Następne ćwiczenie', loadNextExercise], ['isMenu', 'Menu kursu', getCourseMenu]], function (i, button) {
+        ['isReload', 'Jeszcze raz', function () { N610_call('loadExercise', N610_current); }], ['isMenu', 'Menu kursu', getCourseMenu]], function (i, button) {
         if (menu.attr(button[0]) == '1') {
             jQuery('<button type="button"></button>').text(button[1]).on('click', button[2]).appendTo(buttons);
         }
     });
+}
+
+// setupBreadcrumbNavigation(page size, count, current), as the unit's exercise numbers call it: the block of numbers
+// that holds the current exercise shows, the arrows (#buttonPrev, #buttonNext) show the block before or after it.
+function setupBreadcrumbNavigation(PageSize, Count, Current) {
+    var blocks = jQuery('#N610_numberSlide .N610_numberStuff').filter(function () { return jQuery(this).children().length; });
+    var shown = 0, show = function (Block) {
+        shown = Math.max(0, Math.min(Block, blocks.length - 1));
+        blocks.hide().eq(shown).show();
+    };
+    show(Math.floor((Current - 1) / PageSize));
+    jQuery('#buttonPrev').on('click', function () { show(shown - 1); });
+    jQuery('#buttonNext').on('click', function () { show(shown + 1); });
 }
 
 // The xml that each view's formatCheck(xml) fills: the CHECK_EXERCISE of the check call, in text.

@@ -282,10 +282,11 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 get
                 {
                     // The context is valid only when it matches the stored valid context on both
-                    // context object and course; no stored context means invalid.
+                    // context object and course; no stored context (or the empty one of a learner
+                    // without a next step) means invalid.
                     if (_isValidContext == null)
                     {
-                        if (ValidContext != null)
+                        if (ValidContext != null && ValidContext.Course != null)
                         {
                             if (ContextObjectID == ValidContext.ContextObjectID && Course.ID == ValidContext.Course.ID)
                                 _isValidContext = true;

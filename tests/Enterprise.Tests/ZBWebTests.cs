@@ -247,6 +247,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ACoursePanelThatIsNotTheStudentsNextStepStartsThePlayerOnTheRedirectNotice()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            LORLARIA.GM.N610.ELearning.BL.BO.Unit unit;
+            LORLARIA.GM.N610.ELearning.BL.BO.Course course = NewCourse(student.Surename, out unit);
+            NewExercise(unit, "Kto mruczy?", "kot");
+            // A part not opened to his class (a new part is closed to all): not his next step.
+            BO.CompetencePart part = _zb.CompetencePart.New(student.Surename, _zb.Competence.New(student.Surename));
+            part.CompetenceCourseID = course.ID;
+            Saved(_zb.CompetencePart.Save(part));
+            CookieContainer cookies = new CookieContainer();
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
+
+            // The course's tile as c_learning links it; the player starts on the redirect page (-5, unit 0).
+            Assert.Contains("','" + part.ID + "','" + course.ID + "','0','-5','0');", _site.Request(LearningPage + "?pt=3&competenceid=" + part.CompetenceID
+                + "&partid=" + part.ID + "&courseid=" + course.ID + "&coursetype=1&contextid=" + part.ID, Cookies: cookies));
+        }
+
+        [Fact]
         public void AStudentSavesHisProfileFormAndLogsInWithTheNewPassword()
         {
             BO.Instructor instructor;

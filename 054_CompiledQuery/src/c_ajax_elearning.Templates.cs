@@ -119,8 +119,9 @@ public static partial class c_ajax_elearning {
     /// the checked view (1) for checkExercise, the resolved one (2) for resolveExercise, the one to
     /// solve (0) for the load calls. The simple-section types put their sections before the questions
     /// of their family; the revision notice (100) is a plain text; the school e-learning's pages
-    /// without an exercise (010's AuxyliaryPagesType: -3 no access, -5 redirect, -6 already done,
-    /// -7 error) are its notices. A type whose templates are not in the class writes nothing.
+    /// without an exercise (010's AuxyliaryPagesType: -1 the course menu, as loadCourseMenu draws it,
+    /// -3 no access, -5 redirect, -6 already done, -7 error) are its notices. A type whose templates
+    /// are not in the class writes nothing.
     /// </summary>
     private static void WriteExerciseOfType(XmlQueryRuntime runtime, XPathNavigator node, int view, string type) {
         switch (type) {
@@ -144,6 +145,7 @@ public static partial class c_ajax_elearning {
             case "18": WriteView(runtime, node, view, de, df, dg); break;
             case "19": WriteView(runtime, node, view, dv, dw, WriteMatchingResolved); break;
             case "20": WriteView(runtime, node, view, db, dc, dd); break;
+            case "-1": da(runtime, node); break;
             case "-3": aq(runtime, node); break;
             case "-5": d(runtime, node); break;
             case "-6": ao(runtime, node); break;

@@ -111,7 +111,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
             {
 
                 // With more than one unit the client chooses where to start, so the first unit and
-                // exercise IDs are sent as 0 and no contextObjectID is included.
+                // exercise IDs are sent as 0; the page is the context of the course menu it asks for.
                 if (BLExercise.Unit.Count(BOCourse) > 1)
                 {
                     XML.Element.Start("Course");
@@ -120,6 +120,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
                     // usable start.
                     XML.Element.Attribute<int>("firstUnitID", 0);
                     XML.Element.Attribute<int>("firstExerciseID", 0);
+                    XML.Element.Attribute<long?>("contextObjectID", WebPage.ID);
                     // imgPath and audioPath appear only when the component config defines them;
                     // otherwise the attributes are left out, not sent empty.
                     if (Environment.WebPageComponentConfig[this.ComponentName].Params.Contains("ELearningImg") == true)
@@ -147,8 +148,7 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
                             XML.Element.Attribute<long?>("ID", BOCourse.ID);
                             XML.Element.Attribute<long?>("firstUnitID", firstUnit.ID);
                             XML.Element.Attribute<long?>("firstExerciseID", firstExercise.ID);
-                            // contextObjectID ties later exercise requests to this page and is
-                            // sent only in this branch.
+                            // contextObjectID ties later exercise requests to this page.
                             XML.Element.Attribute<long?>("contextObjectID", WebPage.ID);
                             if (Environment.WebPageComponentConfig[this.ComponentName].Params.Contains("ELearningImg") == true)
                             {

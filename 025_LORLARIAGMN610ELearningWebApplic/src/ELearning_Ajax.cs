@@ -126,8 +126,9 @@ namespace LORLARIA.GM.N610.ELearning.WebApplication
                 EnvironmentAjaxParam EnvironmentAjaxParam = new EnvironmentAjaxParam(this);
                 
                 // An invalid parameter set throws into the catch below, so the request ends up
-                // only as a log entry.
-                if (EnvironmentAjaxParam.IsValid == true)
+                // only as a log entry. The course menu needs no unit and exercise: the page of a
+                // course of several units asks for it before the learner picks one.
+                if (EnvironmentAjaxParam.IsValid == true || FunctionName.Equals("getCourseMenu"))
                 {
                     if (FunctionName.Equals("getCourse"))
                     {

@@ -2,7 +2,8 @@
 <!-- View of Course (025): where the course starts, for the exercise player (ajax.aspx, GM_ELearning_Ajax,
      loadExercise with CourseID, UnitID, ExerciseID and ContextObjectID): its first unit and exercise and the
      page as the context; 0 where the learner picks the unit, -1 where the course has nothing to start. The
-     player (js/N610.js, as c_learning loads it) starts the first exercise in the course's #exercise. -->
+     player (js/N610.js, as c_learning loads it) starts the first exercise in the course's #exercise, or
+     there shows the course menu (getCourseMenu), whose units start their first exercise. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="no" omit-xml-declaration="yes" encoding="utf-8" />
 
@@ -17,6 +18,9 @@
       </StylesheetList>
       <xsl:for-each select="Course[@firstExerciseID &gt; 0]">
         <ScriptInlineBottom>jQuery(document).ready(function () { loadExercise('<xsl:value-of select="/Data/Config/Domain" />','<xsl:value-of select="@contextObjectID" />','<xsl:value-of select="@ID" />','<xsl:value-of select="@firstUnitID" />','<xsl:value-of select="@firstExerciseID" />',''); });</ScriptInlineBottom>
+      </xsl:for-each>
+      <xsl:for-each select="Course[@firstExerciseID = 0]">
+        <ScriptInlineBottom>jQuery(document).ready(function () { getCourseMenu('<xsl:value-of select="/Data/Config/Domain" />','<xsl:value-of select="@contextObjectID" />','<xsl:value-of select="@ID" />'); });</ScriptInlineBottom>
       </xsl:for-each>
       <HTMLInline name="{Config/Name}">
         <xsl:for-each select="Course">

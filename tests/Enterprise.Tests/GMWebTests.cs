@@ -13,7 +13,8 @@ namespace Enterprise.Tests
     /// A visitor taking a course of the e-learning engine on the site: the course page (025 Course) and
     /// the exercise player over Ajax (025 ELearning_Ajax, GM_ELearning_Ajax in the configuration, drawn
     /// by c_ajax_elearning), through the web application as the host stand-in serves it. The course (one
-    /// unit, two exercises with a box to drag a word into) and its page are made once for the class.
+    /// unit, two exercises with a box to drag a word into) and its page are made once for the class, and
+    /// for the browser a course of two units.
     /// </summary>
     public class GMWebTests : IClassFixture<WebApplicationTests.Site>
     {
@@ -25,7 +26,8 @@ namespace Enterprise.Tests
             public WebPage Page;
         }
 
-        private static readonly Lazy<Course> _course = new Lazy<Course>(NewCourse);
+        private static readonly Lazy<Course> _course = new Lazy<Course>(() => NewCourse(1));
+        private static readonly Lazy<Course> _courseOfTwoUnits = new Lazy<Course>(() => NewCourse(2));
 
         /// <summary>
         /// The course's exercises: two with a word to drag into a text (differing in the word; the first with
@@ -56,7 +58,10 @@ namespace Enterprise.Tests
             _site = Site;
         }
 
-        private static Course NewCourse()
+        /// <summary>
+        /// The course with its exercises in its first unit; a second unit holds the second exercise.
+        /// </summary>
+        private static Course NewCourse(int Units)
         {
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
@@ -81,6 +86,16 @@ namespace Enterprise.Tests
                 exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE exerciseType=\"" + (int)Types[i] + "\">" + Contents[i] + "</EXERCISE>";
                 plugIn.Exercise.Save(exercise);
                 plugIn.Unit.ExerciseRelation.Add(course.Unit, exercise);
+            }
+            for (int i = 1; i < Units; i++)
+            {
+                ELearningBL.BO.Unit unit = plugIn.Unit.New();
+                unit.Title = course.Unit.Title + " " + (i + 1);
+                unit.ISO639_3 = "pol";
+                unit.IsActive = true;
+                plugIn.Unit.Save(unit);
+                plugIn.Course.UnitRelation.Add(course.Value, unit);
+                plugIn.Unit.ExerciseRelation.Add(unit, course.Exercises[i]);
             }
 
             Manager manager = new Manager(environment);
@@ -244,7 +259,7 @@ namespace Enterprise.Tests
         /// The player (site/js/N610.js) in Debian's headless Chromium: the page starts the course's first exercise; next,
         /// previous and the unit's exercise numbers go through the unit; a moving box (a click or Enter on the word, then on its box), a drop-down,
         /// an open gap (typed) and a matching (a click on each side), each answered wrong and right and checked, show
-        /// the marks; the resolved matching shows the answers.
+        /// the marks; the resolved matching shows the answers; a course of two units starts at its menu.
         /// </summary>
         [Fact]
         public void ThePlayerInABrowserGoesThroughTheUnitAndChecksAndResolvesTheAnswersGiven()
@@ -294,6 +309,14 @@ namespace Enterprise.Tests
                 }
                 button("Rozwiąż");
                 browser.FindElement(By.XPath("//div[@id='SENTENCE_LEFT_42' and contains(@class, 'N610_elementResolved') and contains(., '→ szczeka')]"));
+
+                // A course of two units starts at its menu, where the learner picks the second unit: its exercise loads and checks.
+                browser.Navigate().GoToUrl(_site.Address + _courseOfTwoUnits.Value.Page.URL);
+                browser.FindElement(By.LinkText(_courseOfTwoUnits.Value.Unit.Title + " 2")).Click();
+                browser.FindElement(By.XPath("//div[.='kota1']"));
+                pair("#divDrag_5", "#divDrop_1");
+                button("Sprawdź");
+                find(".N610_elementCorrect");
             }
         }
 

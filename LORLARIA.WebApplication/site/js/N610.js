@@ -26,8 +26,9 @@ function loadPreviousExercise() {
     N610_call('loadPreviousExercise', N610_current);
 }
 
-function getCourseMenu() {
-    N610_call(N610_menuFunction, N610_current);
+// getCourseMenu() on the exercise shown, getCourseMenu(domain, context, course) where the learner picks the unit (c_course).
+function getCourseMenu(Domain, ContextObjectID, CourseID) {
+    N610_call(N610_menuFunction, CourseID ? { domain: Domain, context: ContextObjectID, course: CourseID, unit: 0, exercise: 0, mode: '' } : N610_current);
 }
 
 function N610_call(FunctionName, Exercise, Answers) {

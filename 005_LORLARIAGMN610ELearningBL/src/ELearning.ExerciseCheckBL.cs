@@ -36,7 +36,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 foreach(System.Xml.XmlNode box in listBox)
                 {
                     idBox = Gemini.Utility.XML.Attribute.Get.Int(box, Dictionary.Exercise.XMLAttributes.Id);
-                    answerId = Gemini.Utility.XML.Attribute.Get.Int(box, Dictionary.Exercise.XMLAttributes.AnswerId);
+                    answerId = Gemini.Utility.XML.Attribute.Get.Int(box, Dictionary.Exercise.XMLAttributes.AnswerId, 0);
                     // Boxes without a positive id are ignored; a repeated id in the response makes
                     // Add throw.
                     if (idBox > 0)

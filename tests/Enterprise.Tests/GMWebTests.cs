@@ -32,11 +32,13 @@ namespace Enterprise.Tests
         /// <summary>
         /// The course's exercises: two with a word to drag into a text (differing in the word; the first with
         /// an instruction and notes shown in every view, on load and on check and resolve), moving boxes in
-        /// sections, drop-downs and open gaps in a text, and a matching, as the editor stores them.
+        /// sections, drop-downs and open gaps in a text, a matching, and moving boxes in areas with an extra box, as the editor
+        /// stores them.
         /// </summary>
         private static readonly ELearningBL.Dictionary.Exercise.Types[] Types = { ELearningBL.Dictionary.Exercise.Types.Text_MissingSection,
             ELearningBL.Dictionary.Exercise.Types.Text_MissingSection, ELearningBL.Dictionary.Exercise.Types.MovingBox_Section,
-            ELearningBL.Dictionary.Exercise.Types.ComboBox_Text, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text, ELearningBL.Dictionary.Exercise.Types.Matching };
+            ELearningBL.Dictionary.Exercise.Types.ComboBox_Text, ELearningBL.Dictionary.Exercise.Types.OpenGap_Text, ELearningBL.Dictionary.Exercise.Types.Matching,
+            ELearningBL.Dictionary.Exercise.Types.MovingBox_Areas };
 
         private static readonly string[] Contents = {
             "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota0]]></BOX></EXERCISE_TEXT><EXERCISE_ORDER><![CDATA[<p>Przeciągnij słowo.</p>]]></EXERCISE_ORDER>" +
@@ -49,7 +51,9 @@ namespace Enterprise.Tests
                 "<VALUE id=\"23\" isAnswerCorrect=\"False\" isAnswerCommon=\"False\"><![CDATA[psa]]></VALUE></BOX></EXERCISE_TEXT>",
             "<EXERCISE_TEXT><TEXT><![CDATA[Ala ma ]]></TEXT><BOX id=\"31\"><VALUE id=\"32\" isAnswerCorrect=\"True\" isAnswerCommon=\"False\"><![CDATA[kota]]></VALUE></BOX></EXERCISE_TEXT>",
             "<MATCHING><MATCHING_LEFT><SECTION id=\"41\" answerID=\"44\"><![CDATA[kot]]></SECTION><SECTION id=\"42\" answerID=\"43\"><![CDATA[pies]]></SECTION></MATCHING_LEFT>" +
-                "<MATCHING_RIGHT><SECTION id=\"43\"><![CDATA[szczeka]]></SECTION><SECTION id=\"44\"><![CDATA[miauczy]]></SECTION></MATCHING_RIGHT></MATCHING>" };
+                "<MATCHING_RIGHT><SECTION id=\"43\"><![CDATA[szczeka]]></SECTION><SECTION id=\"44\"><![CDATA[miauczy]]></SECTION></MATCHING_RIGHT></MATCHING>",
+            "<AREAS><AREA id=\"51\"><TEXT><![CDATA[Ssaki]]></TEXT><BOX id=\"52\" movingBoxID=\"53\"><![CDATA[kot]]></BOX></AREA></AREAS>" +
+                "<EXTRA_BOX><BOX id=\"54\" movingBoxID=\"55\"><![CDATA[ryba]]></BOX></EXTRA_BOX>" };
 
         private readonly WebApplicationTests.Site _site;
 
@@ -227,6 +231,15 @@ namespace Enterprise.Tests
             Assert.Contains("<input type=\"hidden\" value=\"44_0\" id=\"hin_42\" />", check);
             Assert.Contains("<div id=\"SENTENCE_LEFT_42\" class=\"N610_fhw draggable N610_draggableMatching N610_elementResolved\">", resolved);
             Assert.Contains("<input type=\"hidden\" value=\"43_\" id=\"hin_42\" />", resolved);
+        }
+
+        [Fact]
+        public void AnExerciseOfAreasIsCheckedWithItsExtraBoxLeftUnplaced()
+        {
+            string check = Ajax("checkExercise", 6, "<CHECK_EXERCISE><BOX id=\"53\" answerID=\"51\" /><BOX id=\"55\" answerID=\"\" /></CHECK_EXERCISE>");
+
+            Assert.Contains("<div id=\"divBox_52\" class=\"N610_movingBoxDiv N610_elementCorrect\">", check);
+            Assert.Contains("<td>ryba</td>", check);
         }
 
         [Fact]

@@ -7,7 +7,7 @@ var N610_current = null;
 
 // loadExercise(domain, context, course, unit, exercise, mode), as c_learning, c_course and the course menu write it.
 function loadExercise(Domain, ContextObjectID, CourseID, UnitID, ExerciseID, ModeID) {
-    N610_call('loadExercise', { domain: Domain, context: ContextObjectID, course: CourseID, unit: UnitID, exercise: ExerciseID, mode: ModeID });
+    N610_call('loadExercise', { domain: Domain, context: ContextObjectID, course: CourseID, unit: UnitID, exercise: ExerciseID, mode: ModeID == null ? '' : ModeID });
 }
 
 function checkExercise() {

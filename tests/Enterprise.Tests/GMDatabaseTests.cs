@@ -47,22 +47,9 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
-            ELearningBL.BO.Course course = plugIn.Course.New();
-            course.Title = "Kurs " + Guid.NewGuid().ToString("N").Substring(0, 12);
-            plugIn.Course.Save(course);
-            ELearningBL.BO.Unit unit = plugIn.Unit.New();
-            unit.Title = course.Title;
-            plugIn.Unit.Save(unit);
-            plugIn.Course.UnitRelation.Add(course, unit);
-            ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
-            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
-            exercise.Title = course.Title;
-            exercise.MaxPoints = 2;
-            exercise.IsResolveable = true;
-            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX>" +
-                "<BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX></EXERCISE_TEXT></EXERCISE>";
-            plugIn.Exercise.Save(exercise);
-            plugIn.Unit.ExerciseRelation.Add(unit, exercise);
+            ELearningBL.BO.Course course;
+            ELearningBL.BO.Unit unit;
+            ELearningBL.BO.Exercise exercise = NewExercise(plugIn, "Kurs " + Guid.NewGuid().ToString("N").Substring(0, 12), out course, out unit);
             ELearningBL.ELearning.ExerciseBL.BLRender render = plugIn.Exercise.Render;
 
             render.Load(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, true);
@@ -106,24 +93,38 @@ namespace Enterprise.Tests
             }
             environment.SignIn(user.Login);
             ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
-            ELearningBL.BO.Course course = plugIn.Course.New();
-            course.Title = user.Login;
-            plugIn.Course.Save(course);
-            ELearningBL.BO.Unit unit = plugIn.Unit.New();
-            unit.Title = user.Login;
-            plugIn.Unit.Save(unit);
-            ELearningBL.BO.Exercise exercise = plugIn.Exercise.New();
-            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
-            exercise.Title = user.Login;
-            exercise.MaxPoints = 2;
-            exercise.IsResolveable = true;
-            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX>" +
-                "<BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX></EXERCISE_TEXT></EXERCISE>";
-            plugIn.Exercise.Save(exercise);
+            ELearningBL.BO.Course course;
+            ELearningBL.BO.Unit unit;
+            ELearningBL.BO.Exercise exercise = NewExercise(plugIn, user.Login, out course, out unit);
 
             plugIn.Exercise.Render.Check(7, course, unit, exercise, null, ELearningBL.Dictionary.ModeType.None, Answer(5, 6), true);
 
             Assert.Equal(DateTime.Today.AddDays(3), plugIn.Revision.GetFirstDate(environment.User, 2, 2).Value.Date);
+        }
+
+        /// <summary>
+        /// A course of the title with one unit holding one exercise of two words to drag into its two boxes
+        /// (5 into box 1, 6 into box 2, worth 2 points), saved.
+        /// </summary>
+        private static ELearningBL.BO.Exercise NewExercise(ELearningBL.ELearning PlugIn, string Title, out ELearningBL.BO.Course Course, out ELearningBL.BO.Unit Unit)
+        {
+            Course = PlugIn.Course.New();
+            Course.Title = Title;
+            PlugIn.Course.Save(Course);
+            Unit = PlugIn.Unit.New();
+            Unit.Title = Title;
+            PlugIn.Unit.Save(Unit);
+            PlugIn.Course.UnitRelation.Add(Course, Unit);
+            ELearningBL.BO.Exercise exercise = PlugIn.Exercise.New();
+            exercise.Type = ELearningBL.Dictionary.Exercise.Types.Text_MissingSection;
+            exercise.Title = Title;
+            exercise.MaxPoints = 2;
+            exercise.IsResolveable = true;
+            exercise.XMLValue = "<?xml version=\"1.0\"?><EXERCISE><EXERCISE_TEXT><BOX id=\"1\" movingBoxID=\"5\"><![CDATA[kota]]></BOX>" +
+                "<BOX id=\"2\" movingBoxID=\"6\"><![CDATA[psa]]></BOX></EXERCISE_TEXT></EXERCISE>";
+            PlugIn.Exercise.Save(exercise);
+            PlugIn.Unit.ExerciseRelation.Add(Unit, exercise);
+            return exercise;
         }
 
         private static XmlNode Answer(int First, int Second)

@@ -194,10 +194,10 @@ BEGIN
         "PauseTime", "Effect", "CreateUser", "CreateDate", "EditUser", "EditDate")
     VALUES ('Baner', 'Baner strony Na skróty', 5, 1, 1, 500, 3000, 'fade', 0, localtimestamp, 0, localtimestamp)
     RETURNING "ID" INTO set_id;
-    INSERT INTO "PIWA312_RotatorImage"("WebPageID", "Weight", "RotatorImageSetID", "TargetURL", "Title", "CreateUser",
-        "CreateDate", "EditUser", "EditDate")
-    VALUES (opening_id, 1, set_id, NULL, 'Otwarcie serwisu', 0, localtimestamp, 0, localtimestamp),
-        (invitation_id, 2, set_id, NULL, 'Zaproszenie', 0, localtimestamp, 0, localtimestamp);
+    INSERT INTO "PIWA312_RotatorImage"("WebPageID", "ValidDateStart", "Weight", "RotatorImageSetID", "TargetURL", "Title",
+        "CreateUser", "CreateDate", "EditUser", "EditDate")
+    VALUES (opening_id, localtimestamp - interval '1 day', 1, set_id, NULL, 'Otwarcie serwisu', 0, localtimestamp, 0, localtimestamp),
+        (invitation_id, localtimestamp - interval '1 day', 2, set_id, NULL, 'Zaproszenie', 0, localtimestamp, 0, localtimestamp);
     PERFORM pg_temp.seed_slot(modules_id, 3, 312001, set_id, 'Baner');
 
     -- Slot 4: the most read pages of the folder (visits: Zaproszenie 3, Otwarcie serwisu 2, Nowe menu 1).

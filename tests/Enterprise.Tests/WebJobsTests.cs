@@ -63,6 +63,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AMenuSetListsPagesSavedWithoutAvailabilityDates()
+        {
+            Manager manager = new Manager(new TestEnvironment());
+            var menus = new LORLARIA.WA.N311.MenuSet.BL.MenuSet(new TestEnvironment());
+            var entries = new System.Collections.Generic.List<LORLARIA.WA.N311.MenuSet.BL.BO.MenuWebPage>();
+            foreach (WebPage page in manager.WebPage.RestoreRootPages(manager.WebSite.RestoreByAddress("http://localhost")))
+            {
+                if (page.URL != "/o-serwisie.html" && page.URL != "/kontakt.html")
+                    continue;
+                Assert.Null(page.ValidDateStart);
+                var entry = menus.MenuWebPageNew();
+                entry.MenuWebPageSetID = menus.MenuWebPageSetRestore("na-skroty").ID;
+                entry.WebPageBID = page.ID;
+                menus.MenuWebPageCreate(entry);
+                entries.Add(entry);
+            }
+            try
+            {
+                string set = Regex.Match(_site.Request("/na-skroty.html"), "<section class=\"menuset\">.*?</section>").Value;
+                Assert.Contains(Link("/o-serwisie.html", "O serwisie"), set);
+                Assert.Contains(Link("/kontakt.html", "Kontakt"), set);
+            }
+            finally
+            {
+                entries.ForEach(e => menus.MenuWebPageRemove(e));
+            }
+        }
+
+        [Fact]
         public void TheRotatorShowsTheImagesWhoseFilesExistLinkedToTheirPages()
         {
             string html = _site.Request("/na-skroty.html");

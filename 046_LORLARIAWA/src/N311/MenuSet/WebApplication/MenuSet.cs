@@ -114,8 +114,7 @@ namespace LORLARIA.WA.N311.MenuSet.WebApplication
                                 webPage = translatedWebPage;
                         }
 
-                        // The cast throws when ValidDateStart is null.
-                        DateTime index = (DateTime)webPage.ValidDateStart;
+                        DateTime index = webPage.ValidDateStart ?? DateTime.MinValue;
                         while (webPages.ContainsKey(index))
                             index = index.AddTicks(1);
 

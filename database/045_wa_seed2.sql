@@ -183,10 +183,10 @@ BEGIN
         "EditUser", "EditDate")
     VALUES ('na-skroty', 'Polecamy', 'Strony polecane na stronie Na skróty', 10, 0, 0, localtimestamp, 0, localtimestamp)
     RETURNING "ID" INTO set_id;
-    INSERT INTO "PIWA311_MenuWebPage"("WebPageBID", "MenuWebPageSetID", "Weight", "CreateUser", "CreateDate", "EditUser",
-        "EditDate")
-    VALUES (opening_id, set_id, 1, 0, localtimestamp, 0, localtimestamp), (menu_id, set_id, 2, 0, localtimestamp, 0, localtimestamp),
-        (invitation_id, set_id, 3, 0, localtimestamp, 0, localtimestamp);
+    INSERT INTO "PIWA311_MenuWebPage"("WebPageBID", "MenuWebPageSetID", "ValidDateStart", "Weight", "CreateUser", "CreateDate",
+        "EditUser", "EditDate")
+    SELECT v.page, set_id, localtimestamp - interval '1 day', v.weight, 0, localtimestamp, 0, localtimestamp
+      FROM (VALUES (opening_id, 1), (menu_id, 2), (invitation_id, 3)) v(page, weight);
     PERFORM pg_temp.seed_slot(modules_id, 2, 311001, set_id, 'Polecamy');
 
     -- Slot 3: the rotator, an image linking to each of two news pages.

@@ -24,7 +24,7 @@ public static partial class c_stats_i {
         "IndexNr", "URL", "RankingStudent", "PositionID", "Position",                   // 30-34
         "StudentDoc", "CaseStudyPointsPercent", "CompetencePointsPercent", "ResetCount", "CompetencePartStatistic", // 35-39
         "KnowledgeTestEndPointsPercent", "AdvancedTestStartPointsPercent", "plec", "AdvancedLevelList", "", // 40-44
-        "ClassID", "CompetenceStatistic", "StudentID", "Name", "Statistic",             // 45-49
+        "ClassID", "CompetenceStatistic", "StudentID", "DisplayValue", "Statistic",     // 45-49
         "KnowledgeTestStartPointsPercent", "AdvancedTestEndPointsPercent", "ResetCount", "Salary", "", // 50-54
         "PositionName", "GameCash", "Order", "", "",                                    // 55-59
         "", "", "", "", "", "", "", "", "",                                             // 60-68

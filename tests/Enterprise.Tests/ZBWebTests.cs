@@ -114,6 +114,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheInstructorsStudentListNamesEachStudentInHisRow()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            BO.Student other = _zb.Student.New();
+            other.ClassID = student.ClassID;
+            other.IndexNr = 2;
+            other.Email = "b" + student.Email;
+            other.Forename = "Ewa";
+            other.Surename = student.Surename;
+            Saved(_zb.Student.Save(other));
+            CookieContainer cookies = new CookieContainer();
+            _site.Request(AccountPage + "?login_op=1&login_name=" + instructor.Email + "&login_password=Haslo123", Cookies: cookies);
+
+            string panel = _site.Request(LearningPage + "?area=InstructorStudentListPanel&classid=" + student.ClassID, Cookies: cookies);
+            Assert.Contains("<tr><td>Jan " + student.Surename + "</td>", panel);
+            Assert.Contains("<tr><td>Ewa " + student.Surename + "</td>", panel);
+        }
+
+        [Fact]
         public void TheLearnerDashboardShowsAStudentHisCompetencesAndStatistics()
         {
             BO.Instructor instructor;

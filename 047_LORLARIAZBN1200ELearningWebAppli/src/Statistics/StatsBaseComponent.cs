@@ -359,6 +359,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 				Component.XML.Element.Attribute<Nullable<int>>("CaseStudyPoints", StudentStatistic.CaseStudyPoints);
 				Component.XML.Element.Attribute<Nullable<long>>("ClassID", StudentStatistic.ClassID);
 				Component.XML.Element.Attribute<string>("ClassName", StudentStatistic.ClassName);
+				Component.XML.Element.Attribute<string>("Name", StudentStatistic.ClassName);
+				Component.XML.Element.Attribute<string>("DisplayValue", StudentStatistic.ClassName);
 				Component.XML.Element.Attribute<Nullable<int>>("CompetenceMaxPoints", StudentStatistic.CompetenceMaxPoints);
 				Component.XML.Element.Attribute<Nullable<int>>("CompetencePartDone", StudentStatistic.CompetencePartDone);
 				Component.XML.Element.Attribute<double>("CompetencePartDoneAvg", StudentStatistic.CompetencePartDoneAvg);
@@ -424,6 +426,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 					Component.XML.Element.Attribute<int>("Salary", Student.SalaryValue);
 					Component.XML.Element.Attribute<string>("Surename", Student.Surename);
 					Component.XML.Element.Attribute<string>("Name", Student.DisplayValue);
+					Component.XML.Element.Attribute<string>("DisplayValue", Student.DisplayValue);
 					Component.XML.Element.Attribute<Nullable<long>>("CurrentAdvancedLevelID", Student.CurrentAdvancedLevelID);
 					Component.XML.Element.Attribute<Nullable<long>>("PositionID", Student.CurrentEvaluationSheetID);
 					// An empty string is written when the student has no current evaluation sheet.
@@ -455,6 +458,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 					Component.XML.Element.Attribute<Nullable<int>>("ResetCount", Student.ResetCount);
 					Component.XML.Element.Attribute<int>("Salary", Student.SalaryValue);
 					Component.XML.Element.Attribute<string>("Surename", Student.Surename);
+					Component.XML.Element.Attribute<string>("Name", Student.DisplayValue);
+					Component.XML.Element.Attribute<string>("DisplayValue", Student.DisplayValue);
 					Component.XML.Element.Attribute<int>("AdvancedTestEndPointsPercent", Student.AdvancedTestEndPointsPercent);
 					Component.XML.Element.Attribute<int>("AdvancedTestStartPointsPercent", Student.AdvancedTestStartPointsPercent);
 					Component.XML.Element.Attribute<int>("CaseStudyPointsPercent", Student.CaseStudyPointsPercent);

@@ -22,6 +22,7 @@
             <xsl:for-each select="SubPages/SubPage">
               <li><xsl:call-template name="link" /></li>
             </xsl:for-each>
+            <xsl:if test="not(SubPages/SubPage)"><xsl:comment /></xsl:if>
           </ul>
           <xsl:if test="SubPages/Pages">
             <p class="pager">

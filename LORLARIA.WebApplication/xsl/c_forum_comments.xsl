@@ -8,7 +8,7 @@
     <ComponentXML>
       <HTMLInline name="{Config/Name}">
         <xsl:if test="CommentsAllowed = 1">
-          <div class="forum-comments" data-authorized="{IUA}"></div>
+          <div class="forum-comments" data-authorized="{IUA}"><xsl:comment /></div>
         </xsl:if>
       </HTMLInline>
     </ComponentXML>

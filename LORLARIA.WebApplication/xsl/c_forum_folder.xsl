@@ -15,6 +15,7 @@
               <div class="description"><xsl:value-of select="." /></div>
             </li>
           </xsl:for-each>
+          <xsl:if test="not(ForumFolderList/ForumFolder)"><xsl:comment /></xsl:if>
         </ul>
       </HTMLInline>
     </ComponentXML>

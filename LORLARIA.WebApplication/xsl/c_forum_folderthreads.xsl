@@ -18,6 +18,7 @@
                 <xsl:for-each select="NewestPost"><span class="newest"><xsl:value-of select="@author" />, <xsl:value-of select="@createDate" /></span></xsl:for-each>
               </li>
             </xsl:for-each>
+            <xsl:if test="not(Topic)"><xsl:comment /></xsl:if>
           </ul>
           <xsl:call-template name="pager"><xsl:with-param name="param" select="'pno'" /></xsl:call-template>
           <xsl:if test="@closed = 0 and @cannotAddTopics = 0">

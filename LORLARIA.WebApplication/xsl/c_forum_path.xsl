@@ -11,6 +11,7 @@
             <xsl:if test="position() &gt; 1"> / </xsl:if>
             <a href="?fid={@ID}"><xsl:value-of select="@name" /></a>
           </xsl:for-each>
+          <xsl:if test="not(ForumPath/Forum)"><xsl:comment /></xsl:if>
         </p>
       </HTMLInline>
     </ComponentXML>

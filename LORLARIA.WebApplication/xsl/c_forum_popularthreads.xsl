@@ -10,6 +10,7 @@
           <xsl:for-each select="ForumList/Forum">
             <li><a href="?fid={@ID}"><xsl:value-of select="@name" /></a>, <span class="author"><xsl:value-of select="@author" /></span></li>
           </xsl:for-each>
+          <xsl:if test="not(ForumList/Forum)"><xsl:comment /></xsl:if>
         </ul>
       </HTMLInline>
     </ComponentXML>

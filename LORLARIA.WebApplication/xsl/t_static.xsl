@@ -7,8 +7,8 @@
 
   <xsl:template match="/Data">
     <WebPage>
-      <nav class="menu"><xsl:copy-of select="HTMLInline[@name = 'Menu']/node()" /></nav>
-      <nav class="path"><xsl:copy-of select="HTMLInline[@name = 'BreadCrumb']/node()" /></nav>
+      <nav class="menu"><xsl:copy-of select="HTMLInline[@name = 'Menu']/node()" /><xsl:if test="not(HTMLInline[@name = 'Menu']/node())"><xsl:comment /></xsl:if></nav>
+      <nav class="path"><xsl:copy-of select="HTMLInline[@name = 'BreadCrumb']/node()" /><xsl:if test="not(HTMLInline[@name = 'BreadCrumb']/node())"><xsl:comment /></xsl:if></nav>
       <main data-bid="{Config/BID}">
         <xsl:copy-of select="HTMLInline[not(@name = 'Menu' or @name = 'BreadCrumb')]/node()" />
       </main>

@@ -110,6 +110,11 @@ namespace Enterprise.Tests
             using (WebApplicationTests.Site site = new WebApplicationTests.Site())
             {
                 Assert.Contains("<div class=\"course\" data-course=\"" + course + "\"", site.Request(page.URL));
+                ContextMenu(slots, slots.ContextMenuStrip, "Edytuj obiekt");
+                slot = _manager.WebPageComponent.RestoreDictionary(page)[1];
+                Assert.Equal("Pierwszy kurs", slot.Title);
+                Assert.True(slot.IsValid);
+                Assert.Contains("<div class=\"course\" data-course=\"" + course + "\"", site.Request(page.URL));
             }
             _manager.WebPage.Remove(page);
         }

@@ -1064,6 +1064,8 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 						Param param = new Param(ShowMode.View);
 						param.ObjectID = webPageComponent.ComponentID;
 						param.ClientID = webPageComponent.ComponentClientID;
+						param.ObjectTitle = webPageComponent.Title;
+						param.IsObjectValid = webPageComponent.IsValid;
 
 						if (Environment.WindowsHandler.Show(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].PlugInName,
 							new AccessDescription(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].ControlEdit),
@@ -1077,6 +1079,8 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 						Param param = new Param(ShowMode.View);
 						param.ObjectID = webPageComponent.FixedComponentID;
 						param.ClientID = webPageComponent.ComponentClientID;
+						param.ObjectTitle = webPageComponent.FixedTitle;
+						param.IsObjectValid = webPageComponent.IsFixedValid;
 
 						if (Environment.WindowsHandler.Show(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].PlugInName,
 							new AccessDescription(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].ControlEdit),

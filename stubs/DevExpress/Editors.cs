@@ -1037,7 +1037,7 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            _check = new CheckBox { Dock = DockStyle.Fill, AutoSize = false };
+            _check = new CheckBox { Dock = DockStyle.Fill, AutoSize = true };
             _check.CheckedChanged += delegate
             {
                 if (!_syncing)
@@ -1149,6 +1149,17 @@ namespace DevExpress.XtraEditors
         public override Size GetPreferredSize(Size proposedSize)
         {
             return _check == null ? base.GetPreferredSize(proposedSize) : _check.GetPreferredSize(proposedSize);
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // the caption stays on one line: the box grows to it (leftwards where it keeps its right edge), drawn over its neighbours
+            int grow = _check == null ? 0 : Math.Max(0, _check.GetPreferredSize(Size.Empty).Width - width);
+            if (grow > 0)
+            {
+                BringToFront();
+            }
+            base.SetBoundsCore((Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right ? x - grow : x, y, width + grow, height, specified);
         }
     }
 

@@ -712,7 +712,8 @@ RETURNS SETOF "PIWA310_RelatedStaticPage" LANGUAGE sql STABLE AS $$
        AND r."RelatedStaticPageID" = $2 ORDER BY r."ID" $$ $d$);
 
 -- Pages related to a page: the WA tables relate static pages only (PIWA310_RelatedStaticPage), so these
--- are the valid pages holding a static page related to one the page holds.
+-- are the valid pages holding a static page related to one the page holds (a slot of the static page's client, not
+-- another object of the same ID).
 CREATE FUNCTION "PIWA300_WebPage_RestoreRelatedWebPageByWebPageIDFlags"("WebPageID" bigint)
 RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIWA300_WebPage_WWWValid"(NULL) p WHERE p."ID" <> $1 AND EXISTS (
@@ -720,7 +721,9 @@ RETURNS SETOF "PIWA300_WebPage" LANGUAGE sql STABLE AS $$
             ON r."StaticPageID" = coalesce(c."ComponentID", c."FixedComponentID") AND NOT r."Archived"
           JOIN "PIWA300_WebPageComponent" o ON coalesce(o."ComponentID", o."FixedComponentID") = r."RelatedStaticPageID"
             AND NOT o."Archived"
-         WHERE c."WebPageID" = $1 AND NOT c."Archived" AND o."WebPageID" = p."ID")
+         WHERE c."WebPageID" = $1 AND NOT c."Archived" AND o."WebPageID" = p."ID"
+           AND c."ComponentClientID" = (SELECT s."ClientID" FROM "PIWA310_StaticPage" s WHERE s."ID" = r."StaticPageID")
+           AND o."ComponentClientID" = (SELECT s."ClientID" FROM "PIWA310_StaticPage" s WHERE s."ID" = r."RelatedStaticPageID"))
      ORDER BY p."Title", p."ID" $$;
 
 -- N311 MenuSet, N312 Rotator ---------------------------------------------------------------------

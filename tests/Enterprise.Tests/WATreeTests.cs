@@ -116,7 +116,9 @@ namespace Enterprise.Tests
                 Assert.True(slot.IsValid);
                 Assert.Contains("<div class=\"course\" data-course=\"" + course + "\"", site.Request(page.URL));
             }
-            _manager.WebPage.Remove(page);
+            TestEnvironment administrator = new TestEnvironment();
+            administrator.SignIn("admin");
+            Assert.True(new WA.BL.Manager(administrator).WebPage.Remove(page).Success);
         }
 
         [Fact]

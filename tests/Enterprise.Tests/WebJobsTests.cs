@@ -65,8 +65,10 @@ namespace Enterprise.Tests
         [Fact]
         public void AMenuSetListsPagesSavedWithoutAvailabilityDates()
         {
-            Manager manager = new Manager(new TestEnvironment());
-            var menus = new LORLARIA.WA.N311.MenuSet.BL.MenuSet(new TestEnvironment());
+            TestEnvironment environment = new TestEnvironment();
+            Manager manager = new Manager(environment);
+            var menus = new LORLARIA.WA.N311.MenuSet.BL.MenuSet(environment);
+            long? set = menus.MenuWebPageSetRestore("na-skroty").ID;
             var entries = new System.Collections.Generic.List<LORLARIA.WA.N311.MenuSet.BL.BO.MenuWebPage>();
             foreach (WebPage page in manager.WebPage.RestoreRootPages(manager.WebSite.RestoreByAddress("http://localhost")))
             {
@@ -74,16 +76,16 @@ namespace Enterprise.Tests
                     continue;
                 Assert.Null(page.ValidDateStart);
                 var entry = menus.MenuWebPageNew();
-                entry.MenuWebPageSetID = menus.MenuWebPageSetRestore("na-skroty").ID;
+                entry.MenuWebPageSetID = set;
                 entry.WebPageBID = page.ID;
                 menus.MenuWebPageCreate(entry);
                 entries.Add(entry);
             }
             try
             {
-                string set = Regex.Match(_site.Request("/na-skroty.html"), "<section class=\"menuset\">.*?</section>").Value;
-                Assert.Contains(Link("/o-serwisie.html", "O serwisie"), set);
-                Assert.Contains(Link("/kontakt.html", "Kontakt"), set);
+                string section = Regex.Match(_site.Request("/na-skroty.html"), "<section class=\"menuset\">.*?</section>").Value;
+                Assert.Contains(Link("/o-serwisie.html", "O serwisie"), section);
+                Assert.Contains(Link("/kontakt.html", "Kontakt"), section);
             }
             finally
             {

@@ -412,8 +412,10 @@ public static partial class c_stats_i {
                     // it is "0", with 0 it is "1", so the value inverts the view flag.
                     bz(runtime, parts.Current, 1d, runtime.TextRtfConstruction(((isclassview != 0d) ? "0" : "1"), "file:///d:/Projects/Portal/WebApplication/WebPageComponents/XSLTemplate/StatisticTemplates.xsl"));
                 }
-                // Closes the fourth compact table, which holds only part rows; with no parts it is
-                // still written as an empty table.
+                // Closes the fourth compact table, which holds only part rows; with no parts the
+                // empty comment keeps it from being written as a self-closing tag.
+                output.WriteStartComment();
+                output.WriteEndComment();
                 output.WriteEndElement();
             }
         }

@@ -116,6 +116,10 @@ public static partial class c_stats_s {
                     break;
             }
         }
+        // An empty comment keeps the div from being written as a self-closing tag where the panel
+        // writes nothing (every instructor's page), which HTML parsers would not treat as closed.
+        output.WriteStartComment();
+        output.WriteEndComment();
         output.WriteEndElement();
         output.WriteEndElement();
         output.WriteEndElement();

@@ -425,6 +425,10 @@ public static partial class c_stats_s {
                             break;
                         }
                     }
+                    // With no parts the empty comment keeps the table from being written as a
+                    // self-closing tag.
+                    output.WriteStartComment();
+                    output.WriteEndComment();
                     output.WriteEndElement();
                 }
                 else {

@@ -1,14 +1,35 @@
 public static partial class c_stats_i
 {
   /// <summary>
-  /// Writes the class chooser block: a label, a select named classid filled from nested list items,
-  /// and a submit button. The options follow document order. Which options are marked selected
-  /// comes from sel.
+  /// Writes the class chooser block in a GET form that opens the chosen class's statistics
+  /// (area InstructorClassCompetencePanel): a label, a select named classid filled from nested list
+  /// items, and a submit button. The options follow document order. Which options are marked
+  /// selected comes from sel.
   /// </summary>
   private static void m(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator root, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sel)
   {
     System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-    output.WriteStartElementLocalName("div");
+    output.WriteStartElementLocalName("form");
+    output.WriteStartAttributeUnchecked("method");
+    output.WriteStringUnchecked("get");
+    output.WriteEndAttributeUnchecked();
+    output.WriteStartAttributeUnchecked("action");
+    output.WriteStringUnchecked("");
+    output.WriteEndAttributeUnchecked();
+    output.StartElementContentUnchecked();
+    output.WriteStartElementUnchecked("input");
+    output.WriteStartAttributeUnchecked("type");
+    output.WriteStringUnchecked("hidden");
+    output.WriteEndAttributeUnchecked();
+    output.WriteStartAttributeUnchecked("name");
+    output.WriteStringUnchecked("area");
+    output.WriteEndAttributeUnchecked();
+    output.WriteStartAttributeUnchecked("value");
+    output.WriteStringUnchecked("InstructorClassCompetencePanel");
+    output.WriteEndAttributeUnchecked();
+    output.StartElementContentUnchecked();
+    output.WriteEndElementUnchecked("input");
+    output.WriteStartElementUnchecked("div");
     output.WriteStartAttributeUnchecked("class");
     output.WriteStringUnchecked("classselect");
     output.WriteEndAttributeUnchecked();
@@ -96,7 +117,8 @@ public static partial class c_stats_i
     output.StartElementContentUnchecked();
     output.WriteStringUnchecked("Pokaż");
     output.WriteEndElementUnchecked("button");
-    // Closes the outer div opened by WriteStartElementLocalName. The inner elements are closed by
+    output.WriteEndElementUnchecked("div");
+    // Closes the outer form opened by WriteStartElementLocalName. The inner elements are closed by
     // name.
     output.WriteEndElement();
   }

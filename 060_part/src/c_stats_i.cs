@@ -176,10 +176,14 @@ public static partial class c_stats_i {
         XmlQueryRuntime runtime1 = runtime;
         XPathNavigator node1 = node;
         runtime.StartRtfConstruction("file:///d:/Praca/ELVAREL/Gemini/SOLDADEX_1142/PL/WebApplication/ResorcesProjects/bratalin/WebPageComponents/c_stats_i.xsl", out output);
+        bool isPanel = true;
         if (!HasNumericAttributeValue(runtime, node, 3, 1d)) {
             WriteNotSelectedPanel(runtime, node);
         }
         else if (HasAttributeValue(runtime, node, 4, "NotLoaded") || HasAttributeValue(runtime, node, 4, "None")) {
+            // The component writes the Instructor for an instructor only: a student (the learning page
+            // holds both statistics) gets no class chooser, nor the panel with the teacher's picture.
+            isPanel = RootChildren(runtime, node, 86).Count > 0;
             WriteEmptyPanel(runtime, node);
         }
         else if (HasAttributeValue(runtime, node, 4, "InstructorClassListPanel")) {
@@ -211,7 +215,10 @@ public static partial class c_stats_i {
         }
         output.WriteStartComment();
         output.WriteEndComment();
-        WritePanelCell(runtime1, node1, runtime.EndRtfConstruction(out output), 1, 1);
+        XPathNavigator content = runtime.EndRtfConstruction(out output);
+        if (isPanel) {
+            WritePanelCell(runtime1, node1, content, 1, 1);
+        }
         output.WriteEndElement();
         output.WriteEndElementUnchecked("tr");
         output.WriteEndElementUnchecked("table");

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Text.RegularExpressions;
 using System.Xml;
 using Gemini.Configuration.XML.WebApplication.Base;
 using Gemini.Core.WebApplication.Base;
@@ -131,6 +132,28 @@ namespace Enterprise.Tests
             string panel = _site.Request(LearningPage + "?area=InstructorStudentListPanel&classid=" + student.ClassID, Cookies: cookies);
             Assert.Contains("<tr><td>Jan " + student.Surename + "</td>", panel);
             Assert.Contains("<tr><td>Ewa " + student.Surename + "</td>", panel);
+        }
+
+        [Fact]
+        public void AnInstructorChoosesHisClassOnTheLearningPageAndSeesItsStatisticsAndAStudentHasNoClassChooser()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            CookieContainer cookies = new CookieContainer();
+            _site.Request(AccountPage + "?login_op=1&login_name=" + instructor.Email + "&login_password=Haslo123", Cookies: cookies);
+
+            Match form = Regex.Match(_site.Request(LearningPage, Cookies: cookies), "<form method=\"get\" action=\"\"><input type=\"hidden\" name=\"area\" value=\"(\\w+)\" />.*?</form>");
+            Assert.Contains("<option value=\"" + student.ClassID + "\">" + student.Surename + "</option>", form.Value);
+            // A GET form without an action opens the page's own address with its fields.
+            string panel = _site.Request(LearningPage + "?area=" + form.Groups[1].Value + "&classid=" + student.ClassID, Cookies: cookies);
+            Assert.Contains("<td class=\"label\">Test wiedzy początkowy %</td>", panel);
+            Assert.Contains("<td class=\"value\">" + student.Surename + "</td>", panel);
+
+            cookies = new CookieContainer();
+            _site.Request(AccountPage + "?login_op=1&login_name=" + student.Email + "&login_password=Haslo123", Cookies: cookies);
+            string page = _site.Request(LearningPage, Cookies: cookies);
+            Assert.DoesNotContain("name=\"classid\"", page);
+            Assert.DoesNotContain("teacheravatar.png", page);
         }
 
         [Fact]

@@ -16,7 +16,6 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
       // No area chosen: the class chooser. Ranking1Panel without a classid writes just the instructor and
       // his classes (nothing for a user who is no instructor).
       this.Register(StatsBaseComponent.AreaType.None, new Ranking1Panel(this));
-      this.Register(StatsBaseComponent.AreaType.NotLoaded, new Ranking1Panel(this));
       this.Register(StatsBaseComponent.AreaType.InstructorClassCompetencePanel, new ClassCompetencePanel(this));
       this.Register(StatsBaseComponent.AreaType.InstructorClassCompetencePartPanel, new ClassCompetencePartPanel(this));
       this.Register(StatsBaseComponent.AreaType.InstructorClassListPanel, new ClassListPanel(this));

@@ -1124,7 +1124,8 @@ namespace DevExpress.XtraEditors
             string oldText = _check.Text;
             _check.Text = p.Caption;
             _check.AutoCheck = !p.ReadOnly;
-            _check.CheckAlign = p.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight
+            // a centred glyph beside a caption follows it: the box is only as wide as the caption and the glyph
+            _check.CheckAlign = p.GlyphAlignment == HorzAlignment.Far || (p.GlyphAlignment == HorzAlignment.Center && p.Caption.Length > 0) ? ContentAlignment.MiddleRight
                 : p.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
             _check.TextAlign = p.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             _check.BackColor = p.Appearance.Options.UseBackColor ? p.Appearance.BackColor : Color.Transparent;

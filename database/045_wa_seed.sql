@@ -58,7 +58,8 @@ BEGIN
     VALUES ('http://127.0.0.1', site_id, 0, 0, localtimestamp, 0, localtimestamp);
 
     -- The pages, all at the root of the site (the main menu lists them), each with its static page in
-    -- slot 1, seen by the anonymous and the administrators' groups.
+    -- slot 1, seen by the anonymous and the administrators' groups and by the school's (010_zb_seed.sql), which
+    -- the site's signed-in users are in.
     FOR r IN SELECT * FROM (VALUES
         (1, '', 'Strona główna', 'Witamy',
          '<p>Witamy na stronie. Aplikacja działa, a tę stronę i następne można zmienić w module stron WWW.</p>'),
@@ -94,7 +95,7 @@ BEGIN
         INSERT INTO "PIWA300_WebPage_Group"("WebPageID", "GroupID", "IsEnabled", "Flags", "CreateUser", "CreateDate",
             "EditUser", "EditDate")
         SELECT page_id, g."ID", true, 0, admin_id, localtimestamp, admin_id, localtimestamp
-          FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) ORDER BY g."EnumID";
+          FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) OR g."ClientID" = 1200001 ORDER BY g."ID";
     END LOOP;
 
     UPDATE "PIWA300_WebSite" SET "DefaultDomainID" = domain_id, "DefaultWebPageID" = home_id WHERE "ID" = site_id;

@@ -12,7 +12,7 @@
 --                      the configuration's ContainerPage param Component maps to AlphabeticalIndex
 --   Strona z modułami  StaticPage (slot 1), MainMenu, BreadCrumb, MenuSet (slot 2), Rotator (slot 3),
 --                      TopWebPages (slot 4), NewWebPages (slot 5), Html (slot 6)
--- Pages (seen by the anonymous and the administrators' groups, valid from a few days ago):
+-- Pages (seen by the anonymous, the administrators' and the school's groups, valid from a few days ago):
 --   /aktualnosci.html                    Aktualności (folder, in the menu), with under it
 --     /aktualnosci/otwarcie-serwisu.html Otwarcie serwisu (its English version /en/site-opening.html)
 --     /aktualnosci/nowe-menu.html        Nowe menu (related to Otwarcie serwisu)
@@ -56,7 +56,7 @@ BEGIN
     INSERT INTO "PIWA300_WebPage_Group"("WebPageID", "GroupID", "IsEnabled", "Flags", "CreateUser", "CreateDate",
         "EditUser", "EditDate")
     SELECT page_id, g."ID", true, 0, admin_id, localtimestamp, admin_id, localtimestamp
-      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) ORDER BY g."EnumID";
+      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) OR g."ClientID" = 1200001 ORDER BY g."ID";
 
     INSERT INTO "PIWA300_WebPageAncestor"("WebPageID", "WebPageAncestorID", "CreateUser", "CreateDate", "EditUser",
         "EditDate")

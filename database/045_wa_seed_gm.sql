@@ -40,6 +40,6 @@ BEGIN
     INSERT INTO "PIWA300_WebPage_Group"("WebPageID", "GroupID", "IsEnabled", "Flags", "CreateUser", "CreateDate",
         "EditUser", "EditDate")
     SELECT page_id, g."ID", true, 0, admin_id, localtimestamp, admin_id, localtimestamp
-      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) ORDER BY g."EnumID";
+      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) OR g."ClientID" = 1200001 ORDER BY g."ID";
 END
 $$;

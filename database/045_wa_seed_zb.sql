@@ -1,7 +1,7 @@
 -- Part 047 on the seeded site (after 045_wa_seed.sql; the pages need the web tables of 045, so they cannot
 -- load with 010_zb_seed.sql): the school e-learning's account page /zb/konto.html (Login, Student,
 -- Instructor, UserDetails) and learning page /zb/nauka.html (Login, Learning and the two statistics panels),
--- each on its own page template (t_static), open to the school's students and instructors.
+-- each on its own page template (t_static), open to the school's groups (students and instructors).
 
 DO $$
 DECLARE
@@ -39,7 +39,7 @@ BEGIN
         INSERT INTO "PIWA300_WebPage_Group"("WebPageID", "GroupID", "IsEnabled", "Flags", "CreateUser", "CreateDate",
             "EditUser", "EditDate")
         SELECT page_id, g."ID", true, 0, admin_id, localtimestamp, admin_id, localtimestamp
-          FROM "PIFM001_Group" g WHERE g."ClientID" = 1200001 AND g."EnumID" IN (2, 3) ORDER BY g."EnumID";
+          FROM "PIFM001_Group" g WHERE g."ClientID" = 1200001 ORDER BY g."ID";
     END LOOP;
 END
 $$;

@@ -43,8 +43,8 @@ LANGUAGE sql AS $$
         "EditUser", "EditDate")
     SELECT $1, t."ID", 0, localtimestamp, 0, localtimestamp FROM t $$;
 
--- A page of the site with its groups (anonymous and administrators), its parent as ancestor and its static page
--- in slot 1.
+-- A page of the site with its groups (anonymous, administrators, the school's), its parent as ancestor and its
+-- static page in slot 1.
 CREATE FUNCTION pg_temp.site_page(site bigint, template text, parent bigint, url text, title text, is_folder boolean,
     days integer, client bigint, static_id bigint) RETURNS bigint
 LANGUAGE plpgsql AS $$
@@ -64,7 +64,7 @@ BEGIN
     INSERT INTO "PIWA300_WebPage_Group"("WebPageID", "GroupID", "IsEnabled", "Flags", "CreateUser", "CreateDate",
         "EditUser", "EditDate")
     SELECT page_id, g."ID", true, 0, admin_id, localtimestamp, admin_id, localtimestamp
-      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) ORDER BY g."EnumID";
+      FROM "PIFM001_Group" g WHERE g."ClientID" = 1001 AND g."EnumID" IN (1, 2) OR g."ClientID" = 1200001 ORDER BY g."ID";
 
     INSERT INTO "PIWA300_WebPageAncestor"("WebPageID", "WebPageAncestorID", "CreateUser", "CreateDate", "EditUser",
         "EditDate")

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using LORLARIA.WA.N300.WebPageManager.BL;
 using LORLARIA.WA.N300.WebPageManager.BL.BO;
-using LORLARIA.ZB.N1200.ELearning.BL;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -235,72 +234,6 @@ namespace Enterprise.Tests
                 staticPage.Text = text;
                 staticPage.TextOptymalized = published;
                 staticPages.StaticPageBO.Save(staticPage, true);
-            }
-        }
-
-        [Fact]
-        public void ASignedInStudentAndInstructorSeeTheAnonymousMenuOnEveryPageAndTheInstructorReachesTheLearningPage()
-        {
-            TestEnvironment environment = new TestEnvironment();
-            environment.SignIn("admin");
-            environment.MailThroughLocalServer();
-            ZSBELearning zb = new ZSBELearning(environment);
-            string name = "menu" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var school = zb.School.New();
-            school.Name = name;
-            school.Town = "Kraków";
-            Assert.True(zb.School.Save(school).Success);
-            var instructor = zb.Instructor.New();
-            instructor.SchoolID = school.ID;
-            instructor.Email = name + "i@zb-szkola.pl";
-            instructor.Forename = "Anna";
-            instructor.Surename = name;
-            Assert.True(zb.Instructor.Save(instructor).Success);
-            instructor.TmpPassword = "Haslo123";
-            Assert.True(zb.Instructor.Save(instructor).Success);
-            var cls = zb.Class.New();
-            cls.SchoolID = school.ID;
-            cls.InstructorID = instructor.ID;
-            cls.Name = name;
-            Assert.True(zb.Class.Save(cls).Success);
-            var student = zb.Student.New();
-            student.ClassID = cls.ID;
-            student.IndexNr = 1;
-            student.Email = name + "@zb-szkola.pl";
-            student.Forename = "Jan";
-            student.Surename = name;
-            Assert.True(zb.Student.Save(student).Success);
-            student.TmpPassword = "Haslo123";
-            Assert.True(zb.Student.Save(student).Success);
-            MatchCollection pages = Regex.Matches(Visit("/", null), "<a href=\"" + Regex.Escape(_site.Address) + "([^\"]*)\"");
-            Assert.Equal(6, pages.Count);
-
-            foreach (string login in new[] { student.Email, instructor.Email })
-            {
-                CookieContainer cookies = new CookieContainer();
-                Assert.Contains("Zalogowany: ", _site.Request("/zb/konto.html?login_op=1&login_name=" + login + "&login_password=Haslo123", Cookies: cookies));
-                foreach (Match page in pages)
-                {
-                    string path = page.Groups[1].Value == "" ? "/" : page.Groups[1].Value;
-                    Assert.Equal(Visit(path, null), Visit(path, cookies));
-                }
-                Visit("/zb/nauka.html", cookies);
-            }
-        }
-
-        /// <summary>
-        /// The page's main menu as the visitor with the cookies gets it, once the page has let him in (a page
-        /// not granted to his group answers with the site's address in a Location header).
-        /// </summary>
-        private string Visit(string Path, CookieContainer Cookies)
-        {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
-            request.CookieContainer = Cookies;
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
-            {
-                Assert.Null(response.Headers["Location"]);
-                return Regex.Match(reader.ReadToEnd(), "<ul class=\"mainmenu\">.*?</ul>").Value;
             }
         }
 

@@ -157,6 +157,43 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ASignedInStudentAndInstructorSeeTheAnonymousMenuOnEveryPageAndTheInstructorReachesTheLearningPage()
+        {
+            BO.Instructor instructor;
+            BO.Student student = NewStudent(out instructor);
+            MatchCollection pages = Regex.Matches(Visit("/", null), "<a href=\"" + Regex.Escape(_site.Address) + "([^\"]*)\"");
+            Assert.Equal(6, pages.Count);
+
+            foreach (string login in new[] { student.Email, instructor.Email })
+            {
+                CookieContainer cookies = new CookieContainer();
+                Assert.Contains("Zalogowany: ", _site.Request(AccountPage + "?login_op=1&login_name=" + login + "&login_password=Haslo123", Cookies: cookies));
+                foreach (Match page in pages)
+                {
+                    string path = page.Groups[1].Value == "" ? "/" : page.Groups[1].Value;
+                    Assert.Equal(Visit(path, null), Visit(path, cookies));
+                }
+                Visit(LearningPage, cookies);
+            }
+        }
+
+        /// <summary>
+        /// The page's main menu as the visitor with the cookies gets it, once the page has let him in (a page
+        /// not granted to his group answers with the site's address in a Location header).
+        /// </summary>
+        private string Visit(string Path, CookieContainer Cookies)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_site.Address + Path);
+            request.CookieContainer = Cookies;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                Assert.Null(response.Headers["Location"]);
+                return Regex.Match(reader.ReadToEnd(), "<ul class=\"mainmenu\">.*?</ul>").Value;
+            }
+        }
+
+        [Fact]
         public void TheLearnerDashboardShowsAStudentHisCompetencesAndStatistics()
         {
             BO.Instructor instructor;

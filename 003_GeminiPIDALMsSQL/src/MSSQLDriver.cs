@@ -84,7 +84,7 @@ namespace Gemini.PI.DAL.MsSQL
             {
                 lock(this)
                 {
-                    _OnRead -= new DALDriverEventHanlder(value);
+                    _OnRead -= value;
                 }
             }
         }

@@ -198,9 +198,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
                 return 0;
             }
 
-            // Integer division runs before rounding, so the fraction is dropped: 7 of 9 gives 700
-            // / 9 = 77, not 77.78.
-            return (float)Math.Round((double)(ScoreTotal.Value * 100 / ScoreMaxTotal.Value), 2);
+            // Division is done in double before rounding, so 7 of 9 gives 77.78.
+            return (float)Math.Round((double)(ScoreTotal.Value * 100.0 / ScoreMaxTotal.Value), 2);
         }
         private float CalculateScorePercentLast()
         {
@@ -219,9 +218,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
                 return 0;
             }
 
-            // Integer division as in the total: 2 of 3 gives 66, and the rounding to two places
-            // has no effect.
-            return (float)Math.Round((double)(ScoreLast.Value * 100 / ScoreMaxLast.Value), 2);
+            // Division in double as in the total: 2 of 3 gives 66.67 after rounding to two places.
+            return (float)Math.Round((double)(ScoreLast.Value * 100.0 / ScoreMaxLast.Value), 2);
         }
         #endregion
 

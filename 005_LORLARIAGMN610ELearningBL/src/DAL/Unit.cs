@@ -123,9 +123,8 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["UnitID"].Value = Unit.ID;
 				Command["CourseID"].Value = Course.ID;
 			});
-			// Unlike the other counts, a NULL result is not mapped to 0 here. Convert.ToInt32 is
-			// called on the raw value.
-			if (Cmd != null)
+			// As with the other counts, a NULL result is mapped to 0.
+			if (Cmd != null && Cmd["Result"].Value != DBNull.Value)
 				return Convert.ToInt32(Cmd["Result"].Value);
 			return 0;
 		}

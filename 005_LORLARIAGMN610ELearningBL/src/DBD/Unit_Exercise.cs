@@ -89,10 +89,10 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             }
         }
 
-        private class Command_RestoreBySearch : BaseCommand<BO.Course_Unit>
+        private class Command_RestoreBySearch : BaseCommand<BO.Unit_Exercise>
         {
             public Command_RestoreBySearch()
-                : base(Course_Unit.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
+                : base(Unit_Exercise.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
             {
             }
             /// <summary>
@@ -110,10 +110,10 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             }
         }
 
-        private class Command_RemoveBySearch : BaseCommand<BO.Course_Unit>
+        private class Command_RemoveBySearch : BaseCommand<BO.Unit_Exercise>
         {
             public Command_RemoveBySearch()
-                : base(Course_Unit.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
+                : base(Unit_Exercise.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
             {
             }
             protected override void InitializeParametrs()
@@ -132,10 +132,10 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
             }
         }
 
-        private class Command_CountBySearch : BaseCommand<BO.Course>
+        private class Command_CountBySearch : BaseCommand<BO.Unit_Exercise>
         {
             public Command_CountBySearch()
-                : base(Course.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
+                : base(Unit_Exercise.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
             {
             }
             protected override void InitializeParametrs()

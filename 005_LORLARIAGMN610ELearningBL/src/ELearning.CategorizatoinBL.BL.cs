@@ -44,8 +44,9 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 var DBCategory = this.RestoreByValue(Category.TypeID, Category.Value);
                 if (DBCategory != null)
                 {
-                    // This only rebinds the local parameter; the caller's object is not replaced
-                    // and does not receive the stored ID.
+                    // The caller's object receives the stored ID; the parameter is then rebound
+                    // locally only.
+                    Category.ID = DBCategory.ID;
                     Category = DBCategory;
                     return true;
                 }

@@ -25,8 +25,8 @@ namespace LORLARIA.GM.N610.ELearning.BL
                 // Maps each box id to the area that holds it in the exercise, or to zero when the
                 // box starts in the extra box list.
                 Dictionary<int, int> listPositionBox = new Dictionary<int, int>();
-                // Box nodes are keyed by box id, so a repeated box id across areas or the extra
-                // list makes the Add call throw.
+                // Box nodes are keyed by box id; only the first node found for a repeated box id
+                // across areas or the extra list is kept.
                 Dictionary<int, System.Xml.XmlNode> collectionXmlNodeBox = new Dictionary<int,System.Xml.XmlNode>();
                 Dictionary<int, Size> collectionObjectSize = this.BLP.Utility.LoadObjectSize(ResponseNode);
 
@@ -73,7 +73,8 @@ namespace LORLARIA.GM.N610.ELearning.BL
                                 // Every box node is detached here and later re-attached only if
                                 // the learner placed it, so boxes the response leaves out drop out
                                 // of the returned document.
-                                collectionXmlNodeBox.Add(movingBoxId, movingBoxNode);
+                                if (!collectionXmlNodeBox.ContainsKey(movingBoxId))
+                                    collectionXmlNodeBox.Add(movingBoxId, movingBoxNode);
                                 areaNode.RemoveChild(movingBoxNode);
                             }
                         }
@@ -90,7 +91,8 @@ namespace LORLARIA.GM.N610.ELearning.BL
                         if (movingBoxId > 0 && !listPositionBox.ContainsKey(movingBoxId))
                                 listPositionBox.Add(movingBoxId, 0);
 
-                        collectionXmlNodeBox.Add(movingBoxId, movingBoxNode);
+                        if (!collectionXmlNodeBox.ContainsKey(movingBoxId))
+                            collectionXmlNodeBox.Add(movingBoxId, movingBoxNode);
                         extraBoxNode.RemoveChild(movingBoxNode);
                     }
 

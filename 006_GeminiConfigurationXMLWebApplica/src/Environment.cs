@@ -258,6 +258,21 @@ namespace Gemini.Configuration.XML.WebApplication.Base
         {
             SessionState.Remove(ParamName);
             Request.Cookies.Remove(ParamName);
+
+            string cookieName = (WebSiteName.Length > 0) ? WebSiteName : DEFAULT_COOKIE_NAME;
+            HttpCookie requestCookie = Request.Cookies[cookieName];
+            if (requestCookie != null && requestCookie[ParamName] != null)
+            {
+                HttpCookie cookie = Response.Cookies[cookieName];
+                if (cookie.Values.Count == 0)
+                {
+                    cookie.Values.Add(requestCookie.Values);
+                }
+                cookie.Values.Remove(ParamName);
+                requestCookie.Values.Remove(ParamName);
+                cookie.Expires = (cookie.Values.Count > 0) ? DateTime.Now.AddDays(1) : DateTime.Now.AddDays(-1);
+                Response.Cookies.Set(cookie);
+            }
         }
         public bool ContainRequestParam(string ParamName, long? ClientID, long? WebPageTypeID)
         {
@@ -445,7 +460,13 @@ namespace Gemini.Configuration.XML.WebApplication.Base
 
             if (SaveToCookies)
             {
+                HttpCookie requestCookie = Request.Cookies[(WebSiteName.Length > 0) ? WebSiteName : DEFAULT_COOKIE_NAME];
                 HttpCookie cookie = Response.Cookies[(WebSiteName.Length > 0) ? WebSiteName : DEFAULT_COOKIE_NAME];
+
+                if (cookie != null && requestCookie != null && cookie.Values.Count == 0)
+                {
+                    cookie.Values.Add(requestCookie.Values);
+                }
 
                 if (cookie == null)
                 {

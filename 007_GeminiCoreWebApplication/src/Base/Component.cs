@@ -141,10 +141,13 @@ namespace Gemini.Core.WebApplication.Base
 
 
             this.XML.Element.Start("User");
-            this.XML.Element.Attribute<Int64?>("ID", this.Environment.User.ID);
-            this.XML.Element.Attribute<String>("DisplayName", this.Environment.User.DisplayName);
-            this.XML.Element.Attribute<String>("DisplayNickname", this.Environment.User.DisplayNickname);
-            this.XML.Element.Attribute<Int64?>("GroupID", this.Environment.User.GroupID);
+            if (this.Environment.User != null)
+            {
+                this.XML.Element.Attribute<Int64?>("ID", this.Environment.User.ID);
+                this.XML.Element.Attribute<String>("DisplayName", this.Environment.User.DisplayName);
+                this.XML.Element.Attribute<String>("DisplayNickname", this.Environment.User.DisplayNickname);
+                this.XML.Element.Attribute<Int64?>("GroupID", this.Environment.User.GroupID);
+            }
             this.XML.Element.Add("Version", Gemini.Core.BL.Utility.Version.GetCurrent());
             this.XML.Element.End();
             this.XML.Element.End();

@@ -59,12 +59,13 @@ namespace Gemini.Core.WebApplication.Base
             }
 
             s = s.Replace("<requestURL/>", HttpUtility.HtmlEncode(context.Request.Url.ToString()));
+            bool showDetails = !context.IsCustomErrorEnabled;
             if (ex != null)
             {
 
-                s = s.Replace("<errorSource/>", HttpUtility.HtmlEncode(ex.Source));
-                s = s.Replace("<errorMessage/>", HttpUtility.HtmlEncode(ex.Message));
-                s = s.Replace("<errorStackTrace/>", HttpUtility.HtmlEncode(ex.StackTrace));
+                s = s.Replace("<errorSource/>", showDetails ? HttpUtility.HtmlEncode(ex.Source) : String.Empty);
+                s = s.Replace("<errorMessage/>", showDetails ? HttpUtility.HtmlEncode(ex.Message) : String.Empty);
+                s = s.Replace("<errorStackTrace/>", showDetails ? HttpUtility.HtmlEncode(ex.StackTrace) : String.Empty);
             }
 
             context.Response.Write(s);

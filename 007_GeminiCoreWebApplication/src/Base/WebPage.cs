@@ -86,6 +86,7 @@ namespace Gemini.Core.WebApplication.Base
                 switch (HttpStatusCode)
                 {
                     case HttpStatusCode.Found:
+                        Response.AddHeader("Location", path);
                         break;
 
                     case HttpStatusCode.MovedPermanently:

@@ -36,9 +36,10 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
         private int _numberOfWrites = 0;
         /// <summary>
         /// Guard flag against appends running at the same time. Checking and setting it is not
-        /// atomic, so it does not give the same result as a lock.
+        /// atomic, so appends also take _appendLock.
         /// </summary>
         private bool _appends = false;
+        private readonly object _appendLock = new object();
 
         #region Constructors
         public ChangeLog(Gemini.Core.BL.Interface.IEnvironment Environment) :
@@ -225,7 +226,9 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
 
         private void AppendToFile(string Line)
         {
-            // Cleanup runs before the wait on the guard flag, so it is not covered by it.
+            lock (_appendLock)
+            {
+            // Cleanup runs before the wait on the guard flag, under the same lock.
             ClearLogDirectory();
 
             
@@ -273,6 +276,7 @@ namespace LORLARIA.FM.N002.ChangeLog.BL
                 // Cleared in finally so that a failed write does not leave later writers waiting
                 // forever.
                 _appends = false;
+            }
             }
         }
 

@@ -333,7 +333,7 @@ namespace LORLARIA.FM.N005.VariableRepository.BL
             RepositoryString r = DAL.String.RestoreByClientIDAndName(Name, ClientID);
             if (r != null)
             {
-                if (r.Value !=Value.Trim())
+                if (r.Value != Value)
                 {
                     r.Value = Value;
                     return DAL.String.Update(r);
@@ -365,7 +365,7 @@ namespace LORLARIA.FM.N005.VariableRepository.BL
             RepositoryVarBinary r = DAL.VarBinary.RestoreByClientIDAndName(Name, ClientID);
             if (r != null)
             {
-                if (r.Value != Value.Trim())
+                if (r.Value != Value)
                 {
                     r.Value = Value;
                     return DAL.VarBinary.Update(r);

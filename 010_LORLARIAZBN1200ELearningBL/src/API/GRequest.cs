@@ -101,9 +101,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API
       // The token is the MD5 of the method name joined to the secret key, so each method gets its
       // own token.
       string hash = MD5.Generate(string.Format("{0}{1}", methodName, _plugIn.Description.Params["APISecretKey"].Value));
-      string jsonEncoded = Utils.Encoding.UnicodeToUTF8(JsonMapper.ToJson(InputData));
+      string jsonEncoded = WebUtility.UrlEncode(Utils.Encoding.UnicodeToUTF8(JsonMapper.ToJson(InputData)));
 
-      // The JSON goes into the form body without URL-encoding.
+      // The JSON is URL-encoded before it goes into the form body.
       return string.Format("api_user={0}&api_token={1}&api_version={2}&data={3}", 
         _plugIn.Description.Params["APIUser"].Value, 
         hash, 

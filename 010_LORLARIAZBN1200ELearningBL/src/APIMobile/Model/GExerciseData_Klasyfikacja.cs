@@ -162,19 +162,21 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     }
                 }
             }
-            // There is no null check here: if the exercise has no extra-box node, the next line
-            // throws.
+            // If the exercise has no extra-box node, only the area boxes are loaded.
             var aBox = Exercise.XML.DocumentElement.SelectSingleNode(Dictionary.Exercise.XMLNodes.Extra_Box);
-            var aChildNodes = aBox.SelectNodes(Dictionary.Exercise.XMLNodes.Box);
-            foreach (System.Xml.XmlNode xmlChildNode in aChildNodes)
+            if (aBox != null)
             {
-                id++;
-                ExerciseDataStub data = new ExerciseDataStub();
-                data.id = id;
-                data.text = Node.Get.CDATA(xmlChildNode);
-                // Extra boxes belong to no area, so their correct answer is empty.
-                data.correct = string.Empty;
-                ExerciseData.Add(data);
+                var aChildNodes = aBox.SelectNodes(Dictionary.Exercise.XMLNodes.Box);
+                foreach (System.Xml.XmlNode xmlChildNode in aChildNodes)
+                {
+                    id++;
+                    ExerciseDataStub data = new ExerciseDataStub();
+                    data.id = id;
+                    data.text = Node.Get.CDATA(xmlChildNode);
+                    // Extra boxes belong to no area, so their correct answer is empty.
+                    data.correct = string.Empty;
+                    ExerciseData.Add(data);
+                }
             }
         }
 

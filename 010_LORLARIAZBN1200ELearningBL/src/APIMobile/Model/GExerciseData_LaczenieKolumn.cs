@@ -219,8 +219,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                     if (ListRightText.ContainsKey(axAnswerId))
                     {
                         // Only the first answer is compared, as an exact, case-sensitive string
-                        // match with the correct right-hand text; an empty answers list throws.
-                        if (dataSave.answers[0] == ListRightText[axAnswerId])
+                        // match with the correct right-hand text; an empty answers list is wrong.
+                        if (dataSave.answers.Count > 0 && dataSave.answers[0] == ListRightText[axAnswerId])
                         {
                             Exercise.TmpPoints++;
                             check.success_arr.Add(true);

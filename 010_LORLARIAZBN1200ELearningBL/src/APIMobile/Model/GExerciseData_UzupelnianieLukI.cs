@@ -290,7 +290,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
             GExerciseDataCheckOne SingleExerciseDataSave = ListExerciseDataSave[nr];
 
             GExerciseCheck oExerciseCheck = new GExerciseCheck();
-            oExerciseCheck.id = nr++;
+            oExerciseCheck.id = ++nr;
 
             foreach (XmlNode ChildNode in ExerciseText.ChildNodes)
             {
@@ -324,7 +324,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
                 GExerciseDataCheckOne SingleExerciseDataSave = ListExerciseDataSave[nr];
 
                 GExerciseCheck oExerciseCheck = new GExerciseCheck();
-                oExerciseCheck.id = nr++;
+                oExerciseCheck.id = ++nr;
 
                 nr_open_gap = 0;
                 foreach (XmlNode ChildNode in Question.ChildNodes)

@@ -276,8 +276,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.APIMobile.Model
 
             GExerciseDataCheckOne Answer = ListExerciseDataSave[CountP];
             GExerciseCheck ExerciseCheck = new GExerciseCheck();
-            // Post-increment assigns 0 here, unlike the other checks, which start ids at 1.
-            ExerciseCheck.id = CountP++;
+            // Pre-increment assigns 1 here, like the other checks, which start ids at 1.
+            ExerciseCheck.id = ++CountP;
 
             foreach (XmlNode XMLNodeBox in XMLExercise_Text.ChildNodes)
             {

@@ -300,9 +300,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 									Student_CompetencePart_Solution_New.EvaluationSheetID_Start = ContextParam.EvaluationSheet.ID;
 									Student_CompetencePart_Solution_New.IsReset = false;
 								}
-								// Assigning, not OR-ing, replaces any earlier flag such as
-								// IsCaseDone with IsCourseDone alone.
-								Student_CompetencePart_Solution_New.Flags =  BO.Student_CompetencePart_Solution.FlagsType.IsCourseDone;
+								// OR-ing keeps any earlier flag such as IsCaseDone and adds
+								// IsCourseDone.
+								Student_CompetencePart_Solution_New.Flags |=  BO.Student_CompetencePart_Solution.FlagsType.IsCourseDone;
 								Student_CompetencePart_Solution_New.AdvancedLevelID_End = AdvancedLevel_End.ID;
 								Student_CompetencePart_Solution_New.EvaluationSheetID_End = ES_End.ID;
 								Student_CompetencePart_Solution_New.CompetenceID = ContextParam.Competence.ID;
@@ -388,7 +388,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 									Student_CompetencePart_Solution_New.EvaluationSheetID_Start = ContextParam.EvaluationSheet.ID;
 									Student_CompetencePart_Solution_New.IsReset = false;
 								}
-								// As in SavePoints_Competence, this replaces the flags, so a prior
+								// Unlike SavePoints_Competence, this replaces the flags, so a prior
 								// IsCourseDone flag on the solution row is dropped.
 								Student_CompetencePart_Solution_New.Flags = BO.Student_CompetencePart_Solution.FlagsType.IsCaseDone;
 								Student_CompetencePart_Solution_New.CaseStudyMaxPoints = caseStudyMaxPoints;

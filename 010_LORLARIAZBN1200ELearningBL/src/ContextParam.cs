@@ -246,9 +246,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     }
                     else
                     {
-                        // Reads UnitOut.ID before the null check on the next line, so UnitOut must
-                        // be set on this path; a null ExerciseTotal counts as 0 pages.
-                        _pageCount = Unit(UnitOut.ID).ExerciseTotal ?? 0;
+                        // Without an outgoing unit there are no pages; a null ExerciseTotal counts
+                        // as 0 pages.
+                        _pageCount = (UnitOut != null) ? (Unit(UnitOut.ID).ExerciseTotal ?? 0) : 0;
                         if (UnitOut != null && ExerciseOut != null)
                             _pageNr = BLP.BLELearning.Exercise.CountActivePositionInUnit(UnitOut, ExerciseOut);
                         // Free paging within the unit: on page 1 of 6 previous is off and next on;

@@ -44,9 +44,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD
             return base.DoGetCommand(CommandID);
         }
 
-        class Command_RestoreBySearch : BaseCommand<BO.CompetencePart>
+        class Command_RestoreBySearch : BaseCommand<BO.EvaluationSheet>
         {
-            public Command_RestoreBySearch() : base(CompetencePart.DBD, CommandType.StoredProcedure) { }
+            public Command_RestoreBySearch() : base(EvaluationSheet.DBD, CommandType.StoredProcedure) { }
             protected override void InitializeParametrs()
             {
                 Add(new Param("Weight", Gemini.Core.BL.DAL.SqlTypes.Int));

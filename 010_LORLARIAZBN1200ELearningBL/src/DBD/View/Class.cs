@@ -96,13 +96,13 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.DBD.View
         ///<summary>
         ///Create by PI.FM.N000.GeneratorDBD_v1.vm
         ///</summary>
-        private class Command_RestoreBySearch : BaseCommand<LORLARIA.ZB.N1200.ELearning.BL.BO.Class>
+        private class Command_RestoreBySearch : BaseCommand<LORLARIA.ZB.N1200.ELearning.BL.BO.View.Class>
         {
             /// <summary>
-            /// The command is bound to the Class DBD in the parent namespace and typed to that BO,
-            /// not to this view's DBD, so rows map through that table's definition.
+            /// The command is bound to this view's DBD and typed to the view BO,
+            /// so rows map through the view's definition.
             /// </summary>
-            public Command_RestoreBySearch() : base(LORLARIA.ZB.N1200.ELearning.BL.DBD.Class.DBD, CommandType.StoredProcedure)
+            public Command_RestoreBySearch() : base(LORLARIA.ZB.N1200.ELearning.BL.DBD.View.Class.DBD, CommandType.StoredProcedure)
             {
                 
             }

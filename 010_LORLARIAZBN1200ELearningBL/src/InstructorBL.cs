@@ -55,6 +55,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                                     if (_user != null)
                                     {
                                         _user.Login = Instructor.Email;
+                                        _user.Email = Instructor.Email;
                                         _user.Name = Instructor.Forename;
                                         _user.Surname = Instructor.Surename;
                                         // The password is only replaced when a temporary one was

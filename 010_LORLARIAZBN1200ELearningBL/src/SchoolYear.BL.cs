@@ -175,8 +175,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
         {
           get
           {
-            // Filled once from the store on first use and never refreshed, so years saved later
-            // are not found here.
+            // Filled once from the store on first use; years saved later are added on lookup.
             if (_cacheDictionary == null)
             {
               _cacheDictionary = new Dictionary<long, BO.SchoolYear>();
@@ -201,8 +200,12 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
           BO.SchoolYear SchoolYear = null;
           if (Class != null)
           {
-            if (Class.SchoolYearID != null)
-              SchoolYear = CacheDictionary[Class.SchoolYearID.Value];
+            if (Class.SchoolYearID != null && !CacheDictionary.TryGetValue(Class.SchoolYearID.Value, out SchoolYear))
+            {
+              SchoolYear = this.BLP.SchoolYear.Restore(Class.SchoolYearID);
+              if (SchoolYear != null)
+                CacheDictionary[Class.SchoolYearID.Value] = SchoolYear;
+            }
           }
           return SchoolYear;
         }

@@ -34,11 +34,11 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                             // group counts below.
                             BO.View.StatisticStudent Statistic = BLP.Statistic.StudentStatistic.Restore(Class)[0];
 
-                            // FirstOrDefault().Name throws if the student's current sheet or level
-                            // ID matches no restored entry, including when the ID is unset. Group
+                            // User is empty if the student's current sheet or level ID matches
+                            // no restored entry, including when the ID is unset. Group
                             // is empty because these two rows have no class average.
-                            Result.Add(new Model.GStatsValue() { Label = "Aktualne stanowisko", User = BLP.EvaluationSheet.Restore().Where(x => x.ID == Student.CurrentEvaluationSheetID).FirstOrDefault().Name, Group = String.Empty });
-                            Result.Add(new Model.GStatsValue() { Label = "Aktualny poziom zaawansowania", User = BLP.AdvancedLevel.Restore().Where(x => x.ID == Student.CurrentAdvancedLevelID).FirstOrDefault().Name, Group = String.Empty });
+                            Result.Add(new Model.GStatsValue() { Label = "Aktualne stanowisko", User = BLP.EvaluationSheet.Restore().Where(x => x.ID == Student.CurrentEvaluationSheetID).Select(x => x.Name).FirstOrDefault() ?? String.Empty, Group = String.Empty });
+                            Result.Add(new Model.GStatsValue() { Label = "Aktualny poziom zaawansowania", User = BLP.AdvancedLevel.Restore().Where(x => x.ID == Student.CurrentAdvancedLevelID).Select(x => x.Name).FirstOrDefault() ?? String.Empty, Group = String.Empty });
                             Result.Add(new Model.GStatsValue() { Label = "Pensja", User = Student.SalaryValue.ToString(), Group = Statistic.SalaryAvg.ToString() });
                             Result.Add(new Model.GStatsValue() { Label = "Wynik z inwestycji w fenleDex", User = Student.GameCashValue.ToString(), Group = Statistic.GameCashAvg.ToString() });
                             Result.Add(new Model.GStatsValue() { Label = "Średni wynik z ćwiczeń", User = String.Format("{0} %", Student.CompetencePointsPercent), Group = String.Format("{0} %", Statistic.CompetencePointsPercent) });

@@ -399,7 +399,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 {
                     AdvancedLevel ret = null;
                     if (ID.HasValue)
-                        ret = CacheDictionary[ID.Value];
+                        CacheDictionary.TryGetValue(ID.Value, out ret);
                     return ret;
                 }
 
@@ -419,7 +419,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 
                     // Each step returns an empty string instead of throwing: no level, no
                     // difficulty set on it, or a difficulty ID missing from the cache. An ID that
-                    // is not in the level cache still throws inside Restore, though.
+                    // is not in the level cache gives no level from Restore.
                     if (bo != null)
                         if (bo.DifficultyEnumID.HasValue)
                             if (CacheDictionaryDictionary.ContainsKey(bo.DifficultyEnumID.Value))

@@ -34,9 +34,8 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     {
                         foreach (LORLARIA.ZB.N1200.ELearning.BL.BO.View.Unit Unit in ContextParam.Units)
                         {
-                            // Value throws if ExerciseTotal is null, even though the next line
-                            // falls back to 0.
-                            if (Unit.ExerciseTotal.Value > 0)
+                            // A null ExerciseTotal is taken as 0, as on the next line.
+                            if ((Unit.ExerciseTotal ?? 0) > 0)
                             {
                                 int RandomizeCount = (int)System.Math.Round(ContextParam.RandomizePercent * (Unit.ExerciseTotal ?? 0) / 100);
                                 // In case courses, a unit is judged by count only while its
@@ -57,10 +56,10 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                     {
                         foreach (LORLARIA.ZB.N1200.ELearning.BL.BO.View.Unit Unit in ContextParam.Units)
                         {
-                            if (Unit.ExerciseTotal.Value > 0)
+                            if ((Unit.ExerciseTotal ?? 0) > 0)
                             {
                                 int RandomizeCount = (int)System.Math.Round(ContextParam.RandomizePercent * (Unit.ExerciseTotal ?? 0) / 100);
-                                if (Unit.ExerciseDone.Value < RandomizeCount)
+                                if ((Unit.ExerciseDone ?? 0) < RandomizeCount)
                                 {
                                     result = false;
                                     break;

@@ -152,7 +152,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
             ISession Session = null;
             if (Environment.SessionManager != null)
                 Session = Environment.SessionManager.Get(Sessionuid);
-            return User != null && User.Login == Login && Session != null;
+            return User != null && User.Login == Login && Session != null && Session.UserID == User.ID;
         }
 
         public bool IsUserSessionActive(string Id, string SessionUID)

@@ -132,10 +132,10 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Categorization
 
         protected override IList<CategoryView> OnLoadData(GDataManagerArgs Args)
         {
-            DataManager.TotalCount = this.BLELearning.Unit.Count();
             List<CategoryView> list = new List<CategoryView>();
 
             IList<LORLARIA.GM.N610.ELearning.BL.BO.Categorization> mList =this.BLELearning.Categorizatoin.Restore((LORLARIA.GM.N610.ELearning.BL.BO.Categorization.Search)DataManager.CurrentSearchCriteria);
+            DataManager.TotalCount = mList.Count;
                 foreach (LORLARIA.GM.N610.ELearning.BL.BO.Categorization mc in mList)
                 {                   
 

@@ -266,6 +266,10 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
                     this.ProcessStart(ProcessingType.Remove, _exercises.Count + 
                         _units.Count);
 
+                    // Exercises used by exactly one unit are chosen before any unit is removed.
+                    List<Exercise> _exercisesToRemove = _exercises
+                        .Where(_e => BLELearning.Unit.Count(_e) == 1).ToList();
+
                     // Units are handled before exercises.
                     foreach (Unit _unit in _units)
                     {
@@ -285,7 +289,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
                     {
                         // An exercise is removed only when exactly one unit uses it. Exercises
                         // shared by several units are kept.
-                        if (BLELearning.Unit.Count(_exercise) == 1)
+                        if (_exercisesToRemove.Contains(_exercise))
                         {
                             _result.Add(BLELearning.Exercise.Remove(_exercise));
                         }

@@ -91,6 +91,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 
         private void CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (DataManagerExercise.Current == null)
+                return;
             Environment.WindowsHandler.Show(Plugin.Name, new AccessDescription(UI.UnitEdit), new Param(DataManagerExercise.Current.Source));
         }
 
@@ -156,6 +158,9 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
         {
             ConfirmChanges();
             if (!_isChangesToUnitAllowed)
+                return;
+
+            if (UCDetails.DataManager.Current == null)
                 return;
 
             UnitSearch paramSearch = new UnitSearch();

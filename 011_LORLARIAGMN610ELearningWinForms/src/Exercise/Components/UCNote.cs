@@ -171,6 +171,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components
 			this._gCheckBoxMainText.Properties.GlyphAlignment = DevExpress.Utils.HorzAlignment.Far;
 			this._gCheckBoxMainText.Size = new System.Drawing.Size(45, 19);
 			this._gCheckBoxMainText.TabIndex = 6;
+			this._gCheckBoxMainText.CheckedChanged += new EventHandler(this.CheckBoxMainText_CheckedChanged);
 			// 
 			// _gLabelNoteParams
 			// 

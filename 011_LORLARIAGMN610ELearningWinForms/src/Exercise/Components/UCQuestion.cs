@@ -229,6 +229,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise.Components {
         internal UCQuestion(ExerciseWinFormsBL ExerciseWinFormsBL, bool IsValueNotationUse, XmlDocument XmlExercise, XmlNode XmlNode) {
             _isValueNotationUse = IsValueNotationUse;
             UCQuestionInit();
+            Initialize(ExerciseWinFormsBL);
             LoadContent(XmlExercise, XmlNode);
         }
 

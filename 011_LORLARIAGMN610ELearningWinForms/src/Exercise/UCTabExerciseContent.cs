@@ -187,6 +187,10 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
 
                 _gTableLayoutPanelContent.Visible = true;
             }
+            else
+            {
+                _gTableLayoutPanelContent.ResumeLayout(false);
+            }
         }
 
         /// <summary>

@@ -48,7 +48,13 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
                 }
             }
 
+            Control[] removed = new Control[_gTableLayoutPanelContent.Controls.Count];
+            _gTableLayoutPanelContent.Controls.CopyTo(removed, 0);
             _gTableLayoutPanelContent.Controls.Clear();
+            foreach (Control c in removed)
+            {
+                c.Dispose();
+            }
             // Row styles are cleared with the controls so that new rows start again at index 0.
             _gTableLayoutPanelContent.RowStyles.Clear();
 

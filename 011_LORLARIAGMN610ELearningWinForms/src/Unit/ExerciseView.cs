@@ -72,7 +72,7 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
                 }
 
                 // A relation without a weight is shown as 0.
-                return _unit_exercise.Weight ?? 0;
+                return _unit_exercise == null ? 0 : (_unit_exercise.Weight ?? 0);
             }
         }
 

@@ -86,6 +86,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
 
         private void CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            if (DataManagerExercise.Current == null)
+                return;
             this.Environment.WindowsHandler.Show(
                     Plugin.Name,
                     new Gemini.Core.WinForms.Base.AccessDescription(LORLARIA.GM.N610.ELearning.BL.Dictionary.Objects.UI.ExerciseEdit),
@@ -296,8 +298,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
                     Args.Success =
                         UCDetails.BLELearning.Unit.ExerciseRelation.Remove(
                         UCDetails.DataManager.Current, Args.Object.Exercise);
-                    // The exercise record itself is deleted when Unit.Count returns 1 for it.
-                    if (UCDetails.BLELearning.Unit.Count(Args.Object.Exercise) == 1)
+                    // The exercise record itself is deleted when Unit.Count returns 0 for it.
+                    if (UCDetails.BLELearning.Unit.Count(Args.Object.Exercise) == 0)
                         UCDetails.BLELearning.Exercise.Remove(Args.Object.Exercise);
 
                     foreach (ExerciseView TestView in DataManagerExercise.GetObjectCollection())

@@ -71,8 +71,8 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebApplicatoinOptions
                 _webApplicationOptions = _webApplicationOptions & ~WebApplicationOptionsFlagsType.IsCaschWebPageTemplate;
             }
 
-            result |= UCDetails.BLVariableRepository.Set(BL.Dictionary.WebApplicationOptions.WebApplicationOptionsFlags, BL.Dictionary.Clients.PlugIn, (int)_webApplicationOptions);
-            result |= UCDetails.BLVariableRepository.Set(BL.Dictionary.WebApplicationOptions.ResourseVersion, BL.Dictionary.Clients.PlugIn, _gTextBoxResoursesVersion.Integer);            
+            result &= UCDetails.BLVariableRepository.Set(BL.Dictionary.WebApplicationOptions.WebApplicationOptionsFlags, BL.Dictionary.Clients.PlugIn, (int)_webApplicationOptions);
+            result &= UCDetails.BLVariableRepository.Set(BL.Dictionary.WebApplicationOptions.ResourseVersion, BL.Dictionary.Clients.PlugIn, _gTextBoxResoursesVersion.Integer);            
 
             return result;
         }

@@ -883,7 +883,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 				WebPageTemplateInfo webPageTemplateInfo = _gListViewComponents.SelectedItems[0].Tag as WebPageTemplateInfo;
 				WebPageComponent webPageComponent = GetListViewComponentsCurrentWebPageComponent();
 
-				if (webPageComponent.ComponentID != null)
+				if (webPageComponent != null && webPageComponent.ComponentID != null)
 				{
 					// Existing content is opened with the ControlEdit access in View mode. A slot
 					// with no content at all falls through to ControlAdd below.
@@ -921,7 +921,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 						new AccessDescription(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].ControlEdit),
 						param);
 				}
-				else if (webPageComponent.FixedComponentID != null)
+				else if (webPageComponent != null && webPageComponent.FixedComponentID != null)
 				{
 					Param param = new Param(ShowMode.View);
 
@@ -952,7 +952,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 				else
 				{
 					Param param = new Param(ShowMode.View);
-					param.ClientID = webPageComponent.ComponentClientID;//komponent - (obiekt podzielony na lis klientów)
+					param.ClientID = webPageComponent != null ? webPageComponent.ComponentClientID : webPageTemplateInfo.ClientID;//komponent - (obiekt podzielony na lis klientów)
 
 					if (Environment.WindowsHandler.Show(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].PlugInName,
 						new AccessDescription(this.Environment.WebPageComponentsConfig[webPageTemplateInfo.ComponentName].ControlAdd),
@@ -996,7 +996,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 
 				// Edit is offered for own or fixed content. Remove is offered only for own
 				// content, so fixed content cannot be cleared from this menu.
-				if (webPageComponent.ComponentID != null || webPageComponent.FixedComponentID != null)
+				if (webPageComponent != null && (webPageComponent.ComponentID != null || webPageComponent.FixedComponentID != null))
 				{
 					ToolStripMenuItem stripMenuItemChangeComponentObject = new ToolStripMenuItem(this.Environment.Translator[this.Plugin.Name, TranslationKeys.WebPageTree.ComponentEdit], Resources.Edit_16);
 					stripMenuItemChangeComponentObject.Click += new EventHandler(StripMenuItemEditComponentObject_Click);
@@ -1007,7 +1007,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 				stripMenuItemFindComponentObject.Click += new EventHandler(StripMenuItemFindComponentObject_Click);
 				strip.Items.Add(stripMenuItemFindComponentObject);
 
-				if (webPageComponent.ComponentID != null)
+				if (webPageComponent != null && webPageComponent.ComponentID != null)
 				{
 					ToolStripMenuItem stripMenuItemRemoveComponentObject = new ToolStripMenuItem(this.Environment.Translator[this.Plugin.Name, TranslationKeys.WebPageTree.ComponentRemove], Resources.Delete_16);
 					stripMenuItemRemoveComponentObject.Click += new EventHandler(StripMenuItemRemoveComponentObject_Click);

@@ -71,7 +71,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
             // The binder starts hidden; OnVisibleChanged keeps its visibility in step with the
             // tab.
             _translationDataGridBinder.Visible = false;
-            _translationDataGridBinder.AllowedActions = (ControlActionType.Create | ControlActionType.Print);
+            _translationDataGridBinder.AllowedActions = (ControlActionType.Create | ControlActionType.Delete | ControlActionType.Print);
             _translationDataGridBinder.InitColumns(new string[] { "Language", "WebPageTranslationTitle" });
             _translationDataGridBinder.ColumnCaptions = new string[] { 
                     LORLARIA.WA.N300.WebPageManager.BL.Dictionary.Text.Grid.Language.Value,

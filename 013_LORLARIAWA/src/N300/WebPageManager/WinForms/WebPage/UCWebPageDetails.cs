@@ -172,6 +172,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
         TabWebPageDetails.Restore();
         TabWebPageAdvancedDetail.Restore();
         TabWebPageSubPages.Restore();
+        TabWebPageTranslation.Restore();
 
         bool? blVaule = DataManager.Current.IsFolder;
         // A null IsFolder is treated as not a folder, so the subpages tab stays hidden.

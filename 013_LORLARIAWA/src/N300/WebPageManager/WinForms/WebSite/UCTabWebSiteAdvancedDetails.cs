@@ -74,10 +74,12 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebSite
             if (this._gCheckBoxIsHTTP.Checked && this._gTextBoxHTTPPort.IsNullOrEmpty)
             {
                 this._gTextBoxHTTPPort.ErrorText = Gemini.Dictionary.Text.WarningValueIsMandatory.Value;
+                ret = false;
             }
             if (this._gCheckBoxIsHTTPS.Checked && this._gTextBoxHTTPSPort.IsNullOrEmpty)
             {
                 this._gTextBoxHTTPSPort.ErrorText = Gemini.Dictionary.Text.WarningValueIsMandatory.Value;
+                ret = false;
             }
             
             return ret;

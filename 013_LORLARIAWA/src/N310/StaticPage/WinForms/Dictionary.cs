@@ -48,7 +48,7 @@ namespace LORLARIA.WA.N310.StaticPage.WinForms
             /// </summary>
             public static string StaticPage_RemoveSuccesfull = "Dictionary_StaticPage_RemoveSuccesfull";
             public static string StaticPage_RemoveFailed = "Dictionary_StaticPage_RemoveFailed";
-            public static string StaticPage_RemoveFailedFixedComponent = "StaticPage_RemoveFailedFixedComponent";
+            public static string StaticPage_RemoveFailedFixedComponent = "Dictionary_StaticPage_RemoveFailedFixedComponent";
         } // class Strings
 
         /// <summary>

@@ -983,6 +983,8 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
                 _btnWWW.Click -= _btnWWW_Click;
                 _txtWWW.DoubleClick -= _btnWWW_Click;
                 _txtTargetWebPageBID.DoubleClick -= _btnWWW_Click;
+                _btnStronaWWW.Click -= _btnWWW_Click;
+                _txtStronaWWW.DoubleClick -= _btnWWW_Click;
                 _dataGridBinderChild.Bindings.Clear();
             }
         }
@@ -1081,6 +1083,8 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             _btnWWW.Click += _btnWWW_Click;
             _txtWWW.DoubleClick += _btnWWW_Click;
             _txtTargetWebPageBID.DoubleClick += _btnWWW_Click;
+            _btnStronaWWW.Click += _btnWWW_Click;
+            _txtStronaWWW.DoubleClick += _btnWWW_Click;
             // Cleared so that the fixed dates from the designer never appear before an entry is
             // loaded.
             _dtValidDateStart.Value = null;
@@ -1099,8 +1103,8 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             _dataGridBinderChild.Bindings.Add(_txtWWW, "WebPageTitle", _lblWebPage);
             _dataGridBinderChild.Bindings.Add(_dtValidDateStart, "ValidDateStart", _lblValidDateStart);
             _dataGridBinderChild.Bindings.Add(_dtValidDateEnd, "ValidDateEnd", _lblValidDateEnd);
-            _dataGridBinderChild.Bindings.Add(_txtTargetWebPageBID, "TargetWebPageTitle", _lblTargetWebPageBID);
-            _dataGridBinderChild.Bindings.Add(_txtTargetURL, "TargetURL", _lblTargetURL);
+            _dataGridBinderChild.Bindings.Add(_txtStronaWWW, "TargetWebPageTitle", _lblStronaWWW);
+            _dataGridBinderChild.Bindings.Add(_txtURLZewn, "TargetURL", _lblURLZewn);
             _dataGridBinderChild.Bindings.Add(_txtChildID, "ID", _lblChildID);
             
             // The set loads before its entries, and the image buttons refresh only after both are
@@ -1231,7 +1235,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
 
         private void _btnWWW_Click(object sender, EventArgs e)
         {
-            if (_dataGridBinder.Current != null)
+            if (_dataGridBinder.Current != null && _dataGridBinderChild.Current != null)
             {
                 LORLARIA.FM.N000.Base.WinForms.Classes.Param param = new LORLARIA.FM.N000.Base.WinForms.Classes.Param(ShowMode.Dialog);
                 Environment.WindowsHandler.Show(
@@ -1253,12 +1257,12 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
                         _txtWWW.Text = _dataGridBinderChild.Current.WebPageTitle;
                         _txtWWW.SetBackgroundNormal();
                     }
-                    else if (sender == _btnTargetWebPageBID || sender == _txtTargetWebPageBID)
+                    else if (sender == _btnTargetWebPageBID || sender == _txtTargetWebPageBID || sender == _btnStronaWWW || sender == _txtStronaWWW)
                     {
                         _dataGridBinderChild.Current.TargetWebPageBID = param.ObjectID;
                         _dataGridBinderChild.Current.TargetWebPageTitle = param.ObjectTitle;
-                        _txtTargetWebPageBID.Text = _dataGridBinderChild.Current.TargetWebPageTitle;
-                        _txtTargetWebPageBID.SetBackgroundNormal();
+                        _txtStronaWWW.Text = _dataGridBinderChild.Current.TargetWebPageTitle;
+                        _txtStronaWWW.SetBackgroundNormal();
                     }             
             }
         }

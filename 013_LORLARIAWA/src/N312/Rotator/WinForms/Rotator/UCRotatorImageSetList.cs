@@ -77,7 +77,7 @@ namespace LORLARIA.WA.N312.Rotator.WinForms.Rotator
             {
                 // In select mode a double-click picks the current row and closes the dialog with
                 // OK.
-                if (Param.ShowMode == Gemini.Core.WinForms.Interface.ShowMode.Select)
+                if (Param != null && Param.ShowMode == Gemini.Core.WinForms.Interface.ShowMode.Select)
                 {
                     DialogResultOK();
                     ParentForm.DialogResult = DialogResult.OK;

@@ -108,7 +108,7 @@ namespace LORLARIA.WA.N315.TopWebPages.WinForms.TopWebPages
             {
                 // In modal select mode, a double-click returns the current row and closes the
                 // dialog with OK. In any other mode it opens the edit screen for that row.
-                if (Param.ShowMode == ShowMode.SelectModaly)
+                if (Param != null && Param.ShowMode == ShowMode.SelectModaly)
                 {
                     DialogResultOK();
 

@@ -128,7 +128,7 @@ namespace LORLARIA.WA.N316.NewWebPages.WinForms.TopWebPages
             // nothing.
             if (e.RowIndex > -1)
             {
-                if (Param.ShowMode == ShowMode.Select)
+                if (null != Param && Param.ShowMode == ShowMode.Select)
                 {
                     // Param must be filled before DialogResult is set, because setting it on a
                     // modal form closes that form.

@@ -87,7 +87,7 @@ namespace LORLARIA.WA.N322.Html.WinForms
             {
                 // In select mode a double-click confirms the choice: the row is copied into Param,
                 // and setting DialogResult closes the modal host form with OK.
-                if (Param.ShowMode == ShowMode.Select)
+                if (Param != null && Param.ShowMode == ShowMode.Select)
                 {
                     DialogResultOK();
                     ParentForm.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -149,8 +149,8 @@ namespace Setup
 
         private bool Test()
         {
-            bool flag = true;
-            if (this.ValidServerInfo)
+            bool flag = this.ValidServerInfo;
+            if (flag)
             {
                 //Test Connection
                 SqlConnection sqlConnection = null;

@@ -96,9 +96,8 @@ namespace Gemini.Configuration.XML.BL
 
             if(Profiles != null)
             {
-                // Profile nodes are selected from the root node, not from inside the Profiles node
-                // found above.
-                XmlNodeList ProfileNodeList = XmlNode.SelectNodes(Dictionary.Node.Profile);
+                // Profile nodes are selected from inside the Profiles node found above.
+                XmlNodeList ProfileNodeList = Profiles.SelectNodes(Dictionary.Node.Profile);
 
                 if (ProfileNodeList != null)
                 {

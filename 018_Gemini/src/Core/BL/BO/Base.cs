@@ -63,9 +63,9 @@ namespace Gemini.Core.BL.BO {
             foreach (IBaseProperty property in _propertiesDictionary.Values)
                 property.Cancel();
 
-            // An ID that is null or equals 0 means the record has no stored identity, so it goes
-            // back to Created. For an ID of any type other than int, Equals(0) is false.
-            _state = ((ID == null) || (ID.Equals(0))) ? BaseStateType.Created : BaseStateType.Browse;
+            // An ID that is null, equals 0 or holds the default value of its type means the record
+            // has no stored identity, so it goes back to Created.
+            _state = ((ID == null) || (ID.Equals(0)) || EqualityComparer<T>.Default.Equals(ID, default(T))) ? BaseStateType.Created : BaseStateType.Browse;
         }
 
         public bool Validate(out IList<IPropertyValidationDescription> PropertyValidationDescriptionList) {

@@ -262,6 +262,10 @@ namespace Gemini.Core.BL.DAL
 
 
                 
+                foreach (IParam param in Command) {
+                    this.AddProcedurerParam(param);
+                }
+
                 _dalDriver.OpenConnection();
 
                 _dalDriver.ExecuteNonQuery();

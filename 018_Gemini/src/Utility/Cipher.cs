@@ -182,10 +182,10 @@ namespace Gemini.Utility
                 result = result.Replace(" ", "+");
 
                 var decode64 = Encoding.UTF8.GetString(Convert.FromBase64String(result.Split('-')[1]));
-                var signature = Encoding.UTF8.GetString(Convert.FromBase64String(result.Split('-')[0]));
-                var checkSum = Encoding.UTF8.GetString(crypto.ComputeHash(Encoding.UTF8.GetBytes(decode64)));
+                var signature = Convert.FromBase64String(result.Split('-')[0]);
+                var checkSum = crypto.ComputeHash(Encoding.UTF8.GetBytes(decode64));
 
-                return (signature != checkSum) ? null : decode64;
+                return (!signature.SequenceEqual(checkSum)) ? null : decode64;
             }
 
             #endregion

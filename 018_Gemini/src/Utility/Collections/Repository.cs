@@ -48,7 +48,7 @@ namespace Gemini.Utility.Collections
     {
       if (_elementDictionary != null)
       {
-        if (_elementDictionary.ContainsKey(PropertyName) && _elementDictionary[PropertyName].GetType() == Value.GetType())
+        if (_elementDictionary.ContainsKey(PropertyName) && _elementDictionary[PropertyName].Value != null && _elementDictionary[PropertyName].Value.GetType() == Value.GetType())
         {
           _elementDictionary[PropertyName].Value = Value;
           return true;

@@ -220,14 +220,15 @@ namespace Gemini.Utility {
             }
 
             // Text is compressed in a fixed order: comments are stripped while their line breaks
-            // still exist, then all whitespace runs collapse to one space, and only then are
-            // newlines put back after the script comment openers and before the closers. Without
-            // that restore, a "//" line comment inside a script would swallow the rest of the
-            // collapsed script.
+            // still exist, then whitespace runs holding a line break collapse to one newline and
+            // other runs to one space, and only then are newlines put back after the script
+            // comment openers and before the closers. Keeping the line breaks stops a "//" line
+            // comment inside a script from swallowing the code after it.
             Text = Regex.Replace(Text, " xmlns=\"\"", "");
             Text = Regex.Replace(Text, "<---->", "");
             Text = Regex.Replace(Text, "/\\*[^*]*\\*/", "");
-            Text = Regex.Replace(Text, "\\s+", " ");
+            Text = Regex.Replace(Text, "\\s*\\n\\s*", "\n");
+            Text = Regex.Replace(Text, "[^\\S\\n]+", " ");
 
             //poprawa javascript
             Text = Regex.Replace(Text, "<script type=\"text/javascript\"><!--", "<script type=\"text/javascript\"><!--\n");

@@ -24,9 +24,13 @@ namespace Gemini.Utility
                 int count = 0;
 
                 Stream.Position = 0;
-                // A single Read may return fewer bytes than requested, which would leave the tail
-                // of the array zero.
-                Stream.Read(bytes, count, bytes.Length);
+                // A single Read may return fewer bytes than requested, so keep reading until the
+                // array is full or the stream ends.
+                int read;
+                while (count < bytes.Length && (read = Stream.Read(bytes, count, bytes.Length - count)) > 0)
+                {
+                    count += read;
+                }
 
                 return bytes;
             }
@@ -150,7 +154,7 @@ namespace Gemini.Utility
                 BinaryReader binaryReader = new BinaryReader(Stream);
                 bytes = binaryReader.ReadBytes((Int32)Stream.Length);
 
-                memoryStream.Write(bytes, 0, (int)Stream.Length);
+                memoryStream.Write(bytes, 0, bytes.Length);
                 memoryStream.Flush();
 
                 return memoryStream;

@@ -291,9 +291,9 @@ namespace Gemini.Core.WinForms.Base
 
                             Key = string.Format(KEY_FORMAT, PluginName, ControlDescription.ObjectBID, Param.InstanceID);
                            
-                           // A modal window is added here, but it is removed only if it is closed
-                           // through Close. Its own close handler skips the removal.
-                           if (!Owner._activeControls.ContainsKey(Key)) Owner._activeControls.Add(Key, _finalControl);
+                           // A modal window is not added here, because its own close handler
+                           // skips the removal.
+                           if (Param.ShowMode != Interface.ShowMode.ModalWindow && !Owner._activeControls.ContainsKey(Key)) Owner._activeControls.Add(Key, _finalControl);
                            
                            // For a modal window, Result stays null even though it was shown.
                            if (Param.ShowMode != Interface.ShowMode.ModalWindow)

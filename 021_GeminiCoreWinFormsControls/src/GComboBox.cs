@@ -335,6 +335,7 @@ namespace Gemini.Core.WinForms.Controls
             if (ID.HasValue)
             {
                 int i = 0;
+                bool found = false;
 
                 // Items is enumerated as T, so every row must be a T or the loop throws an invalid
                 // cast.
@@ -343,13 +344,14 @@ namespace Gemini.Core.WinForms.Controls
                     if ((temp.ID == ID) && (temp.ID == ID))
                     {
                         this.ItemIndex = i;
+                        found = true;
                         break;
                     }
 
                     i++;
                 }
 
-                if (SelectedItem == null)
+                if (!found)
                 {
                     this.ItemIndex = -1;
                 }

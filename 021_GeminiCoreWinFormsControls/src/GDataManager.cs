@@ -1451,6 +1451,11 @@ namespace Gemini.Core.WinForms.Controls
             {
                 // With AppendNewObject the new record goes at the end; otherwise it goes at index
                 // 0. OnNew sees this target index before the record is inserted.
+                if (_objectCollection == null)
+                {
+                    _objectCollection = new GDataManagerBindingList();
+                }
+
                 int _position = AppendNewObject ? _objectCollection.Count : 0;
 
                 if (OnNew != null)
@@ -1569,6 +1574,11 @@ namespace Gemini.Core.WinForms.Controls
                 // After a delete the selection moves to the row before; if row 0 was deleted it
                 // stays on the new row 0.
                 PositionTo(_deleteArgs.Index == 0 ? _deleteArgs.Index : _deleteArgs.Index - 1, Param);
+
+                if (_deleteArgs.Index == 0)
+                {
+                    DoOnScroll(Param);
+                }
 
                 return true;
             }

@@ -353,7 +353,7 @@ public class FTP : BusinessLogicPlugIn
                 case "mp3":
                     _result = FTPFile.FileType.Audio;
                     break;
-                case "mav":
+                case "wav":
                     _result = FTPFile.FileType.Audio;
                     break;
                 case "avi":

@@ -187,7 +187,7 @@ namespace LORLARIA.CM.N213.CSS.WinForms
 
         private void RestoreFormatDetails()
         {
-            // A null or empty InlineCSS leaves every style control as it was; nothing is reset.
+            // A null or empty InlineCSS unchecks every style control, so no style carries over.
             if (DataManager.Current != null && !String.IsNullOrEmpty(DataManager.Current.InlineCSS))
             {
                 // dlajowe cechy stylu
@@ -251,6 +251,20 @@ namespace LORLARIA.CM.N213.CSS.WinForms
                 }
                 else
                     TabCSSDetails.CheckBoxFont.Checked = false;
+            }
+            else if (DataManager.Current != null)
+            {
+                this.TabCSSDetails.CheckBoxBold.Checked = false;
+                this.TabCSSDetails.CheckBoxItalic.Checked = false;
+                this.TabCSSDetails.CheckBoxSmallCaps.Checked = false;
+                this.TabCSSDetails.CheckBoxLineThrough.Checked = false;
+                this.TabCSSDetails.CheckBoxOverline.Checked = false;
+                this.TabCSSDetails.CheckBoxUnderline.Checked = false;
+                TabCSSDetails.CheckBoxFontSize.Checked = false;
+                TabCSSDetails.ComboBoxFontSize.EditValue = String.Empty;
+                TabCSSDetails.CheckBoxFontColor.Checked = false;
+                TabCSSDetails.CheckBoxFontBackground.Checked = false;
+                TabCSSDetails.CheckBoxFont.Checked = false;
             }
         }
 

@@ -505,10 +505,10 @@ namespace LORLARIA.CM.N214.FTP.WinForms.Dialog
                 _gComboBoxFTPServer.SetDataSource(_listFTPServer, new string[] { "ID", "Name" });
             else
                 SetRowHidden(_gTableLayoutPanel, _gComboBoxFTPServer);
-            // This needs at least one stored server, because index 0 is read whether or not the
-            // combo is shown. With several servers the combo choice replaces this default in
+            // The first stored server is the default whether or not the combo is shown; with none
+            // stored this stays null. With several servers the combo choice replaces this default in
             // Upload.
-            _FTPServer = _listFTPServer[0];
+            _FTPServer = _listFTPServer.Count > 0 ? _listFTPServer[0] : null;
 
             _gComboBoxImageAligment.SetDataSourceEnum<MSDN.Html.Editor.ImageAlignOption>();
             // Preselects by position, so reordering the enum changes the default.
@@ -566,9 +566,9 @@ namespace LORLARIA.CM.N214.FTP.WinForms.Dialog
             if (_gComboBoxFTPServer.Visible)
                 _FTPServer = (FTPServer)_gComboBoxFTPServer.GetSelectedObjectValue();
 
-            // A non-null _transferImage means an image upload is running, so a second call is
-            // ignored.
-            if (_transferImage != null)
+            // A non-null _transferImage or _transferThumbnail means an upload is running, so a
+            // second call is ignored.
+            if (_transferImage != null || _transferThumbnail != null)
                 return;
             if (_FTPServer == null) return;
 

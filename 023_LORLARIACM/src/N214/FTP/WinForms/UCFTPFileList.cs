@@ -164,7 +164,7 @@ namespace LORLARIA.CM.N214.FTP.WinForms
             // Wczytanie obrazka z adresu
             if (_ftpFileDetails.CheckBoxFTPFilePreview.Checked)
                 if (_ftpFileDetails.CheckBoxFTPFilePreview.Checked)
-                    if (_dataGridManager.Current.Source.TypeID == BL.BO.FTPFile.FileType.Image)
+                    if (_dataGridManager.Current != null && _dataGridManager.Current.Source.TypeID == BL.BO.FTPFile.FileType.Image)
                         _ftpFileDetails.PictureBox.ImageLocation = _dataGridManager.Current.HttpAccess;
         }
 

@@ -48,7 +48,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
 			_transfer.OnProgress += _transfer_OnProgress;
 			_transfer.OnStart += _transfer_OnStart;
 			_transfer.Delete( _destinationFileName );
-			DialogResult = DialogResult.OK;
+			// Keep the dialog open while the deletion runs or after it failed; OnEnd sets OK on success.
+			if( _transfer != null || _txtOut.Visible )
+				DialogResult = DialogResult.None;
 		}
 
 		void _btnAnuluj_Click( object sender, EventArgs e )

@@ -13,6 +13,7 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
         private string _localFileName;
         private LORLARIA.CM.NORRELIO.FTPClient.BL.FtpServerSettings _ftpServerSettings;
         private LORLARIA.CM.NORRELIO.FTPClient.BL.FtpTransfer _transfer;
+        private long _pbarScale = 1;
 
         public FFtpDownloadFile()
         {
@@ -81,7 +82,8 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
         {
             _btnAnuluj.Enabled = true;                // Włącz przycisk
             _pbar.Minimum = 0;                        // Ustaw zakres
-            _pbar.Maximum = (int)Args.Length;
+            _pbarScale = Args.Length / int.MaxValue + 1;
+            _pbar.Maximum = (int)(Args.Length / _pbarScale);
             _pbar.Value = 0;
             Application.DoEvents();                   // Odświerz okno
         }
@@ -90,7 +92,7 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.Dialog
         private void _transfer_OnProgress(FileEventArgs Args)
         {
             // Position must stay between Minimum and Maximum, or the ProgressBar throws.
-            _pbar.Value = (int)Args.Position;
+            _pbar.Value = (int)(Args.Position / _pbarScale);
             Application.DoEvents();
         }
 

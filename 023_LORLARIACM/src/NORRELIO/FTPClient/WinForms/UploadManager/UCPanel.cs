@@ -476,6 +476,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
             return String.Format("{0}{1}", sPath.TrimEnd(System.IO.Path.DirectorySeparatorChar), System.IO.Path.DirectorySeparatorChar);
         }
 
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         private System.Drawing.Icon GetFileIcon(String FileName)
         {
             SHFILEINFO fInfo = new SHFILEINFO();
@@ -493,7 +496,9 @@ namespace LORLARIA.CM.NORRELIO.FTPClient.WinForms.UploadManager
             // A zero handle means no icon was returned, and null is passed back.
             if (fInfo.hIcon.ToInt32() > 0)
             {
-                return Icon.FromHandle(fInfo.hIcon);
+                Icon ico = (Icon)Icon.FromHandle(fInfo.hIcon).Clone();
+                DestroyIcon(fInfo.hIcon);
+                return ico;
             }
             return null;
         }

@@ -163,8 +163,9 @@ namespace LORLARIA.FM.N000.Base.WinForms.Classes
             _listSearchResult = new List<BO.Base>();
           }
 
+          List<BO.Base> items = new List<BO.Base>(value);
           _listSearchResult.Clear();
-          _listSearchResult.AddRange(value);
+          _listSearchResult.AddRange(items);
           
         }
         else if(_listSearchResult != null)

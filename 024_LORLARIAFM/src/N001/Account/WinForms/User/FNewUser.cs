@@ -105,7 +105,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
             var u = new System.Collections.Generic.List<LORLARIA.FM.N001.Account.BL.BO.Group>();
 
             foreach (var item in groups)
-                if (!item.IsProtected ?? false)
+                if (!(item.IsProtected ?? false))
                     u.Add(item);
 
             _gComboBoxGroup.SetDataSource(u, "ID", "Name");

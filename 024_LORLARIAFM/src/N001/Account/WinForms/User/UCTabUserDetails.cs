@@ -117,7 +117,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
                 _gLabelPassword.Visible = false;
                 _gTextBoxPassword.Visible = false;
 
-                _passwordAvailable = true;
+                _passwordAvailable = false;
             }
         }
 

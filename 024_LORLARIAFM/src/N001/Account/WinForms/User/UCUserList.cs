@@ -107,8 +107,8 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
         {
             List<UserView> ret = new List<UserView>();
 
-            // The list depends on the search criteria, but TotalCount below comes from Count()
-            // with no criteria.
+            // The list depends on the search criteria, and TotalCount below comes from Count()
+            // with the same criteria.
             List<LORLARIA.FM.N001.Account.BL.BO.User> list = BLAccount.User.Restore(DataManager.CurrentSearchCriteria);
 
             foreach (LORLARIA.FM.N001.Account.BL.BO.User bo in list)
@@ -116,7 +116,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.User
                 ret.Add(new UserView(bo));
             }
 
-            DataManager.TotalCount = BLAccount.User.Count();
+            DataManager.TotalCount = BLAccount.User.Count(DataManager.CurrentSearchCriteria);
 
             return ret;
 

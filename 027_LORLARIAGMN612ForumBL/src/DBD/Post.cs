@@ -153,9 +153,9 @@ namespace LORLARIA.GM.N612.Forum.BL.DBD
             }
         }
 
-        private class Command_RestorePostByForumID : BaseCommand<BO.Forum>
+        private class Command_RestorePostByForumID : BaseCommand<BO.Post>
         {
-            public Command_RestorePostByForumID() : base(Forum.DBD, CommandType.StoredProcedure) { }
+            public Command_RestorePostByForumID() : base(Post.DBD, CommandType.StoredProcedure) { }
 
             protected override void InitializeParametrs()
             {
@@ -245,9 +245,9 @@ namespace LORLARIA.GM.N612.Forum.BL.DBD
         /// <summary>
         /// Takes only ForumID; choosing the newest post happens inside the procedure.
         /// </summary>
-        private class Command_RestoreNewestPostByForumID : BaseCommand<BO.Forum>
+        private class Command_RestoreNewestPostByForumID : BaseCommand<BO.Post>
         {
-            public Command_RestoreNewestPostByForumID() : base(Forum.DBD, CommandType.StoredProcedure) { }
+            public Command_RestoreNewestPostByForumID() : base(Post.DBD, CommandType.StoredProcedure) { }
 
             protected override void InitializeParametrs()
             {

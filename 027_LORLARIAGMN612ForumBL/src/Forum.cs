@@ -517,9 +517,10 @@ namespace LORLARIA.GM.N612.Forum.BL
             int _NumberPoints = 0;
             foreach (var item in list)
             {
-                // Each item's status is only assigned on the returned objects here; reasons and
-                // points are thrown away.
+                // Each item's new status is written with a direct Update, as in CreatePost; reasons
+                // and points are thrown away.
                 item.StatusBID = ModeratePost(item, out _Reason, out _NumberPoints);
+                _dal.Post.Update(item);
             }
         }
 
@@ -570,9 +571,9 @@ namespace LORLARIA.GM.N612.Forum.BL
                 // the match ignores case, so "B-a d" in a word list still matches "bad" in a post.
                 // Matching is by substring, so a banned word inside a longer word also counts.
                 // Each banned word adds its points at most once, however often it appears. A word
-                // that stripping reduces to nothing matches every text, because IndexOf of an
-                // empty string returns 0.
-                if (_text.IndexOf(RemoveSpecialCharacters(bannedWord.Word), System.StringComparison.CurrentCultureIgnoreCase) >= 0)
+                // that stripping reduces to nothing is skipped.
+                string _word = RemoveSpecialCharacters(bannedWord.Word);
+                if (_word.Length > 0 && _text.IndexOf(_word, System.StringComparison.CurrentCultureIgnoreCase) >= 0)
                 {
                     // A banned word with no points set still appears in Reason but adds 0 to the
                     // score.

@@ -76,15 +76,18 @@ namespace LORLARIA.GM.N612.Forum.WebApplication
                         ReadOnAjax = (TemplateParam[ADD_READ_ON_AJAX_ATTRIBUTE].Value == "1");
                     }
 
-                    // Paging parameters are read scoped to this component's ClientID. A non-null,
-                    // non-numeric value throws.
+                    // Paging parameters are read scoped to this component's ClientID. A non-numeric
+                    // page number falls back to 1; a non-null, non-numeric page size throws.
                     string PageNumberStr = this.Environment.GetRequestParamString("pageNumber", this.ClientID);
 
                     int PageNumber = 1;
 
                     if(PageNumberStr!=null)
                     {
-                        PageNumber = Convert.ToInt32(PageNumberStr);
+                        if (!int.TryParse(PageNumberStr, out PageNumber))
+                        {
+                            PageNumber = 1;
+                        }
                     }
 
                     string PageSizeStr = this.Environment.GetRequestParamString("pageSize", this.ClientID);

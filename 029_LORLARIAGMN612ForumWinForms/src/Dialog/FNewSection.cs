@@ -240,7 +240,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
 
                 // Only an element whose ID matches the section's ForumElementID is selected. If
                 // none matches, the combo keeps its current selection.
-                foreach (ForumElement element in this._forumElementList)
+                foreach (ForumElement element in this._forumElementList ?? new List<ForumElement>())
                 {
                     if (element.ID == this._forum.ForumElementID)
                     {

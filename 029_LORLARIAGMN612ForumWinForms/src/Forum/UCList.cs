@@ -340,7 +340,8 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
                         // appends it last.
                         item.Nodes.Insert(Index, temp);
                     }
-                    temp.ContextMenuStrip = CreateForumContextMenuStrip(temp);
+                    item.ContextMenuStrip = CreateForumContextMenuStrip(item);
+                    InitializeContextMenuStrips(item.Nodes);
                     return;
                 }
                 AddNewNode(item.Nodes, NodeKey, Child, Index);
@@ -713,6 +714,10 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
                     _blForum.RemoveForumSection(section);
                 }
             }
+            foreach (var topic in _blForum.RestoreForumTopicsByParentID(Convert.ToInt64(Node.Name)))
+            {
+                _blForum.RemoveForumTopic(topic);
+            }
             // pobranie sekcji z bazy w celu jej usunięcia
             var forumSection = _blForum.RestoreForumByID(Convert.ToInt64(Node.Name));
             if (forumSection != null)
@@ -765,7 +770,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
             // all later siblings move up by one. Example: selected 3 and next 4 become 4 and 5,
             // and the new section keeps 3.
             result = AddNewForumSection(i_tmpForum.ParentID, i_tmpForum.Order, Node.Parent.FullPath);
-            while (i_tmpNode != null)
+            while (result != null && i_tmpNode != null)
             {
                 i_tmpForum.Order = i_tmpForum.Order + 1;
                 _blForum.UpdateForumSection(i_tmpForum);
@@ -786,17 +791,17 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
 
             LORLARIA.GM.N612.Forum.BL.BO.Forum result;
             TreeNode i_tmpNode;
-            // Shifts every later sibling's Order up by one first, so the slot at Order + 1 is
-            // free. Example: the selected node has Order 3 and later siblings 4 and 5; they become
-            // 5 and 6, and the new section gets 4.
-            for (i_tmpNode = Node.NextNode; i_tmpNode != null; i_tmpNode = i_tmpNode.NextNode)
-            {
-                result = _blForum.RestoreForumByID(Convert.ToInt64(i_tmpNode.Name));
-                result.Order = result.Order + 1;
-                _blForum.UpdateForumSection(result);
-            }
+            // Once the new section is stored, shifts every later sibling's Order up by one, so the
+            // slot at Order + 1 is left to it. Example: the selected node has Order 3 and later
+            // siblings 4 and 5; they become 5 and 6, and the new section gets 4.
             result = _blForum.RestoreForumByID(Convert.ToInt64(Node.Name));
             result = AddNewForumSection(result.ParentID, result.Order + 1, Node.Parent.FullPath);
+            for (i_tmpNode = Node.NextNode; result != null && i_tmpNode != null; i_tmpNode = i_tmpNode.NextNode)
+            {
+                var i_tmpForum = _blForum.RestoreForumByID(Convert.ToInt64(i_tmpNode.Name));
+                i_tmpForum.Order = i_tmpForum.Order + 1;
+                _blForum.UpdateForumSection(i_tmpForum);
+            }
             return result;
         }
 

@@ -161,7 +161,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.ForumElement
             _pictureBox.Image = Resources.NoImage_128x128;
             _txtName.Text = ForumElement.Name;
             _txtIconURL.Text = ForumElement.IconURL;
-            if (!string.IsNullOrEmpty(ForumElement.IconURL))
+            if (!string.IsNullOrEmpty(ForumElement.IconURL) && System.IO.File.Exists(ForumElement.IconURL))
             {
                 _pictureBox.Image = System.Drawing.Image.FromFile(ForumElement.IconURL);
             }

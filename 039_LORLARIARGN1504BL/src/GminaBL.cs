@@ -97,6 +97,7 @@ namespace LORLARIA.RG.N1504.BL
 						string Subject = this.BLP.RBL.VariableRepository.GetString(Dictionary.Options.Email.Subject, Dictionary.Clients.PlugIn);
 
 						SmtpClient client = new SmtpClient(Server, Port);
+						client.EnableSsl = IsSSL;
 						client.UseDefaultCredentials = false;
 						client.Credentials = new NetworkCredential(FromAddress, Password);
 						using (MailMessage mail = new MailMessage())
@@ -159,6 +160,7 @@ namespace LORLARIA.RG.N1504.BL
 							string Subject = this.BLP.RBL.VariableRepository.GetString(Dictionary.Options.Email.Subject, Dictionary.Clients.PlugIn);
 
 							SmtpClient client = new SmtpClient(Server, Port);
+							client.EnableSsl = IsSSL;
 							client.UseDefaultCredentials = false;
 							client.Credentials = new NetworkCredential(FromAddress, Password);
 							using (MailMessage mail = new MailMessage())

@@ -22,7 +22,7 @@ namespace LORLARIA.RG.N1504.BL
 
 				if (CatTemp != null)
 				{
-					Category = CatTemp;
+					Category.ID = CatTemp.ID;
 					return true;
 				}
 

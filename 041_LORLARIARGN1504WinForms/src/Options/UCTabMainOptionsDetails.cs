@@ -57,6 +57,7 @@ namespace LORLARIA.RG.N1504.WinForms.Options
         
         protected override void Dispose(bool disposing)
         {
+            this._threadWorking = false;
             if(disposing && (components != null))
             {
                 components.Dispose();
@@ -422,11 +423,19 @@ namespace LORLARIA.RG.N1504.WinForms.Options
                 return;
             }
 
+            // The previous worker is still finishing its pass; it cannot be started again.
+            Thread previous = _thread;
+            if (previous != null && previous.IsAlive)
+            {
+                return;
+            }
+
             _btnLoadGlos_Click(null, null);
 
             if (_thread == null)
             {
                 _thread = new Thread(SendGLosy);
+                _thread.IsBackground = true;
             }
 
             clsCrossThreadCalls.SetTextProperty(this._btnWatekStart, "Zatrzymaj watek");

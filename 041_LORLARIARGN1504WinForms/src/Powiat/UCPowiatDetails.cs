@@ -164,9 +164,9 @@ namespace LORLARIA.RG.N1504.WinForms.Powiat
             // save. Saving in the other order would write the object without the edits.
             TabPowiatDetails.Save();
 
-            // The save goes through the Wojewodztwo member of the business layer, with
+            // The save goes through the Powiat member of the business layer, with
             // DataManager.Current as the object to store.
-            Gemini.Core.BL.Base.MethodResult methodResult = BLRankingGmin.Wojewodztwo.Save(DataManager.Current);
+            Gemini.Core.BL.Base.MethodResult methodResult = BLRankingGmin.Powiat.Save(DataManager.Current);
 
 
             return methodResult;
@@ -182,7 +182,7 @@ namespace LORLARIA.RG.N1504.WinForms.Powiat
 
             // A null result means no record exists for this ID. In that case the method returns
             // false and leaves the tabs and toolbar untouched.
-            BL.BO.Categorization Powiat = BLRankingGmin.Wojewodztwo.Restore(ID);
+            BL.BO.Categorization Powiat = BLRankingGmin.Powiat.Restore(ID);
             if (Powiat != null)
             {
                 // The restored record is loaded as the parent, so that child lists show only its

@@ -157,8 +157,9 @@ namespace LORLARIA.RG.N1504.WinForms.Wojewodztwo
         /// </summary>
         protected override Gemini.Core.BL.Base.MethodResult DoSave()
         {
-            // DataManager.Current is handed straight to the business layer. No tab Save call comes
-            // before it here.
+            // The settings tab copies its values into DataManager.Current, which is then handed to
+            // the business layer.
+            TabClientDetails.Save();
             Gemini.Core.BL.Base.MethodResult methodResult = BLRankingGmin.Wojewodztwo.Save(DataManager.Current);
 
 

@@ -899,9 +899,8 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
         public System.Collections.Generic.List<IWebPage> RestoreValidChildList(IWebPage ParentWebPage, IWebPageTemplate WebPageTemplate, WebPageType WebPageType, WebPageOrderByType WebPageOrderBy)
         {
             WebSite webSite = _boCasch.RestoreWebSite(ParentWebPage.WebSiteID);
-            // The parent argument is used only to choose the site. The child list is always taken
-            // under this engine's current page.
-            return this.RestoreValidChildList(webSite, this.WebPage, WebPageTemplate, WebPageType, WebPageOrderBy);
+            // The parent argument chooses the site, and the child list is taken under that parent.
+            return this.RestoreValidChildList(webSite, ParentWebPage, WebPageTemplate, WebPageType, WebPageOrderBy);
         }
         /// <summary>
         /// Zwraca listę valid'nych IWebPage określonego typu ze wskazaniem całej drzewa
@@ -909,7 +908,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
         public System.Collections.Generic.List<IWebPage> RestoreValidChildList(IWebPage ParentWebPage, WebPageType WebPageType, WebPageOrderByType WebPageOrderBy)
         {
             WebSite webSite = _boCasch.RestoreWebSite(ParentWebPage.WebSiteID);
-            return this.RestoreValidChildList(webSite, this.WebPage, null, WebPageType, WebPageOrderBy);
+            return this.RestoreValidChildList(webSite, ParentWebPage, null, WebPageType, WebPageOrderBy);
         }
         /// <summary>
         /// Zwraca listę valid'nych IWebPage określonego typu ze wskazaniem całej drzewa
@@ -917,7 +916,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
         public System.Collections.Generic.List<IWebPage> RestoreValidChildList(IWebPage ParentWebPage, WebPageOrderByType WebPageOrderBy)
         {
             WebSite webSite = _boCasch.RestoreWebSite(ParentWebPage.WebSiteID);
-            return this.RestoreValidChildList(webSite, this.WebPage, null, WebPageType.All, WebPageOrderBy);
+            return this.RestoreValidChildList(webSite, ParentWebPage, null, WebPageType.All, WebPageOrderBy);
         }
         /// <summary>
         /// Zwraca listę valid'nych IWebPage określonego typu ze wskazaniem całej drzewa
@@ -2113,8 +2112,14 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
 
             if (_isCaschWebPageTemplate)
             {
-                // Every level uses double-checked locking, so concurrent requests add each key
-                // only once. The reads outside the lock use a shared Dictionary.
+                lock (TEMPLATE_CONFIG_LOCK)
+                {
+                // Every level is checked under the lock, so concurrent requests add each key
+                // only once. All reads of the shared Dictionary happen under the lock.
+                if (_dictionaryWebSite_ISO639_3_TemplateConfig == null)
+                {
+                    _dictionaryWebSite_ISO639_3_TemplateConfig = new Dictionary<long, Dictionary<string, Dictionary<string, TemplateConfig>>>();
+                }
                 if (!_dictionaryWebSite_ISO639_3_TemplateConfig.ContainsKey(WebSite.ID.Value))
                 {
                     lock (TEMPLATE_CONFIG_LOCK)
@@ -2152,6 +2157,7 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                     }
                 }
                 result = _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3][WebPageTemplate.Name];
+                }
             }
             else
             {

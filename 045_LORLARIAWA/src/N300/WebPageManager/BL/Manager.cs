@@ -870,8 +870,11 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                         V_Result.SetSuccess = BLP.DAL.WebSite_WebPageTemplate.Remove(V_BO);
                     }
                     Domain V_Domain=BLP.DAL.Domain.Restore(WebSite.DefaultDomainID);
-                    V_Domain.WebSiteID = null;
-                    V_Result.SetSuccess = BLP.DAL.Domain.Update(V_Domain);
+                    if (V_Domain != null)
+                    {
+                        V_Domain.WebSiteID = null;
+                        V_Result.SetSuccess = BLP.DAL.Domain.Update(V_Domain);
+                    }
 
                     V_Result.SetSuccess = BLP.DAL.WebSite.Remove(WebSite);
 
@@ -934,8 +937,11 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                     if (V_MR.Success)
                     {
                         Domain V_Domain = BLP.DAL.Domain.Restore(WebSite.DefaultDomainID);
-                        V_Domain.WebSiteID = WebSite.ID;
-                        BLP.DAL.Domain.Update(V_Domain);
+                        if (V_Domain != null)
+                        {
+                            V_Domain.WebSiteID = WebSite.ID;
+                            BLP.DAL.Domain.Update(V_Domain);
+                        }
                     }
                 }
                 return V_MR;

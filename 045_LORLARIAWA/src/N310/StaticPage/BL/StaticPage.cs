@@ -999,7 +999,7 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                                     }
 
                                     // force replace - if KeyWork is whole word
-                                    int index = match.Index;
+                                    int index = match.Index + (result.Length - Text.Length);
                                     // replace not HTML text (LEAD or TEXT)
                                     if (!Regex.IsMatch(match.ToString(), exprk_tag_a))
                                     {
@@ -1012,9 +1012,8 @@ namespace LORLARIA.WA.N310.StaticPage.BL
 
                                         // Only the first occurrence at or after the match start is
                                         // replaced. The match indexes came from the original Text,
-                                        // but each replacement makes result longer, so after the
-                                        // first insertion those positions in result no longer line
-                                        // up.
+                                        // so the start is shifted by how much longer result has
+                                        // grown through the earlier insertions.
                                         result = r.Replace(result, newLink, 1, index);
 
                                         // The count goes up whenever the new link text appears

@@ -36,8 +36,8 @@ namespace LORLARIA.WA.N313.BreadCrumb.WebApplication
                 Dictionary<long, IWebPage> webPageRegister = new Dictionary<long, IWebPage>();
                 List<long> xmlregItem = new List<long>();
                 IWebPage current = WebPageEngine.WebPage;
-                // The register stops loops in the parent chain. A page that was already seen does
-                // not advance current, though, so a cyclic chain spins here forever.
+                // The register stops loops in the parent chain. A page that was already seen ends
+                // the walk.
                 do
                 {
                     if (!webPageRegister.ContainsKey(current.ID.Value))
@@ -46,7 +46,7 @@ namespace LORLARIA.WA.N313.BreadCrumb.WebApplication
                         xmlregItem.Add(current.ID.Value);
                         current = WebPageEngine.CaschRestoreWebPage(current.WebPageParentID);
                     }
-                } while (current != null);
+                } while (current != null && !webPageRegister.ContainsKey(current.ID.Value));
 
                 // The walk collects pages from current to root; reversing it gives root-first
                 // order for display.

@@ -312,7 +312,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication
             if (Environment.User.GroupEnumID.Value == 2)
             {
                 ZSBELearning.ContextParam SampleValidContext = ZSBELearning.Utility.GetValidContext(BOStudent);
-                AppendValidContext(SampleValidContext);
+                if (SampleValidContext != null)
+                    AppendValidContext(SampleValidContext);
             }
 
             //pobranie id kursow primary/advanced		

@@ -711,9 +711,15 @@ namespace LORLARIA.ZB.N1200.ELearning.WebApplication.Statistics
 
 			private string GetClassName(Nullable<long> ClassID)
 			{
+				if (!ClassID.HasValue)
+				{
+					return string.Empty;
+				}
+
 				if (!_classNames.ContainsKey(ClassID))
 				{
-					_classNames.Add(ClassID, Component.BLELearning.Class.RestoreById(ClassID).Name);
+					var curClass = Component.BLELearning.Class.RestoreById(ClassID);
+					_classNames.Add(ClassID, curClass != null ? curClass.Name : string.Empty);
 				}
 
 				return _classNames[ClassID];

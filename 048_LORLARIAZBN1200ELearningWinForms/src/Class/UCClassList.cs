@@ -112,7 +112,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Class
         ///<summary> Ładowanie listy obiektów na obiektach biznesowych. </summary>
         protected override IList<LORLARIA.ZB.N1200.ELearning.BL.BO.View.Class> OnLoadData(GDataManagerArgs Args)
         {
-            DataManager.TotalCount = BLZSBELearning.Instructor.Count();
+            DataManager.TotalCount = BLZSBELearning.Class.Count();
             // Rows come from the view filtered by the current criteria, so the list reflects the
             // last search accepted in OnSearch.
             return BLZSBELearning.Class.View.Restore(DataManager.CurrentSearchCriteria);

@@ -31,6 +31,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.Common
             _blZSBELearning = new LORLARIA.ZB.N1200.ELearning.BL.ZSBELearning(Environment);
             _exercise = new LORLARIA.GM.N610.ELearning.BL.ELearning(Environment);
             _blAccount = new LORLARIA.FM.N001.Account.BL.Account(Environment);
+            _rbl = this;
         }
         /// <summary>
         /// These properties have no setters, so each value stays as set in the constructor.

@@ -182,9 +182,8 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear
             List<Student> students = BLZSBELearning.Student.Restore(DataManager.Current);
             List<LORLARIA.ZB.N1200.ELearning.BL.BO.Class> classes = BLZSBELearning.Class.Restore(DataManager.Current);
 
-            // When the year has no students, neither loop runs, so no class deletions are synced
-            // either.
-            if (students.Count > 0)
+            // When the year has neither students nor classes, neither loop runs.
+            if (students.Count + classes.Count > 0)
             {
                 // One step per loop iteration. For example, 30 students and 2 classes give 32
                 // steps.
@@ -201,7 +200,7 @@ namespace LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear
                         {
                             // Sync Action
                             BLZSBELearning.APIFenleDex.SyncStudentDelete(student);
-                            // SetSuccess is overwritten for every student, while Add merges each
+                            // A failed statistic removal keeps SetSuccess false, while Add merges each
                             // account-removal result into result.
                             result.SetSuccess = BLZSBELearning.BLELearning.Statistic.Course.Remove(_user);
                             result.Add(BLZSBELearning.RBL.Account.User.Remove(_user,BLZSBELearning.ClientID));

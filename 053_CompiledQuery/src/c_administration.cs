@@ -182,15 +182,17 @@ public static partial class c_administration {
                         string gradeId = attr.MoveToAttribute(runtime.GetAtomizedName(2), runtime.GetAtomizedName(1)) ? attr.Value : "";
 
                         output.WriteStartElementLocalName("tr");
-                        output.WriteStartAttributeUnchecked("class");
-                        output.WriteStringUnchecked("row");
-                        output.WriteEndAttributeUnchecked();
                         // rowIndex counts rows across every page and group, so striping carries on
-                        // between groups. Rows 2, 4, 6 and so on write a second class attribute,
-                        // "row row_odd", after "row".
+                        // between groups. Rows 2, 4, 6 and so on get the class "row row_odd"
+                        // instead of "row".
                         if (rowIndex % 2 == 0) {
                             output.WriteStartAttributeUnchecked("class");
                             output.WriteStringUnchecked("row row_odd");
+                            output.WriteEndAttributeUnchecked();
+                        }
+                        else {
+                            output.WriteStartAttributeUnchecked("class");
+                            output.WriteStringUnchecked("row");
                             output.WriteEndAttributeUnchecked();
                         }
                         output.StartElementContentUnchecked();

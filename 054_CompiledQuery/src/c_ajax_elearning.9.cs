@@ -195,8 +195,8 @@ public static partial class c_ajax_elearning {
         output.WriteStartElementUnchecked("TR");
         output.StartElementContentUnchecked();
         output.WriteStartElementUnchecked("TD");
-        // Flag 72 equal to 1 reports a raised level, from 74 to 73. The next test reads flag 67,
-        // so the "lowered" sentence follows the demotion flag, not flag 72. Otherwise only the
+        // Flag 72 equal to 1 reports a raised level, from 74 to 73. Flag 72 equal to -1 reports
+        // a lowered level, also from 74 to 73. Otherwise only the
         // current level 73 is shown.
         if (HasResultAttributeValue(runtime, current, 72, 1d)) {
             output.StartElementContentUnchecked();
@@ -211,7 +211,7 @@ public static partial class c_ajax_elearning {
             output.WriteStringUnchecked(ReadResultAttribute(runtime, current, 73));
             output.WriteEndElementUnchecked("b");
             output.WriteStringUnchecked(".\n                ");
-        } else if (HasResultAttributeValue(runtime, current, 67, -1d)) {
+        } else if (HasResultAttributeValue(runtime, current, 72, -1d)) {
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("\n                   Twój stopień trudności został obniżony z ");
             output.WriteStartElementUnchecked("b");

@@ -139,7 +139,7 @@ public static partial class c_apimobile {
                 XmlQueryOutput valueOutput = output;
                 string sizeValue;
                 FindItemAttribute(runtime, context, attributeName, false, out sizeValue);
-                valueOutput.WriteStringUnchecked(sizeValue);
+                valueOutput.WriteStringUnchecked(positiveValue);
                 output.WriteStringUnchecked("px;");
             }
         }

@@ -574,7 +574,7 @@ public static partial class c_apimobile {
                 childIterator.Create(rootIterator.Current, runtime.GetAtomizedName(5), runtime.GetAtomizedName(1));
                 while (childIterator.MoveNext()) {
                     childNavigator = SyncToNavigator(childNavigator, childIterator.Current);
-                    if (childNavigator.MoveToAttribute(runtime.GetAtomizedName(62), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(childNavigator.Value) == -1d) {
+                    if (childNavigator.MoveToAttribute(runtime.GetAtomizedName(67), runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(childNavigator.Value) == -1d) {
                         difficultyLowered = true;
                         break;
                     }

@@ -333,17 +333,21 @@ private static void bk(XmlQueryRuntime runtime,XPathNavigator context) {
 /// row carries any of these values, including 4, nothing is written at all.
 /// </summary>
 private static void bl(XmlQueryRuntime runtime,XPathNavigator context) {
+  ElementContentIterator resultIterator = default(ElementContentIterator);
   var rowIterator = default(ElementContentIterator);
   XPathNavigator rootNavigator = default(XPathNavigator), rowNavigator = default(XPathNavigator);
   bool found = false;
   rootNavigator = SyncToNavigator(rootNavigator,context);
   rootNavigator.MoveToRoot();
-  // This iterates direct element children of the root, not the nested path the table methods use.
-  // The attribute tested here must therefore sit on a top-level row.
-  rowIterator.Create(rootNavigator,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
-  while (!found && rowIterator.MoveNext()) {
-    rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
-    found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==1;
+  // This iterates rows under the top-level result element, the same nested path the table methods use.
+  // The attribute tested here must therefore sit on such a row.
+  resultIterator.Create(rootNavigator,runtime.GetAtomizedName(0),runtime.GetAtomizedName(1));
+  while (!found && resultIterator.MoveNext()) {
+    rowIterator.Create(resultIterator.Current,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
+    while (!found && rowIterator.MoveNext()) {
+      rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
+      found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==1;
+    }
   }
   if (found) {
     bp(runtime,context);
@@ -354,10 +358,13 @@ private static void bl(XmlQueryRuntime runtime,XPathNavigator context) {
   // a second notice as well.
   rootNavigator = SyncToNavigator(rootNavigator,context);
   rootNavigator.MoveToRoot();
-  rowIterator.Create(rootNavigator,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
-  while (!found && rowIterator.MoveNext()) {
-    rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
-    found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==2;
+  resultIterator.Create(rootNavigator,runtime.GetAtomizedName(0),runtime.GetAtomizedName(1));
+  while (!found && resultIterator.MoveNext()) {
+    rowIterator.Create(resultIterator.Current,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
+    while (!found && rowIterator.MoveNext()) {
+      rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
+      found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==2;
+    }
   }
   if (found) {
     bo(runtime,context);
@@ -365,10 +372,13 @@ private static void bl(XmlQueryRuntime runtime,XPathNavigator context) {
   }
   rootNavigator = SyncToNavigator(rootNavigator,context);
   rootNavigator.MoveToRoot();
-  rowIterator.Create(rootNavigator,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
-  while (!found && rowIterator.MoveNext()) {
-    rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
-    found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==3;
+  resultIterator.Create(rootNavigator,runtime.GetAtomizedName(0),runtime.GetAtomizedName(1));
+  while (!found && resultIterator.MoveNext()) {
+    rowIterator.Create(resultIterator.Current,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
+    while (!found && rowIterator.MoveNext()) {
+      rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
+      found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==3;
+    }
   }
   if (found) {
     bn(runtime,context);
@@ -376,10 +386,13 @@ private static void bl(XmlQueryRuntime runtime,XPathNavigator context) {
   }
   rootNavigator = SyncToNavigator(rootNavigator,context);
   rootNavigator.MoveToRoot();
-  rowIterator.Create(rootNavigator,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
-  while (!found && rowIterator.MoveNext()) {
-    rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
-    found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==5;
+  resultIterator.Create(rootNavigator,runtime.GetAtomizedName(0),runtime.GetAtomizedName(1));
+  while (!found && resultIterator.MoveNext()) {
+    rowIterator.Create(resultIterator.Current,runtime.GetAtomizedName(5),runtime.GetAtomizedName(1));
+    while (!found && rowIterator.MoveNext()) {
+      rowNavigator = SyncToNavigator(rowNavigator,rowIterator.Current);
+      found = rowNavigator.MoveToAttribute(runtime.GetAtomizedName(71),runtime.GetAtomizedName(1)) && XsltConvert.ToDouble(rowNavigator.Value)==5;
+    }
   }
   if (found) {
     // For value 5 this is the last option, so there is no early return and the method simply ends.

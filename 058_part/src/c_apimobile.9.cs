@@ -110,7 +110,7 @@ public static partial class c_apimobile {
             output.WriteStringUnchecked(GetRecordAttribute(runtime, container, 68));
             output.WriteStringUnchecked(".\n                ");
         }
-        else if (RecordAttributeEquals(runtime, container, 62, -1d)) {
+        else if (RecordAttributeEquals(runtime, container, 67, -1d)) {
             output.WriteStringUnchecked("\n                   Tw\u00f3j stopie\u0144 trudno\u015bci zosta\u0142 obni\u017cony z ");
             output.WriteStringUnchecked(GetRecordAttribute(runtime, container, 69));
             output.WriteStringUnchecked(" na ");

@@ -128,8 +128,9 @@ public static partial class c_stats_i {
                 output.WriteStringUnchecked("_goto('");
 				linkNavigator = SyncToNavigator(linkNavigator, certificates.Current);
 				// A certificate without attribute 71 still gets a handler, written as
-				// "_goto('');". The attribute value is inserted between the quotes as is.
-				output.WriteStringUnchecked(!linkNavigator.MoveToAttribute(runtime.GetAtomizedName(71), runtime.GetAtomizedName(1))?"":linkNavigator.Value);
+				// "_goto('');". The attribute value is inserted between the quotes with its
+				// characters written as script string escapes where needed.
+				output.WriteStringUnchecked(!linkNavigator.MoveToAttribute(runtime.GetAtomizedName(71), runtime.GetAtomizedName(1))?"":ScriptStringContent(linkNavigator.Value));
                 output.WriteStringUnchecked("');");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("alt");
@@ -164,6 +165,23 @@ public static partial class c_stats_i {
 			// only with a table that was actually written.
 			output.WriteEndElement();
         }
+    }
+    
+    /// <summary>
+    /// Returns the value as the content of a single-quoted script string. Characters other than
+    /// ASCII letters, digits and a few plain punctuation marks are written as \uXXXX escapes.
+    /// </summary>
+    private static string ScriptStringContent(string value) {
+        System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+        foreach (char c in value) {
+            if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || "/.-_:?=#%+,~@".IndexOf(c) >= 0) {
+                sb.Append(c);
+            }
+            else {
+                sb.Append("\\u").Append(((int)c).ToString("x4"));
+            }
+        }
+        return sb.ToString();
     }
     
     /// <summary>

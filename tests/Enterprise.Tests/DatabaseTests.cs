@@ -144,5 +144,18 @@ namespace Enterprise.Tests
             Assert.Equal(50, repository.GetInt(name, 4001));
             Assert.Null(repository.GetInt(name, 5001));
         }
+
+        [Fact]
+        public void TextVariableIsStoredAsGivenAndCleared()
+        {
+            VariableRepository repository = new VariableRepository(new TestEnvironment());
+            string name = Unique("Footer");
+
+            Assert.True(repository.Set(name, 1001, "Stopka"));
+            Assert.True(repository.Set(name, 1001, "Stopka "));
+            Assert.Equal("Stopka ", repository.GetString(name, 1001));
+            Assert.True(repository.Set(name, 1001, (string)null));
+            Assert.Null(repository.GetString(name, 1001));
+        }
     }
 }

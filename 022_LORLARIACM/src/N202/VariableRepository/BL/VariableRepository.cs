@@ -311,10 +311,7 @@ namespace LORLARIA.CM.N202.VariableRepository.BL
       BO.RepositoryString OString = DAL.String.RestoreByClientIDAndName( Name, ClientID ) ;
       if( OString != null )
       {
-        // Compares against the trimmed input, but the untrimmed Value is what gets stored. Setting
-        // " a" over a stored "a" therefore makes no write, while setting it over a stored "b"
-        // stores " a".
-        if( OString.Value != ( Value == null ? null : Value.Trim() ) )
+        if( OString.Value != Value )
         {
           OString.Value = Value ;
 

@@ -136,7 +136,7 @@ namespace LORLARIA.GM.N610.ELearning.BL.DAL
 				Command["UnitID"].Value = Unit.ID;
 				Command["CourseID"].Value = Course.ID;
 			});
-			if (Cmd != null)
+			if (Cmd != null && Cmd["Result"].Value != DBNull.Value)
 				return Convert.ToInt32(Cmd["Result"].Value);
 			return 0;
 		}

@@ -599,8 +599,9 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                 Gemini.Core.BL.Interface.ICategorizationBO existCategory = this.RestoreByValue(Category.TypeID, Category.Value);
                 if (existCategory != null)
                 {
-                    // Assigning to the parameter does not reach the caller. The caller's object
-                    // keeps no ID, but true is still returned because the value already exists.
+                    // The caller's object receives the stored ID; true is returned because the value
+                    // already exists.
+                    Category.ID = existCategory.ID;
                     Category = existCategory;
                     return true;
                 }

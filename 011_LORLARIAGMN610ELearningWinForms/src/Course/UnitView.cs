@@ -47,11 +47,11 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
             get 
             {
                 // The course relation is read once and cached; without a course _Course_Unit stays
-                // null and reading Weight throws.
+                // null and Weight is 0.
                 if (_Course != null && _Course_Unit == null)
                     _Course_Unit = ParrentBL.Course.UnitRelation.Restore(_Course, Source);
                 // A relation with no weight set counts as 0.
-                return _Course_Unit.Weight ?? 0; 
+                return _Course_Unit == null ? 0 : (_Course_Unit.Weight ?? 0); 
             }
         }
         

@@ -53,11 +53,13 @@ namespace LORLARIA.GM.N612.Forum.WebApplication
                 int PageNumber = 1;
                 string PageNumberStr = this.Environment.GetRequestParamString("pageNumber");
 
-                // An empty pageNumber falls back to 1. A non-numeric value makes Convert throw,
-                // which the catch block reports and rethrows.
+                // An empty or non-numeric pageNumber falls back to 1.
                 if (PageNumberStr != null && PageNumberStr != string.Empty)
                 {
-                    PageNumber = Convert.ToInt32(PageNumberStr);
+                    if (!int.TryParse(PageNumberStr, out PageNumber))
+                    {
+                        PageNumber = 1;
+                    }
                 }
 
                 int PageSize = 10;

@@ -263,7 +263,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
             _imageList.Images.Add("GeminiLogo", Resources.GeminiLogo_64x64);
             foreach (ForumElement item in _listForumElement)
             {
-                if (!string.IsNullOrEmpty(item.IconURL))
+                if (!string.IsNullOrEmpty(item.IconURL) && System.IO.File.Exists(item.IconURL))
                 {
                     // Element icons are keyed by element Name, which is what GetForumElementName
                     // returns for a node's ImageKey.

@@ -245,7 +245,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Forum
             _imageList.Images.Add("GeminiLogo", LORLARIA.GM.N612.Forum.WinForms.Properties.Resources.GeminiLogo_64x64);
             foreach (ForumElement elem in _listForumElement)
             {
-                if (!string.IsNullOrEmpty(elem.IconURL))
+                if (!string.IsNullOrEmpty(elem.IconURL) && System.IO.File.Exists(elem.IconURL))
                 {
                     _imageList.Images.Add(elem.Name, System.Drawing.Image.FromFile(elem.IconURL));
                 }

@@ -188,7 +188,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
                 this._txtName.Text = this._forumElementName;
                 this._txtIconURL.Text = this._forumElementIconURL;
 
-                if (!string.IsNullOrEmpty(this._forumElementIconURL))
+                if (!string.IsNullOrEmpty(this._forumElementIconURL) && File.Exists(this._forumElementIconURL))
                 {
                     this._pictureBox.Image = Image.FromFile(this._forumElementIconURL);
                 }

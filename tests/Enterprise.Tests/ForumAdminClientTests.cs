@@ -170,6 +170,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ASectionIsRemovedWithItsOwnTopics()
+        {
+            BL.BO.Forum section = Section(Unique("Sekcja z tematem "), null);
+            BL.BO.Forum topic = Topic("Temat " + section.Name, section);
+            Control screen = Show(BL.Dictionary.Objects.UI.Forum);
+            Confirm(DialogResult.Yes);
+            Menu(Find<TreeView>(screen, "_tvForumStructure"), section.ID, "ForumContextMenuDeleteSection");
+            Assert.Null(_forum.RestoreForumByID(section.ID));
+            Assert.Null(_forum.RestoreForumByID(topic.ID));
+        }
+
+        [Fact]
         public void TopicIsMovedToAnotherSection()
         {
             string name = Unique("Przeniesienie ");

@@ -163,6 +163,21 @@ namespace Enterprise.Tests
 
             Assert.Equal(exercises, _bl.Exercise.Restore(unit).Select(e => e.ID));
             Assert.Equal(exercises, Rows<GM.Unit.ExerciseView>(All(details).OfType<GM.Unit.UCTabUnitExercises>().First()).Select(v => v.Exercise.ID));
+
+            // Deleted from this unit, an exercise another unit still uses stays; one used only here goes.
+            ELearningBL.BO.Unit other = _bl.Unit.New();
+            other.Title = title + " 2";
+            _bl.Unit.Save(other);
+            _bl.Unit.ExerciseRelation.Add(other, _bl.Exercise.Restore(exercises[0]));
+            var tab = All(details).OfType<GM.Unit.UCTabUnitExercises>().First();
+            foreach (long? id in exercises)
+            {
+                tab.DataManagerExercise.Current = tab.DataManagerExercise.GetObjectCollection().Single(v => v.Exercise.ID == id);
+                When<GM.Exercise.FRemoveExercise>(f => f.DialogResult = DialogResult.OK);
+                tab.DataManagerExercise.Delete(null);
+            }
+            Assert.NotNull(_bl.Exercise.Restore(exercises[0]));
+            Assert.Null(_bl.Exercise.Restore(exercises[1]));
         }
 
         [Fact]

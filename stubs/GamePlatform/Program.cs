@@ -6,8 +6,9 @@
 // A call is a POST to <APIServiceURL><prefix><Method>: the last segment of the address names it, the prefix
 // one of the API/Model classes (school, teacher, class, student), the method one of API/Model/MethodCodeType
 // (Add, Update, Save, Delete, Get). Its body is api_user=…&api_token=…&api_version=…&data=<the object as
-// JSON>, the JSON not URL-encoded (as GRequest sends it). api_user must be the given user and api_token the
-// MD5 (lowercase hex, of the ASCII bytes, as API/Utils/MD5.cs) of <prefix><Method><secret key>. Objects are
+// JSON>, each field URL-encoded (application/x-www-form-urlencoded, as GRequest sends it). api_user must be
+// the given user and api_token the MD5 (lowercase hex, of the ASCII bytes, as API/Utils/MD5.cs) of
+// <prefix><Method><secret key>. Objects are
 // kept by prefix and id: Add, Update and Save keep the object sent (in place of one of the same id), Get gives
 // back the one kept, Delete removes it (an id not held is no error: closing a school year deletes its
 // classes there, and removing the year deletes them again).
@@ -120,21 +121,20 @@ namespace GamePlatformStandIn
         /// </summary>
         private static JsonObject Answer(string Method, string Body)
         {
-            // The fields before data are URL-encoded form fields; data is the rest of the body, as it is.
-            int at = Body.IndexOf("&data=", StringComparison.Ordinal);
-            string data = at < 0 ? null : Body.Substring(at + "&data=".Length);
+            // Every field is a URL-encoded form field, data too, decoded as a web server decodes a form.
             Dictionary<string, string> fields = new Dictionary<string, string>();
-            foreach (string field in (at < 0 ? Body : Body.Substring(0, at)).Split('&'))
+            foreach (string field in Body.Split('&'))
             {
                 int eq = field.IndexOf('=');
                 if (eq > 0)
                 {
-                    fields[field.Substring(0, eq)] = WebUtility.UrlDecode(field.Substring(eq + 1));
+                    fields[WebUtility.UrlDecode(field.Substring(0, eq))] = WebUtility.UrlDecode(field.Substring(eq + 1));
                 }
             }
             fields.TryGetValue("api_user", out string user);
             fields.TryGetValue("api_token", out string token);
             fields.TryGetValue("api_version", out string version);
+            fields.TryGetValue("data", out string data);
 
             JsonObject result = new JsonObject
             {

@@ -196,6 +196,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                                         if (User != null)
                                         {
                                             User.Login = Student.Email;
+                                            User.Email = Student.Email;
                                             User.Name = Student.Forename;
                                             User.Surname = Student.Surename;
                                             // An empty TmpPassword keeps the current account

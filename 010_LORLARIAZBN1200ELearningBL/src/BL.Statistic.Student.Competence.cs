@@ -388,9 +388,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
 									Student_CompetencePart_Solution_New.EvaluationSheetID_Start = ContextParam.EvaluationSheet.ID;
 									Student_CompetencePart_Solution_New.IsReset = false;
 								}
-								// Unlike SavePoints_Competence, this replaces the flags, so a prior
-								// IsCourseDone flag on the solution row is dropped.
-								Student_CompetencePart_Solution_New.Flags = BO.Student_CompetencePart_Solution.FlagsType.IsCaseDone;
+								// As in SavePoints_Competence, OR-ing keeps any earlier flag such as
+								// IsCourseDone and adds IsCaseDone.
+								Student_CompetencePart_Solution_New.Flags |= BO.Student_CompetencePart_Solution.FlagsType.IsCaseDone;
 								Student_CompetencePart_Solution_New.CaseStudyMaxPoints = caseStudyMaxPoints;
 								Student_CompetencePart_Solution_New.CaseStudyPoints = caseStudyPoints;
 

@@ -43,7 +43,7 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                                 // done, or a null value, counts as finished.
                                 if (Unit.ExerciseMaxPointDone == 0 && Unit.ExerciseMaxPointDone != null)
                                 {
-                                    if (Unit.ExerciseDone.Value < RandomizeCount)
+                                    if ((Unit.ExerciseDone ?? 0) < RandomizeCount)
                                     {
                                         result = false;
                                         break;

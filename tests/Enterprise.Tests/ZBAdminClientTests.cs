@@ -371,6 +371,17 @@ namespace Enterprise.Tests
             Assert.Equal(name, _zb.APIFenleDex.SyncInstructorGet(instructor.UserID, out result).Surename);
         }
 
+        [Fact]
+        public void ASchoolNameWithAnAmpersandAndAPlusReachesTheGamePlatformWhole()
+        {
+            BO.School school = _zb.School.New();
+            school.Name = Unique("Zespół Szkół A & B + C ");
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            Gemini.Core.BL.Base.MethodResult result;
+            Assert.Equal(school.Name, _zb.APIFenleDex.SyncSchoolGet(school.ID, out result).Name);
+        }
+
         #endregion
     }
 }

@@ -382,6 +382,26 @@ namespace Enterprise.Tests
             Assert.Equal(school.Name, _zb.APIFenleDex.SyncSchoolGet(school.ID, out result).Name);
         }
 
+        [Fact]
+        public void AnInstructorsChangedEmailBecomesHisAccountsEmailAndLogin()
+        {
+            string name = Unique("Adres ").Replace(" ", "");
+            BO.School school = _zb.School.New();
+            school.Name = name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = name + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = name;
+            Saved(_zb.Instructor.Save(instructor));
+            instructor.Email = name + "n@zb-szkola.pl";
+            Saved(_zb.Instructor.Save(instructor));
+            LORLARIA.FM.N001.Account.BL.BO.User user = _zb.RBL.Account.User.RestoreByID(instructor.UserID);
+            Assert.Equal(new[] { instructor.Email, instructor.Email }, new[] { user.Email, user.Login });
+        }
+
         #endregion
     }
 }

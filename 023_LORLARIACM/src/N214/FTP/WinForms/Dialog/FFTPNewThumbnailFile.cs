@@ -155,6 +155,7 @@ namespace LORLARIA.CM.N214.FTP.WinForms.Dialog
             this._btnAnuluj.Size = new Size(100, 30);
             this._btnAnuluj.TabIndex = 8;
             this._btnAnuluj.Text = "Anuluj";
+            this._btnAnuluj.Click += new EventHandler(ButtonAnuluj_Click);
             // 
             // _gLabelImageTitle
             // 

@@ -114,9 +114,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Course
 
         protected override IList<CourseView> OnLoadData(GDataManagerArgs Args)
         {
-            // TotalCount is the count of all courses. It ignores CurrentSearchCriteria, so it can
-            // exceed the number of rows loaded.
-            DataManager.TotalCount = this.BLELearning.Course.Count();            
+            // TotalCount is the count of the courses matching CurrentSearchCriteria.
+            DataManager.TotalCount = this.BLELearning.Course.Count(DataManager.CurrentSearchCriteria);            
 
             List<CourseView> ViewList = new List<CourseView>();
             IList<LORLARIA.GM.N610.ELearning.BL.BO.View.Course> ListBO = this.BLELearning.Course.View.Restore(DataManager.CurrentSearchCriteria);

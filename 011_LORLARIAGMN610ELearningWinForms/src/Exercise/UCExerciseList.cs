@@ -97,8 +97,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Exercise
         }
         protected override IList<ExerciseView> OnLoadData(GDataManagerArgs Args)
         {
-            // The total is the count of all exercises, not of those matching the current criteria.
-            DataManager.TotalCount = BLELearning.Exercise.Count();
+            // The total is the count of the exercises matching the current criteria.
+            DataManager.TotalCount = BLELearning.Exercise.Count(DataManager.CurrentSearchCriteria);
             List<ExerciseView> l_ExerciseView = new List<ExerciseView>();
             IList<LORLARIA.GM.N610.ELearning.BL.BO.View.Exercise> l_lstExercises = this.BLELearning.Exercise.View.Restore(DataManager.CurrentSearchCriteria);
             foreach (LORLARIA.GM.N610.ELearning.BL.BO.View.Exercise i_Exercise in l_lstExercises)

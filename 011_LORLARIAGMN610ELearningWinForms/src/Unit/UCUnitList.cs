@@ -141,9 +141,8 @@ namespace LORLARIA.GM.N610.ELearning.WinForms.Unit
         /// <param name="Args">Arguments</param>
         protected override IList<UnitView> OnLoadData(GDataManagerArgs Args)
         {
-            // TotalCount is the count of all units, not of the rows matching the current search
-            // criteria.
-            DataManager.TotalCount = BLELearning.Unit.Count();
+            // TotalCount is the count of the units matching the current search criteria.
+            DataManager.TotalCount = BLELearning.Unit.Count(DataManager.CurrentSearchCriteria);
 
                 var ret = new List<UnitView>();
 

@@ -79,7 +79,7 @@ namespace LORLARIA.WA.N311.MenuSet.WinForms.MenuSet
             // RowIndex is -1 for the header row.
             if (e.RowIndex > -1)
             {
-                if (Param.ShowMode == Gemini.Core.WinForms.Interface.ShowMode.Select)
+                if (Param != null && Param.ShowMode == Gemini.Core.WinForms.Interface.ShowMode.Select)
                 {
                     DialogResultOK();
                     ParentForm.DialogResult = DialogResult.OK;

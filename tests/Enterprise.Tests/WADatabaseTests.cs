@@ -148,5 +148,17 @@ namespace Enterprise.Tests
             Assert.Null(manager.WebPage.RestoreByID(folder.ID));
             Assert.Null(manager.WebPage.RestoreByID(sub.ID));
         }
+
+        [Fact]
+        public void AWebSiteWithoutADefaultDomainIsSavedAndRemoved()
+        {
+            Manager manager = new Manager(new TestEnvironment());
+            WebSite site = manager.WebSite.New();
+            site.Name = "bez-domeny-" + Guid.NewGuid().ToString("N");
+
+            Assert.True(manager.WebSite.Save(site).Success);
+            Assert.NotNull(site.ID);
+            Assert.True(manager.WebSite.Remove(site).Success);
+        }
     }
 }

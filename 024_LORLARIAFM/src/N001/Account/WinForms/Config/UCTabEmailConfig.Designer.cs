@@ -195,6 +195,7 @@ namespace LORLARIA.FM.N001.Account.WinForms.Config
             this._gTextBoxPassword.Location = new System.Drawing.Point(543, 29);
             this._gTextBoxPassword.Long = null;
             this._gTextBoxPassword.Name = "_gTextBoxPassword";
+            this._gTextBoxPassword.Properties.PasswordChar = '*';
             this._gTextBoxPassword.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this._gTextBoxPassword.Properties.Appearance.ForeColor = System.Drawing.Color.Black;
             this._gTextBoxPassword.Properties.Appearance.Options.UseBackColor = true;

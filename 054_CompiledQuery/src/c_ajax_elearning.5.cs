@@ -72,17 +72,15 @@ public static partial class c_ajax_elearning {
         return attribute.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1)) ? attribute.Value : "";
     }
 
-    // Writes "<property><first value>px;" when the first item value is set and any item value is positive.
+    // Writes "<property><positive value>px;" when the first item value is set and any item value is positive.
     private static void WriteItemDimension(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, XPathNavigator i_cur, System.Xml.Xsl.Runtime.XmlQueryOutput output, string property, int attributeName) {
         string firstValue = FindItemAttributeValue(runtime, i_cur, attributeName, false) ?? "";
-        // The written value is always the first matching item's value, but the positive test
-        // passes if any item's value is positive; with values "0" then "30", "width:0px;" is
-        // written.
-        if (firstValue.Length > 0 && FindItemAttributeValue(runtime, i_cur, attributeName, true) != null) {
+        // The written value is the first positive item's value, the one the positive test found;
+        // with values "0" then "30", "width:30px;" is written.
+        string positiveValue = FindItemAttributeValue(runtime, i_cur, attributeName, true);
+        if (firstValue.Length > 0 && positiveValue != null) {
             output.WriteStringUnchecked(property);
-            // This repeats the lookup from the first line of the method; both calls return the
-            // same first match.
-            output.WriteStringUnchecked(FindItemAttributeValue(runtime, i_cur, attributeName, false) ?? "");
+            output.WriteStringUnchecked(positiveValue);
             output.WriteStringUnchecked("px;");
         }
     }

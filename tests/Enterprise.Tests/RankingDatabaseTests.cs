@@ -70,5 +70,19 @@ namespace Enterprise.Tests
             Assert.True(ranking.Gmina.Glosuj(unconfirmed, gmina, null) > 0);
             Assert.Equal(-1, ranking.Gmina.Glosuj(confirmed, gmina, null));
         }
+
+        [Fact]
+        public void ACategoryTypedAgainIsTheStoredOne()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            RankingGmin ranking = new RankingGmin(environment);
+            LORLARIA.RG.N1504.BL.BO.Categorization province = (LORLARIA.RG.N1504.BL.BO.Categorization)ranking.Categorizatoin.New();
+            province.TypeID = Dictionary.Category.Wojewodztwo;
+            province.Value = " małopolskie ";
+
+            Assert.True(ranking.Categorizatoin.Create(province));
+            Assert.Equal(ranking.Wojewodztwo.Restore().Single(w => w.Value == "małopolskie").ID, province.ID);
+        }
     }
 }

@@ -178,6 +178,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ASchoolYearWithAClassButNoStudentsIsClosedTakingTheClassOffTheGamePlatform()
+        {
+            string first = Unique("Rok "), second = Unique("Rok ");
+            Control years = Show("Lata szkolne");
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
+            Ribbon(_main, "New");
+            BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
+            BO.School school = _zb.School.New();
+            school.Name = first;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = first.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            BO.Class cls = _zb.Class.New();
+            cls.SchoolID = school.ID;
+            cls.InstructorID = instructor.ID;
+            cls.Name = first;
+            Saved(_zb.Class.Save(cls));
+            Gemini.Core.BL.Base.MethodResult result;
+            Assert.NotNull(_zb.APIFenleDex.SyncClassGet(cls.ID, out result));
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = second; Click(f, "_buttonOK"); });
+            Ribbon(_main, "New");
+
+            Select<BO.SchoolYear>(years, y => y.ID == year.ID);
+            When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FCloseSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxPassword").Text = "admin"; Click(f, "_buttonOK"); });
+            Ribbon(_main, "ArchiwizacjaRokuSzkolnego");
+
+            Assert.True(_zb.SchoolYear.Restore(year.ID).IsClosed);
+            Assert.Null(_zb.APIFenleDex.SyncClassGet(cls.ID, out result));
+        }
+
+        [Fact]
         public void CompetenceIsCreatedWithAPartThatIsGivenItsTheoryCourse()
         {
             string name = Unique("Kompetencja ");

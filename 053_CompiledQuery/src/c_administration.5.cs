@@ -115,12 +115,12 @@ public static partial class c_administration {
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("onclick");
             // The onclick opens the certificate by its identifier attribute; a missing attribute
-            // yields "_goto('');". The value is not escaped, so a quote in it ends the script
-            // string.
+            // yields "_goto('');". A backslash or quote in the value is escaped, so it stays
+            // inside the script string.
             output.WriteStringUnchecked("_goto('");
             System.Xml.Xsl.Runtime.XmlQueryOutput idOutput = output;
             cur5_n = SyncToNavigator(cur5_n, iters1_d.Current);
-            idOutput.WriteStringUnchecked(cur5_n.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(1)) ? cur5_n.Value : "");
+            idOutput.WriteStringUnchecked(cur5_n.MoveToAttribute(runtime.GetAtomizedName(60), runtime.GetAtomizedName(1)) ? cur5_n.Value.Replace("\\", "\\\\").Replace("'", "\\'") : "");
             output.WriteStringUnchecked("');");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("alt");

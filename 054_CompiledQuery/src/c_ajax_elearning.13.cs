@@ -123,7 +123,7 @@ public static partial class c_ajax_elearning
                     XmlQueryOutput traceOutput = output;
                     string traceValue;
                     nav9 = SyncToNavigator(nav9, iter1.Current);
-                    traceValue = nav9.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? nav9.Value : string.Empty;
+                    traceValue = nav9.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? nav9.Value.Replace("\\", "\\\\").Replace("'", "\\'") : string.Empty;
                     traceOutput.WriteStringUnchecked(traceValue);
                 }
                 output.WriteStringUnchecked("');");

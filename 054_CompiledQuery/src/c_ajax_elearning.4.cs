@@ -109,14 +109,14 @@ public static partial class c_ajax_elearning {
             output.WriteStringUnchecked("css/img/certyfikat.png");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("onclick");
-            // The variant value goes inside single quotes of a script call unescaped, so a quote
-            // in it ends the string early.
+            // The variant value goes inside single quotes of a script call, with a backslash or
+            // quote in it escaped so it does not end the string early.
             output.WriteStringUnchecked("_goto(\'");
             variantAttribute = SyncToNavigator(variantAttribute, certificates.Current);
             if (!(variantAttribute.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)))) {
                 output.WriteStringUnchecked("");
             } else {
-                output.WriteStringUnchecked(variantAttribute.Value);
+                output.WriteStringUnchecked(variantAttribute.Value.Replace("\\", "\\\\").Replace("'", "\\'"));
             }
             output.WriteStringUnchecked("\');");
             output.WriteEndAttributeUnchecked();

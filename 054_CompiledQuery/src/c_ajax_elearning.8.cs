@@ -209,7 +209,7 @@ public static partial class c_ajax_elearning {
             output.WriteStartAttributeUnchecked("onclick");
             output.WriteStringUnchecked("_goto('");
             linkAttribute = SyncToNavigator(linkAttribute, certificateIterator.Current);
-            output.WriteStringUnchecked(linkAttribute.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? linkAttribute.Value : "");
+            output.WriteStringUnchecked(linkAttribute.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? linkAttribute.Value.Replace("\\", "\\\\").Replace("'", "\\'") : "");
             output.WriteStringUnchecked("');");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("alt");

@@ -284,7 +284,7 @@ public static partial class c_ajax_elearning
                 XmlQueryOutput v65 = output;
                 v31_navHelper = SyncToNavigator(v31_navHelper, v26_current);
                 // An absent attribute with atomized name 52 yields _goto('').
-                v65.WriteStringUnchecked((v31_navHelper.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? v31_navHelper.Value : ""));
+                v65.WriteStringUnchecked((v31_navHelper.MoveToAttribute(runtime.GetAtomizedName(52), runtime.GetAtomizedName(1)) ? v31_navHelper.Value.Replace("\\", "\\\\").Replace("'", "\\'") : ""));
                 output.WriteStringUnchecked("');");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("alt");

@@ -120,7 +120,7 @@ public static partial class c_apimobile {
 			output.WriteStringUnchecked("_goto('");
 			
 			onclickContext = SyncToNavigator(onclickContext, rows.Current);
-			output.WriteStringUnchecked(onclickContext.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? onclickContext.Value : "");
+			output.WriteStringUnchecked(onclickContext.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? onclickContext.Value.Replace("\\", "\\\\").Replace("'", "\\'") : "");
 			output.WriteStringUnchecked("');");
 			output.WriteEndAttributeUnchecked();
 			output.WriteStartAttributeUnchecked("alt");

@@ -281,7 +281,7 @@ public static partial class c_apimobile
             output.WriteStringUnchecked("_goto('");
             XmlQueryOutput redirectOutput = output;
             redirectNavigator = SyncToNavigator(redirectNavigator, classesIterator.Current);
-            redirectOutput.WriteStringUnchecked(!redirectNavigator.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? "" : redirectNavigator.Value);
+            redirectOutput.WriteStringUnchecked(!redirectNavigator.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? "" : redirectNavigator.Value.Replace("\\", "\\\\").Replace("'", "\\'"));
             output.WriteStringUnchecked("');");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("alt");

@@ -115,13 +115,13 @@ public static partial class c_apimobile {
       output.WriteStringUnchecked(pathValue);
       output.WriteStringUnchecked("css/img/certyfikat.png");
       output.WriteEndAttributeUnchecked();
-      // The attribute 48 value is placed between single quotes in a JavaScript call without any
-      // escaping. A value that contains a quote ends the string literal early. When the attribute
+      // The attribute 48 value is placed between single quotes in a JavaScript call, with a
+      // backslash or quote in it escaped so it does not end the string literal. When the attribute
       // is missing, the call becomes _goto('').
       output.WriteStartAttributeUnchecked("onclick");
       output.WriteStringUnchecked("_goto('");
       levelsetNavigator = c_apimobile.SyncToNavigator(levelsetNavigator, certificates.Current);
-      output.WriteStringUnchecked(levelsetNavigator.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? levelsetNavigator.Value : "");
+      output.WriteStringUnchecked(levelsetNavigator.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? levelsetNavigator.Value.Replace("\\", "\\\\").Replace("'", "\\'") : "");
       output.WriteStringUnchecked("');");
       output.WriteEndAttributeUnchecked();
       // Alt and title both repeat the certificate's attribute 19, the same value shown as the

@@ -112,7 +112,7 @@ public static partial class c_apimobile {
             // attribute is missing.
             output.WriteStringUnchecked("_goto(\'");
             linkAttribute = SyncToNavigator(linkAttribute, certificates.Current);
-            output.WriteStringUnchecked(linkAttribute.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? linkAttribute.Value : string.Empty);
+            output.WriteStringUnchecked(linkAttribute.MoveToAttribute(runtime.GetAtomizedName(48), runtime.GetAtomizedName(1)) ? linkAttribute.Value.Replace("\\", "\\\\").Replace("'", "\\'") : string.Empty);
             output.WriteStringUnchecked("\');");
             output.WriteEndAttributeUnchecked();
             output.WriteStartAttributeUnchecked("alt");

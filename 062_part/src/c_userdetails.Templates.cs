@@ -224,7 +224,7 @@ public static partial class c_userdetails {
             EditRow(runtime, document, "Nazwa", 17, "Cert_Name", 1);
             output.WriteStartElementLocalName("img");
             WriteAttribute(output, "src", GetChildElementValue(runtime, node, 13, 14) + GetChildElementValue(runtime, node, 13, 15) + "css/img/certyfikat.png");
-            WriteAttribute(output, "onclick", "_goto('" + AttributeValue(runtime, document, 35) + "');");
+            WriteAttribute(output, "onclick", "_goto('" + AttributeValue(runtime, document, 35).Replace("\\", "\\\\").Replace("'", "\\'") + "');");
             WriteAttribute(output, "alt", AttributeValue(runtime, document, 17));
             WriteAttribute(output, "title", AttributeValue(runtime, document, 17));
             WriteAttribute(output, "border", "0");

@@ -147,16 +147,17 @@ namespace Gemini.Core.WinForms.Base
         #endregion
 
         /// <summary>
-        /// Uses the key's Equals, while == uses the key's == operator. The two can disagree when
-        /// the key type overloads neither. A null operand or null key throws here.
+        /// Negates ==. Null operands are compared without throwing.
         /// </summary>
         public static bool operator !=(ControlActionDescription left, ControlActionDescription right)
         {
-            return !left.ControlActionKey.Equals(right.ControlActionKey);
+            return !(left == right);
         }
 
         public static bool operator ==(ControlActionDescription left, ControlActionDescription right)
         {
+            if (ReferenceEquals(left, right)) return true;
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null)) return false;
             return left.ControlActionKey == right.ControlActionKey;
         }
 

@@ -1,24 +1,21 @@
 using System;
-using Gemini.Core.BL.Base.DBD;
-using Gemini.Core.BL.Interface.DBD;
-using BO = LORLARIA.GM.N610.ELearning.BL.BO;
+using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
-using Param = Gemini.Core.BL.DBD.Param;
-using SqlTypes = Gemini.Core.BL.DAL.SqlTypes;
-
+using Gemini.Core.BL.DBD;
+using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.DAL;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DBD
 {
-    public class Student : BaseTable<BO.Student>
+    /// <summary>
+    /// Student settings table keyed by UserID, with daily revision and work-time limits.
+    /// </summary>
+    internal class Student : BaseTable<BO.Student>
     {
-        #region properties
         /// <summary>
-        /// Same lazily created instance as the other DBD classes.
+        /// Lazily created single instance shared by every command built for this table.
         /// </summary>
         private static Student _factory;
-        /// <summary>
-        /// Factory DBD
-        /// </summary>
         public static Student DBD
         {
             get
@@ -30,76 +27,59 @@ namespace LORLARIA.GM.N610.ELearning.BL.DBD
                 return _factory;
             }
         }
-        #endregion
-        #region protected methods
-        /// <summary>
-        /// Per velko kosticzki, je nazov tabulky
-        /// </summary>
+
         protected override void InitializeTableName()
         {
-            // Table name; the procedure name below starts with it.
             _tableName = "PIGM610_Student";
         }
-        /// <summary>
-        /// Inicializacia properties
-        /// </summary>
-        protected override void InitializeProperties()
-        {
-            // UserID links the student row to a system user and is the key that RestoreByUserID
-            // searches on.
-            Add(new LongProperty("UserID", "UserID"));
-            Add(new StringProperty("Title_BeforeName", "Title_BeforeName"));
-            Add(new StringProperty("LastName", "LastName"));
-            Add(new StringProperty("FirstName", "FirstName"));
-            Add(new StringProperty("Title_BehindName", "Title_BehindName"));
-            // Person and contact data are stored as strings with no format check here.
-            Add(new StringProperty("PersonsNumber", "PersonsNumber"));
-            Add(new StringProperty("Email", "Email"));
-            Add(new IntProperty("Flags", "Flags"));
-        }
-        /// <summary>
-        /// DBD command
-        /// </summary>
-        protected override ICommand DoGetCommand(int CommandID)
-        {
-            // Ids not listed in Commands go on to base.DoGetCommand.
-            switch ((Commands)CommandID)
-            {
-                 case Commands.RestoreByUserID:
-                    return new Command_RestoreByUserID();
-                default:
-                    return base.DoGetCommand(CommandID);
-            }
-        }
-        #endregion
-        #region public methods
-        #endregion
-        #region commands
-        /// <summary>
-        /// Starts at 10 like the other DBD command enums; DAL Student casts this value to int.
-        /// </summary>
+
         public enum Commands
         {
             RestoreByUserID = 10
+         }
+
+        protected override void InitializeProperties()
+        {
+            this.Add(new LongProperty("UserID", "UserID"));
+            this.Add(new LongProperty("DifficultyID", "DifficultyID"));
+            this.Add(new LongProperty("EvaluationID", "EvaluationID"));
+            this.Add(new IntProperty("MaxRevisionsPerDay", "MaxRevisionsPerDay"));
+            this.Add(new IntProperty("RevisonPercentPoints", "RevisonPercentPoints"));
+            this.Add(new IntProperty("MinWorkTimePerDay", "MinWorkTimePerDay"));
+            this.Add(new IntProperty("Flags", "Flags"));
         }
-        /// <summary>
-        /// Select through PIGM610_Student_RestoreByUserID with the single UserID parameter.
-        /// </summary>
+
+        protected override ICommand DoGetCommand(int CommandID)
+        {
+            switch (CommandID)
+            {
+                // Only RestoreByUserID is handled here; all other IDs go to the base table's
+                // standard commands.
+                case (int)Commands.RestoreByUserID:
+                    return new Command_RestoreByUserID();
+            }
+
+            return base.DoGetCommand(CommandID);
+        }
+
         private class Command_RestoreByUserID : BaseCommand<BO.Student>
         {
             public Command_RestoreByUserID()
-                : base(Student.DBD, Gemini.Core.BL.DBD.CommandType.Select)
+                : base(Student.DBD, CommandType.StoredProcedure)
             {
             }
+
             protected override void InitializeParametrs()
             {
-                Add(new Param("UserID", SqlTypes.Long));
+                // UserID is sent as Int although the column is declared Long, so IDs beyond the
+                // Int range cannot be passed through this command.
+                this.Add(new Param("UserID", SqlTypes.Int));
             }
+
             protected override void InitializeCommandText()
             {
-                _commandText = "PIGM610_Student_RestoreByUserID";
+                _commandText = "PIGM610_Student_RestoreByUserId";
             }
         }
-        #endregion
     }
 }

@@ -1,77 +1,94 @@
-using Gemini.Core.BL.Interface.DBD;
-using Gemini.Core.BL.Interface.SW;
-using Gemini.Core.BL.Interface.DAL;
-using Gemini.Core.BL.DBD;
-using LORLARIA.GM.N610.ELearning.BL.Dictionary;
+using LORLARIA.FM.N000.Base.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
+using Gemini.Core.BL.DBD;
+using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.DAL;
 
 namespace LORLARIA.GM.N610.ELearning.BL.DBD
 {
     /// <summary>
-    /// Describes the statistics view. It defines no commands of its own.
+    /// Read-only description of per-category exercise statistics for a user, served by one stored
+    /// procedure.
     /// </summary>
-    class View_UserExerciseStatisticByCategory : BaseView<BO.View_UserExerciseStatisticByCategory>
+    internal class View_UserExerciseStatisticByCategory : BaseViewEx<BO.View_UserExerciseStatisticByCategory>
     {
-
-        private static View_UserExerciseStatisticByCategory _factory;
         /// <summary>
-        /// Created lazily and without locking, the same as the table descriptions.
+        /// Lazily created single instance; the check is not locked, so two threads may each build
+        /// one on first use.
         /// </summary>
+        private static View_UserExerciseStatisticByCategory _factory;
         public static View_UserExerciseStatisticByCategory DBD
         {
             get
             {
                 if (_factory == null)
+                {
                     _factory = new View_UserExerciseStatisticByCategory();
+                }
                 return _factory;
             }
         }
-        protected override void InitializeDBDName()
+
+        protected override void InitializeTableName()
         {
-            _DBDName = "view_UserExerciseStatisticByCategory";
+            // The view is mapped to the unit–exercise–user table name, while its rows come from
+            // the procedure set below.
+            _tableName = "PIGM610_Unit_Exercise_User";
         }
-        /// <summary>
-        /// The names are keys for the BO getters and map to view columns of the same name. Counts
-        /// and points are int, times are long, and averages and percentages are double.
-        /// </summary>
+
         protected override void InitializeProperties()
         {
-            Add(new LongProperty("ID", "ID"));
-            Add(new LongProperty("UserID", "UserID"));
-
-
-            Add(new IntProperty("TypeID", "TypeID"));
-            Add(new StringProperty("TypeTitle", "TypeTitle"));
-
-            Add(new IntProperty("StatisticContextID", "StatisticContextID"));
-            Add(new StringProperty("StatisticContextTitle", "StatisticContextTitle"));
-
-            Add(new IntProperty("Complete", "Complete"));
-            Add(new IntProperty("OK", "OK"));
-            Add(new IntProperty("NOK", "NOK"));
-
-            Add(new IntProperty("MaxPoints", "MaxPoints"));
-            Add(new IntProperty("Points", "Points"));
-
-            Add(new LongProperty("MaxTime", "MaxTime"));
-            Add(new LongProperty("MinTime", "MinTime"));
-            Add(new LongProperty("AvgTime", "AvgTime"));
-
-            Add(new DoubleProperty("AvgPoints", "AvgPoints"));
-            Add(new DoubleProperty("PointsPercent", "PointsPercent"));
-            Add(new DoubleProperty("OKPercent", "OKPercent"));
+            // Column names here must match those the procedure returns, because each property maps
+            // one result column by name.
+            this.Add(new StringProperty("Value", "Value"));
+            this.Add(new IntProperty("ScoreLast", "ScoreLast"));
+            this.Add(new IntProperty("ScoreMaxLast", "ScoreMaxLast"));
+            this.Add(new FloatProperty("ScorePercentLast", "ScorePercentLast"));
+            this.Add(new IntProperty("ScoreMaxTotal", "ScoreMaxTotal"));
+            this.Add(new IntProperty("ScoreTotal", "ScoreTotal"));
+            this.Add(new FloatProperty("ScorePercentTotal", "ScorePercentTotal"));
+            this.Add(new LongProperty("TimeSpanTotal", "TimeSpanTotal"));
         }
-        /// <summary>
-        /// No command ID is handled here. Every request, including the 10 used by the DAL, goes to
-        /// the base class.
-        /// </summary>
+
+        public enum Commands
+        {
+            RestoreByUserIDExerciseIDCategorizationType = 10
+        }
+
         protected override ICommand DoGetCommand(int CommandID)
         {
             switch (CommandID)
             {
+                case (int)Commands.RestoreByUserIDExerciseIDCategorizationType:
+                    return new Command_RestoreByUserIDExerciseIDCategorizationType();
 
-                default:
-                    return base.DoGetCommand(CommandID);
+
+            }
+
+            // Unknown command IDs yield null rather than falling back to a base implementation, so
+            // callers must check the returned command.
+            return null;
+        }
+
+        private class Command_RestoreByUserIDExerciseIDCategorizationType : BaseCommand<BO.View_UserExerciseStatisticByCategory>
+        {
+            public Command_RestoreByUserIDExerciseIDCategorizationType()
+                : base(View_UserExerciseStatisticByCategory.DBD, CommandType.StoredProcedure)
+            {
+            }
+
+            protected override void InitializeParametrs()
+            {
+                // UserID is declared as Long here, unlike Student's RestoreByUserID, which sends
+                // it as Int.
+                this.Add(new Param("TypeID", SqlTypes.Int));
+                this.Add(new Param("UserID", SqlTypes.Long));
+                this.Add(new Param("IsAllValues", SqlTypes.Bit));
+            }
+
+            protected override void InitializeCommandText()
+            {
+                _commandText = "PIGM610_View_UserExerciseStatisticByCategorizationType";
             }
         }
     }

@@ -1,22 +1,26 @@
-using LORLARIA.FM.N000.Base.BL.BO;
-using LORLARIA.FM.N000.Base.BL.Enums;
+using System.Linq;
+using Gemini.Core.BL.Base;
+using Gemini.Core.BL.Interface.DBD;
+using Gemini.Core.BL.BO;
+
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.BO
 {
-/// <summary>
-/// Репозитарий
-/// </summary>
-    public class RepositoryBool : RepositoryBase<bool?>
-    {
-        #region Initialization/Validation
+	/// <summary>
+	/// Business object for RepositoryBool.
+	/// </summary>
+	public class RepositoryBool : RepositoryBase<bool?>
+	{
 
+    #region ctor
         /// <summary>
-        /// The value is typed as nullable bool, so an absent value reads as null.
+        /// Constructor for ORM calls.
         /// </summary>
-        public RepositoryBool(Gemini.Core.BL.Interface.DBD.IDBDBase DBDBase)
+        /// <param name="DBDBase">ORM from system - type based on database descriptor.</param>
+        public RepositoryBool(IDBDBase DBDBase)
             : base(DBDBase)
-        { }
-
-        #endregion
-    }
+        {
+        }
+    #endregion
+	}
 }

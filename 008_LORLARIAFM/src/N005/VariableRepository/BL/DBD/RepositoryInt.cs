@@ -1,57 +1,59 @@
-#region Using
-
-
+using System;
+using LORLARIA.FM.N005.VariableRepository.BL.BO;
 using Gemini.Core.BL.Interface.DBD;
-
-using Gemini.Core.BL.DBD;
-
-using Gemini.Core.BL.DAL;
-
 using LORLARIA.FM.N000.Base.BL.DBD;
-#endregion
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.DBD
 {
-    /// <summary>
-    /// Table description for int values. The value column comes first, then the shared columns
-    /// added by the base.
-    /// </summary>
-    internal class RepositoryInt : RepositoryBase<BO.RepositoryInt>
+	/// <summary>
+	/// DBD for RepositoryInt.
+	/// </summary>
+    internal class RepositoryInt : RepositoryBase<LORLARIA.FM.N005.VariableRepository.BL.BO.RepositoryInt>
     {
-        #region Factory
-        private static RepositoryInt _factory = null;
+      #region static
         /// <summary>
-        /// Lazily created on first access with no locking.
+        /// Shared descriptor instance for all RepositoryInt access objects; it is created lazily
+        /// and never replaced afterwards.
+        /// </summary>
+        private static RepositoryInt _factory;
+
+        /// <summary>
+        /// Instantion of DBD.
         /// </summary>
         public static RepositoryInt DBD
         {
             get
             {
+                // The check and assignment are not locked, so two threads arriving first may each
+                // build an instance and the last one wins.
                 if (_factory == null)
                 {
                     _factory = new RepositoryInt();
                 }
-
                 return _factory;
             }
         }
-        #endregion
+      #endregion
 
-        #region InitializeTableName
+		#region interface Initialization
+        /// <summary>
+        /// Table name.
+        /// </summary>
         protected override void InitializeTableName()
         {
             _tableName = "PICM202_RepositoryInt";
         }
-        #endregion
 
-        #region InitializeProperties
+        /// <summary>
+        /// Object's properties.
+        /// </summary>
         protected override void InitializeProperties()
         {
-            // Added before the base call, so the value property comes ahead of the shared columns.
-            this.Add(new IntProperty(VALUE_COLUMN, VALUE_PROPERTY));
-            
+            // The typed Value column is added before the base call, so it precedes the columns the
+            // repository base registers.
+            Add(new IntProperty("Value", "Value"));
             base.InitializeProperties();
         }
-        #endregion
-    }
+		#endregion
+	}
 }

@@ -1,26 +1,25 @@
-#region Using
-
-
-using Gemini.Core.BL.Interface.DBD;
-
-using Gemini.Core.BL.DBD;
-
+using Gemini.Core.BL;
+using Gemini.Core.BL.BO;
 using Gemini.Core.BL.DAL;
-
+using Gemini.Core.BL.DBD;
+using Gemini.Core.BL.Interface.DBD;
+using LORLARIA.FM.N000.Base.BL;
 using LORLARIA.FM.N000.Base.BL.DBD;
-#endregion
 
 namespace LORLARIA.FM.N005.VariableRepository.BL.DBD
 {
     /// <summary>
-    /// Table description for binary values. The value is mapped as a string property.
+    /// 
     /// </summary>
     internal class RepositoryVarBinary : RepositoryBase<BO.RepositoryVarBinary>
     {
-        #region Factory
-        private static RepositoryVarBinary _factory = null;
         /// <summary>
-        /// Lazily created on first access with no locking.
+        /// 
+        /// </summary>
+        private static RepositoryVarBinary _factory;
+
+        /// <summary>
+        /// 
         /// </summary>
         public static RepositoryVarBinary DBD
         {
@@ -34,24 +33,51 @@ namespace LORLARIA.FM.N005.VariableRepository.BL.DBD
                 return _factory;
             }
         }
-        #endregion
 
-        #region InitializeTableName
+        /// <summary>
+        /// 
+        /// </summary>
         protected override void InitializeTableName()
         {
             _tableName = "PICM202_RepositoryVarBinary";
         }
-        #endregion
 
-        #region InitializeProperties
+        /// <summary>
+        /// 
+        /// </summary>
         protected override void InitializeProperties()
         {
-            // Mapped as a string column, so values pass through as text rather than as byte
-            // arrays.
-            this.Add(new StringProperty(VALUE_COLUMN, VALUE_PROPERTY));
-            
+            // The value is stored encrypted as VarBinary under G_CRYPT and is marked required,
+            // unlike the other repository values.
+            Add(new StringCryptProperty("Value", "Value", true, "G_CRYPT"));
+
             base.InitializeProperties();
         }
-        #endregion
+
+        /// <summary>
+        /// 
+        /// </summary>
+        private class StringCryptProperty : DBDProperty
+        {
+            public StringCryptProperty(string PropertyName, string ColumnName, string CryptName) : this(PropertyName, ColumnName, false, CryptName)
+            {}
+
+            public StringCryptProperty(string PropertyName, string ColumnName, bool Required, string CryptName)
+                : base(PropertyName, PropertyTypes.OptionalPublic, ColumnName, SqlTypes.VarBinary, false, false,
+                Required, Required, false, CryptName)
+            {
+            }
+
+            /// <summary>
+            /// Always accepts, so a required value is checked only by the base flags, not by
+            /// content.
+            /// </summary>
+            public override bool DoValidate(ref object Value, out IPropertyValidationDescription DBDPropertyValidationDescription)
+            {
+                DBDPropertyValidationDescription = null;
+
+                return true;
+            }
+        }
     }
 }

@@ -1,103 +1,69 @@
 using System;
-using System.Collections.Generic;
+using BL = Gemini.Core.BL;
+using BLI = Gemini.Core.BL.Interface;
+using BLD = Gemini.Core.BL.Interface.DBD;
+using BLDAL = Gemini.Core.BL.Interface.DAL;
 
-using Gemini.Core.BL.Interface.DBD;
+namespace LORLARIA.CM.N213.CSS.BL.DBD {
+  using Gemini.Core.BL.DBD;
 
-using LORLARIA.FM.N000.Base.BL.DBD;
+  /// <summary>
+  /// Table definition for PICM213_CSSHeader. It exposes one shared instance through DBD.
+  /// </summary>
+  internal class CSSHeader : LORLARIA.FM.N000.Base.BL.DBD.BaseTable<LORLARIA.CM.N213.CSS.BL.BO.CSSHeader> {
+         private static CSSHeader _factory;
+     public  static CSSHeader DBD {
+    
+        get {
+          if (_factory == null) 
+            _factory   = new CSSHeader();              
+          return _factory;
+        }
+     }  
 
-
-namespace LORLARIA.CM.N213.CSS.BL.DBD
-{
-    #region CSSHeader
+#region Enumerator
 
     /// <summary>
-    /// Definition of the page header table, with one header looked up per website.
+    /// Starts at 10 so it does not collide with the command IDs the base table handles.
     /// </summary>
-    internal class CSSHeader : BaseTable<BO.CSSHeader>
-    {
-        #region Factory
-
-        private static CSSHeader _factory;
-
-        public static CSSHeader DBD
-        {
-            get
-            {
-                if (_factory == null)
-                {
-                    _factory = new CSSHeader();
-                }
-                return _factory;
-            }
-        }
-
-        #endregion
-
-
-        #region Public enum
-
-        /// <summary>
-        /// RestoreByWebSiteID has no explicit value, so it is 0. Unlike the other tables' commands,
-        /// which start at 10, this ID could clash with a command ID the base table handles, and the
-        /// switch below would then take it first.
-        /// </summary>
-        public enum CSSHeaderCommands
-        {
-            RestoreByWebSiteID
-        }
-
-        #endregion
-
-        #region Basic Methods
-
-        protected override void InitializeTableName()
-        {
-            _tableName = "PICM213_CSSHeader";
-        }
-
-        protected override void InitializeProperties()
-        {
-            Add(new LongProperty(Dictionary.CSSHeader.WebSiteID, Dictionary.CSSHeader.WebSiteID));
-            Add(new StringProperty(Dictionary.CSSHeader.Header, Dictionary.CSSHeader.Header));
-            Add(new IntProperty(Dictionary.CSSHeader.Flags, Dictionary.CSSHeader.Flags));
-        }
-
-
-        protected override ICommand DoGetCommand(int CommandID)
-        {
-            switch (CommandID)
-            {
-                case (int)CSSHeaderCommands.RestoreByWebSiteID:
-                    return new Command_RestorebyWebSiteID(this);
-
-                default:
-                    return base.DoGetCommand(CommandID);
-            }
-        }
-
-        #endregion
-
-        #region Command
-
-        private class Command_RestorebyWebSiteID : BaseCommand<BO.CSSHeader>
-        {
-            public Command_RestorebyWebSiteID(CSSHeader DBD) : base(DBD, Gemini.Core.BL.DBD.CommandType.StoreProcedure) { }
-
-            protected override void InitializeParametrs()
-            {
-                // The parameter name comes from the same dictionary key as the WebSiteID column,
-                // so renaming that key changes both.
-                Add(new Gemini.Core.BL.DBD.Param(Dictionary.CSSHeader.WebSiteID, Gemini.Core.BL.DAL.SqlTypes.BigInt));
-            }
-
-            protected override void InitializeCommandText()
-            {
-                _commandText = _DBD.TableName + "_RestoreByWebSiteID";
-            }
-        }
-
-        #endregion
-    }
-
+    public enum Commands : int {
+      
+      RestoreByWebSiteID    = 10,
+   }
     #endregion
+
+    protected override void InitializeTableName() {
+      _tableName    = "PICM213_CSSHeader";
+    }      
+
+    protected override void InitializeProperties()
+    {            
+      this.Add(new LORLARIA.FM.N000.Base.BL.DBD.LongProperty("WebSiteID", "WebSiteID"));
+      this.Add(new LORLARIA.FM.N000.Base.BL.DBD.StringProperty ("Header"    , "Header"));      
+      this.Add(new LORLARIA.FM.N000.Base.BL.DBD.IntProperty("Flags", "Flags"));
+   }
+
+    /// <summary>
+    /// Any command ID that is not listed is passed on to the base table.
+    /// </summary>
+    protected override BLD.ICommand DoGetCommand(int CommandID) {
+      switch((Commands)CommandID) {
+        case Commands.RestoreByWebSiteID    : return new Command_RestoreByWebSiteID();
+        default:   return base.DoGetCommand(CommandID);  
+      }
+    }
+    class Command_RestoreByWebSiteID : LORLARIA.FM.N000.Base.BL.DBD.BaseCommand<BO.CSSHeader> {
+
+      public Command_RestoreByWebSiteID() : base(CSSHeader.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure) { }
+
+      protected override void InitializeParametrs() {
+        // The nullable bigint type allows a null WebSiteID to be sent to the procedure.
+        Add( new Gemini.Core.BL.DBD.Param( "WebSiteID"        , Gemini.Core.BL.DAL.SqlTypes.BigIntNull ));
+      }
+
+      protected override void InitializeCommandText() {
+        _commandText = "PICM213_CSSHeader_RestoreByWebSiteID";
+      }
+    }
+  }
 }

@@ -1,23 +1,35 @@
-using System.Data;
-using Gemini.Core.BL;
-using Gemini.Core.BL.DBD;
-using Gemini.Core.BL.DAL;
-using Gemini.Core.BL.Interface;
-using Gemini.Core.BL.Interface.DBD;
 using LORLARIA.GM.N612.Forum.BL.BO;
 using LORLARIA.FM.N000.Base.BL.DBD;
-using accountBL = LORLARIA.FM.N001.Account.BL;
-using CommandType = Gemini.Core.BL.DBD.CommandType;
+using Gemini.Core.BL.DBD;
 
 namespace LORLARIA.GM.N612.Forum.BL.DBD
 {
     /// <summary>
-    /// Links clients to forum roles; unlike the other tables, the table name depends on the
-    /// configured prefix.
+    /// Table definition for links between a forum and a client account; the shared instance comes
+    /// from DBD.
     /// </summary>
     internal class Forum_AssociatedClient : BaseTable<BO.Forum_AssociatedClient>
     {
+        #region Commands
 
+        /// <summary>
+        /// Custom command IDs start at 10; unknown IDs are passed to the base class in
+        /// DoGetCommand.
+        /// </summary>
+        public enum Commands
+        {
+            RestoreByClientID = 10,
+            RestoreByForumID = 11
+        }
+
+        #endregion
+
+        #region Factory
+
+        /// <summary>
+        /// The lazy singleton has no locking, so concurrent first access can create more than one
+        /// instance.
+        /// </summary>
         private static Forum_AssociatedClient _factory;
         public static Forum_AssociatedClient DBD
         {
@@ -27,86 +39,92 @@ namespace LORLARIA.GM.N612.Forum.BL.DBD
                 {
                     _factory = new Forum_AssociatedClient();
                 }
+
                 return _factory;
             }
         }
 
+        #endregion
+
+        #region Constructors
+
+        public Forum_AssociatedClient()
+            : base()
+        {
+        }
+
+        #endregion
+
+        #region Table, Columns
+
         protected override void InitializeTableName()
         {
-            // Settings.PrefixTable is read when the table name is first set, so it must be
-            // configured before the first use of DBD.
-            _tableName = Settings.PrefixTable + "Forum_AssociatedClient";
+            _tableName = "PIGM612_Forum_AssociatedClient";
         }
 
         protected override void InitializeProperties()
         {
-            this.Add(new LongProperty("ForumRoleID", "ForumRoleID"));
+            this.Add(new LongProperty("ForumID", "ForumID"));
+            this.Add(new LongProperty("ClientBID", "ClientBID"));
         }
 
-        public enum Commands
+        #endregion
+
+        #region GetCommand
+        protected override Gemini.Core.BL.Interface.DBD.ICommand DoGetCommand(int CommandID)
         {
-            Restore = 10,
-            RestoreByForum = 11
-        }
-
-        private class Command_Restore : BaseCommand<BO.Forum_AssociatedClient>
-        {
-
-            public Command_Restore()
-                : base(DBD, CommandType.DataReader)
-            { }
-
-            protected override void InitializeParametrs()
+            // Casting an int to Commands never fails; unmatched values reach the default branch.
+            switch ((Commands) CommandID)
             {
-                // ClientID takes its SQL type from the account module's settings, so that it
-                // matches that module's id column.
-                this.Add(new Param("ClientID",accountBL.Settings.SqlType_ID));
-            }
-            protected override void InitializeCommandText()
-            {
-                // Procedure names are derived from the table name, e.g. prefix "X_" gives
-                // "X_Forum_AssociatedClient_Restore".
-                _commandText = _tableName + "_Restore";
-            }
-
-        }
-
-        private class Command_RestoreByForum : BaseCommand<BO.Forum_AssociatedClient>
-        {
-
-            public Command_RestoreByForum()
-                : base(DBD, CommandType.DataReader)
-            { }
-
-            protected override void InitializeParametrs()
-            {
-                // ForumID takes its type from this module's own settings, not from the account
-                // module's.
-                this.Add(new Param("ForumID",Settings.SqlType_ID));
-            }
-
-            protected override void InitializeCommandText()
-            {
-                // Note the "_Restore_By_Forum" spelling, which must match the procedure name
-                // exactly.
-                _commandText = _tableName + "_Restore_By_Forum";
-            }
-
-        }
-
-        protected override ICommand DoGetCommand(int CommandID)
-        {
-            switch (CommandID)
-            {
-                case (int)Commands.Restore:
-                    return new Command_Restore();
-                case (int)Commands.RestoreByForum:
-                    return new Command_RestoreByForum();
+                case Commands.RestoreByClientID:
+                    return new Command_RestoreByClientID();
+                case Commands.RestoreByForumID:
+                    return new Command_RestoreByForumID();
                 default:
                     return base.DoGetCommand(CommandID);
             }
         }
 
+        /// <summary>
+        /// Looks up links by forum through a stored procedure.
+        /// </summary>
+        private class Command_RestoreByForumID : BaseCommand<BO.Forum_AssociatedClient>
+        {
+            public Command_RestoreByForumID()
+                : base(Forum_AssociatedClient.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
+            {
+            }
+
+            protected override void InitializeParametrs()
+            {
+                Add(new Param("ForumID", Gemini.Core.BL.DAL.SqlTypes.Nullable_Long));
+            }
+
+            protected override void InitializeCommandText()
+            {
+                _commandText = "PIGM612_Forum_AssociatedClient_RestoreByForumID";
+            }
+        }
+
+        private class Command_RestoreByClientID : BaseCommand<BO.Forum_AssociatedClient>
+        {
+            public Command_RestoreByClientID()
+                : base(Forum_AssociatedClient.DBD, Gemini.Core.BL.DBD.CommandType.StoredProcedure)
+            {
+            }
+
+            protected override void InitializeParametrs()
+            {
+                // Parameter name ClientID, matched against the ClientBID column.
+                Add(new Param("ClientID", Gemini.Core.BL.DAL.SqlTypes.Nullable_Long));
+            }
+
+            protected override void InitializeCommandText()
+            {
+                _commandText = "PIGM612_Forum_AssociatedClient_RestoreByClientID";
+            }
+        }
+        #endregion
 
     }
 }

@@ -53,29 +53,29 @@ namespace Gemini.Core.WinForms.Base
                 // Lock-free add: a combined delegate is built from a snapshot and only stored if
                 // the field still holds that snapshot. Otherwise the loop retries with the newer
                 // value, so concurrent subscribers are not lost.
-                ControlEvent floacc_onclosecontrol = OnCloseControlEvent;
+                ControlEvent currentHandlers = OnCloseControlEvent;
                 ControlEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onclosecontrol;
-                    floacc_onclosecontrol = System.Threading.Interlocked.CompareExchange<ControlEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlEvent>(
                         ref OnCloseControlEvent, (ControlEvent)System.Delegate.Combine(
-                        tmpControlEvent, value), floacc_onclosecontrol);
-                } while (floacc_onclosecontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
             remove
             {
                 // Same compare-and-swap loop as the add, with Delegate.Remove. Removing a handler
                 // that is not subscribed leaves the list unchanged.
-                ControlEvent floacc_onclosecontrol = OnCloseControlEvent;
+                ControlEvent currentHandlers = OnCloseControlEvent;
                 ControlEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onclosecontrol;
-                    floacc_onclosecontrol = System.Threading.Interlocked.CompareExchange<ControlEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlEvent>(
                         ref OnCloseControlEvent, (ControlEvent)System.Delegate.Remove(
-                        tmpControlEvent, value), floacc_onclosecontrol);
-                } while (floacc_onclosecontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
         }
 
@@ -84,27 +84,27 @@ namespace Gemini.Core.WinForms.Base
             add
             {
                 // Same lock-free pattern as OnCloseControl.
-                ControlEvent floacc_onshowcontrol = OnShowControlEvent;
+                ControlEvent currentHandlers = OnShowControlEvent;
                 ControlEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onshowcontrol;
-                    floacc_onshowcontrol = System.Threading.Interlocked.CompareExchange<ControlEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlEvent>(
                         ref OnShowControlEvent, (ControlEvent)System.Delegate.Combine(
-                        tmpControlEvent, value), floacc_onshowcontrol);
-                } while (floacc_onshowcontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
             remove
             {
-                ControlEvent floacc_onshowcontrol = OnShowControlEvent;
+                ControlEvent currentHandlers = OnShowControlEvent;
                 ControlEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onshowcontrol;
-                    floacc_onshowcontrol = System.Threading.Interlocked.CompareExchange<ControlEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlEvent>(
                         ref OnShowControlEvent, (ControlEvent)System.Delegate.Remove(
-                        tmpControlEvent, value), floacc_onshowcontrol);
-                } while (floacc_onshowcontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
         }
 
@@ -113,27 +113,27 @@ namespace Gemini.Core.WinForms.Base
             add
             {
                 // Same lock-free pattern as OnCloseControl.
-                ControlParamEvent floacc_onstartcontrol = OnStartControlEvent;
+                ControlParamEvent currentHandlers = OnStartControlEvent;
                 ControlParamEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onstartcontrol;
-                    floacc_onstartcontrol = System.Threading.Interlocked.CompareExchange<ControlParamEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlParamEvent>(
                         ref OnStartControlEvent, (ControlParamEvent)System.Delegate.Combine(
-                        tmpControlEvent, value), floacc_onstartcontrol);
-                } while (floacc_onstartcontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
             remove
             {
-                ControlParamEvent floacc_onstartcontrol = OnStartControlEvent;
+                ControlParamEvent currentHandlers = OnStartControlEvent;
                 ControlParamEvent tmpControlEvent;
                 do
                 {
-                    tmpControlEvent = floacc_onstartcontrol;
-                    floacc_onstartcontrol = System.Threading.Interlocked.CompareExchange<ControlParamEvent>(
+                    tmpControlEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlParamEvent>(
                         ref OnStartControlEvent, (ControlParamEvent)System.Delegate.Remove(
-                        tmpControlEvent, value), floacc_onstartcontrol);
-                } while (floacc_onstartcontrol != tmpControlEvent);
+                        tmpControlEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlEvent);
             }
         }
 
@@ -146,27 +146,27 @@ namespace Gemini.Core.WinForms.Base
             add
             {
                 // Same lock-free pattern as OnCloseControl.
-                ControlPropertyChangedEventHandler floacc_onpropertychanged = OnPropertyChangedEvent;
+                ControlPropertyChangedEventHandler currentHandlers = OnPropertyChangedEvent;
                 ControlPropertyChangedEventHandler tmpControlPropertyChangedEvent;
                 do
                 {
-                    tmpControlPropertyChangedEvent = floacc_onpropertychanged;
-                    floacc_onpropertychanged = System.Threading.Interlocked.CompareExchange<ControlPropertyChangedEventHandler>(
+                    tmpControlPropertyChangedEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlPropertyChangedEventHandler>(
                         ref OnPropertyChangedEvent, (ControlPropertyChangedEventHandler)System.Delegate.Combine(
-                        tmpControlPropertyChangedEvent, value), floacc_onpropertychanged);
-                } while (floacc_onpropertychanged != tmpControlPropertyChangedEvent);
+                        tmpControlPropertyChangedEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlPropertyChangedEvent);
             }
             remove
             {
-                ControlPropertyChangedEventHandler floacc_onpropertychanged = OnPropertyChangedEvent;
+                ControlPropertyChangedEventHandler currentHandlers = OnPropertyChangedEvent;
                 ControlPropertyChangedEventHandler tmpControlPropertyChangedEvent;
                 do
                 {
-                    tmpControlPropertyChangedEvent = floacc_onpropertychanged;
-                    floacc_onpropertychanged = System.Threading.Interlocked.CompareExchange<ControlPropertyChangedEventHandler>(
+                    tmpControlPropertyChangedEvent = currentHandlers;
+                    currentHandlers = System.Threading.Interlocked.CompareExchange<ControlPropertyChangedEventHandler>(
                         ref OnPropertyChangedEvent, (ControlPropertyChangedEventHandler)System.Delegate.Remove(
-                        tmpControlPropertyChangedEvent, value), floacc_onpropertychanged);
-                } while (floacc_onpropertychanged != tmpControlPropertyChangedEvent);
+                        tmpControlPropertyChangedEvent, value), currentHandlers);
+                } while (currentHandlers != tmpControlPropertyChangedEvent);
             }
         }
 

@@ -61,21 +61,21 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                             Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "advancedLevelEnd", AdvancedLevel_End.Name);
                         }
 
-                        int progress = 0;
+                        int advancedLevelProgress = 0;
                         // Progress is -1 when the start level outweighs the end level, 1 when the
                         // end level outweighs the start level, and stays 0 when the weights are
                         // equal, either weight is null or either level is missing. For example,
                         // start weight 3 and end weight 5 give 1.
                         if (AdvancedLevel_Start != null && AdvancedLevel_End != null && AdvancedLevel_Start.Weight > AdvancedLevel_End.Weight && AdvancedLevel_Start.Weight != null && AdvancedLevel_End.Weight != null)
                         {
-                            progress = -1;
+                            advancedLevelProgress = -1;
                         }
                         if (AdvancedLevel_Start != null && AdvancedLevel_End != null && AdvancedLevel_Start.Weight < AdvancedLevel_End.Weight && AdvancedLevel_Start.Weight != null && AdvancedLevel_End.Weight != null)
                         {
-                            progress = 1;
+                            advancedLevelProgress = 1;
                         }
 
-                        Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "advancedLevelProgress", progress);
+                        Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "advancedLevelProgress", advancedLevelProgress);
 
                         BO.EvaluationSheet EvaluationSheet_Start = this.BLP.EvaluationSheet.Restore(CompetencePart.EvaluationSheetID_Start);
                         BO.EvaluationSheet EvaluationSheet_End = this.BLP.EvaluationSheet.Restore(CompetencePart.EvaluationSheetID_End);
@@ -89,20 +89,20 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                             Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "evaluationSheetEnd", EvaluationSheet_End.Name);
                         }
 
-                        int progress2 = 0;
+                        int evaluationSheetProgress = 0;
                         // Same rule as the advanced level progress: -1 when the start sheet's
                         // weight is higher, 1 when the end sheet's weight is higher, and 0 for
                         // equal weights, a null weight or a missing sheet.
                         if (EvaluationSheet_Start != null && EvaluationSheet_End != null && EvaluationSheet_Start.Weight > EvaluationSheet_End.Weight && EvaluationSheet_Start.Weight != null && EvaluationSheet_End.Weight != null)
                         {
-                            progress2 = -1;
+                            evaluationSheetProgress = -1;
                         }
                         if (EvaluationSheet_Start != null && EvaluationSheet_End != null && EvaluationSheet_Start.Weight < EvaluationSheet_End.Weight && EvaluationSheet_Start.Weight != null && EvaluationSheet_End.Weight != null)
                         {
-                            progress2 = 1;
+                            evaluationSheetProgress = 1;
                         }
 
-                        Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "evaluationSheetProgress", progress2);
+                        Gemini.Utility.XML.Attribute.Add(XmlDocument, XmlDocument.DocumentElement, "evaluationSheetProgress", evaluationSheetProgress);
 
                     }
 

@@ -164,29 +164,29 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
         if (!File.Exists(CertFileBackgroundName))
           throw new Exception(string.Format("Brak pliku z tłem do raportu: {0}.", CertFileBackgroundName));
 
-        StringBuilder deb = new StringBuilder();
+        StringBuilder stepsReached = new StringBuilder();
 
         try
         {
-          deb.Append("1");
+          stepsReached.Append("1");
           string generatedJpegFile = string.Empty;
           using (FileStream fs = new FileStream(CertFileBackgroundName, FileMode.Open, FileAccess.Read))
           {
             using (Image cert = Image.FromStream(fs))
             {
-              deb.Append("2");
+              stepsReached.Append("2");
               Graphics g = Graphics.FromImage(cert);
-              deb.Append("3");
+              stepsReached.Append("3");
               StringFormat format = new StringFormat();
               format.Alignment = StringAlignment.Center;
               format.LineAlignment = StringAlignment.Center;
-              deb.Append("4");
+              stepsReached.Append("4");
               Font defaultFont = new Font("Tahoma", 16);
               Font boldFont = new Font("Tahoma", 16, FontStyle.Bold);
               Font middleBoldFont = new Font("Tahoma", 18, FontStyle.Bold);
               Brush brush = new SolidBrush(Color.FromArgb(99, 0, 0));
 
-              deb.Append("5");
+              stepsReached.Append("5");
 
               this.AddParagraph(g, "wydany przez podmiot certyfikujący:", defaultFont, brush, format);
               this.AddParagraph(g, "Akademię Przykładową Example", defaultFont, brush, format);
@@ -201,46 +201,46 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
               this.AddParagraph(g, "Jako weryfikację zdobytych kompetencji osoba " + StudentName, defaultFont, brush, format);
               this.AddParagraph(g, "zdała egzamin podsumowujący na ocenę " + StudentEndTestEvaluationName + ",", defaultFont, brush, format);
               this.AddParagraph(g, "co potwierdza posiadanie kompetencji z zakresu przedsiębiorczości.", defaultFont, brush, format);
-              deb.Append("6");
+              stepsReached.Append("6");
 
               // The JPEG stays on disk beside the PDF; createPDF reads it by path.
               generatedJpegFile = DestinationFileName.Replace(".pdf", ".jpg");
 
-              deb.Append("7");
+              stepsReached.Append("7");
 
               using (FileStream jpeg = new FileStream(generatedJpegFile, FileMode.Create))
               {
                 cert.Save(jpeg, ImageFormat.Jpeg);
               }
 
-              deb.Append("8");
+              stepsReached.Append("8");
 
               g.Dispose();
               g = null;
-              deb.Append("9");
+              stepsReached.Append("9");
 
             }
           }
 
           _document = new pdfDocument(PDFProjectName, PDFAuthor);
-          deb.Append("10");
+          stepsReached.Append("10");
           _page = _document.addPage(predefinedPageSize.A4Rotated);
-          deb.Append("11");
+          stepsReached.Append("11");
           _document.addImageReference(generatedJpegFile, "B");
-          deb.Append("12");
+          stepsReached.Append("12");
           // The reference name "B" must match the one registered above.
           _page.addImage(_document.getImageReference("B"), 3, 2);
-          deb.Append("13");
+          stepsReached.Append("13");
           _document.createPDF(DestinationFileName);
-          deb.Append("14");
+          stepsReached.Append("14");
 
           _page = null;
           _document = null;
-          deb.Append("15");
+          stepsReached.Append("15");
         }
         catch (Exception ex)
         {
-          throw new Exception(string.Format("Probem z generowaniem certyfikatu: {0}", deb.ToString()), ex);
+          throw new Exception(string.Format("Probem z generowaniem certyfikatu: {0}", stepsReached.ToString()), ex);
         }
       }
 

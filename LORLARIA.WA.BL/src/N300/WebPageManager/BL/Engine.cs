@@ -2122,39 +2122,21 @@ namespace LORLARIA.WA.N300.WebPageManager.BL
                 }
                 if (!_dictionaryWebSite_ISO639_3_TemplateConfig.ContainsKey(WebSite.ID.Value))
                 {
-                    lock (TEMPLATE_CONFIG_LOCK)
-                    {
-                        if (!_dictionaryWebSite_ISO639_3_TemplateConfig.ContainsKey(WebSite.ID.Value))
-                        {
-                            _dictionaryWebSite_ISO639_3_TemplateConfig.Add(WebSite.ID.Value, new Dictionary<string, Dictionary<string, TemplateConfig>>());
-                        }
-                    }
+                    _dictionaryWebSite_ISO639_3_TemplateConfig.Add(WebSite.ID.Value, new Dictionary<string, Dictionary<string, TemplateConfig>>());
                 }
 
                 if (!_dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value].ContainsKey(WebPage.ISO639_3))
                 {
-                    lock (TEMPLATE_CONFIG_LOCK)
-                    {
-                        if (!_dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value].ContainsKey(WebPage.ISO639_3))
-                        {
-                            _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value].Add(WebPage.ISO639_3, new Dictionary<string, TemplateConfig>());
-                        }
-                    }
+                    _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value].Add(WebPage.ISO639_3, new Dictionary<string, TemplateConfig>());
                 }
 
                 if (!_dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3].ContainsKey(WebPageTemplate.Name))
                 {
-                    lock (TEMPLATE_CONFIG_LOCK)
-                    {
-                        if (!_dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3].ContainsKey(WebPageTemplate.Name))
-                        {
-                            // Parsing happens inside the lock, so only one thread parses a given
-                            // template at a time, and the result is stored before the lock is
-                            // released.
-                            XmlDocument _docXML = LoadWebPageTemplateXML(WebSite, WebPage, WebPageTemplate, ProjectName, ApplicationDirectory);
-                            _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3].Add(WebPageTemplate.Name, new TemplateConfig(_docXML.DocumentElement, this.Environment));
-                        }
-                    }
+                    // Parsing happens inside the lock, so only one thread parses a given
+                    // template at a time, and the result is stored before the lock is
+                    // released.
+                    XmlDocument _docXML = LoadWebPageTemplateXML(WebSite, WebPage, WebPageTemplate, ProjectName, ApplicationDirectory);
+                    _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3].Add(WebPageTemplate.Name, new TemplateConfig(_docXML.DocumentElement, this.Environment));
                 }
                 result = _dictionaryWebSite_ISO639_3_TemplateConfig[WebSite.ID.Value][WebPage.ISO639_3][WebPageTemplate.Name];
                 }

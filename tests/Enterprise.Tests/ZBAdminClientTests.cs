@@ -67,6 +67,22 @@ namespace Enterprise.Tests
             Assert.True(Result.Success, Result.GetAllText());
         }
 
+        /// <summary>A school named Name with its instructor Anna Kowalska.</summary>
+        private BO.Instructor NewInstructor(string Name)
+        {
+            BO.School school = _zb.School.New();
+            school.Name = Name;
+            school.Town = "Kraków";
+            Saved(_zb.School.Save(school));
+            BO.Instructor instructor = _zb.Instructor.New();
+            instructor.SchoolID = school.ID;
+            instructor.Email = Name.Replace(" ", "") + "i@zb-szkola.pl";
+            instructor.Forename = "Anna";
+            instructor.Surename = "Kowalska";
+            Saved(_zb.Instructor.Save(instructor));
+            return instructor;
+        }
+
         #endregion
 
         [Fact]
@@ -140,18 +156,9 @@ namespace Enterprise.Tests
             Ribbon(_main, "New");
             BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
             Assert.Equal(first, year.Name);
-            BO.School school = _zb.School.New();
-            school.Name = first;
-            school.Town = "Kraków";
-            Saved(_zb.School.Save(school));
-            BO.Instructor instructor = _zb.Instructor.New();
-            instructor.SchoolID = school.ID;
-            instructor.Email = first.Replace(" ", "") + "i@zb-szkola.pl";
-            instructor.Forename = "Anna";
-            instructor.Surename = "Kowalska";
-            Saved(_zb.Instructor.Save(instructor));
+            BO.Instructor instructor = NewInstructor(first);
             BO.Class cls = _zb.Class.New();
-            cls.SchoolID = school.ID;
+            cls.SchoolID = instructor.SchoolID;
             cls.InstructorID = instructor.ID;
             cls.Name = first;
             Saved(_zb.Class.Save(cls));
@@ -185,18 +192,9 @@ namespace Enterprise.Tests
             When<LORLARIA.ZB.N1200.ELearning.WinForms.SchoolYear.FNewSchoolYear>(f => { Find<GTextBox>(f, "_gTextBoxName").Text = first; Click(f, "_buttonOK"); });
             Ribbon(_main, "New");
             BO.SchoolYear year = _zb.SchoolYear.RestoreActive();
-            BO.School school = _zb.School.New();
-            school.Name = first;
-            school.Town = "Kraków";
-            Saved(_zb.School.Save(school));
-            BO.Instructor instructor = _zb.Instructor.New();
-            instructor.SchoolID = school.ID;
-            instructor.Email = first.Replace(" ", "") + "i@zb-szkola.pl";
-            instructor.Forename = "Anna";
-            instructor.Surename = "Kowalska";
-            Saved(_zb.Instructor.Save(instructor));
+            BO.Instructor instructor = NewInstructor(first);
             BO.Class cls = _zb.Class.New();
-            cls.SchoolID = school.ID;
+            cls.SchoolID = instructor.SchoolID;
             cls.InstructorID = instructor.ID;
             cls.Name = first;
             Saved(_zb.Class.Save(cls));
@@ -314,18 +312,9 @@ namespace Enterprise.Tests
         public void ClassesAndStudentsAreSearchedAndAStudentsDetailsShownAndSaved()
         {
             string name = Unique("Klasa ");
-            BO.School school = _zb.School.New();
-            school.Name = name;
-            school.Town = "Kraków";
-            Saved(_zb.School.Save(school));
-            BO.Instructor instructor = _zb.Instructor.New();
-            instructor.SchoolID = school.ID;
-            instructor.Email = name.Replace(" ", "") + "i@zb-szkola.pl";
-            instructor.Forename = "Anna";
-            instructor.Surename = "Kowalska";
-            Saved(_zb.Instructor.Save(instructor));
+            BO.Instructor instructor = NewInstructor(name);
             BO.Class cls = _zb.Class.New();
-            cls.SchoolID = school.ID;
+            cls.SchoolID = instructor.SchoolID;
             cls.InstructorID = instructor.ID;
             cls.Name = name;
             Saved(_zb.Class.Save(cls));
@@ -422,16 +411,7 @@ namespace Enterprise.Tests
         public void AnInstructorsChangedEmailBecomesHisAccountsEmailAndLogin()
         {
             string name = Unique("Adres ").Replace(" ", "");
-            BO.School school = _zb.School.New();
-            school.Name = name;
-            school.Town = "Kraków";
-            Saved(_zb.School.Save(school));
-            BO.Instructor instructor = _zb.Instructor.New();
-            instructor.SchoolID = school.ID;
-            instructor.Email = name + "i@zb-szkola.pl";
-            instructor.Forename = "Anna";
-            instructor.Surename = name;
-            Saved(_zb.Instructor.Save(instructor));
+            BO.Instructor instructor = NewInstructor(name);
             instructor.Email = name + "n@zb-szkola.pl";
             Saved(_zb.Instructor.Save(instructor));
             LORLARIA.FM.N001.Account.BL.BO.User user = _zb.RBL.Account.User.RestoreByID(instructor.UserID);

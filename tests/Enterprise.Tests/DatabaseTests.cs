@@ -66,7 +66,7 @@ namespace Enterprise.Tests
             Assert.True(admin.DateLastInvalidLogin >= admin.DateLastLogin);
             using (SqlConnection connection = new SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))
             {
-                SqlCommand command = new SqlCommand("SELECT \"Success\", \"UserID\" FROM \"PIFM001_LoginAttempt\" WHERE \"Login\" = @Login ORDER BY \"ID\" DESC LIMIT 1", connection);
+                SqlCommand command = new SqlCommand("SELECT \"Success\", \"UserID\", \"Password\" FROM \"PIFM001_LoginAttempt\" WHERE \"Login\" = @Login ORDER BY \"ID\" DESC LIMIT 1", connection);
                 command.Parameters.AddWithValue("@Login", "admin");
                 connection.Open();
                 using (SqlDataReader reader = command.ExecuteReader())
@@ -74,6 +74,7 @@ namespace Enterprise.Tests
                     Assert.True(reader.Read());
                     Assert.False(reader.GetBoolean(0));
                     Assert.True(reader.IsDBNull(1));
+                    Assert.True(reader.IsDBNull(2));
                 }
             }
         }

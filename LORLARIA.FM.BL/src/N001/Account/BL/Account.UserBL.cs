@@ -167,13 +167,12 @@ namespace LORLARIA.FM.N001.Account.BL
             }
 
             /// <summary>
-            /// Records one login try; it succeeded when a user was found.
+            /// Records one login try; it succeeded when a user was found. The password tried is not kept.
             /// </summary>
             public bool LoginAttempt(string Login, string Password, long? SessionID, long? UserID)
             {
                 BO.LoginAttempt loginAttempt = BLP._dal.LoginAttempt.New();
                 loginAttempt.Login = Login;
-                loginAttempt.Password = Password;
                 loginAttempt.Success = UserID.HasValue;
                 loginAttempt.UserID = UserID;
                 loginAttempt.SessionID = SessionID;

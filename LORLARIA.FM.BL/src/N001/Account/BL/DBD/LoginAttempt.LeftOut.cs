@@ -48,8 +48,8 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
         protected override void InitializeProperties()
         {
             Add(new StringProperty("Login", "Login"));
-            // The password of each attempt is stored encrypted under G_CRYPT, like the user
-            // password.
+            // The column takes a password encrypted under G_CRYPT, like the user password; the
+            // account BL leaves it empty, as the password tried is not kept.
             Add(new StringCryptProperty("Password", "Password", "G_CRYPT"));
             Add(new BoolProperty("Success", "Success"));
             Add(new LongProperty("UserID", "UserID"));

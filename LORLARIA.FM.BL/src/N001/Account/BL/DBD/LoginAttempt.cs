@@ -76,7 +76,8 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
         protected override void InitializeProperties()
         {
           Add(new StringProperty("Login", "Login"));
-          // The attempted password is stored encrypted under the "G_CRYPT" key and must be given.
+          // The column takes a password encrypted under the "G_CRYPT" key; the account BL leaves it
+          // empty, as the password tried is not kept.
           Add(new StringCryptProperty("Password", "Password", true, "G_CRYPT"));
           Add(new BoolProperty("Success", "Success"));
           // UserID and SessionID are optional, since a failed attempt may match no user and open

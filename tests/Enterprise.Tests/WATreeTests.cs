@@ -72,6 +72,12 @@ namespace Enterprise.Tests
             Assert.Same(view.SelectedNode, folderNode.Nodes.Cast<TreeNode>().Single());
 
             folderNode.Collapse();
+            AddPage(view, folderNode, "Strona statyczna", title + " b");
+            Ribbon(main, "MoveUpWebPage");
+            Assert.Equal(new[] { title + " b", title + " a" }, folderNode.Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(0, title.Length + 2)));
+            Assert.Equal(new[] { title + " b", title + " a" }, _manager.WebPage.RestoreChildList(localhost, folder, WA.BL.Manager.WebPageType.All).Select(p => p.Title));
+
+            folderNode.Collapse();
             view.SelectedNode = folderNode;
             When<WA.WinForms.WebPage.FRemoveWebPage>(f => Click(f, "_buttonOK"));
             ContextMenu(folderNode, "Usuń stronę");

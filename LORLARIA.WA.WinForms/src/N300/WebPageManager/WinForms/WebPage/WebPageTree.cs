@@ -621,11 +621,16 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
                 return;
             }
 
+            if (!_dictionaryAdministratorRights[_tagA.WebSite.ID.Value] && !_dictionaryContentAdministratorRights[_tagA.WebSite.ID.Value])
+            {
+                return;
+            }
+
             // Callers always pass TreeNodeB as the sibling just before TreeNodeA. Removing B moves
             // A up one place, and inserting at A.Index + 1 then puts B right after A. With
             // siblings X, Y, Z and Move Up on Y (A = Y, B = X), the removal leaves Y, Z with Y at
             // index 0, and inserting at 1 gives Y, X, Z.
-            _treeView.Nodes.Remove(TreeNodeB);
+            TreeNodeB.Remove();
             TreeNodeA.Parent.Nodes.Insert(TreeNodeA.Index + 1, TreeNodeB);
 
             // Stores the same swap, so the saved order matches the new sibling order in the tree.

@@ -100,8 +100,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
             }
 
             /// <summary>
-            /// CountActive is built only from the course ID, so its count is whatever the data
-            /// layer's search gives for that ID. This is the value the exercise menu compares
+            /// Counts only active units of the course. This is the value the exercise menu compares
             /// against 1.
             /// </summary>
             public Int32 CountActive(Course Course)
@@ -113,6 +112,7 @@ namespace LORLARIA.GM.N610.ELearning.BL
 
                 Unit.Search search = new Unit.Search();
                 search.CourseID = Course.ID;
+                search.IsActive = true;
 
                 return BLP.DAL.Unit.Count(search);
             }

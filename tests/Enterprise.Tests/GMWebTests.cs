@@ -269,6 +269,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The exercise's course menu button counts the course's active units: a second unit made inactive takes it away.
+        /// </summary>
+        [Fact]
+        public void TheCourseMenuButtonGoesWhenTheSecondUnitIsMadeInactive()
+        {
+            Course course = NewCourse(2);
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
+            string request = "<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>loadExercise</FunctionName><CourseID>" + course.Value.ID +
+                "</CourseID><UnitID>" + course.Unit.ID + "</UnitID><ExerciseID>" + course.Exercises[0].ID + "</ExerciseID><ContextObjectID>" + course.Page.ID +
+                "</ContextObjectID></Request>";
+
+            Assert.Contains("isMenu=\"1\"", _site.Request("/ajax.aspx", Xml: request));
+            ELearningBL.BO.Unit second = plugIn.Unit.Restore(course.Value).Find(u => u.ID != course.Unit.ID);
+            second.IsActive = false;
+            plugIn.Unit.Save(second);
+            Assert.Contains("isMenu=\"0\"", _site.Request("/ajax.aspx", Xml: request));
+        }
+
+        /// <summary>
         /// The player (site/js/N610.js) in Debian's headless Chromium: the page starts the course's first exercise; next,
         /// previous and the unit's exercise numbers go through the unit; a moving box (a click or Enter on the word, then on its box), a drop-down,
         /// an open gap (typed) and a matching (a click on each side), each answered wrong and right and checked, show

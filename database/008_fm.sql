@@ -245,7 +245,7 @@ RETURNS SETOF "PIFM001_Session" LANGUAGE sql STABLE AS $$
     SELECT * FROM "PIFM001_Session" s WHERE NOT s."Archived" AND s."UserID" = $1 AND s."ExpireDate" > $2
      ORDER BY s."ID" $$;
 
-CREATE FUNCTION "PIZB1200_Session_RemoveByUserID"("UserID" bigint, "EditDate" timestamp, "EditUser" bigint)
+CREATE FUNCTION "PIFM001_Session_RemoveByUserID"("UserID" bigint, "EditDate" timestamp, "EditUser" bigint)
 RETURNS integer LANGUAGE sql AS $$
     WITH u AS (UPDATE "PIFM001_Session" SET "Archived" = true, "EditDate" = $2, "EditUser" = $3
                 WHERE "UserID" = $1 AND NOT "Archived" RETURNING 1)

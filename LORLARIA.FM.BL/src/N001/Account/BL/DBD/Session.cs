@@ -137,7 +137,7 @@ namespace LORLARIA.FM.N001.Account.BL.DBD
 
             protected override void InitializeCommandText()
             {
-                _commandText = "PIZB1200_Session_RemoveByUserID";
+                _commandText = "PIFM001_Session_RemoveByUserID";
             }
         }
         #endregion

@@ -345,11 +345,12 @@ namespace LORLARIA.FM.N000.Base.WinForms.Controls
         public void Restore(BL_Interface_BO.IBaseUnique<long?> BO)
         {
             // A null object disables the view instead of clearing fields, so old values can remain
-            // visible but cannot be edited.
+            // visible but cannot be edited. An object not yet stored has no ID to load and is
+            // enabled; a stored one whose load fails stays disabled.
             if (BO != null)
             {
                 Restore(BO.ID);
-                if (Enabled == false)
+                if (Enabled == false && !BO.ID.HasValue)
                 {
                     Enabled = true;
                 }

@@ -246,10 +246,12 @@ namespace LORLARIA.FM.N004.Author.WinForms.Controls
             if (Args.Object != null)
             {
                 if (Args.Object.Source == null) return;
-                // Only authors that already have an ID go to Update; with a null ID this handler
-                // does nothing.
+                // Authors that already have an ID go to Update; a new one, with a null ID, to
+                // Create.
                 if (Args.Object.Source.ID != null)
                     _blAuthor.Update(Args.Object.Source);
+                else
+                    _blAuthor.Create(Args.Object.Source);
             }
         }
         /// <summary>

@@ -119,11 +119,11 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The player's call for the course's unit and an exercise (0 or 1), with the page as context.
+        /// The player's call for the course's (or Of's) first unit and an exercise (0 or 1), with the page as context.
         /// </summary>
-        private string Ajax(string Function, int Exercise, string Rest = "", CookieContainer Cookies = null)
+        private string Ajax(string Function, int Exercise, string Rest = "", CookieContainer Cookies = null, Course Of = null)
         {
-            Course course = _course.Value;
+            Course course = Of ?? _course.Value;
             return _site.Request("/ajax.aspx", Xml: "<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>" + Function + "</FunctionName>" +
                 "<CourseID>" + course.Value.ID + "</CourseID><UnitID>" + course.Unit.ID + "</UnitID><ExerciseID>" + course.Exercises[Exercise].ID +
                 "</ExerciseID><ContextObjectID>" + course.Page.ID + "</ContextObjectID>" + Rest + "</Request>", Cookies: Cookies);
@@ -278,15 +278,12 @@ namespace Enterprise.Tests
             TestEnvironment environment = new TestEnvironment();
             environment.SignIn("admin");
             ELearningBL.ELearning plugIn = new ELearningBL.ELearning(environment);
-            string request = "<Request><ComponentName>GM_ELearning_Ajax</ComponentName><FunctionName>loadExercise</FunctionName><CourseID>" + course.Value.ID +
-                "</CourseID><UnitID>" + course.Unit.ID + "</UnitID><ExerciseID>" + course.Exercises[0].ID + "</ExerciseID><ContextObjectID>" + course.Page.ID +
-                "</ContextObjectID></Request>";
 
-            Assert.Contains("isMenu=\"1\"", _site.Request("/ajax.aspx", Xml: request));
+            Assert.Contains("isMenu=\"1\"", Ajax("loadExercise", 0, Of: course));
             ELearningBL.BO.Unit second = plugIn.Unit.Restore(course.Value).Find(u => u.ID != course.Unit.ID);
             second.IsActive = false;
             plugIn.Unit.Save(second);
-            Assert.Contains("isMenu=\"0\"", _site.Request("/ajax.aspx", Xml: request));
+            Assert.Contains("isMenu=\"0\"", Ajax("loadExercise", 0, Of: course));
         }
 
         /// <summary>

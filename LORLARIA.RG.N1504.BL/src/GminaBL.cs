@@ -124,7 +124,7 @@ namespace LORLARIA.RG.N1504.BL
 					}
 					catch (System.FormatException)
 					{
-						result = true;
+						result = false;
 					}
 					catch (System.Exception)
 					{

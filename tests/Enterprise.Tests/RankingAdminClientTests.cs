@@ -164,6 +164,18 @@ namespace Enterprise.Tests
             Assert.Contains("Potwierdź: http://127.0.0.1:8080/ranking-gmin.html?email=" + email + "&gminaid=" + gminaID + "&glosid=" + glosID,
                 mail.Substring(mail.IndexOf("\n\n")));
             Assert.DoesNotContain(_ranking.Gmina.RestoreNotBanned(), g => g.ID == glosID);
+
+            // A body that names no {0} but {1} mails nothing, and the vote stays unsent.
+            long unsentID = Execute("INSERT INTO \"PIRG1504_Glos\"(\"GminaID\", \"Email\", \"IsConfirmed\", \"IsBanned\") VALUES (@GminaID, @Email, false, false) RETURNING \"ID\"", "@GminaID", gminaID, "@Email", Unique("wyborca") + "@test.example");
+            Tab(screen, 1);
+            Find<GMemoEdit>(screen, "_gMemoEditBody").Text = "Potwierdź: {1}";
+            Ribbon(_main, "Save");
+            Tab(screen, 0);
+            Find<GButton>(screen, "_btnSendEmail").PerformClick();
+            Tab(screen, 1);
+            Find<GMemoEdit>(screen, "_gMemoEditBody").Text = "Potwierdź: http://127.0.0.1:8080/ranking-gmin.html?{0}";
+            Ribbon(_main, "Save");
+            Assert.Contains(_ranking.Gmina.RestoreNotBanned(), g => g.ID == unsentID);
         }
 
         private long Insert(string Nazwa)

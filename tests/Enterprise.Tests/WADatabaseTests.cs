@@ -106,6 +106,28 @@ namespace Enterprise.Tests
             Assert.Equal("/" + name + ".html", manager.WebPage.RestoreByID(page.ID).URL);
         }
 
+        [Fact]
+        public void AStaticPageIsRemovedWithItsLanguageRows()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            LORLARIA.WA.N310.StaticPage.BL.StaticPage staticPages = new LORLARIA.WA.N310.StaticPage.BL.StaticPage(environment);
+            LORLARIA.WA.N310.StaticPage.BL.BO.StaticPage staticPage = staticPages.StaticPageBO.Create("Tytuł " + Guid.NewGuid().ToString("N"), "pol", 310002);
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(environment.DriverConfig["MSSQL"].Params["connectionString"].Value))
+            {
+                connection.Open();
+                System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("INSERT INTO \"PIWA310_StaticPage_ISO639_3\"(\"StaticPageID\", \"ISO639_3\", \"Flags\") VALUES (@ID, 'eng', 0)", connection);
+                command.Parameters.AddWithValue("@ID", staticPage.ID);
+                command.ExecuteNonQuery();
+
+                Assert.True(staticPages.StaticPageBO.Remove(staticPage).Success);
+
+                command.CommandText = "SELECT count(*) FROM \"PIWA310_StaticPage_ISO639_3\" WHERE \"StaticPageID\" = @ID AND NOT \"Archived\"";
+                Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
+            }
+            Assert.Null(staticPages.StaticPageBO.Restore(staticPage.ID));
+        }
+
         /// <summary>
         /// A page of the site, shown, valid from Start (days from now) to End.
         /// </summary>

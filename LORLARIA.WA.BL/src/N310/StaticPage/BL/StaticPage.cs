@@ -502,15 +502,12 @@ namespace LORLARIA.WA.N310.StaticPage.BL
                                 isRemove &= BLP.DAL.StaticPage_Category.Remove(iterator);
                             }
 
-                            // The return value of this call is not used.
-                            BLP.DAL.StaticPage_ISO639_3.Restore(StaticPage);
+                            // The page's language rows are removed as well.
+                            List<StaticPage_ISO639_3> languages = BLP.DAL.StaticPage_ISO639_3.Restore(StaticPage);
 
-                            // This walks the same list captured before the first loop, so it
-                            // repeats the removal of the same category rows and does not read them
-                            // again.
-                            foreach (StaticPage_Category iterator in item)
+                            foreach (StaticPage_ISO639_3 iterator in languages)
                             {
-                                isRemove &= BLP.DAL.StaticPage_Category.Remove(iterator);
+                                isRemove &= BLP.DAL.StaticPage_ISO639_3.Remove(iterator);
                             }
 
                             // remove StaticPage

@@ -208,9 +208,9 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
             }
 
             /// <summary>
-            /// Removal order: the three linked courses in the statistics, then renumbering, then
-            /// the class rows, then the part itself. Each step overwrites SetSuccess, so the result
-            /// reflects the last assignment rather than all steps together.
+            /// Removal order: the three linked courses in the statistics, then the class rows, then
+            /// the part itself, then renumbering of the parts left. Each step overwrites
+            /// SetSuccess, so the result reflects the last assignment rather than all steps together.
             /// </summary>
             public Gemini.Core.BL.Base.MethodResult Remove(BO.CompetencePart CompetencePart)
             {
@@ -225,14 +225,6 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 Course = BLP.BLELearning.Course.Restore(CompetencePart.CaseID);
                 MethodResult.SetSuccess = BLP.BLELearning.Statistic.Course.Remove(Course);
                 
-                BO.Competence Competence = BLP.DAL.Competence.Restore(CompetencePart.CompetenceID);
-                if (Competence != null)
-                {
-                    // Renumbers while the part still exists, so it is counted in the new sequence;
-                    // its weight is then dropped with the row.
-                    MethodResult.SetSuccess = RefresWeight(Competence);
-                }
-
                 BO.CompetencePart_Class.Search CompetencePart_ClassSearch = new BO.CompetencePart_Class.Search();
                 // The search carries the edit date and user alongside the part ID for the remove
                 // of the class rows.
@@ -243,6 +235,13 @@ namespace LORLARIA.ZB.N1200.ELearning.BL
                 MethodResult.SetSuccess = BLP.DAL.CompetencePart_Class.Remove(CompetencePart_ClassSearch);
 
                 MethodResult.SetSuccess = BLP.DAL.CompetencePart.Remove(CompetencePart);                
+
+                BO.Competence Competence = BLP.DAL.Competence.Restore(CompetencePart.CompetenceID);
+                if (Competence != null)
+                {
+                    // Renumbers once the part is gone, so the parts left close the gap it leaves.
+                    MethodResult.SetSuccess = RefresWeight(Competence);
+                }
 
                 return MethodResult;
             }

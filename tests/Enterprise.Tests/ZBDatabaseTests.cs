@@ -72,6 +72,23 @@ namespace Enterprise.Tests
             Assert.Equal(cls.ID, statistic.ClassID);
         }
 
+        [Fact]
+        public void APartRemovedFromTheMiddleLeavesTheOtherPartsNumberedWithoutAGap()
+        {
+            TestEnvironment environment = new TestEnvironment();
+            environment.SignIn("admin");
+            ZSBELearning zb = new ZSBELearning(environment);
+            string name = "zb" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            LORLARIA.ZB.N1200.ELearning.BL.BO.Competence competence = zb.Competence.New(name);
+            zb.CompetencePart.New(name + "a", competence);
+            LORLARIA.ZB.N1200.ELearning.BL.BO.CompetencePart middle = zb.CompetencePart.New(name + "b", competence);
+            zb.CompetencePart.New(name + "c", competence);
+
+            zb.CompetencePart.Remove(middle);
+
+            Assert.Equal(new[] { name + "a 1", name + "c 2" }, zb.CompetencePart.Restore(competence).Select(p => p.Name + " " + p.Weight));
+        }
+
         [Theory]
         [InlineData(39, 100, "Poziom A")]
         [InlineData(40, 100, "Poziom B")]

@@ -583,12 +583,16 @@ namespace LORLARIA.GM.N612.Forum.BL
             }
 
             // The status starts from the post's own value and is then always replaced by the
-            // score. For example, 0 points gives Published, 5 to 15 points gives Incorrect, and
-            // any other total such as 3 or 20 gives Rejected.
+            // score. For example, 0 points gives Published, 1 to 4 points gives Examined, 5 to 15
+            // points gives Incorrect, and any higher total such as 20 gives Rejected.
             var _StatusType = Post.StatusBID;
             if (NumberPoints == 0)
             {
                 _StatusType = BO.Post.StatusType.Published;
+            }
+            else if (NumberPoints < 5)
+            {
+                _StatusType = BO.Post.StatusType.Examined;
             }
             else if (NumberPoints >= 5 && NumberPoints <= 15)
             {

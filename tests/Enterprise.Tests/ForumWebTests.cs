@@ -85,22 +85,25 @@ namespace Enterprise.Tests
             Assert.DoesNotContain("Nieopublikowany", first + second);
             Assert.Contains("<h2>" + name + "</h2>", first);
 
-            string banned = Unique("zakazane");
-            BL.BO.BannedWord word = _forum.CreateBannedWord(banned, 7);
+            string banned = Unique("zakazane"), mild = Unique("niegrzeczne");
+            BL.BO.BannedWord word = _forum.CreateBannedWord(banned, 7), light = _forum.CreateBannedWord(mild, 3);
             try
             {
                 _site.Request("/forum.html?fid=" + topic.ID, "postMsg=Nowy+post");
                 BL.BO.Post added = _forum.RestorePostByTopicID(topic).Single(p => p.Text == "Nowy post");
                 _site.Request("/forum.html?fid=" + topic.ID, "postMsg=Odpowied%C5%BA+" + banned + "&pid=" + added.ID);
-                BL.BO.Post reply = _forum.RestorePostByTopicID(topic).Single(p => p.ParentID == added.ID);
+                _site.Request("/forum.html?fid=" + topic.ID, "postMsg=Uwaga+" + mild + "&pid=" + added.ID);
+                BL.BO.Post reply = _forum.RestorePostByTopicID(topic).Single(p => p.ParentID == added.ID && p.Text != "Uwaga " + mild);
 
                 Assert.Equal(BL.BO.Post.StatusType.Published, added.StatusBID);
                 Assert.Equal(BL.BO.Post.StatusType.Incorrect, reply.StatusBID);
+                Assert.Equal(BL.BO.Post.StatusType.Examined, _forum.RestorePostByTopicID(topic).Single(p => p.Text == "Uwaga " + mild).StatusBID);
                 Assert.Contains("<div class=\"text\">Nowy post</div>", _site.Request("/forum.html?fid=" + topic.ID + "&pno=2"));
             }
             finally
             {
                 _forum.RemoveBannedWord(word);
+                _forum.RemoveBannedWord(light);
             }
         }
 

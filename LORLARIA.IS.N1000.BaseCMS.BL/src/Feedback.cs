@@ -30,7 +30,7 @@ namespace LORLARIA.IS.N1000.BaseCMS.BL
         {
             try
             {
-                SmtpClient client = new SmtpClient(Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, 25);
+                SmtpClient client = new SmtpClient(Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, Convert.ToInt32(Description.Params[Dictionary.Params.FeedbackEmail.Port].Value));
                 client.UseDefaultCredentials = false;
                 client.Credentials = new NetworkCredential(Description.Params[Dictionary.Params.FeedbackEmail.User].Value, Description.Params[Dictionary.Params.FeedbackEmail.Password].Value);
 

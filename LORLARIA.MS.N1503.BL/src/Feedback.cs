@@ -18,7 +18,7 @@ namespace LORLARIA.MS.N1503.BL
         {
             try
             {
-                SmtpClient MailServer = new SmtpClient(Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, 25);
+                SmtpClient MailServer = new SmtpClient(Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, System.Convert.ToInt32(Description.Params[Dictionary.Params.FeedbackEmail.Port].Value));
                 MailServer.UseDefaultCredentials = false;
                 MailServer.Credentials = new NetworkCredential(Description.Params[Dictionary.Params.FeedbackEmail.User].Value,
                     Description.Params[Dictionary.Params.FeedbackEmail.Password].Value);

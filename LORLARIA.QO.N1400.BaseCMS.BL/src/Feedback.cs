@@ -26,7 +26,7 @@ namespace LORLARIA.QO.N1400.BaseCMS.BL
         {
             try
             {
-                SmtpClient smtpClient = new SmtpClient(this.Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, 25);
+                SmtpClient smtpClient = new SmtpClient(this.Description.Params[Dictionary.Params.FeedbackEmail.Server].Value, Convert.ToInt32(this.Description.Params[Dictionary.Params.FeedbackEmail.Port].Value));
                 smtpClient.UseDefaultCredentials = false;
                 smtpClient.Credentials = new System.Net.NetworkCredential(this.Description.Params[Dictionary.Params.FeedbackEmail.User].Value, this.Description.Params[Dictionary.Params.FeedbackEmail.Password].Value);
 

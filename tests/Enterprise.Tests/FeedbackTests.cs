@@ -23,6 +23,10 @@ namespace Enterprise.Tests
             string body = mail.Substring(mail.IndexOf("\n\n"));
             Assert.Contains("Imię, nazwisko: Jan Kowalski\nEmail: " + sender + "\nTelefon: 600 100 200", body);
             Assert.Contains("Proszę o kontakt.", body);
+
+            // The mail goes to the configured port: nothing listens on port 1.
+            bl.SelectSingleNode("param[@name='FeedbackEmailServerPort']/@value").Value = "1";
+            Assert.False(new LORLARIA.MS.N1503.BL.Feedback(new TestEnvironment(bl.OwnerDocument.DocumentElement)).SendEmail("Jan Kowalski", sender, "Proszę o kontakt.", "600 100 200"));
         }
     }
 }

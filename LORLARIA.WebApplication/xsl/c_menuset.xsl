@@ -25,7 +25,7 @@
               </xsl:for-each>
             </ul>
             <xsl:if test="WebPageParent">
-              <p class="more"><a href="{WebPageParent/URL}"><xsl:value-of select="WebPageParent/Title[2]" /></a></p>
+              <p class="more"><a href="{WebPageParent/URL}"><xsl:value-of select="WebPageParent/Title" /></a></p>
             </xsl:if>
           </section>
         </xsl:if>

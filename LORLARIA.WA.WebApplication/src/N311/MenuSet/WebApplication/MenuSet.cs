@@ -241,9 +241,7 @@ namespace LORLARIA.WA.N311.MenuSet.WebApplication
                         {
 
                             XML.Element.Start("WebPageParent");
-                            // Two Title elements are written: the first holds the parent's ID, the
-                            // second its title.
-                            XML.Element.Add(TITLE_ATTRIBUTE, webPageParent.ID);
+                            XML.Element.Add("ID", webPageParent.ID);
                             XML.Element.Add("URL", WebPageEngine.GetURL(webPageParent));
                             XML.Element.Add(TITLE_ATTRIBUTE, webPageParent.Title); // Název stranky
 

@@ -151,6 +151,8 @@ namespace Enterprise.Tests
             Assert.Contains("<div id=\"divVal_5\" class=\"N610_fhw N610_samesize N610_calculate_width N610_calculate_height\" style=\"-moz-box-sizing: border-box;\">kota0</div>", load);
             Assert.Contains("<div id=\"exerciseOrder\" class=\"N610_exerciseOrder\"><p>Przeciągnij słowo.</p></div><div id=\"note_1\" class=\"N610_exerciseNoteMain N610_corner\">Główna</div>", load);
             Assert.Contains("<div id=\"note_3\" class=\"N610_exerciseNoteLoad N610_corner\">Na start</div>", load);
+            // The unit's seven exercise numbers: their block, the cover and the slide are all closed.
+            Assert.Contains("<div class=\"positionable\">7</div></div></a></div></div></div></td>", load);
             Assert.DoesNotContain("Po sprawdzeniu", load);
             Assert.Contains("<div id=\"note_2\" class=\"N610_exerciseNoteCheck N610_corner\">Po sprawdzeniu</div>", right);
             Assert.Contains("<div id=\"note_2\" class=\"N610_exerciseNoteResolve N610_corner\">Po sprawdzeniu</div>", resolved);

@@ -223,13 +223,13 @@ public static partial class c_ajax_elearning {
         }
       }
       // When the count is an exact multiple of ten, the last iteration above has just opened an
-      // empty block. An empty comment is written into it before it is closed. The count walks the
-      // same path as the link loop, so it equals the final exerciseNumber.
+      // empty block. An empty comment is written into it. The count walks the same path as the
+      // link loop, so it equals the final exerciseNumber. The last block is closed either way.
       if (XsltConvert.ToDouble(exerciseCount) % XsltConvert.ToDouble(pageSize.Value) == 0d) {
         output.WriteStartComment();
         output.WriteEndComment();
-        output.WriteRawUnchecked("</div>");
       }
+      output.WriteRawUnchecked("</div>");
       output.WriteEndElementUnchecked("div");
       output.WriteEndElementUnchecked("div");
       output.WriteEndElementUnchecked("td");

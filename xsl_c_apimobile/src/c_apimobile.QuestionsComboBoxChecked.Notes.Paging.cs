@@ -492,14 +492,14 @@ public static partial class c_apimobile {
                     }
                 }
             }
-            // When the count is a multiple of the page size, an empty comment is written and one
-            // more raw closing tag follows. With 0 exercises this test is also true, but this
-            // branch is reached only when at least one exercise exists.
+            // When the count is a multiple of the page size, an empty comment is written into the
+            // empty block. With 0 exercises this test is also true, but this branch is reached
+            // only when at least one exercise exists. The last block is closed either way.
             if (XsltConvert.ToDouble(exerciseCount) % XsltConvert.ToDouble(pageSize.Value) == 0) {
                 output.WriteStartComment();
                 output.WriteEndComment();
-                output.WriteRawUnchecked("</div>");
             }
+            output.WriteRawUnchecked("</div>");
             
             output.WriteEndElementUnchecked("div");
             output.WriteEndElementUnchecked("div");

@@ -397,10 +397,10 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ASchoolNameWithAnAmpersandAndAPlusReachesTheGamePlatformWhole()
+        public void ASchoolNameWithAnAmpersandAPlusABackslashAndAnEmojiReachesTheGamePlatformWhole()
         {
             BO.School school = _zb.School.New();
-            school.Name = Unique("Zespół Szkół A & B + C ");
+            school.Name = Unique("Zespół Szkół A & B + C \\ul. 🌳 ");
             school.Town = "Kraków";
             Saved(_zb.School.Save(school));
             Gemini.Core.BL.Base.MethodResult result;

@@ -12,19 +12,25 @@ namespace LORLARIA.ZB.N1200.ELearning.BL.API.Utils
         /// <returns>Podany tekst zakodowany w UTF-8</returns>
         public static string UnicodeToUTF8(string UnicodeString)
         {
-            // Each pass replaces every copy of the first escape found, then searches again, so
-            // repeated escapes cost one pass.
-            int idx = UnicodeString.IndexOf("\\u");
-            while (idx >= 0)
+            // The escapes are walked from left to right. A backslash escapes the character after
+            // it, so "\\u" (an escaped backslash, then the letter u) is left as it is. Each \uXXXX
+            // becomes its UTF-16 unit, so the two escapes of a surrogate pair become the pair.
+            int idx = UnicodeString.IndexOf('\\');
+            while (idx >= 0 && idx + 1 < UnicodeString.Length)
             {
+                if (UnicodeString[idx + 1] != 'u')
+                {
+                    idx = UnicodeString.IndexOf('\\', idx + 2);
+                    continue;
+                }
                 string hexa = UnicodeString.Substring(idx, 6);
                 string hex = UnicodeString.Substring(idx + 2, 4);
 
                 int i = Convert.ToInt32(hex, 16);
-                String charr = Char.ConvertFromUtf32(i);
+                String charr = ((char)i).ToString();
 
-                UnicodeString = UnicodeString.Replace(hexa, charr);
-                idx = UnicodeString.IndexOf("\\u");
+                UnicodeString = UnicodeString.Remove(idx, hexa.Length).Insert(idx, charr);
+                idx = UnicodeString.IndexOf('\\', idx + 1);
             }
 
             // Round trip through UTF-16 bytes returns the same string.

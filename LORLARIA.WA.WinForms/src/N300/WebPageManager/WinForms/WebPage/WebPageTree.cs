@@ -206,7 +206,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
             _treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(TreeView_NodeMouseClick);
 
             base.SetMainDataManager(_dataManager);
-            _dataManager.SetChild(_ucWebPageDetails.DataManager);
+            if (_ucWebPageDetails != null)
+            {
+                _dataManager.SetChild(_ucWebPageDetails.DataManager);
+            }
         }
 
         /// <summary>
@@ -226,7 +229,10 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
 
         private void OnSave(Gemini.Core.WinForms.Controls.GDataManagerArgs<WebSite> Args)
         {
-            _ucWebPageDetails.Save();
+            if (_ucWebPageDetails != null)
+            {
+                _ucWebPageDetails.Save();
+            }
         }
 
         private IList<WebSite> OnLoadData(Gemini.Core.WinForms.Controls.GDataManagerArgs Args)
@@ -722,7 +728,7 @@ namespace LORLARIA.WA.N300.WebPageManager.WinForms.WebPage
             var _currentTag = _currentNode.Tag as TreeNodeTag;
             // If the walk stopped at the parent, the target itself was not among the loaded
             // children. It is checked once more and added under the parent by hand.
-            if (_currentTag.WebPage.ID == _webPage.WebPageParentID)
+            if (_currentTag.WebPage != null && _currentTag.WebPage.ID == _webPage.WebPageParentID)
             {
                 var _isMissing = true;
                 foreach (TreeNode childNode in _currentNode.Nodes)

@@ -153,22 +153,29 @@ namespace Gemini.Core.Service.Base {
 
             base.OnStart(args);
 
-            // The keep-alive worker starts before the environment is read, so it is already
-            // running if GetEnvironment or the configuration lookup throws.
+            // The keep-alive worker starts before the environment is read. If GetEnvironment, the
+            // configuration lookup or the plug-ins throw, it is stopped again, since a service
+            // whose start failed gets no OnStop.
             _thread = new Thread();
             _thread.Start();
 
             #region Scheduler initialization
 
-            _environment = GetEnvironment();
-            // The environment from GetEnvironment must be non-null and its configuration must hold
-            // an entry for this ServiceName.
-            _description = _environment.ServiceConfig[ServiceName];
+            try {
+                _environment = GetEnvironment();
+                // The environment from GetEnvironment must be non-null and its configuration must hold
+                // an entry for this ServiceName.
+                _description = _environment.ServiceConfig[ServiceName];
 
-            //initialize scheduler
-            PluginInitialize();
-            //start plugin
-            PluginStart();
+                //initialize scheduler
+                PluginInitialize();
+                //start plugin
+                PluginStart();
+            } catch {
+                _thread.Stop();
+                _thread = null;
+                throw;
+            }
 
             #endregion
 

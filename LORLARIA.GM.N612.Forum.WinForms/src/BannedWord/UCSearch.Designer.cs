@@ -132,7 +132,7 @@ namespace LORLARIA.GM.N612.Forum.WinForms.BannedWord
             this._tlpSearch.SetColumnSpan(this._txtWord, 2);
             this._txtWord.Dock = System.Windows.Forms.DockStyle.Fill;
             this._txtWord.EditValue = "";
-            this._txtWord.InputTypeMode = Gemini.Core.WinForms.Controls.GTextBox.InputType.Numeric;
+            this._txtWord.InputTypeMode = Gemini.Core.WinForms.Controls.GTextBox.InputType.General;
             this._txtWord.Integer = null;
             this._txtWord.Location = new System.Drawing.Point(223, 3);
             this._txtWord.Name = "_txtWord";

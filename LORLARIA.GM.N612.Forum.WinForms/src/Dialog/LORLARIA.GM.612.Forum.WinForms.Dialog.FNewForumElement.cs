@@ -153,9 +153,9 @@ namespace LORLARIA.GM.N612.Forum.WinForms.Dialog
             ofd.InitialDirectory = "c:\\";
             ofd.Multiselect = false;
 
-            // Opens the browser in the folder of the icon already chosen; otherwise the start
-            // folder above is used.
-            if (!string.IsNullOrEmpty(this._txtIconURL.Text))
+            // Opens the browser in the folder of the icon file already chosen; otherwise (no icon,
+            // a web address or a file no longer there) the start folder above is used.
+            if (!string.IsNullOrEmpty(this._txtIconURL.Text) && File.Exists(this._txtIconURL.Text))
             {
                 FileInfo fi = new FileInfo(this._txtIconURL.Text);
                 ofd.InitialDirectory = fi.DirectoryName;

@@ -110,6 +110,12 @@ namespace Gemini.Core.WinForms.Controls
         /// </summary>
         private void LoadValues()
         {
+            // Without a data layer (see Initialize) there is nothing to load.
+            if (_dalCategorization == null)
+            {
+                return;
+            }
+
             List<ICategorizationBO> _results = _dalCategorization.RestoreByTypeID(_typeID);
 
             this.Properties.Items.Clear();

@@ -28,12 +28,8 @@ namespace LORLARIA.WA.N316.NewWebPages.BL.BO
             IsDisplayWebPageDate        =   32,
             IsDisplayWebPageAuthor      =   64,
             IsDisplayForumInformation   =  128,
-            /// <summary>
-            /// IsComponentVisible and IsDescriptionPlainText share the value 256, so setting or
-            /// testing one also sets or tests the other.
-            /// </summary>
             IsComponentVisible          =  256,
-            IsDescriptionPlainText      =  256,
+            IsDescriptionPlainText      =  512,
             IS_DISPLAY_DESCRIPTION = IsDisplayDescription, IS_FOLDER_ONLY = IsFolderOnly, IS_ARTICLE_ONLY = IsArticleOnly,
             IS_WEBPAGE_ROOT_CURRENT_CONTEXT = IsWebPageRootCurrentContext, IS_DISPLAY_IMAGE = IsDisplayDescriptionImg,
         }

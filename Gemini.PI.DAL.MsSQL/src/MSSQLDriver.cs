@@ -549,15 +549,19 @@ namespace Gemini.PI.DAL.MsSQL
                         _SqlCommand.CommandType = System.Data.CommandType.Text;
                         break;
                     }
+                // SqlClient has no TableDirect, so a table is read through a query.
                 case CommandType.TableDirect:
                     {
-                        _SqlCommand.CommandType = System.Data.CommandType.TableDirect;
+                        _SqlCommand.CommandType = System.Data.CommandType.Text;
+                        _SqlCommand.CommandText = "SELECT * FROM " + DBDCommand.CommandText;
                         break;
                     }
-                // A function used as a table is sent with the same command type as TableDirect.
+                // SQL Server reads a function used as a table only from a query, which names the
+                // command's parameters in their order.
                 case CommandType.FuncAsTable:
                     {
-                        _SqlCommand.CommandType = System.Data.CommandType.TableDirect;
+                        _SqlCommand.CommandType = System.Data.CommandType.Text;
+                        _SqlCommand.CommandText = "SELECT * FROM " + DBDCommand.CommandText + "(" + string.Join(", ", DBDCommand.Select(p => normalizeParamName(p.Name))) + ")";
                         break;
                     }
                 // An unknown command type keeps whatever command type the previous command set.

@@ -137,7 +137,7 @@ namespace Enterprise.Tests
         {
             long gminaID = Insert(Unique("Gmina "));
             string email = Unique("wyborca") + "@test.example";
-            long glosID = Execute("INSERT INTO \"PIRG1504_Glos\"(\"GminaID\", \"Email\", \"IsConfirmed\", \"IsBanned\") VALUES (@GminaID, @Email, false, false) RETURNING \"ID\"", "@GminaID", gminaID, "@Email", email);
+            long glosID = Vote(gminaID, email);
             string subject = Unique("Potwierdzenie ");
             Control screen = Show("Opcje rankingu");
             GUCDataRange time = Find<GUCDataRange>(screen, "_gucDataRangeVote");
@@ -166,7 +166,7 @@ namespace Enterprise.Tests
             Assert.DoesNotContain(_ranking.Gmina.RestoreNotBanned(), g => g.ID == glosID);
 
             // A body that names no {0} but {1} mails nothing, and the vote stays unsent.
-            long unsentID = Execute("INSERT INTO \"PIRG1504_Glos\"(\"GminaID\", \"Email\", \"IsConfirmed\", \"IsBanned\") VALUES (@GminaID, @Email, false, false) RETURNING \"ID\"", "@GminaID", gminaID, "@Email", Unique("wyborca") + "@test.example");
+            long unsentID = Vote(gminaID, Unique("wyborca") + "@test.example");
             Tab(screen, 1);
             Find<GMemoEdit>(screen, "_gMemoEditBody").Text = "Potwierdź: {1}";
             Ribbon(_main, "Save");
@@ -181,6 +181,14 @@ namespace Enterprise.Tests
         private long Insert(string Nazwa)
         {
             return Execute("INSERT INTO \"PIRG1504_Gmina\"(\"Nazwa\", \"IsActive\", \"LiczbaGlosow\") VALUES (@Nazwa, true, 0) RETURNING \"ID\"", "@Nazwa", Nazwa);
+        }
+
+        /// <summary>
+        /// A vote of the address for the municipality, neither confirmed nor mailed.
+        /// </summary>
+        private long Vote(long GminaID, string Email)
+        {
+            return Execute("INSERT INTO \"PIRG1504_Glos\"(\"GminaID\", \"Email\", \"IsConfirmed\", \"IsBanned\") VALUES (@GminaID, @Email, false, false) RETURNING \"ID\"", "@GminaID", GminaID, "@Email", Email);
         }
 
         private long Execute(string Sql, params object[] NamesAndValues)

@@ -498,82 +498,87 @@ namespace LORLARIA.GM.N610.ELearning.BL
                     // The same checkers as in Check are used, so the replayed score follows
                     // current checker rules, not the score at the time of the attempt.
                     int points = 0;
-                    switch (Exercise.Type)
+                    // A statistic with no stored check (the exercise was only loaded or resolved) has
+                    // no response to replay: the exercise keeps its loaded form and scores 0.
+                    if (lastStatistic.CheckXMLNodeLast != null)
                     {
-                        case Dictionary.Exercise.Types.Questions_ComboBox:
-                            xmlExercise = BLP.ExerciseCheck.Questions_ComboBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                        switch (Exercise.Type)
+                        {
+                            case Dictionary.Exercise.Types.Questions_ComboBox:
+                                xmlExercise = BLP.ExerciseCheck.Questions_ComboBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.Questions_OpenGap:
-                            xmlExercise = BLP.ExerciseCheck.Questions_OpenGap(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.Questions_OpenGap:
+                                xmlExercise = BLP.ExerciseCheck.Questions_OpenGap(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.Questions_MovingBox:
-                            xmlExercise = BLP.ExerciseCheck.Questions_MovingBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.Questions_MovingBox:
+                                xmlExercise = BLP.ExerciseCheck.Questions_MovingBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.Questions_ABCD:
-                            xmlExercise = BLP.ExerciseCheck.Questions_ABCD(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.Questions_ABCD:
+                                xmlExercise = BLP.ExerciseCheck.Questions_ABCD(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.SimpleSection_Questions_ComboBox:
-                            xmlExercise = BLP.ExerciseCheck.Questions_ComboBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.SimpleSection_Questions_ComboBox:
+                                xmlExercise = BLP.ExerciseCheck.Questions_ComboBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.SimpleSection_Questions_OpenGap:
-                            xmlExercise = BLP.ExerciseCheck.Questions_OpenGap(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.SimpleSection_Questions_OpenGap:
+                                xmlExercise = BLP.ExerciseCheck.Questions_OpenGap(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.SimpleSection_Questions_MovingBox:
-                            xmlExercise = BLP.ExerciseCheck.Questions_MovingBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.SimpleSection_Questions_MovingBox:
+                                xmlExercise = BLP.ExerciseCheck.Questions_MovingBox(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.SimpleSection_Questions_ABCD:
-                            xmlExercise = BLP.ExerciseCheck.Questions_ABCD(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.SimpleSection_Questions_ABCD:
+                                xmlExercise = BLP.ExerciseCheck.Questions_ABCD(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.ComboBox_Section:
-                            xmlExercise = BLP.ExerciseCheck.ComboBox_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.ComboBox_Section:
+                                xmlExercise = BLP.ExerciseCheck.ComboBox_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.ComboBox_Text:
-                            xmlExercise = BLP.ExerciseCheck.ComboBox_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.ComboBox_Text:
+                                xmlExercise = BLP.ExerciseCheck.ComboBox_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.OpenGap_Section:
-                            xmlExercise = BLP.ExerciseCheck.OpenGap_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.OpenGap_Section:
+                                xmlExercise = BLP.ExerciseCheck.OpenGap_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.OpenGap_Text:
-                            xmlExercise = BLP.ExerciseCheck.OpenGap_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.OpenGap_Text:
+                                xmlExercise = BLP.ExerciseCheck.OpenGap_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.Matching:
-                            xmlExercise = BLP.ExerciseCheck.Matching(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.Matching:
+                                xmlExercise = BLP.ExerciseCheck.Matching(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.MovingBox_Section:
-                            xmlExercise = BLP.ExerciseCheck.MovingBox_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.MovingBox_Section:
+                                xmlExercise = BLP.ExerciseCheck.MovingBox_Section(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.MovingBox_Text:
-                            xmlExercise = BLP.ExerciseCheck.MovingBox_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.MovingBox_Text:
+                                xmlExercise = BLP.ExerciseCheck.MovingBox_Text(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.Text_MissingSection:
-                            xmlExercise = BLP.ExerciseCheck.Text_MissingSection(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.Text_MissingSection:
+                                xmlExercise = BLP.ExerciseCheck.Text_MissingSection(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.MovingBox_Areas:
-                            xmlExercise = BLP.ExerciseCheck.MovingBox_Areas(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.MovingBox_Areas:
+                                xmlExercise = BLP.ExerciseCheck.MovingBox_Areas(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        case Dictionary.Exercise.Types.MovingBox_Points:
-                            xmlExercise = BLP.ExerciseCheck.MovingBox_Points(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
-                            break;
+                            case Dictionary.Exercise.Types.MovingBox_Points:
+                                xmlExercise = BLP.ExerciseCheck.MovingBox_Points(xmlExercise, lastStatistic.CheckXMLNodeLast, out points);
+                                break;
 
-                        default:
-                            break;
+                            default:
+                                break;
+                        }
                     }
 
                     // TmpPoints is overwritten with the replayed score, which affects any later

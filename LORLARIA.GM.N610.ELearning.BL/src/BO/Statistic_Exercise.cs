@@ -155,12 +155,13 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
 
         /// <summary>
         /// Parsed once on first read and cached; later changes to CheckXMLLast are not seen by this
-        /// property.
+        /// property. Null while no check XML is stored.
         /// </summary>
         public XmlNode CheckXMLNodeLast
         {
             get
             {
+                if (string.IsNullOrEmpty(CheckXMLLast)) return null;
                 if (_xml == null)
                 {
                     _xml = new XmlDocument();

@@ -83,12 +83,13 @@ namespace LORLARIA.GM.N610.ELearning.BL.BO
 
         /// <summary>
         /// Parsed once and cached, so a later change to CheckXML is not seen here; LoadXml throws
-        /// when the text is not well-formed XML.
+        /// when the text is not well-formed XML. Null while no check XML is stored.
         /// </summary>
         public XmlNode CheckXMLNode
         {
             get 
             {
+                if (string.IsNullOrEmpty(CheckXML)) return null;
                 if (_xml == null)
                 {
                     _xml = new XmlDocument();

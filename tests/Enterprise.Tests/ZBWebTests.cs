@@ -427,7 +427,8 @@ namespace Enterprise.Tests
             Assert.Contains("Kto szczeka?", Ajax(cookies, "<FunctionName>loadPreviousExercise</FunctionName>" + at(second)));
             // As a competence course of which half is enough, the one check finishes it, and the second exercise,
             // loaded and resolved but never checked, still opens in the finished course.
-            course.TypeID = _zb.RBL.ELearning.Categorizatoin.RestoreByEnum((int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.CourseType, (int)Dictionary.Category.CourseType.CompetenceCourse).ID;
+            course.TypeID = _zb.RBL.ELearning.Categorizatoin.RestoreByEnum(
+                (int)LORLARIA.GM.N610.ELearning.BL.Dictionary.CategoryType.CourseType, (int)Dictionary.Category.CourseType.CompetenceCourse).ID;
             Saved(_zb.RBL.ELearning.Course.Save(course));
             part.CompetenceCourseRandomizePercent = 50;
             Saved(_zb.CompetencePart.Save(part));
